@@ -1,0 +1,11 @@
+namespace EvsaTra.Elralor.Wpf.Win.Common
+{
+    /// <summary>
+    /// 系统所有枚举 类
+    /// </summary>
+    public class Enums
+    {
+
+
+    }
+}

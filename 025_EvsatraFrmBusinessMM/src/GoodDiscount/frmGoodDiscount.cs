@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace Evsatra.Frm.BusinessMM.GoodDiscount
+{
+    public partial class frmGoodDiscount:Form
+    {
+        public frmGoodDiscount()
+        {
+            InitializeComponent();
+        }
+
+    }
+}

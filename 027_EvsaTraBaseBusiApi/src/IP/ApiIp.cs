@@ -1,0 +1,13 @@
+using EvsaTra.Interfaces.WebServices;
+namespace EvsaTra.Base.Busi.Api.IP
+{
+    public class ApiIp
+    {
+        public static bool SetCorpLocation(string regCode, string regName, out BackResult backResult)
+        {
+            string url = $"{ApiBase.ApiUrl}/Ip/SetCorpLocation";
+            string postParam = $"token={Settings.Token}&regCode={regCode}&regName={regName}";
+            return WebHelper.Instrance.RequestPostDataShaderJson<BackResult>(url, postParam, out backResult);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Data.Common;
+
+namespace EvsaTra.Base.DbUtility
+{
+    /// <summary>
+    /// Pairs a statement with its parameters; paras may be null.
+    /// </summary>
+    public class SqlPara
+    {
+        public String sql { get; set; }
+
+        public DbParameter[] paras { get; set; }
+
+    }
+}

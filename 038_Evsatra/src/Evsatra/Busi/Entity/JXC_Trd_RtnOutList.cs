@@ -1,0 +1,485 @@
+using System;
+using Evsatra.Base.Utility;
+
+namespace Evsatra.Busi.Entity
+{
+    /// <summary>
+    /// 零售退货出库单详细日志 Entity
+    /// </summary>
+    public class JXC_Trd_RtnOutList
+    {
+        /// <summary>
+        /// Every new instance gets a fresh value from CommonUtil.CreateGUID at construction. A
+        /// record filled from storage overwrites it through the setter.
+        /// </summary>
+        private string _id = CommonUtil.CreateGUID();
+        /// <summary>
+        /// 唯一标识
+        /// </summary>
+        public string ID
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        private string _rtnno;
+        /// <summary>
+        /// 零售退货单号
+        /// </summary>
+        public string RtnNo
+        {
+            get { return _rtnno; }
+            set { _rtnno = value; }
+        }
+
+        /// <summary>
+        /// No initializer, unlike the header's RtnTime, so an unassigned line reads as
+        /// DateTime.MinValue.
+        /// </summary>
+        private DateTime _rtntime;
+        /// <summary>
+        /// 零售退货时间
+        /// </summary>
+        public DateTime RtnTime
+        {
+            get { return _rtntime; }
+            set { _rtntime = value; }
+        }
+
+        /// <summary>
+        /// String here, while the customer-return classes use int? for the party ID. Joins or
+        /// copies between them need a conversion.
+        /// </summary>
+        private string _supplierid;
+        /// <summary>
+        /// 供应商内码
+        /// </summary>
+        public string SupplierID
+        {
+            get { return _supplierid; }
+            set { _supplierid = value; }
+        }
+
+        private string _suppliername;
+        /// <summary>
+        /// 供应商名称
+        /// </summary>
+        public string SupplierName
+        {
+            get { return _suppliername; }
+            set { _suppliername = value; }
+        }
+
+        private string _goodcode;
+        /// <summary>
+        /// 商品内部编码
+        /// </summary>
+        public string GoodCode
+        {
+            get { return _goodcode; }
+            set { _goodcode = value; }
+        }
+
+        private string _goodstdcode;
+        /// <summary>
+        /// 商品编码
+        /// </summary>
+        public string GoodStdCode
+        {
+            get { return _goodstdcode; }
+            set { _goodstdcode = value; }
+        }
+
+        private int _goodtype;
+        /// <summary>
+        /// 商品类型
+        /// </summary>
+        public int GoodType
+        {
+            get { return _goodtype; }
+            set { _goodtype = value; }
+        }
+
+        private string _drugname;
+        /// <summary>
+        /// 药品商品名
+        /// </summary>
+        public string DrugName
+        {
+            get { return _drugname; }
+            set { _drugname = value; }
+        }
+
+        private string _goodname;
+        /// <summary>
+        /// 商品名称
+        /// </summary>
+        public string GoodName
+        {
+            get { return _goodname; }
+            set { _goodname = value; }
+        }
+
+        private string _factory;
+        /// <summary>
+        /// 生产企业-批准文号
+        /// </summary>
+        public string Factory
+        {
+            get { return _factory; }
+            set { _factory = value; }
+        }
+
+        private string _batchno;
+        /// <summary>
+        /// 生产批号
+        /// </summary>
+        public string BatchNo
+        {
+            get { return _batchno; }
+            set { _batchno = value; }
+        }
+
+        /// <summary>
+        /// Null means unknown. The raw business-system text lives in MftDateEx and UsefulDateEx,
+        /// and setting one of a pair leaves the other unchanged.
+        /// </summary>
+        private DateTime? _mftdate;
+        /// <summary>
+        /// 药品生产日期
+        /// </summary>
+        public DateTime? MftDate
+        {
+            get { return _mftdate; }
+            set { _mftdate = value; }
+        }
+
+        private DateTime? _usefuldate;
+        /// <summary>
+        /// 药品有效期
+        /// </summary>
+        public DateTime? UsefulDate
+        {
+            get { return _usefuldate; }
+            set { _usefuldate = value; }
+        }
+
+        private string _mftdateex;
+        /// <summary>
+        /// 业务系统原始的生产日期格式
+        /// </summary>
+        public string MftDateEx
+        {
+            get { return _mftdateex; }
+            set { _mftdateex = value; }
+        }
+
+        private string _usefuldateex;
+        /// <summary>
+        /// 业务系统原始的有效日期格式
+        /// </summary>
+        public string UsefulDateEx
+        {
+            get { return _usefuldateex; }
+            set { _usefuldateex = value; }
+        }
+
+        private int _quantity;
+        /// <summary>
+        /// 零售退货数量
+        /// </summary>
+        public int Quantity
+        {
+            get { return _quantity; }
+            set { _quantity = value; }
+        }
+
+        private string _unit;
+        /// <summary>
+        /// 单位
+        /// </summary>
+        public string Unit
+        {
+            get { return _unit; }
+            set { _unit = value; }
+        }
+
+        private decimal _price;
+        /// <summary>
+        /// 零售价格
+        /// </summary>
+        public decimal Price
+        {
+            get { return _price; }
+            set { _price = value; }
+        }
+
+        private bool _isretailunit;
+        /// <summary>
+        /// 是否拆零销售
+        /// </summary>
+        public bool IsRetailUnit
+        {
+            get { return _isretailunit; }
+            set { _isretailunit = value; }
+        }
+
+        /// <summary>
+        /// Not derived from Price and Quantity. For example, 4 at 2.25 totals 9.00 only if the
+        /// caller stores 9.00.
+        /// </summary>
+        private decimal _totalamt;
+        /// <summary>
+        /// 零售总金额
+        /// </summary>
+        public decimal TotalAmt
+        {
+            get { return _totalamt; }
+            set { _totalamt = value; }
+        }
+
+        private bool _moncode;
+        /// <summary>
+        /// 商品监管码,只有以下范围的二级代码需要不为空: A 经营，B 使用 ，D 药品下载批准文号
+        /// </summary>
+        public bool MonCode
+        {
+            get { return _moncode; }
+            set { _moncode = value; }
+        }
+
+        private int _packlevel;
+        /// <summary>
+        /// 包装级别
+        /// </summary>
+        public int PackLevel
+        {
+            get { return _packlevel; }
+            set { _packlevel = value; }
+        }
+
+        /// <summary>
+        /// PackRate, ConvertRate, RetailRate and MinUnitCount are whole numbers and start at 0. Any
+        /// division by one of them must allow for 0.
+        /// </summary>
+        private int _packrate;
+        /// <summary>
+        /// 包装转换率
+        /// </summary>
+        public int PackRate
+        {
+            get { return _packrate; }
+            set { _packrate = value; }
+        }
+
+        /// <summary>
+        /// The approval flag is named State here, while the other return classes call it ChkState.
+        /// Code that maps fields by name has to pair the two by hand.
+        /// </summary>
+        private bool _state;
+        /// <summary>
+        /// 本单据是否审核
+        /// </summary>
+        public bool State
+        {
+            get { return _state; }
+            set { _state = value; }
+        }
+
+        /// <summary>
+        /// Non-nullable, so a line never approved reads as DateTime.MinValue, and AdjSubmitTime
+        /// behaves the same way.
+        /// </summary>
+        private DateTime _firstchktime;
+        /// <summary>
+        /// 首次审批时间
+        /// </summary>
+        public DateTime FirstChkTime
+        {
+            get { return _firstchktime; }
+            set { _firstchktime = value; }
+        }
+
+        private DateTime _adjsubmittime;
+        /// <summary>
+        /// 最近修改时间
+        /// </summary>
+        public DateTime AdjSubmitTime
+        {
+            get { return _adjsubmittime; }
+            set { _adjsubmittime = value; }
+        }
+
+        /// <summary>
+        /// Starts at 0, not -1, so a line that is not to be reported needs -1 set explicitly.
+        /// </summary>
+        private int _rptstatus;
+        /// <summary>
+        /// 当前申报状态（-1._不申报$0.上传正式库$1._已申报）
+        /// </summary>
+        public int RptStatus
+        {
+            get { return _rptstatus; }
+            set { _rptstatus = value; }
+        }
+
+        private string _rptfilename;
+        /// <summary>
+        /// 上报文件名
+        /// </summary>
+        public string RptFileName
+        {
+            get { return _rptfilename; }
+            set { _rptfilename = value; }
+        }
+        private string _gbcode;
+        /// <summary>
+        /// 商品批准文号（GB13887）或注册号
+        /// </summary>
+        public string GbCode
+        {
+            get { return _gbcode; }
+            set { _gbcode = value; }
+        }
+
+        private string _minunit;
+        /// <summary>
+        /// 最小计量单位(最小售卖单位)
+        /// </summary>
+        public string MinUnit
+        {
+            get { return _minunit; }
+            set { _minunit = value; }
+        }
+
+        private int _minunitcount;
+        /// <summary>
+        /// 最小售卖单位数量
+        /// </summary>
+        public int MinUnitCount
+        {
+            get { return _minunitcount; }
+            set { _minunitcount = value; }
+        }
+
+        private int _convertrate;
+        /// <summary>
+        /// 换算比率
+        /// </summary>
+        public int ConvertRate
+        {
+            get { return _convertrate; }
+            set { _convertrate = value; }
+        }
+
+        private int _rptbeforestatus;
+        /// <summary>
+        /// 上一次申报状态
+        /// </summary>
+        public int RptBeforeStatus
+        {
+            get { return _rptbeforestatus; }
+            set { _rptbeforestatus = value; }
+        }
+
+        private string _style;
+        /// <summary>
+        /// 单据类型（非监管）
+        /// </summary>
+        public string Style
+        {
+            get { return _style; }
+            set { _style = value; }
+        }
+
+        private int _retailrate;
+        /// <summary>
+        /// 零售单位的转换系数
+        /// </summary>
+        public int RetailRate
+        {
+            get { return _retailrate; }
+            set { _retailrate = value; }
+        }
+
+        private string _doesType;
+        /// <summary>
+        /// 剂型
+        /// </summary>
+        public string DoesType
+        {
+            get { return _doesType; }
+            set { _doesType = value; }
+        }
+    }
+
+    /// <summary>
+    /// Inherits every field of JXC_Trd_RtnOutList and adds the fields used for import and export.
+    /// </summary>
+    public class JXC_Trd_RtnOutListByIO:JXC_Trd_RtnOutList
+    {
+        private string _apvno;
+        /// <summary>
+        /// 批准文号，对应 INVOICELIST 中的 FACTORY
+        /// </summary>
+        public string ApvNo
+        {
+            get { return _apvno; }
+            set { _apvno = value; }
+        }
+
+        /// <summary>
+        /// Hides the base class's DoesType instead of overriding it. The two are separate fields,
+        /// and which one is read depends on the declared type of the reference.
+        /// </summary>
+        private string _doestype;
+        /// <summary>
+        /// 剂型规范，与业务系统对应
+        /// </summary>
+        public string DoesType
+        {
+            get { return _doestype; }
+            set { _doestype = value; }
+        }
+
+        private bool _isimport;
+        /// <summary>
+        /// 是否进口药品
+        /// </summary>
+        public bool IsImport
+        {
+            get { return _isimport; }
+            set { _isimport = value; }
+        }
+
+        private string _goodbarcode;
+        /// <summary>
+        /// 药品条码
+        /// </summary>
+        public string GoodBarCode
+        {
+            get { return _goodbarcode; }
+            set { _goodbarcode = value; }
+        }
+
+        private int _drugtype;
+        /// <summary>
+        /// 药品类型
+        /// </summary>
+        public int DrugType
+        {
+            get { return _drugtype; }
+            set { _drugtype = value; }
+        }
+
+        private string _regno;
+        /// <summary>
+        /// 注册证号（进口药品填）
+        /// </summary>
+        public string RegNo
+        {
+            get { return _regno; }
+            set { _regno = value; }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Evsatra.Busi.Entity
+{
+    /// <summary>
+    /// 显示编辑窗体类
+    /// </summary>
+    public enum ShowEditFormType
+    {
+        /// <summary>
+        /// Integer values may be stored or passed around; keep them stable.
+        /// </summary>
+        Add = 0,//新增
+        Update = 1,//修改
+        ChaKan = 2,//查看
+        Delete = 3//删除
+    }
+}

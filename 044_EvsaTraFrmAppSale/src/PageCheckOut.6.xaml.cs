@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Markup;
+using Evsatra.Frm.AppSale.BaseClass;
+using Evsatra.Frm.AppSale.BaseClass.Entity;
+
+namespace Evsatra.Frm.AppSale
+{
+    public partial class PageCheckOut : Page, IComponentConnector
+    {
+        private sealed partial class PayRestoreContext
+        {
+            internal void RestoreCheckedPays(List<JXC_B_Cambist_Ext> chkPays, List<jxc_trd_CouponMain> coupon, decimal zl)
+            {
+                // Clears the previous state first; otherwise inputs and list entries from earlier
+                // selections would pile up.
+                awa.listChkedPays.Clear();
+                awa.listNoChkedPays.Clear();
+                awa.pnlPayTypes.Children.Clear();
+                // With zero or one pay the checkbox keeps its current state rather than being
+                // cleared.
+                if (chkPays.Count > 1)
+                {
+                    awa.cb_ManyPay.IsChecked = true;
+                }
+                // Walks cambistAll rather than chkPays, so restored pays follow cambistAll order
+                // and pays whose code is absent from cambistAll are dropped.
+                using (List<JXC_B_Cambist>.Enumerator enumerator = awa.cambistAll.GetEnumerator())
+                {
+                    while (enumerator.MoveNext())
+                    {
+                        JXC_B_Cambist item = enumerator.Current;
+                        // Matches by Code and takes the first hit, so a duplicate code in chkPays
+                        // restores only once.
+                        JXC_B_Cambist_Ext chkpay = chkPays.FirstOrDefault((JXC_B_Cambist_Ext a) => a.Cambist.Code == item.Code);
+
+                        if (chkpay != null)
+                        {
+                            awa.listChkedPays.Add(chkpay);
+                            awa.AddPayInput(chkpay);
+                            awa.SetPayButtonCheckState(item, isCheck: true);
+                            // Sets more_ischked only when this restored pay is among the first
+                            // eight entries of cambistAll; it is never set back to false here.
+                            JXC_B_Cambist topPay = awa.cambistAll.Take(8).FirstOrDefault((JXC_B_Cambist a) => a.Code == chkpay.Cambist.Code);
+
+                            if (topPay != null)
+                            {
+                                more_ischked = true;
+                            }
+
+                            continue;
+                        }
+                        awa.listNoChkedPays.Add(item);
+                        awa.SetPayButtonCheckState(item, isCheck: false);
+                    }
+                }
+                // A null or empty coupon list leaves the existing favourableInfoCollection
+                // unchanged.
+                if (coupon != null && coupon.Count > 0)
+                {
+                    awa.favourableInfoCollection = coupon;
+                }
+            }
+        }
+
+        private sealed class ItemCodeContext
+        {
+            public JXC_B_Cambist item;
+
+            internal bool MatchesItem(JXC_B_Cambist_Ext a)
+            {
+                return a.Cambist.Code == item.Code;
+            }
+        }
+
+        private sealed class CheckedPayContext
+        {
+            public JXC_B_Cambist_Ext chkpay;
+
+            internal bool MatchesCheckedPay(JXC_B_Cambist a)
+            {
+                return a.Code == chkpay.Cambist.Code;
+            }
+        }
+
+        private sealed partial class RcpUploadContext
+        {
+            public RcpUpLoadInfo rcpUpLoadInfo;
+
+            public PageCheckOut owner;
+
+            public Action cachedActionA;
+
+            public Action cachedGridAction;
+
+            public Action cachedActionC;
+
+            internal void SetRcpUpLoadInfo(RcpUpLoadInfo rcpInfo)
+            {
+                rcpUpLoadInfo = rcpInfo;
+            }
+
+            internal void InvokeOnGrid()
+            {
+                if (cachedGridAction == null)
+                {
+                    cachedGridAction = new Action(axf);
+                }
+
+                // Invoke is synchronous, so the caller waits until axf has run on the grid's UI
+                // thread.
+                owner.gridMain.Dispatcher.Invoke(cachedGridAction, new object[0]);
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Windows.Forms;
+using EvsaTra.Elralor.Modul.YiBao;
+using Evsatra.Base.DBUtility;
+using Evsatra.Base.DrugCode;
+using Evsatra.Base.UserCrl;
+using Evsatra.Base.UserCrl.BaseForm;
+using Evsatra.Base.UserCrl.Utils;
+using Evsatra.Base.Utility;
+using Evsatra.Base.WebServHelper;
+using Evsatra.Busi.Entity;
+using Evsatra.Common.Query;
+using Evsatra.Frm.GSPManage;
+using Evsatra.Frm.GSPManage.BusinessModel;
+using Evsatra.Frm.GSPManage.Common;
+using Evsatra.TelService;
+
+namespace Evsatra.Frm.BaseInfoForm.Customer
+{
+    public partial class frmCustomerEdit : frmEdit
+    {
+
+        #region 父窗体接收
+
+
+        /// <summary>
+        /// Callback signature the opening window supplies to receive the edited customer's result;
+        /// the ResponseModel passed is what the parent acts on after editing.
+        /// </summary>
+        public delegate void SetParentFormHandle(ResponseModel obj);
+        #endregion
+    }
+}

@@ -1,0 +1,1070 @@
+namespace Evsatra.Frm.GSPManage.BodyCheck
+{
+    partial class frmBodyCheck
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.panelTop = new System.Windows.Forms.Panel();
+            this.btnBase23 = new System.Windows.Forms.Button();
+            this.btnBase22 = new System.Windows.Forms.Button();
+            this.btnBase21 = new System.Windows.Forms.Button();
+            this.txtIdentityCard = new Evsatra.Base.UserCrl.BaseCrl.TextBoxEx(this.components);
+            this.labelBase15 = new System.Windows.Forms.Label();
+            this.txtUserName = new Evsatra.Base.UserCrl.BaseCrl.TextBoxEx(this.components);
+            this.labelBase14 = new System.Windows.Forms.Label();
+            this.labelBase13 = new System.Windows.Forms.Label();
+            this.timeSpan1 = new Evsatra.Base.UserCrl.BaseCrl.TimeSpan();
+            this.btnReport = new System.Windows.Forms.Button();
+            this.btnSearch = new System.Windows.Forms.Button();
+            this.panelBottom = new System.Windows.Forms.Panel();
+            this.page_list = new Evsatra.Base.UserCrl.BaseCrl.WinFormPager();
+            this.cbPageSize = new Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx(this.components);
+            this.btnToPageIndex = new System.Windows.Forms.Button();
+            this.lbEnd = new System.Windows.Forms.Label();
+            this.txtToPageIndex = new Evsatra.Base.UserCrl.BaseCrl.NumTextBox(this.components);
+            this.lbPre = new System.Windows.Forms.Label();
+            this.btnLast = new System.Windows.Forms.Button();
+            this.btnNext = new System.Windows.Forms.Button();
+            this.btnPrevious = new System.Windows.Forms.Button();
+            this.btnFirst = new System.Windows.Forms.Button();
+            this.lblPager = new System.Windows.Forms.Label();
+            this.comboBoxBase1 = new Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx(this.components);
+            this.btnBase1 = new System.Windows.Forms.Button();
+            this.labelBase1 = new System.Windows.Forms.Label();
+            this.numTextBox1 = new Evsatra.Base.UserCrl.BaseCrl.NumTextBox(this.components);
+            this.labelBase2 = new System.Windows.Forms.Label();
+            this.btnBase2 = new System.Windows.Forms.Button();
+            this.btnBase3 = new System.Windows.Forms.Button();
+            this.btnBase4 = new System.Windows.Forms.Button();
+            this.btnBase5 = new System.Windows.Forms.Button();
+            this.labelBase3 = new System.Windows.Forms.Label();
+            this.comboBoxBase2 = new Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx(this.components);
+            this.btnBase6 = new System.Windows.Forms.Button();
+            this.labelBase4 = new System.Windows.Forms.Label();
+            this.numTextBox2 = new Evsatra.Base.UserCrl.BaseCrl.NumTextBox(this.components);
+            this.labelBase5 = new System.Windows.Forms.Label();
+            this.btnBase7 = new System.Windows.Forms.Button();
+            this.btnBase8 = new System.Windows.Forms.Button();
+            this.btnBase9 = new System.Windows.Forms.Button();
+            this.btnBase10 = new System.Windows.Forms.Button();
+            this.labelBase6 = new System.Windows.Forms.Label();
+            this.comboBoxBase3 = new Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx(this.components);
+            this.btnBase11 = new System.Windows.Forms.Button();
+            this.labelBase7 = new System.Windows.Forms.Label();
+            this.numTextBox3 = new Evsatra.Base.UserCrl.BaseCrl.NumTextBox(this.components);
+            this.labelBase8 = new System.Windows.Forms.Label();
+            this.btnBase12 = new System.Windows.Forms.Button();
+            this.btnBase13 = new System.Windows.Forms.Button();
+            this.btnBase14 = new System.Windows.Forms.Button();
+            this.btnBase15 = new System.Windows.Forms.Button();
+            this.labelBase9 = new System.Windows.Forms.Label();
+            this.comboBoxBase4 = new Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx(this.components);
+            this.btnBase16 = new System.Windows.Forms.Button();
+            this.labelBase10 = new System.Windows.Forms.Label();
+            this.numTextBox4 = new Evsatra.Base.UserCrl.BaseCrl.NumTextBox(this.components);
+            this.labelBase11 = new System.Windows.Forms.Label();
+            this.btnBase17 = new System.Windows.Forms.Button();
+            this.btnBase18 = new System.Windows.Forms.Button();
+            this.btnBase19 = new System.Windows.Forms.Button();
+            this.btnBase20 = new System.Windows.Forms.Button();
+            this.labelBase12 = new System.Windows.Forms.Label();
+            this.btnDetail = new System.Windows.Forms.Button();
+            this.btnDel = new System.Windows.Forms.Button();
+            this.btnEdit = new System.Windows.Forms.Button();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.btnSetColumn = new System.Windows.Forms.Button();
+            this.panelCenter = new System.Windows.Forms.Panel();
+            this.dgvBodyCheckList = new Evsatra.Base.UserCrl.BaseCrl.DataGridViewEx(this.components);
+            this.panelTop.SuspendLayout();
+            this.panelBottom.SuspendLayout();
+            this.page_list.SuspendLayout();
+            this.panelCenter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvBodyCheckList)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panelTop
+            // 
+            this.panelTop.Controls.Add(this.btnBase23);
+            this.panelTop.Controls.Add(this.btnBase22);
+            this.panelTop.Controls.Add(this.btnBase21);
+            this.panelTop.Controls.Add(this.txtIdentityCard);
+            this.panelTop.Controls.Add(this.labelBase15);
+            this.panelTop.Controls.Add(this.txtUserName);
+            this.panelTop.Controls.Add(this.labelBase14);
+            this.panelTop.Controls.Add(this.labelBase13);
+            this.panelTop.Controls.Add(this.timeSpan1);
+            this.panelTop.Controls.Add(this.btnReport);
+            this.panelTop.Controls.Add(this.btnSearch);
+            this.panelTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelTop.Location = new System.Drawing.Point(0, 0);
+            this.panelTop.Name = "panelTop";
+            this.panelTop.Size = new System.Drawing.Size(977, 70);
+            this.panelTop.TabIndex = 0;
+            // 
+            // btnBase23
+            // 
+            this.btnBase23.BackColor = System.Drawing.Color.FromArgb(238, 237, 233);
+            this.btnBase23.Location = new System.Drawing.Point(798, 10);
+            this.btnBase23.Name = "btnBase23";
+            this.btnBase23.Size = new System.Drawing.Size(104, 23);
+            this.btnBase23.TabIndex = 8;
+            this.btnBase23.Text = "员工健康档案";
+            this.btnBase23.UseVisualStyleBackColor = false;
+            this.btnBase23.Click += new System.EventHandler(this.btnFastReport3_Click);
+            // 
+            // btnBase22
+            // 
+            this.btnBase22.BackColor = System.Drawing.Color.FromArgb(238, 237, 233);
+            this.btnBase22.Location = new System.Drawing.Point(688, 10);
+            this.btnBase22.Name = "btnBase22";
+            this.btnBase22.Size = new System.Drawing.Size(104, 23);
+            this.btnBase22.TabIndex = 7;
+            this.btnBase22.Text = "个人健康档案";
+            this.btnBase22.UseVisualStyleBackColor = false;
+            this.btnBase22.Click += new System.EventHandler(this.btnFastReport2_Click);
+            // 
+            // btnBase21
+            // 
+            this.btnBase21.BackColor = System.Drawing.Color.FromArgb(238, 237, 233);
+            this.btnBase21.Location = new System.Drawing.Point(578, 10);
+            this.btnBase21.Name = "btnBase21";
+            this.btnBase21.Size = new System.Drawing.Size(104, 23);
+            this.btnBase21.TabIndex = 6;
+            this.btnBase21.Text = "健康检查表";
+            this.btnBase21.UseVisualStyleBackColor = false;
+            this.btnBase21.Click += new System.EventHandler(this.btnFastReport1_Click);
+            // 
+            // txtIdentityCard
+            // 
+            this.txtIdentityCard.Location = new System.Drawing.Point(268, 12);
+            this.txtIdentityCard.Name = "txtIdentityCard";
+            this.txtIdentityCard.Size = new System.Drawing.Size(100, 21);
+            this.txtIdentityCard.TabIndex = 2;
+            // 
+            // labelBase15
+            // 
+            this.labelBase15.AutoSize = true;
+            this.labelBase15.Location = new System.Drawing.Point(197, 17);
+            this.labelBase15.Name = "labelBase15";
+            this.labelBase15.Size = new System.Drawing.Size(65, 12);
+            this.labelBase15.TabIndex = 88;
+            this.labelBase15.Text = "身份证号：";
+            // 
+            // txtUserName
+            // 
+            this.txtUserName.Location = new System.Drawing.Point(81, 12);
+            this.txtUserName.Name = "txtUserName";
+            this.txtUserName.Size = new System.Drawing.Size(100, 21);
+            this.txtUserName.TabIndex = 1;
+            // 
+            // labelBase14
+            // 
+            this.labelBase14.AutoSize = true;
+            this.labelBase14.Location = new System.Drawing.Point(10, 17);
+            this.labelBase14.Name = "labelBase14";
+            this.labelBase14.Size = new System.Drawing.Size(65, 12);
+            this.labelBase14.TabIndex = 86;
+            this.labelBase14.Text = "员工姓名：";
+            // 
+            // labelBase13
+            // 
+            this.labelBase13.AutoSize = true;
+            this.labelBase13.Location = new System.Drawing.Point(10, 43);
+            this.labelBase13.Name = "labelBase13";
+            this.labelBase13.Size = new System.Drawing.Size(53, 12);
+            this.labelBase13.TabIndex = 85;
+            this.labelBase13.Text = "检查日期";
+            // 
+            // timeSpan1
+            // 
+            this.timeSpan1.BackColor = System.Drawing.Color.Transparent;
+            this.timeSpan1.customFormat = "yyyy-MM-dd";
+            this.timeSpan1.EndDate = new System.DateTime(2012, 9, 7, 23, 59, 59, 0);
+            this.timeSpan1.Location = new System.Drawing.Point(61, 36);
+            this.timeSpan1.Margin = new System.Windows.Forms.Padding(0);
+            this.timeSpan1.Name = "timeSpan1";
+            this.timeSpan1.Size = new System.Drawing.Size(263, 27);
+            this.timeSpan1.StartDate = new System.DateTime(2012, 9, 7, 0, 0, 0, 0);
+            this.timeSpan1.TabIndex = 3;
+            // 
+            // btnReport
+            // 
+            this.btnReport.BackColor = System.Drawing.Color.FromArgb(238, 237, 233);
+            this.btnReport.Location = new System.Drawing.Point(471, 10);
+            this.btnReport.Name = "btnReport";
+            this.btnReport.Size = new System.Drawing.Size(75, 23);
+            this.btnReport.TabIndex = 5;
+            this.btnReport.Text = "导出报表";
+            this.btnReport.UseVisualStyleBackColor = false;
+            this.btnReport.Click += new System.EventHandler(this.btnReport_Click);
+            // 
+            // btnSearch
+            // 
+            this.btnSearch.Location = new System.Drawing.Point(390, 10);
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(75, 23);
+            this.btnSearch.TabIndex = 4;
+            this.btnSearch.Text = "查  询";
+            this.btnSearch.UseVisualStyleBackColor = true;
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            // 
+            // panelBottom
+            // 
+            this.panelBottom.Controls.Add(this.page_list);
+            this.panelBottom.Controls.Add(this.btnDetail);
+            this.panelBottom.Controls.Add(this.btnDel);
+            this.panelBottom.Controls.Add(this.btnEdit);
+            this.panelBottom.Controls.Add(this.btnAdd);
+            this.panelBottom.Controls.Add(this.btnSetColumn);
+            this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelBottom.Location = new System.Drawing.Point(0, 478);
+            this.panelBottom.Name = "panelBottom";
+            this.panelBottom.Size = new System.Drawing.Size(977, 35);
+            this.panelBottom.TabIndex = 1;
+            // 
+            // page_list
+            // 
+            this.page_list.BackColor = System.Drawing.Color.FromArgb(238, 237, 233);
+            this.page_list.BtnTextNext = "下页";
+            this.page_list.BtnTextPrevious = "上页";
+            this.page_list.Controls.Add(this.cbPageSize);
+            this.page_list.Controls.Add(this.btnToPageIndex);
+            this.page_list.Controls.Add(this.lbEnd);
+            this.page_list.Controls.Add(this.txtToPageIndex);
+            this.page_list.Controls.Add(this.lbPre);
+            this.page_list.Controls.Add(this.btnLast);
+            this.page_list.Controls.Add(this.btnNext);
+            this.page_list.Controls.Add(this.btnPrevious);
+            this.page_list.Controls.Add(this.btnFirst);
+            this.page_list.Controls.Add(this.lblPager);
+            this.page_list.Controls.Add(this.comboBoxBase1);
+            this.page_list.Controls.Add(this.btnBase1);
+            this.page_list.Controls.Add(this.labelBase1);
+            this.page_list.Controls.Add(this.numTextBox1);
+            this.page_list.Controls.Add(this.labelBase2);
+            this.page_list.Controls.Add(this.btnBase2);
+            this.page_list.Controls.Add(this.btnBase3);
+            this.page_list.Controls.Add(this.btnBase4);
+            this.page_list.Controls.Add(this.btnBase5);
+            this.page_list.Controls.Add(this.labelBase3);
+            this.page_list.Controls.Add(this.comboBoxBase2);
+            this.page_list.Controls.Add(this.btnBase6);
+            this.page_list.Controls.Add(this.labelBase4);
+            this.page_list.Controls.Add(this.numTextBox2);
+            this.page_list.Controls.Add(this.labelBase5);
+            this.page_list.Controls.Add(this.btnBase7);
+            this.page_list.Controls.Add(this.btnBase8);
+            this.page_list.Controls.Add(this.btnBase9);
+            this.page_list.Controls.Add(this.btnBase10);
+            this.page_list.Controls.Add(this.labelBase6);
+            this.page_list.Controls.Add(this.comboBoxBase3);
+            this.page_list.Controls.Add(this.btnBase11);
+            this.page_list.Controls.Add(this.labelBase7);
+            this.page_list.Controls.Add(this.numTextBox3);
+            this.page_list.Controls.Add(this.labelBase8);
+            this.page_list.Controls.Add(this.btnBase12);
+            this.page_list.Controls.Add(this.btnBase13);
+            this.page_list.Controls.Add(this.btnBase14);
+            this.page_list.Controls.Add(this.btnBase15);
+            this.page_list.Controls.Add(this.labelBase9);
+            this.page_list.Controls.Add(this.comboBoxBase4);
+            this.page_list.Controls.Add(this.btnBase16);
+            this.page_list.Controls.Add(this.labelBase10);
+            this.page_list.Controls.Add(this.numTextBox4);
+            this.page_list.Controls.Add(this.labelBase11);
+            this.page_list.Controls.Add(this.btnBase17);
+            this.page_list.Controls.Add(this.btnBase18);
+            this.page_list.Controls.Add(this.btnBase19);
+            this.page_list.Controls.Add(this.btnBase20);
+            this.page_list.Controls.Add(this.labelBase12);
+            this.page_list.DisplayStyle = Evsatra.Base.UserCrl.BaseCrl.WinFormPager.DisplayStyleEnum.Image;
+            this.page_list.Dock = System.Windows.Forms.DockStyle.Right;
+            this.page_list.Location = new System.Drawing.Point(529, 0);
+            this.page_list.Name = "page_list";
+            this.page_list.PageCount = 0;
+            this.page_list.PageSize = 15;
+            this.page_list.RecordCount = 0;
+            this.page_list.Size = new System.Drawing.Size(448, 35);
+            this.page_list.TabIndex = 5;
+            this.page_list.TextImageRalitions = Evsatra.Base.UserCrl.BaseCrl.WinFormPager.TextImageRalitionEnum.ImageBeforeText;
+            this.page_list.PageIndexChanged += new Evsatra.Base.UserCrl.BaseCrl.WinFormPager.EventHandler(this.page_list_PageIndexChanged);
+            // 
+            // cbPageSize
+            // 
+            this.cbPageSize.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbPageSize.FormattingEnabled = true;
+            this.cbPageSize.Items.AddRange(new object[] {
+            "10",
+            "15",
+            "20",
+            "35",
+            "50",
+            "100"});
+            this.cbPageSize.Location = new System.Drawing.Point(107, 6);
+            this.cbPageSize.Name = "cbPageSize";
+            this.cbPageSize.SelectedValueEX = null;
+            this.cbPageSize.SelectedValueEX_Int = null;
+            this.cbPageSize.SelectedValueEX_Str = "";
+            this.cbPageSize.Size = new System.Drawing.Size(46, 20);
+            this.cbPageSize.TabIndex = 29;
+            // 
+            // btnToPageIndex
+            // 
+            this.btnToPageIndex.Location = new System.Drawing.Point(356, 4);
+            this.btnToPageIndex.Name = "btnToPageIndex";
+            this.btnToPageIndex.Size = new System.Drawing.Size(44, 23);
+            this.btnToPageIndex.TabIndex = 28;
+            this.btnToPageIndex.Text = "跳转";
+            this.btnToPageIndex.UseVisualStyleBackColor = true;
+            // 
+            // lbEnd
+            // 
+            this.lbEnd.AutoSize = true;
+            this.lbEnd.Location = new System.Drawing.Point(339, 9);
+            this.lbEnd.Name = "lbEnd";
+            this.lbEnd.Size = new System.Drawing.Size(17, 12);
+            this.lbEnd.TabIndex = 27;
+            this.lbEnd.Text = "页";
+            // 
+            // txtToPageIndex
+            // 
+            this.txtToPageIndex.CustomMaxDecimalLength = 0;
+            this.txtToPageIndex.CustomMaxIntegerLength = 9;
+            this.txtToPageIndex.CustomMinDecimalLength = 0;
+            this.txtToPageIndex.CustomMinIntegerLength = 0;
+            this.txtToPageIndex.Location = new System.Drawing.Point(320, 5);
+            this.txtToPageIndex.Name = "txtToPageIndex";
+            this.txtToPageIndex.Size = new System.Drawing.Size(19, 21);
+            this.txtToPageIndex.TabIndex = 26;
+            this.txtToPageIndex.Text = "1";
+            this.txtToPageIndex.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtToPageIndex.Value = 1m;
+            // 
+            // lbPre
+            // 
+            this.lbPre.AutoSize = true;
+            this.lbPre.Location = new System.Drawing.Point(303, 9);
+            this.lbPre.Name = "lbPre";
+            this.lbPre.Size = new System.Drawing.Size(17, 12);
+            this.lbPre.TabIndex = 25;
+            this.lbPre.Text = "第";
+            // 
+            // btnLast
+            // 
+            this.btnLast.Enabled = false;
+            this.btnLast.ImageIndex = 3;
+            this.btnLast.Location = new System.Drawing.Point(263, 4);
+            this.btnLast.Name = "btnLast";
+            this.btnLast.Size = new System.Drawing.Size(35, 23);
+            this.btnLast.TabIndex = 24;
+            this.btnLast.UseVisualStyleBackColor = true;
+            // 
+            // btnNext
+            // 
+            this.btnNext.Enabled = false;
+            this.btnNext.ImageIndex = 2;
+            this.btnNext.Location = new System.Drawing.Point(228, 4);
+            this.btnNext.Name = "btnNext";
+            this.btnNext.Size = new System.Drawing.Size(35, 23);
+            this.btnNext.TabIndex = 23;
+            this.btnNext.UseVisualStyleBackColor = true;
+            // 
+            // btnPrevious
+            // 
+            this.btnPrevious.Enabled = false;
+            this.btnPrevious.ImageIndex = 1;
+            this.btnPrevious.Location = new System.Drawing.Point(193, 4);
+            this.btnPrevious.Name = "btnPrevious";
+            this.btnPrevious.Size = new System.Drawing.Size(35, 23);
+            this.btnPrevious.TabIndex = 22;
+            this.btnPrevious.UseVisualStyleBackColor = true;
+            // 
+            // btnFirst
+            // 
+            this.btnFirst.Enabled = false;
+            this.btnFirst.ImageIndex = 0;
+            this.btnFirst.Location = new System.Drawing.Point(158, 4);
+            this.btnFirst.Name = "btnFirst";
+            this.btnFirst.Size = new System.Drawing.Size(35, 23);
+            this.btnFirst.TabIndex = 21;
+            this.btnFirst.UseVisualStyleBackColor = true;
+            // 
+            // lblPager
+            // 
+            this.lblPager.AutoSize = true;
+            this.lblPager.Location = new System.Drawing.Point(1, 10);
+            this.lblPager.Name = "lblPager";
+            this.lblPager.Size = new System.Drawing.Size(101, 12);
+            this.lblPager.TabIndex = 20;
+            this.lblPager.Text = "当前1/0页 总数:0";
+            // 
+            // comboBoxBase1
+            // 
+            this.comboBoxBase1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxBase1.FormattingEnabled = true;
+            this.comboBoxBase1.Items.AddRange(new object[] {
+            "10",
+            "15",
+            "20",
+            "35",
+            "50",
+            "100"});
+            this.comboBoxBase1.Location = new System.Drawing.Point(107, 6);
+            this.comboBoxBase1.Name = "comboBoxBase1";
+            this.comboBoxBase1.SelectedValueEX = null;
+            this.comboBoxBase1.SelectedValueEX_Int = null;
+            this.comboBoxBase1.SelectedValueEX_Str = "";
+            this.comboBoxBase1.Size = new System.Drawing.Size(46, 20);
+            this.comboBoxBase1.TabIndex = 29;
+            // 
+            // btnBase1
+            // 
+            this.btnBase1.Location = new System.Drawing.Point(356, 4);
+            this.btnBase1.Name = "btnBase1";
+            this.btnBase1.Size = new System.Drawing.Size(44, 23);
+            this.btnBase1.TabIndex = 28;
+            this.btnBase1.Text = "跳转";
+            this.btnBase1.UseVisualStyleBackColor = true;
+            // 
+            // labelBase1
+            // 
+            this.labelBase1.AutoSize = true;
+            this.labelBase1.Location = new System.Drawing.Point(339, 9);
+            this.labelBase1.Name = "labelBase1";
+            this.labelBase1.Size = new System.Drawing.Size(17, 12);
+            this.labelBase1.TabIndex = 27;
+            this.labelBase1.Text = "页";
+            // 
+            // numTextBox1
+            // 
+            this.numTextBox1.CustomMaxDecimalLength = 0;
+            this.numTextBox1.CustomMaxIntegerLength = 9;
+            this.numTextBox1.CustomMinDecimalLength = 0;
+            this.numTextBox1.CustomMinIntegerLength = 0;
+            this.numTextBox1.Location = new System.Drawing.Point(320, 5);
+            this.numTextBox1.Name = "numTextBox1";
+            this.numTextBox1.Size = new System.Drawing.Size(19, 21);
+            this.numTextBox1.TabIndex = 26;
+            this.numTextBox1.Text = "1";
+            this.numTextBox1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.numTextBox1.Value = 1m;
+            // 
+            // labelBase2
+            // 
+            this.labelBase2.AutoSize = true;
+            this.labelBase2.Location = new System.Drawing.Point(303, 9);
+            this.labelBase2.Name = "labelBase2";
+            this.labelBase2.Size = new System.Drawing.Size(17, 12);
+            this.labelBase2.TabIndex = 25;
+            this.labelBase2.Text = "第";
+            // 
+            // btnBase2
+            // 
+            this.btnBase2.Enabled = false;
+            this.btnBase2.ImageIndex = 3;
+            this.btnBase2.Location = new System.Drawing.Point(263, 4);
+            this.btnBase2.Name = "btnBase2";
+            this.btnBase2.Size = new System.Drawing.Size(35, 23);
+            this.btnBase2.TabIndex = 24;
+            this.btnBase2.UseVisualStyleBackColor = true;
+            // 
+            // btnBase3
+            // 
+            this.btnBase3.Enabled = false;
+            this.btnBase3.ImageIndex = 2;
+            this.btnBase3.Location = new System.Drawing.Point(228, 4);
+            this.btnBase3.Name = "btnBase3";
+            this.btnBase3.Size = new System.Drawing.Size(35, 23);
+            this.btnBase3.TabIndex = 23;
+            this.btnBase3.UseVisualStyleBackColor = true;
+            // 
+            // btnBase4
+            // 
+            this.btnBase4.Enabled = false;
+            this.btnBase4.ImageIndex = 1;
+            this.btnBase4.Location = new System.Drawing.Point(193, 4);
+            this.btnBase4.Name = "btnBase4";
+            this.btnBase4.Size = new System.Drawing.Size(35, 23);
+            this.btnBase4.TabIndex = 22;
+            this.btnBase4.UseVisualStyleBackColor = true;
+            // 
+            // btnBase5
+            // 
+            this.btnBase5.Enabled = false;
+            this.btnBase5.ImageIndex = 0;
+            this.btnBase5.Location = new System.Drawing.Point(158, 4);
+            this.btnBase5.Name = "btnBase5";
+            this.btnBase5.Size = new System.Drawing.Size(35, 23);
+            this.btnBase5.TabIndex = 21;
+            this.btnBase5.UseVisualStyleBackColor = true;
+            // 
+            // labelBase3
+            // 
+            this.labelBase3.AutoSize = true;
+            this.labelBase3.Location = new System.Drawing.Point(1, 10);
+            this.labelBase3.Name = "labelBase3";
+            this.labelBase3.Size = new System.Drawing.Size(101, 12);
+            this.labelBase3.TabIndex = 20;
+            this.labelBase3.Text = "当前1/0页 总数:0";
+            // 
+            // comboBoxBase2
+            // 
+            this.comboBoxBase2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxBase2.FormattingEnabled = true;
+            this.comboBoxBase2.Items.AddRange(new object[] {
+            "10",
+            "15",
+            "20",
+            "35",
+            "50",
+            "100"});
+            this.comboBoxBase2.Location = new System.Drawing.Point(107, 6);
+            this.comboBoxBase2.Name = "comboBoxBase2";
+            this.comboBoxBase2.SelectedValueEX = null;
+            this.comboBoxBase2.SelectedValueEX_Int = null;
+            this.comboBoxBase2.SelectedValueEX_Str = "";
+            this.comboBoxBase2.Size = new System.Drawing.Size(46, 20);
+            this.comboBoxBase2.TabIndex = 29;
+            // 
+            // btnBase6
+            // 
+            this.btnBase6.Location = new System.Drawing.Point(356, 4);
+            this.btnBase6.Name = "btnBase6";
+            this.btnBase6.Size = new System.Drawing.Size(44, 23);
+            this.btnBase6.TabIndex = 28;
+            this.btnBase6.Text = "跳转";
+            this.btnBase6.UseVisualStyleBackColor = true;
+            // 
+            // labelBase4
+            // 
+            this.labelBase4.AutoSize = true;
+            this.labelBase4.Location = new System.Drawing.Point(339, 9);
+            this.labelBase4.Name = "labelBase4";
+            this.labelBase4.Size = new System.Drawing.Size(17, 12);
+            this.labelBase4.TabIndex = 27;
+            this.labelBase4.Text = "页";
+            // 
+            // numTextBox2
+            // 
+            this.numTextBox2.CustomMaxDecimalLength = 0;
+            this.numTextBox2.CustomMaxIntegerLength = 9;
+            this.numTextBox2.CustomMinDecimalLength = 0;
+            this.numTextBox2.CustomMinIntegerLength = 0;
+            this.numTextBox2.Location = new System.Drawing.Point(320, 5);
+            this.numTextBox2.Name = "numTextBox2";
+            this.numTextBox2.Size = new System.Drawing.Size(19, 21);
+            this.numTextBox2.TabIndex = 26;
+            this.numTextBox2.Text = "1";
+            this.numTextBox2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.numTextBox2.Value = 1m;
+            // 
+            // labelBase5
+            // 
+            this.labelBase5.AutoSize = true;
+            this.labelBase5.Location = new System.Drawing.Point(303, 9);
+            this.labelBase5.Name = "labelBase5";
+            this.labelBase5.Size = new System.Drawing.Size(17, 12);
+            this.labelBase5.TabIndex = 25;
+            this.labelBase5.Text = "第";
+            // 
+            // btnBase7
+            // 
+            this.btnBase7.Enabled = false;
+            this.btnBase7.ImageIndex = 3;
+            this.btnBase7.Location = new System.Drawing.Point(263, 4);
+            this.btnBase7.Name = "btnBase7";
+            this.btnBase7.Size = new System.Drawing.Size(35, 23);
+            this.btnBase7.TabIndex = 24;
+            this.btnBase7.UseVisualStyleBackColor = true;
+            // 
+            // btnBase8
+            // 
+            this.btnBase8.Enabled = false;
+            this.btnBase8.ImageIndex = 2;
+            this.btnBase8.Location = new System.Drawing.Point(228, 4);
+            this.btnBase8.Name = "btnBase8";
+            this.btnBase8.Size = new System.Drawing.Size(35, 23);
+            this.btnBase8.TabIndex = 23;
+            this.btnBase8.UseVisualStyleBackColor = true;
+            // 
+            // btnBase9
+            // 
+            this.btnBase9.Enabled = false;
+            this.btnBase9.ImageIndex = 1;
+            this.btnBase9.Location = new System.Drawing.Point(193, 4);
+            this.btnBase9.Name = "btnBase9";
+            this.btnBase9.Size = new System.Drawing.Size(35, 23);
+            this.btnBase9.TabIndex = 22;
+            this.btnBase9.UseVisualStyleBackColor = true;
+            // 
+            // btnBase10
+            // 
+            this.btnBase10.Enabled = false;
+            this.btnBase10.ImageIndex = 0;
+            this.btnBase10.Location = new System.Drawing.Point(158, 4);
+            this.btnBase10.Name = "btnBase10";
+            this.btnBase10.Size = new System.Drawing.Size(35, 23);
+            this.btnBase10.TabIndex = 21;
+            this.btnBase10.UseVisualStyleBackColor = true;
+            // 
+            // labelBase6
+            // 
+            this.labelBase6.AutoSize = true;
+            this.labelBase6.Location = new System.Drawing.Point(1, 10);
+            this.labelBase6.Name = "labelBase6";
+            this.labelBase6.Size = new System.Drawing.Size(101, 12);
+            this.labelBase6.TabIndex = 20;
+            this.labelBase6.Text = "当前1/0页 总数:0";
+            // 
+            // comboBoxBase3
+            // 
+            this.comboBoxBase3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxBase3.FormattingEnabled = true;
+            this.comboBoxBase3.Items.AddRange(new object[] {
+            "10",
+            "15",
+            "20",
+            "35",
+            "50",
+            "100"});
+            this.comboBoxBase3.Location = new System.Drawing.Point(107, 6);
+            this.comboBoxBase3.Name = "comboBoxBase3";
+            this.comboBoxBase3.SelectedValueEX = null;
+            this.comboBoxBase3.SelectedValueEX_Int = null;
+            this.comboBoxBase3.SelectedValueEX_Str = "";
+            this.comboBoxBase3.Size = new System.Drawing.Size(46, 20);
+            this.comboBoxBase3.TabIndex = 29;
+            // 
+            // btnBase11
+            // 
+            this.btnBase11.Location = new System.Drawing.Point(356, 4);
+            this.btnBase11.Name = "btnBase11";
+            this.btnBase11.Size = new System.Drawing.Size(44, 23);
+            this.btnBase11.TabIndex = 28;
+            this.btnBase11.Text = "跳转";
+            this.btnBase11.UseVisualStyleBackColor = true;
+            // 
+            // labelBase7
+            // 
+            this.labelBase7.AutoSize = true;
+            this.labelBase7.Location = new System.Drawing.Point(339, 9);
+            this.labelBase7.Name = "labelBase7";
+            this.labelBase7.Size = new System.Drawing.Size(17, 12);
+            this.labelBase7.TabIndex = 27;
+            this.labelBase7.Text = "页";
+            // 
+            // numTextBox3
+            // 
+            this.numTextBox3.CustomMaxDecimalLength = 0;
+            this.numTextBox3.CustomMaxIntegerLength = 9;
+            this.numTextBox3.CustomMinDecimalLength = 0;
+            this.numTextBox3.CustomMinIntegerLength = 0;
+            this.numTextBox3.Location = new System.Drawing.Point(320, 5);
+            this.numTextBox3.Name = "numTextBox3";
+            this.numTextBox3.Size = new System.Drawing.Size(19, 21);
+            this.numTextBox3.TabIndex = 26;
+            this.numTextBox3.Text = "1";
+            this.numTextBox3.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.numTextBox3.Value = 1m;
+            // 
+            // labelBase8
+            // 
+            this.labelBase8.AutoSize = true;
+            this.labelBase8.Location = new System.Drawing.Point(303, 9);
+            this.labelBase8.Name = "labelBase8";
+            this.labelBase8.Size = new System.Drawing.Size(17, 12);
+            this.labelBase8.TabIndex = 25;
+            this.labelBase8.Text = "第";
+            // 
+            // btnBase12
+            // 
+            this.btnBase12.Enabled = false;
+            this.btnBase12.ImageIndex = 3;
+            this.btnBase12.Location = new System.Drawing.Point(263, 4);
+            this.btnBase12.Name = "btnBase12";
+            this.btnBase12.Size = new System.Drawing.Size(35, 23);
+            this.btnBase12.TabIndex = 24;
+            this.btnBase12.UseVisualStyleBackColor = true;
+            // 
+            // btnBase13
+            // 
+            this.btnBase13.Enabled = false;
+            this.btnBase13.ImageIndex = 2;
+            this.btnBase13.Location = new System.Drawing.Point(228, 4);
+            this.btnBase13.Name = "btnBase13";
+            this.btnBase13.Size = new System.Drawing.Size(35, 23);
+            this.btnBase13.TabIndex = 23;
+            this.btnBase13.UseVisualStyleBackColor = true;
+            // 
+            // btnBase14
+            // 
+            this.btnBase14.Enabled = false;
+            this.btnBase14.ImageIndex = 1;
+            this.btnBase14.Location = new System.Drawing.Point(193, 4);
+            this.btnBase14.Name = "btnBase14";
+            this.btnBase14.Size = new System.Drawing.Size(35, 23);
+            this.btnBase14.TabIndex = 22;
+            this.btnBase14.UseVisualStyleBackColor = true;
+            // 
+            // btnBase15
+            // 
+            this.btnBase15.Enabled = false;
+            this.btnBase15.ImageIndex = 0;
+            this.btnBase15.Location = new System.Drawing.Point(158, 4);
+            this.btnBase15.Name = "btnBase15";
+            this.btnBase15.Size = new System.Drawing.Size(35, 23);
+            this.btnBase15.TabIndex = 21;
+            this.btnBase15.UseVisualStyleBackColor = true;
+            // 
+            // labelBase9
+            // 
+            this.labelBase9.AutoSize = true;
+            this.labelBase9.Location = new System.Drawing.Point(1, 10);
+            this.labelBase9.Name = "labelBase9";
+            this.labelBase9.Size = new System.Drawing.Size(101, 12);
+            this.labelBase9.TabIndex = 20;
+            this.labelBase9.Text = "当前1/0页 总数:0";
+            // 
+            // comboBoxBase4
+            // 
+            this.comboBoxBase4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxBase4.FormattingEnabled = true;
+            this.comboBoxBase4.Items.AddRange(new object[] {
+            "10",
+            "15",
+            "20",
+            "35",
+            "50",
+            "100"});
+            this.comboBoxBase4.Location = new System.Drawing.Point(107, 6);
+            this.comboBoxBase4.Name = "comboBoxBase4";
+            this.comboBoxBase4.SelectedValueEX = null;
+            this.comboBoxBase4.SelectedValueEX_Int = null;
+            this.comboBoxBase4.SelectedValueEX_Str = "";
+            this.comboBoxBase4.Size = new System.Drawing.Size(46, 20);
+            this.comboBoxBase4.TabIndex = 29;
+            // 
+            // btnBase16
+            // 
+            this.btnBase16.Location = new System.Drawing.Point(356, 4);
+            this.btnBase16.Name = "btnBase16";
+            this.btnBase16.Size = new System.Drawing.Size(44, 23);
+            this.btnBase16.TabIndex = 28;
+            this.btnBase16.Text = "跳转";
+            this.btnBase16.UseVisualStyleBackColor = true;
+            // 
+            // labelBase10
+            // 
+            this.labelBase10.AutoSize = true;
+            this.labelBase10.Location = new System.Drawing.Point(339, 9);
+            this.labelBase10.Name = "labelBase10";
+            this.labelBase10.Size = new System.Drawing.Size(17, 12);
+            this.labelBase10.TabIndex = 27;
+            this.labelBase10.Text = "页";
+            // 
+            // numTextBox4
+            // 
+            this.numTextBox4.CustomMaxDecimalLength = 0;
+            this.numTextBox4.CustomMaxIntegerLength = 9;
+            this.numTextBox4.CustomMinDecimalLength = 0;
+            this.numTextBox4.CustomMinIntegerLength = 0;
+            this.numTextBox4.Location = new System.Drawing.Point(320, 5);
+            this.numTextBox4.Name = "numTextBox4";
+            this.numTextBox4.Size = new System.Drawing.Size(19, 21);
+            this.numTextBox4.TabIndex = 26;
+            this.numTextBox4.Text = "1";
+            this.numTextBox4.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.numTextBox4.Value = 1m;
+            // 
+            // labelBase11
+            // 
+            this.labelBase11.AutoSize = true;
+            this.labelBase11.Location = new System.Drawing.Point(303, 9);
+            this.labelBase11.Name = "labelBase11";
+            this.labelBase11.Size = new System.Drawing.Size(17, 12);
+            this.labelBase11.TabIndex = 25;
+            this.labelBase11.Text = "第";
+            // 
+            // btnBase17
+            // 
+            this.btnBase17.Enabled = false;
+            this.btnBase17.ImageIndex = 3;
+            this.btnBase17.Location = new System.Drawing.Point(263, 4);
+            this.btnBase17.Name = "btnBase17";
+            this.btnBase17.Size = new System.Drawing.Size(35, 23);
+            this.btnBase17.TabIndex = 24;
+            this.btnBase17.UseVisualStyleBackColor = true;
+            // 
+            // btnBase18
+            // 
+            this.btnBase18.Enabled = false;
+            this.btnBase18.ImageIndex = 2;
+            this.btnBase18.Location = new System.Drawing.Point(228, 4);
+            this.btnBase18.Name = "btnBase18";
+            this.btnBase18.Size = new System.Drawing.Size(35, 23);
+            this.btnBase18.TabIndex = 23;
+            this.btnBase18.UseVisualStyleBackColor = true;
+            // 
+            // btnBase19
+            // 
+            this.btnBase19.Enabled = false;
+            this.btnBase19.ImageIndex = 1;
+            this.btnBase19.Location = new System.Drawing.Point(193, 4);
+            this.btnBase19.Name = "btnBase19";
+            this.btnBase19.Size = new System.Drawing.Size(35, 23);
+            this.btnBase19.TabIndex = 22;
+            this.btnBase19.UseVisualStyleBackColor = true;
+            // 
+            // btnBase20
+            // 
+            this.btnBase20.Enabled = false;
+            this.btnBase20.ImageIndex = 0;
+            this.btnBase20.Location = new System.Drawing.Point(158, 4);
+            this.btnBase20.Name = "btnBase20";
+            this.btnBase20.Size = new System.Drawing.Size(35, 23);
+            this.btnBase20.TabIndex = 21;
+            this.btnBase20.UseVisualStyleBackColor = true;
+            // 
+            // labelBase12
+            // 
+            this.labelBase12.AutoSize = true;
+            this.labelBase12.Location = new System.Drawing.Point(1, 10);
+            this.labelBase12.Name = "labelBase12";
+            this.labelBase12.Size = new System.Drawing.Size(101, 12);
+            this.labelBase12.TabIndex = 20;
+            this.labelBase12.Text = "当前1/0页 总数:0";
+            // 
+            // btnDetail
+            // 
+            this.btnDetail.Location = new System.Drawing.Point(258, 6);
+            this.btnDetail.Name = "btnDetail";
+            this.btnDetail.Size = new System.Drawing.Size(75, 23);
+            this.btnDetail.TabIndex = 4;
+            this.btnDetail.Text = "详细信息";
+            this.btnDetail.UseVisualStyleBackColor = true;
+            this.btnDetail.Click += new System.EventHandler(this.btnDetail_Click);
+            // 
+            // btnDel
+            // 
+            this.btnDel.Enabled = false;
+            this.btnDel.Location = new System.Drawing.Point(176, 6);
+            this.btnDel.Name = "btnDel";
+            this.btnDel.Size = new System.Drawing.Size(75, 23);
+            this.btnDel.TabIndex = 3;
+            this.btnDel.Text = "删   除";
+            this.btnDel.UseVisualStyleBackColor = true;
+            this.btnDel.Click += new System.EventHandler(this.btnDel_Click);
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.Enabled = false;
+            this.btnEdit.Location = new System.Drawing.Point(94, 6);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(75, 23);
+            this.btnEdit.TabIndex = 2;
+            this.btnEdit.Text = "修  改";
+            this.btnEdit.UseVisualStyleBackColor = true;
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Enabled = false;
+            this.btnAdd.Location = new System.Drawing.Point(12, 6);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(75, 23);
+            this.btnAdd.TabIndex = 0;
+            this.btnAdd.Text = "新  增";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // btnSetColumn
+            // 
+            this.btnSetColumn.Location = new System.Drawing.Point(366, 6);
+            this.btnSetColumn.Name = "btnSetColumn";
+            this.btnSetColumn.Size = new System.Drawing.Size(75, 23);
+            this.btnSetColumn.TabIndex = 58;
+            this.btnSetColumn.Text = "设 置 列";
+            this.btnSetColumn.UseVisualStyleBackColor = true;
+            this.btnSetColumn.Click += new System.EventHandler(this.btnSetColumn_Click);
+            // 
+            // panelCenter
+            // 
+            this.panelCenter.Controls.Add(this.dgvBodyCheckList);
+            this.panelCenter.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelCenter.Location = new System.Drawing.Point(0, 70);
+            this.panelCenter.Name = "panelCenter";
+            this.panelCenter.Size = new System.Drawing.Size(977, 408);
+            this.panelCenter.TabIndex = 10;
+            // 
+            // dgvBodyCheckList
+            // 
+            this.dgvBodyCheckList.AllowDrop = true;
+            this.dgvBodyCheckList.AllowUserToAddRows = false;
+            this.dgvBodyCheckList.AllowUserToDeleteRows = false;
+            this.dgvBodyCheckList.AllowUserToOrderColumns = true;
+            this.dgvBodyCheckList.AllowUserToResizeRows = false;
+            this.dgvBodyCheckList.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.dgvBodyCheckList.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.dgvBodyCheckList.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(247, 246, 239);
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgvBodyCheckList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgvBodyCheckList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.Wheat;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.DarkSlateBlue;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgvBodyCheckList.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dgvBodyCheckList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvBodyCheckList.EnableHeadersVisualStyles = false;
+            this.dgvBodyCheckList.GridColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.dgvBodyCheckList.Location = new System.Drawing.Point(0, 0);
+            this.dgvBodyCheckList.MultiSelect = false;
+            this.dgvBodyCheckList.Name = "dgvBodyCheckList";
+            this.dgvBodyCheckList.ReadOnly = true;
+            this.dgvBodyCheckList.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgvBodyCheckList.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this.dgvBodyCheckList.RowHeadersVisible = false;
+            this.dgvBodyCheckList.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
+            this.dgvBodyCheckList.RowTemplate.Height = 23;
+            this.dgvBodyCheckList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvBodyCheckList.Size = new System.Drawing.Size(977, 408);
+            this.dgvBodyCheckList.Sort = new string[] {
+        "",
+        ""};
+            this.dgvBodyCheckList.TabIndex = 6;
+            this.dgvBodyCheckList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBodyCheckList_CellDoubleClick);
+            this.dgvBodyCheckList.BindingDataSourceChanged += new Evsatra.Base.UserCrl.BaseCrl.DataGridViewEx.EventHandler(this.dgvBodyCheckList_BindingDataSourceChanged);
+            // 
+            // frmBodyCheck
+            // 
+            this.AcceptButton = this.btnSearch;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(977, 513);
+            this.Controls.Add(this.panelCenter);
+            this.Controls.Add(this.panelBottom);
+            this.Controls.Add(this.panelTop);
+            this.Name = "frmBodyCheck";
+            this.Text = "健康检查表";
+            this.Load += new System.EventHandler(this.frmBodyCheck_Load);
+            this.panelTop.ResumeLayout(false);
+            this.panelTop.PerformLayout();
+            this.panelBottom.ResumeLayout(false);
+            this.page_list.ResumeLayout(false);
+            this.page_list.PerformLayout();
+            this.panelCenter.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvBodyCheckList)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        private System.Windows.Forms.Panel panelTop;
+        private System.Windows.Forms.Button btnReport;
+        private System.Windows.Forms.Button btnSearch;
+        private System.Windows.Forms.Panel panelBottom;
+        private Evsatra.Base.UserCrl.BaseCrl.WinFormPager page_list;
+        private Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx cbPageSize;
+        private System.Windows.Forms.Button btnToPageIndex;
+        private System.Windows.Forms.Label lbEnd;
+        private Evsatra.Base.UserCrl.BaseCrl.NumTextBox txtToPageIndex;
+        private System.Windows.Forms.Label lbPre;
+        private System.Windows.Forms.Button btnLast;
+        private System.Windows.Forms.Button btnNext;
+        private System.Windows.Forms.Button btnPrevious;
+        private System.Windows.Forms.Button btnFirst;
+        private System.Windows.Forms.Label lblPager;
+        private Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx comboBoxBase1;
+        private System.Windows.Forms.Button btnBase1;
+        private System.Windows.Forms.Label labelBase1;
+        private Evsatra.Base.UserCrl.BaseCrl.NumTextBox numTextBox1;
+        private System.Windows.Forms.Label labelBase2;
+        private System.Windows.Forms.Button btnBase2;
+        private System.Windows.Forms.Button btnBase3;
+        private System.Windows.Forms.Button btnBase4;
+        private System.Windows.Forms.Button btnBase5;
+        private System.Windows.Forms.Label labelBase3;
+        private Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx comboBoxBase2;
+        private System.Windows.Forms.Button btnBase6;
+        private System.Windows.Forms.Label labelBase4;
+        private Evsatra.Base.UserCrl.BaseCrl.NumTextBox numTextBox2;
+        private System.Windows.Forms.Label labelBase5;
+        private System.Windows.Forms.Button btnBase7;
+        private System.Windows.Forms.Button btnBase8;
+        private System.Windows.Forms.Button btnBase9;
+        private System.Windows.Forms.Button btnBase10;
+        private System.Windows.Forms.Label labelBase6;
+        private Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx comboBoxBase3;
+        private System.Windows.Forms.Button btnBase11;
+        private System.Windows.Forms.Label labelBase7;
+        private Evsatra.Base.UserCrl.BaseCrl.NumTextBox numTextBox3;
+        private System.Windows.Forms.Label labelBase8;
+        private System.Windows.Forms.Button btnBase12;
+        private System.Windows.Forms.Button btnBase13;
+        private System.Windows.Forms.Button btnBase14;
+        private System.Windows.Forms.Button btnBase15;
+        private System.Windows.Forms.Label labelBase9;
+        private Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx comboBoxBase4;
+        private System.Windows.Forms.Button btnBase16;
+        private System.Windows.Forms.Label labelBase10;
+        private Evsatra.Base.UserCrl.BaseCrl.NumTextBox numTextBox4;
+        private System.Windows.Forms.Label labelBase11;
+        private System.Windows.Forms.Button btnBase17;
+        private System.Windows.Forms.Button btnBase18;
+        private System.Windows.Forms.Button btnBase19;
+        private System.Windows.Forms.Button btnBase20;
+        private System.Windows.Forms.Label labelBase12;
+        private System.Windows.Forms.Button btnDetail;
+        private System.Windows.Forms.Button btnDel;
+        private System.Windows.Forms.Button btnEdit;
+        private System.Windows.Forms.Button btnAdd;
+        private System.Windows.Forms.Button btnSetColumn;
+        private System.Windows.Forms.Panel panelCenter;
+        private Evsatra.Base.UserCrl.BaseCrl.DataGridViewEx dgvBodyCheckList;
+        private Evsatra.Base.UserCrl.BaseCrl.TimeSpan timeSpan1;
+        private System.Windows.Forms.Label labelBase13;
+        private System.Windows.Forms.Label labelBase14;
+        private Evsatra.Base.UserCrl.BaseCrl.TextBoxEx txtUserName;
+        private System.Windows.Forms.Label labelBase15;
+        private Evsatra.Base.UserCrl.BaseCrl.TextBoxEx txtIdentityCard;
+        private System.Windows.Forms.Button btnBase21;
+        private System.Windows.Forms.Button btnBase22;
+        private System.Windows.Forms.Button btnBase23;
+    }
+}

@@ -1,0 +1,15 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest
+{
+    /// <summary>
+    /// Wrapper for 3507 under the "data" key.
+    /// </summary>
+    class InvoiceDataRequest3507
+    {
+        public Data3507 data { get; set; }
+    }
+    public class Data3507
+    {
+        public byte[] fixmedins_bchno { get; set; }
+        public string inv_data_type { get; set; }
+    }
+}

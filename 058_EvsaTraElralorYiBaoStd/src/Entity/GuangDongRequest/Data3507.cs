@@ -1,0 +1,18 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest
+{
+    /// <summary>
+    /// Request data for transaction 3507; the bytes are carried as they stand, with no conversion
+    /// on this type.
+    /// </summary>
+    public class Data3507
+    {
+        /// <summary>
+        /// 二维码码串
+        /// </summary>
+        public byte[] fixmedins_bchno { get; set; }
+        /// <summary>
+        /// 数据类型
+        /// </summary>
+        public string inv_data_type { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using EvsaTra.Elralor.YiBao.Std.Entity.Internal;
+using EvsaTra.Restful;
+
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest
+{
+	public class DataRequest1312
+	{
+		/// <summary>
+		/// The payload starts out null and must be assigned before sending, or the request carries
+		/// no input block.
+		/// </summary>
+		public Data1312 data { get; set; } = null;
+	}
+}

@@ -1,0 +1,9 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongResponse
+{
+    /// <summary>
+    /// The 6201 reply has no fields to bind; only its success is used.
+    /// </summary>
+    public class ServiceAckResponse6201
+    {
+    }
+}

@@ -1,0 +1,3 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongResponse
+{
+}

@@ -1,0 +1,10 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiRequest
+{
+    /// <summary>
+    /// Wrapper whose single property name becomes the JSON key the platform reads for this request.
+    /// </summary>
+    public class _3502Request
+    {
+        public invinfo3502 invinfo { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiRequest
+{
+    /// <summary>
+    /// Wrapper whose property name data is the JSON key for this request.
+    /// </summary>
+    public class _5201Request
+    {
+        public Data5201 data { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiRequest
+{
+    /// <summary>
+    /// Wrapper; begntime and endtime are strings, so their format is up to the caller.
+    /// </summary>
+    public class _5205Request
+    {
+        public Data5205 data { get; set; }
+    }
+
+    public class Data5205
+    {
+        public string psn_no { get; set; }
+        public string begntime { get; set; }
+        public string endtime { get; set; }
+    }
+}

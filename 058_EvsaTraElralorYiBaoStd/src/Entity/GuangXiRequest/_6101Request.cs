@@ -1,0 +1,9 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiRequest
+{
+    /// <summary>
+    /// Empty body; serializes as an empty JSON object.
+    /// </summary>
+    public class _6101Request
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiRequest
+{
+    /// <summary>
+    /// Wrapper whose property name data is the JSON key for this request.
+    /// </summary>
+    public class _7202Request
+    {
+        public Data7202 data { get; set; }
+    }
+}

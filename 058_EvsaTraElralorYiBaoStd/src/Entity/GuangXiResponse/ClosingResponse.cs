@@ -1,0 +1,6 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiResponse
+{
+    public class ClosingResponse
+    {
+    }
+}

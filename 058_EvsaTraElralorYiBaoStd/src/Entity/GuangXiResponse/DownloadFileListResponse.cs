@@ -1,0 +1,28 @@
+using System;
+
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiResponse
+{
+    /// <summary>
+    /// Record for a file list entry. The data count is a string, so callers must parse it and
+    /// handle empty or non-numeric text.
+    /// </summary>
+    public class DownloadFileListResponse
+    {
+        /// <summary>
+        /// 文件查询号
+        /// </summary>
+        public string file_qury_no { get; set; }
+        /// <summary>
+        /// 文件名称
+        /// </summary>
+        public string filename { get; set; }
+        /// <summary>
+        /// 下载结束日期
+        /// </summary>
+        public DateTime dld_end_time { get; set; }
+        /// <summary>
+        /// 数据量
+        /// </summary>
+        public string data_cnt { get; set; }
+    }
+}

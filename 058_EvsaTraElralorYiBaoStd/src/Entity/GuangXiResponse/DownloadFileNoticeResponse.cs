@@ -1,0 +1,27 @@
+using System;
+
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiResponse
+{
+    /// <summary>
+    /// 联网业务1309交易：门特病种使用记录受限信息表下载
+    /// </summary>
+    public class DownloadFileNoticeResponse
+    {
+        /// <summary>
+        /// 文件查询号
+        /// </summary>
+        public string file_qury_no { get; set; }
+        /// <summary>
+        /// 文件名称
+        /// </summary>
+        public string filename { get; set; }
+        /// <summary>
+        /// 下载结束日期
+        /// </summary>
+        public DateTime dld_end_time { get; set; }
+        /// <summary>
+        /// 数据量
+        /// </summary>
+        public string data_cnt { get; set; }
+    }
+}

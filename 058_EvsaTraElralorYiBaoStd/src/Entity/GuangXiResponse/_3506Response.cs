@@ -1,0 +1,10 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiResponse
+{
+    /// <summary>
+    /// 定点机构医保结算汇总表数据查询
+    /// </summary>
+    public class _3506Response
+    {
+      
+    }
+}

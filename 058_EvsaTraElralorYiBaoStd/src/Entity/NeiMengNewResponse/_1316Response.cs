@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace EvsaTra.Elralor.YiBao.Std.Entity.NeiMengNewResponse
+{
+    /// <summary>
+    /// 1316
+    /// </summary>
+    class _1316Response
+    {
+        /// <summary>
+        /// Total number of matching records on the service side, not the count of items in data.
+        /// </summary>
+        public int recordCounts { get; set; }
+        public int pages { get; set; }
+        public List<Data1316> data { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using Newtonsoft.Json;
+
+namespace EvsaTra.Elralor.YiBao.Std.Entity.ShanXiRequest
+{
+    public class StatementRequest
+    {
+        /// <summary>
+        /// Serialized under "data" by attribute; renaming the property does not change the sent
+        /// key.
+        /// </summary>
+        [JsonProperty("data")]
+        public data3201 StatementData { get; set; }
+    }
+}

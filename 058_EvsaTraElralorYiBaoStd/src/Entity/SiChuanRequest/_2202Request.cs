@@ -1,0 +1,17 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.SiChuanRequest
+{
+    public class MdtrtQueryRequest
+    {
+        public MdtrtQueryData data { get; set; }
+    }
+
+    /// <summary>
+    /// Visit query; any of person number, visit id or outpatient/inpatient number can identify it.
+    /// </summary>
+    public class MdtrtQueryData
+    {
+        public string PersonNo { get; set; }
+        public string mdtrt_id { get; set; }
+        public string ipt_otp_no { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EvsaTra.Elralor.YiBao.Std.Entity.YunNanRequest
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class SettlementQueryRequest
+    {
+    }
+}
