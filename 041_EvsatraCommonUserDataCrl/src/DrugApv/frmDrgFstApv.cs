@@ -8,8 +8,6 @@ using System.Drawing.Imaging;
 using System.Data.SQLite;
 
 using Evsatra.Base.Utility;
-using FastReport.Export.Pdf;
-using FastReport.Export.Image;
 using DevExpress.XtraGrid.Views.Grid;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Common.SysCommon;

@@ -28,7 +28,6 @@ using Evsatra.Common.Page;
 
 using Evsatra.Frm.CCSystem;
 using Evsatra.Busi.Api.Publish;
-using CSkin;
 using EvsaTra_Busi_API.Publish;
 using Evsatra.Frm.MemberManage;
 using EvsaTra.Elralor.Manager.WpfLib;

@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Threading;
 using Evsatra.TelService;
-using CSkin;
 namespace Evsatra.Frm.TradeManage.Purchase
 {
     public partial class frmImportBillListNew : Form
