@@ -7,9 +7,9 @@ using CCWin.SkinClass;
 
 namespace CCWin
 {
-    public enum TitleType { None, EffectTitle, Title }
+    public enum TitleType { None }
 
-    public enum ControlBoxState { Normal, Hover, Pressed, PressedLeave }
+    public enum ControlBoxState { Normal }
 
     /// <summary>A custom caption button of a skinned form.</summary>
     public class CmSysButton

@@ -1,7 +1,7 @@
 // Stand-in for the CCWin skin library: the enums its skinned controls take.
 namespace CCWin.SkinClass
 {
-    public enum ControlState { Normal, Hover, Pressed, Focused }
+    public enum ControlState { Normal }
 
-    public enum RoundStyle { None, All, Left, Right, Top, Bottom, BottomLeft, BottomRight }
+    public enum RoundStyle { None, All }
 }

@@ -6,11 +6,11 @@ using CCWin.SkinClass;
 
 namespace CCWin.SkinControl
 {
-    public enum ArtTextStyle { None, Border, Relievo, Forme, Anamorphosis }
+    public enum ArtTextStyle { None }
 
-    public enum DrawStyle { None, Img, Draw }
+    public enum DrawStyle { Img }
 
-    public enum AnimationType { Custom, Rotate, HorizSlide, VertSlide, Scale, ScaleAndRotate, HorizSlideAndRotate, ScaleAndHorizSlide, Transparent, Leaf, Mosaic, Particles, VertBlind, HorizBlind }
+    public enum AnimationType { HorizSlide, Leaf }
 
     /// <summary>Settings of a tab control's page-change animation (not played by the stand-in).</summary>
     public class Animation
@@ -137,7 +137,7 @@ namespace CCWin.SkinControl
 
     public class SkinTabControl : TabControl
     {
-        public enum ePageImagePosition { Left, Right, Top, Bottom }
+        public enum ePageImagePosition { Left, Top }
 
         public Animation Animation { get; set; }
         public bool AnimationStart { get; set; }
