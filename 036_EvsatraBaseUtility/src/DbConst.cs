@@ -103,6 +103,10 @@ namespace Evsatra.Base.Utility
             get { return _str2; }
             set { _str2 = value; }
         }
+        public static DbConst Instance
+        {
+            get { return GetInstance(); }
+        }
         public static DbConst GetInstance()
         {
             if (instance == null)

@@ -60,7 +60,7 @@ namespace Evsatra.Base.Utility
             LogErrorBy(sMess,fileName);
         }
 
-        public static void LogErrorBy(string moduleName, string sMess, Exception ex, bool isAlert)
+        public static void LogErrorBy(string moduleName, string sMess, Exception ex, bool isAlert = false)
         {
              
             // Writes to the same daily file as the overload above, but without running the cleanup
@@ -119,7 +119,7 @@ namespace Evsatra.Base.Utility
         /// Each entry starts with the assembly and file versions read once when the type
         /// initializes.
         /// </summary>
-        public static void LogError(string moduleName, string sMess, Exception ex, bool isAlert)
+        public static void LogError(string moduleName, string sMess, Exception ex = null, bool isAlert = false)
         {
             StreamWriter sw = InitLog("Error");
             sw.WriteLine(Version);
@@ -135,6 +135,30 @@ namespace Evsatra.Base.Utility
             sw.Flush();
             sw.Dispose();
             if (isAlert) 
+            {
+                CommonUtil.ShowWarning(sMess);
+            }
+        }
+
+        /// <summary>
+        /// Writes to Log\&lt;fileName&gt;.log, with the same entry layout as LogError.
+        /// </summary>
+        public static void LogWrite(string moduleName, string fileName, string sMess, Exception ex = null, bool isAlert = false)
+        {
+            StreamWriter sw = InitLog(fileName);
+            sw.WriteLine(Version);
+            sw.WriteLine(ProductVersion);
+            sw.WriteLine(moduleName + "  " + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            sw.WriteLine("错误提示：" + sMess);
+            if (ex != null)
+            {
+                sw.WriteLine("异常信息：\r\n" + ex.Message.ToString());
+                sw.WriteLine("异常堆栈：\r\n" + ex.StackTrace);
+            }
+            sw.WriteLine("\r\n");
+            sw.Flush();
+            sw.Dispose();
+            if (isAlert)
             {
                 CommonUtil.ShowWarning(sMess);
             }
