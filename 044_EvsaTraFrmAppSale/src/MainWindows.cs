@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Documents;
 using System.Windows.Media.TextFormatting;
 using Evsatra.Frm.AppSale.BaseClass;
+using Evsatra.Base.Utility;
 using System.Reflection;
 using System.Data;
 using System.Web;
@@ -794,7 +795,7 @@ namespace Evsatra.Frm.AppSale
                 List<JXC_S_CashRegister> listCash = my.GetCashRegister(filePath);
 
                 //计算机的唯一编码
-                string regNo = new Evsatra.Frm.AppSale.BaseClass.SoftReg().GetSoftRegNo();
+                string regNo = new Evsatra.Base.Utility.SoftReg().GetSoftRegNo();
 
                 // A registration number with characters outside the accepted set is replaced by
                 // the enterprise code alone. Otherwise the enterprise code is appended to it.

@@ -9,7 +9,7 @@ using System.Management;
 using System.IO;
 using System.Security.Cryptography;
 
-namespace Evsatra.Frm.AppSale.BaseClass
+namespace Evsatra.Base.Utility
 {
     /// <summary>
     /// 获取Mac地址
@@ -79,7 +79,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                     // As a last resort this takes the first 17 characters of
                                     // CreateGUID's result, which has the accepted length but is
                                     // not read from any adapter.
-                                    macAddress =new MySQL(). CreateGUID().Substring(0, 17);
+                                    macAddress = CommonUtil.CreateGUID().Substring(0, 17);
                                     return macAddress;
                                 }
                             }

@@ -2,7 +2,7 @@ using System;
 using System.Management;
 using Microsoft.Win32;
 
-namespace Evsatra.Frm.AppSale.BaseClass
+namespace Evsatra.Base.Utility
 {
     public class SoftReg
     {
