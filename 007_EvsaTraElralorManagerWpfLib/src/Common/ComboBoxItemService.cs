@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using Evsatra.Base.DBUtility;
-using EvsaTra.Elralor.Manager.WpfLib.ucBaseCrl;
+using Evsatra.Base.UserCrl.BaseCrl;
 
 namespace EvsaTra.Elralor.Manager.WpfLib.Common
 {

@@ -1,4 +1,4 @@
-namespace EvsaTra.Elralor.Manager.WpfLib.ucBaseCrl{
+namespace Evsatra.Base.UserCrl.BaseCrl{
 
 #region ComboBoxItem显示数据
 

@@ -1,0 +1,65 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Evsatra.Frm.AppForm
+{
+    /// <summary>
+    /// 主窗体承载窗口：shows a screen's form inside its panel, under the screen's title and
+    /// icon; the two close together.
+    /// </summary>
+    public class BaseForm : Form
+    {
+        private readonly Panel pnlMain = new Panel();
+
+        public BaseForm()
+        {
+            pnlMain.Dock = DockStyle.Fill;
+            Controls.Add(pnlMain);
+            StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        /// <summary>
+        /// 加载窗体到面板并显示
+        /// </summary>
+        public void LoadFormToPanel(Form frm)
+        {
+            if (frm == null)
+            {
+                return;
+            }
+            Text = frm.Text;
+            Icon = frm.Icon;
+            ClientSize = frm.Size;
+            MinimumSize = frm.MinimumSize;
+            WindowState = frm.WindowState;
+            frm.TopLevel = false;
+            frm.FormBorderStyle = FormBorderStyle.None;
+            frm.WindowState = FormWindowState.Normal;
+            frm.Dock = DockStyle.Fill;
+            // Closing either closes both; a screen that cancels its closing keeps the window open.
+            bool frmClosed = false, closing = false;
+            frm.FormClosed += (s, e) =>
+            {
+                frmClosed = true;
+                if (!closing)
+                {
+                    Close();
+                }
+            };
+            FormClosing += (s, e) =>
+            {
+                if (!frmClosed)
+                {
+                    closing = true;
+                    frm.Close();
+                    closing = false;
+                    e.Cancel = !frmClosed;
+                }
+            };
+            pnlMain.Controls.Add(frm);
+            frm.Show();
+            Show();
+        }
+    }
+}
