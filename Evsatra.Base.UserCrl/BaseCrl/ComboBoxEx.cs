@@ -38,6 +38,8 @@ namespace Evsatra.Base.UserCrl.BaseCrl
                         return;
                     }
                 }
+                // a bound list may put its first entry back once: clearing twice clears it
+                SelectedIndex = -1;
                 SelectedIndex = -1;
             }
         }

@@ -66,7 +66,7 @@ namespace Evsatra.Base.UserCrl.BaseCrl
         /// The number as the box shows it: integer digits padded to CustomMinIntegerLength, decimals
         /// rounded to CustomMaxDecimalLength and padded to CustomMinDecimalLength.
         /// </summary>
-        public string Format(decimal value)
+        private string Format(decimal value)
         {
             string format = new string('0', Math.Max(1, minIntegerLength));
             if (maxDecimalLength > 0)
@@ -80,7 +80,7 @@ namespace Evsatra.Base.UserCrl.BaseCrl
         /// <summary>
         /// Whether text fits the digit limits: digits, at most one point where decimals are allowed.
         /// </summary>
-        public bool IsAllowed(string text)
+        private bool IsAllowed(string text)
         {
             string[] parts = text.Split('.');
             if (parts.Length > 2 || (parts.Length == 2 && maxDecimalLength <= 0))
