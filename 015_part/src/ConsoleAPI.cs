@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 
+namespace CShapTools
+{
 
 
     /// <summary>
@@ -105,3 +107,4 @@ using System.Runtime.InteropServices;
 
 
     }
+}
