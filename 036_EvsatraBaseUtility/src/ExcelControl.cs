@@ -564,7 +564,14 @@ namespace Evsatra.Base.Utility
         /// <returns></returns>
         public static List<string> getExcelField(string ExcelName)
         {
-            System.Data.DataTable dt = ExcelToDataTable(ExcelName);
+            return getExcelField(ExcelToDataTable(ExcelName));
+        }
+
+        /// <summary>
+        /// 取得已读入表的列头返回一个列表
+        /// </summary>
+        public static List<string> getExcelField(System.Data.DataTable dt)
+        {
             List<string> cs = new List<string>();
             // Null comes back only when the NPOI read failed. An empty list means the sheet had no
             // header cells.
