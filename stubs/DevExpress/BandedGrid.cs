@@ -1,0 +1,70 @@
+// Stand-in for DevExpress (XtraGrid banded views): a grid view whose column headers are grouped in bands.
+using System.Collections.Generic;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class BandedGridColumn : Columns.GridColumn
+    {
+        public GridBand OwnerBand { get; internal set; }
+    }
+
+    public class BandedGridColumnCollection : List<BandedGridColumn>
+    {
+        private readonly GridBand band;
+
+        public BandedGridColumnCollection(GridBand band)
+        {
+            this.band = band;
+        }
+
+        public new void Add(BandedGridColumn column)
+        {
+            column.OwnerBand = band;
+            base.Add(column);
+        }
+    }
+
+    public class GridBand
+    {
+        public GridBand()
+        {
+            Columns = new BandedGridColumnCollection(this);
+            Children = new GridBandCollection();
+            AppearanceHeader = new AppearanceObject();
+        }
+
+        public string Name { get; set; }
+
+        public string Caption { get; set; }
+
+        public int VisibleIndex { get; set; }
+
+        public int Width { get; set; }
+
+        public bool Visible { get; set; } = true;
+
+        public System.Drawing.StringAlignment ImageAlignment { get; set; }
+
+        public AppearanceObject AppearanceHeader { get; private set; }
+
+        public BandedGridColumnCollection Columns { get; private set; }
+
+        public GridBandCollection Children { get; private set; }
+    }
+
+    public class GridBandCollection : List<GridBand>
+    {
+    }
+
+    public class BandedGridView : GridView
+    {
+        public BandedGridView()
+        {
+            Bands = new GridBandCollection();
+        }
+
+        public GridBandCollection Bands { get; private set; }
+    }
+}

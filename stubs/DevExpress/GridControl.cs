@@ -1,0 +1,283 @@
+// Stand-in for DevExpress (XtraGrid): the grid control. It is a DataGridView that shows the rows of its
+// main view's data source with the view's visible columns; the view answers all row and cell calls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraPrinting;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : DataGridView
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+
+        private object dataSource;
+        private BaseView mainView;
+
+        public GridControl()
+        {
+            AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            EditMode = DataGridViewEditMode.EditProgrammatically;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            RowHeadersWidth = 30;
+            BackgroundColor = SystemColors.Window;
+            ViewCollection = new List<BaseView>();
+            LevelTree = new GridLevelNode();
+            RepositoryItems = new RepositoryItemCollection();
+            EmbeddedNavigator = new ControlNavigator();
+            LookAndFeel = new UserLookAndFeel();
+        }
+
+        [DefaultValue(null)]
+        public new object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                mainView?.OnDataSourceChanged();
+            }
+        }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                mainView = value;
+                if (value != null)
+                {
+                    if (!ViewCollection.Contains(value))
+                    {
+                        ViewCollection.Add(value);
+                    }
+
+                    value.GridControl = this;
+                }
+            }
+        }
+
+        public BaseView FocusedView
+        {
+            get { return mainView; }
+            set { MainView = value; }
+        }
+
+        public List<BaseView> ViewCollection { get; private set; }
+
+        public List<BaseView> Views
+        {
+            get { return ViewCollection; }
+        }
+
+        public GridLevelNode LevelTree { get; private set; }
+
+        public RepositoryItemCollection RepositoryItems { get; private set; }
+
+        public ControlNavigator EmbeddedNavigator { get; private set; }
+
+        public UserLookAndFeel LookAndFeel { get; private set; }
+
+        public bool UseEmbeddedNavigator { get; set; }
+
+        internal void SetRows(object rows)
+        {
+            base.DataSource = rows;
+        }
+
+        public void RefreshDataSource()
+        {
+            mainView?.OnDataSourceChanged();
+        }
+
+        public void BeginUpdate()
+        {
+            SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            ResumeLayout();
+            mainView?.RefreshData();
+        }
+
+        public void ExportToXls(string filePath)
+        {
+            ExportToXls(filePath, new XlsExportOptions());
+        }
+
+        public void ExportToXls(string filePath, XlsExportOptions options)
+        {
+            (mainView as ColumnView)?.ExportToXls(filePath, options);
+        }
+
+        public void ExportToXlsx(string filePath)
+        {
+            ExportToXls(filePath, new XlsExportOptions());
+        }
+
+        public void ExportToXlsx(string filePath, XlsxExportOptions options)
+        {
+            ExportToXls(filePath, options);
+        }
+
+        /// <summary>Prints the view's visible columns and rows as plain text lines through the default printer.</summary>
+        public void Print()
+        {
+            var view = mainView as ColumnView;
+            if (view == null)
+            {
+                return;
+            }
+
+            var lines = new List<string>(view.GetTextLines());
+            var doc = new System.Drawing.Printing.PrintDocument();
+            int next = 0;
+            doc.PrintPage += (s, e) =>
+            {
+                float y = e.MarginBounds.Top;
+                while (next < lines.Count && y < e.MarginBounds.Bottom)
+                {
+                    e.Graphics.DrawString(lines[next++], Font, Brushes.Black, e.MarginBounds.Left, y);
+                    y += Font.GetHeight(e.Graphics);
+                }
+
+                e.HasMorePages = next < lines.Count;
+            };
+            doc.Print();
+        }
+
+        public void ShowPrintPreview()
+        {
+            Print();
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            (mainView as Views.Grid.GridView)?.FormatCell(e);
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            (mainView as Views.Grid.GridView)?.PaintCell(e);
+        }
+
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            (mainView as Views.Grid.GridView)?.PaintIndicator(e);
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            (mainView as ColumnView)?.OnGridCurrentCellChanged();
+        }
+
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            (mainView as ColumnView)?.OnGridSelectionChanged();
+        }
+
+        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseClick(e);
+            (mainView as Views.Grid.GridView)?.OnGridCellClick(e);
+        }
+
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnColumnHeaderMouseClick(e);
+            (mainView as ColumnView)?.OnGridHeaderClick(e.ColumnIndex);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            mainView?.RaiseMouseDown(e);
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            mainView?.RaiseDoubleClick(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled)
+            {
+                mainView?.RaiseKeyDown(e);
+            }
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!e.Handled)
+            {
+                mainView?.RaiseKeyPress(e);
+            }
+        }
+
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+        }
+    }
+
+    /// <summary>Navigator bar settings under the grid (kept, not drawn).</summary>
+    public class ControlNavigator
+    {
+        public Padding Margin { get; set; }
+
+        public bool Visible { get; set; }
+    }
+
+    public class UserLookAndFeel
+    {
+        public bool UseWindowsXPTheme { get; set; }
+
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+
+        public string SkinName { get; set; }
+
+        public void SetSkinStyle(string skinName)
+        {
+            SkinName = skinName;
+        }
+    }
+
+    /// <summary>A level of the grid's view tree: the relation name that a detail view shows.</summary>
+    public class GridLevelNode
+    {
+        public GridLevelNode()
+        {
+            Nodes = new GridLevelNodeCollection();
+        }
+
+        public string RelationName { get; set; }
+
+        public BaseView LevelTemplate { get; set; }
+
+        public GridLevelNodeCollection Nodes { get; private set; }
+    }
+
+    public class GridLevelNodeCollection : List<GridLevelNode>
+    {
+    }
+}

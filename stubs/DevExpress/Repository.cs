@@ -1,0 +1,408 @@
+// Stand-in for DevExpress (XtraEditors repository): editor settings shared by a standalone editor (its
+// Properties) and by a grid column (its ColumnEdit), which makes its in-place editor from them.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        public RepositoryItem()
+        {
+            Appearance = new AppearanceObject();
+            AppearanceDisabled = new AppearanceObject();
+            AppearanceFocused = new AppearanceObject();
+            AppearanceReadOnly = new AppearanceObject();
+            DisplayFormat = new FormatInfo();
+            EditFormat = new FormatInfo();
+        }
+
+        public string Name { get; set; }
+
+        public bool AutoHeight { get; set; } = true;
+
+        public bool ReadOnly { get; set; }
+
+        public object Tag { get; set; }
+
+        public BorderStyles BorderStyle { get; set; }
+
+        public AppearanceObject Appearance { get; private set; }
+
+        public AppearanceObject AppearanceDisabled { get; private set; }
+
+        public AppearanceObject AppearanceFocused { get; private set; }
+
+        public AppearanceObject AppearanceReadOnly { get; private set; }
+
+        public FormatInfo DisplayFormat { get; private set; }
+
+        public FormatInfo EditFormat { get; private set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        /// <summary>The text a cell or editor shows for the value; a column's own format wins when set.</summary>
+        public virtual string GetDisplayText(FormatInfo format, object value)
+        {
+            FormatInfo used = format != null && format.FormatType != FormatType.None ? format : DisplayFormat;
+            return used.GetDisplayText(value);
+        }
+
+        public string GetDisplayText(object value)
+        {
+            return GetDisplayText(null, value);
+        }
+
+        /// <summary>Makes the in-place editor that a grid opens over a cell of a column using this item.</summary>
+        public virtual Control CreateEditor()
+        {
+            var editor = new TextEdit();
+            editor.Properties.Assign(this);
+            return editor;
+        }
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        public RepositoryItemTextEdit()
+        {
+            Mask = new Mask.MaskProperties();
+        }
+
+        public string NullText { get; set; } = string.Empty;
+
+        public string NullValuePrompt { get; set; }
+
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+
+        public int MaxLength { get; set; }
+
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
+
+        public CharacterCasing CharacterCasing { get; set; }
+
+        public char PasswordChar { get; set; }
+
+        public bool UseSystemPasswordChar { get; set; }
+
+        public Mask.MaskProperties Mask { get; private set; }
+
+        public virtual void Assign(RepositoryItem item)
+        {
+            if (item == null)
+            {
+                return;
+            }
+
+            ReadOnly = item.ReadOnly;
+            DisplayFormat.FormatType = item.DisplayFormat.FormatType;
+            DisplayFormat.FormatString = item.DisplayFormat.FormatString;
+            if (item is RepositoryItemTextEdit text)
+            {
+                NullText = text.NullText;
+                NullValuePrompt = text.NullValuePrompt;
+                MaxLength = text.MaxLength;
+                CharacterCasing = text.CharacterCasing;
+            }
+        }
+
+        public override string GetDisplayText(FormatInfo format, object value)
+        {
+            if (value == null || value == DBNull.Value)
+            {
+                return NullText ?? string.Empty;
+            }
+
+            return base.GetDisplayText(format, value);
+        }
+    }
+
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        public RepositoryItemButtonEdit()
+        {
+            Buttons = new EditorButtonCollection();
+            Buttons.Add(new EditorButton());
+        }
+
+        public event ButtonPressedEventHandler ButtonClick;
+
+        public EditorButtonCollection Buttons { get; private set; }
+
+        public TextEditStyles TextEditStyle { get; set; }
+
+        public override Control CreateEditor()
+        {
+            var editor = new ButtonEdit();
+            editor.Properties.Assign(this);
+            editor.ButtonClick += (s, e) => RaiseButtonClick(s, e);
+            return editor;
+        }
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemButtonEdit buttonEdit)
+            {
+                TextEditStyle = buttonEdit.TextEditStyle;
+                Buttons.Clear();
+                Buttons.AddRange(buttonEdit.Buttons.ToArray());
+            }
+        }
+
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            ButtonClick?.Invoke(sender, e);
+        }
+    }
+
+    /// <summary>Settings of an editor whose combo button opens a drop-down.</summary>
+    public class RepositoryItemPopupBase : RepositoryItemButtonEdit
+    {
+        public RepositoryItemPopupBase()
+        {
+            Buttons.Clear();
+            Buttons.Add(new EditorButton(ButtonPredefines.Combo));
+        }
+
+        public Size PopupFormSize { get; set; }
+    }
+
+    /// <summary>Settings of a drop-down list that shows rows of a data source, one member shown and one kept.</summary>
+    public class RepositoryItemLookUpEdit : RepositoryItemPopupBase
+    {
+        public RepositoryItemLookUpEdit()
+        {
+            Columns = new LookUpColumnInfoCollection();
+        }
+
+        public object DataSource { get; set; }
+
+        public string DisplayMember { get; set; }
+
+        public string ValueMember { get; set; }
+
+        public LookUpColumnInfoCollection Columns { get; private set; }
+
+        public PopupFilterMode PopupFilterMode { get; set; }
+
+        public bool ShowHeader { get; set; } = true;
+
+        public bool ShowFooter { get; set; } = true;
+
+        public int DropDownRows { get; set; } = 7;
+
+        public BestFitMode BestFitMode { get; set; }
+
+        public SearchMode SearchMode { get; set; }
+
+        public override Control CreateEditor()
+        {
+            var editor = new LookUpEdit();
+            editor.Properties.Assign(this);
+            return editor;
+        }
+
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemLookUpEdit lookUp)
+            {
+                DataSource = lookUp.DataSource;
+                DisplayMember = lookUp.DisplayMember;
+                ValueMember = lookUp.ValueMember;
+            }
+        }
+
+        public IList GetRows()
+        {
+            return DataSource == null ? null : ListBindingHelper.GetList(DataSource, null) as IList;
+        }
+
+        public object GetRowValue(object row, string member)
+        {
+            if (row == null)
+            {
+                return null;
+            }
+
+            if (string.IsNullOrEmpty(member))
+            {
+                return row;
+            }
+
+            PropertyDescriptor property = ListBindingHelper.GetListItemProperties(GetRows()).Find(member, true);
+            return property == null ? null : property.GetValue(row);
+        }
+
+        public object GetDataSourceRowByKeyValue(object keyValue)
+        {
+            IList rows = GetRows();
+            if (rows == null || keyValue == null || keyValue == DBNull.Value)
+            {
+                return null;
+            }
+
+            foreach (object row in rows)
+            {
+                object key = GetRowValue(row, ValueMember);
+                if (Equals(key, keyValue) || (key != null && key.ToString() == keyValue.ToString()))
+                {
+                    return row;
+                }
+            }
+
+            return null;
+        }
+
+        public object GetKeyValueByDisplayText(string displayText)
+        {
+            IList rows = GetRows();
+            if (rows == null)
+            {
+                return null;
+            }
+
+            foreach (object row in rows)
+            {
+                if (Convert.ToString(GetRowValue(row, DisplayMember)) == displayText)
+                {
+                    return GetRowValue(row, ValueMember);
+                }
+            }
+
+            return null;
+        }
+
+        public override string GetDisplayText(FormatInfo format, object value)
+        {
+            object row = GetDataSourceRowByKeyValue(value);
+            if (row == null)
+            {
+                return value == null || value == DBNull.Value ? (NullText ?? string.Empty) : value.ToString();
+            }
+
+            return Convert.ToString(GetRowValue(row, DisplayMember));
+        }
+    }
+
+    public class RepositoryItemComboBox : RepositoryItemPopupBase
+    {
+        public RepositoryItemComboBox()
+        {
+            Items = new ComboBoxItemCollection();
+        }
+
+        public ComboBoxItemCollection Items { get; private set; }
+
+        public override Control CreateEditor()
+        {
+            var editor = new ComboBoxEdit();
+            editor.Properties.Assign(this);
+            editor.Properties.Items.AddRange(Items.ToArray());
+            return editor;
+        }
+    }
+
+    public class RepositoryItemDateEdit : RepositoryItemPopupBase
+    {
+        public RepositoryItemDateEdit()
+        {
+            CalendarTimeProperties = new RepositoryItemTimeEdit();
+            VistaTimeProperties = new RepositoryItemTimeEdit();
+        }
+
+        public RepositoryItemTimeEdit CalendarTimeProperties { get; private set; }
+
+        public RepositoryItemTimeEdit VistaTimeProperties { get; private set; }
+    }
+
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+    }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        public string Caption { get; set; }
+
+        public object ValueChecked { get; set; } = true;
+
+        public object ValueUnchecked { get; set; } = false;
+
+        public override string GetDisplayText(FormatInfo format, object value)
+        {
+            return Equals(value, ValueChecked) ? "√" : string.Empty;
+        }
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        public PictureSizeMode SizeMode { get; set; }
+
+        public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
+
+        public float ZoomAccelerationFactor { get; set; } = 1;
+
+        public bool ShowMenu { get; set; } = true;
+    }
+
+    /// <summary>Settings of a drop-down whose list items can be checked; EditValue joins the checked values.</summary>
+    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
+    {
+        private object dataSource;
+
+        public RepositoryItemCheckedComboBoxEdit()
+        {
+            Items = new CheckedListBoxItemCollection();
+        }
+
+        public CheckedListBoxItemCollection Items { get; private set; }
+
+        public string DisplayMember { get; set; }
+
+        public string ValueMember { get; set; }
+
+        public char SeparatorChar { get; set; } = ',';
+
+        /// <summary>Setting it fills Items with one unchecked item a row.</summary>
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                Items.Clear();
+                IList rows = value == null ? null : ListBindingHelper.GetList(value, null) as IList;
+                if (rows == null)
+                {
+                    return;
+                }
+
+                PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(rows);
+                foreach (object row in rows)
+                {
+                    object item = string.IsNullOrEmpty(ValueMember) ? row : properties.Find(ValueMember, true)?.GetValue(row);
+                    object text = string.IsNullOrEmpty(DisplayMember) ? item : properties.Find(DisplayMember, true)?.GetValue(row);
+                    Items.Add(new CheckedListBoxItem(item, Convert.ToString(text)));
+                }
+            }
+        }
+    }
+
+    public class RepositoryItemCollection : List<RepositoryItem>
+    {
+    }
+}
