@@ -7,6 +7,6 @@ namespace Evsatra.Frm.Pay
     /// </summary>
     class QueryRefundSdkReponse
     {
-        private List<RefundOrderSdk> refund_orders { get; set; }
+        private List<RefundOrder> refund_orders { get; set; }
     }
 }
