@@ -1,7 +1,7 @@
 using System;
 using System.Data.Common;
 
-namespace EvsaTra.Base.DbUtility
+namespace Evsatra.Base.DBUtility
 {
     /// <summary>
     /// Pairs a statement with its parameters; paras may be null.

@@ -1053,6 +1053,59 @@ namespace Evsatra.Busi.Entity
             get { return _projectCode; }
             set { _projectCode = value; }
         }
+
+        /// <summary>
+        /// 货号
+        /// </summary>
+        public string ArticleNumber { get; set; }
+        /// <summary>
+        /// 批号
+        /// </summary>
+        public string BatchNo { get; set; }
+        /// <summary>
+        /// 换算比率
+        /// </summary>
+        public decimal ConversionRate { get; set; }
+        /// <summary>
+        /// 换算单位
+        /// </summary>
+        public string ConversionUnit { get; set; }
+        /// <summary>
+        /// 商品批次
+        /// </summary>
+        public System.Collections.Generic.List<JXC_Good_Batch> GoodBatch { get; set; }
+        /// <summary>
+        /// 是否已同步
+        /// </summary>
+        public bool IsSync { get; set; }
+        /// <summary>
+        /// 最近销售时间
+        /// </summary>
+        public DateTime? LatelySaleTime { get; set; }
+        /// <summary>
+        /// 生产日期
+        /// </summary>
+        public DateTime? MftDate { get; set; }
+        /// <summary>
+        /// 省医保编码
+        /// </summary>
+        public string ProvinceSBNo { get; set; }
+        /// <summary>
+        /// 有效期至
+        /// </summary>
+        public DateTime? UsefulDate { get; set; }
+        /// <summary>
+        /// 批发价
+        /// </summary>
+        public decimal WholesalePrice { get; set; }
+        /// <summary>
+        /// 批发价2
+        /// </summary>
+        public decimal WholesalePrice2 { get; set; }
+        /// <summary>
+        /// 云端商品ID
+        /// </summary>
+        public string YunUPID { get; set; }
     }
 
     #region JXC_Good_BaseInfoEx
@@ -1302,6 +1355,19 @@ namespace Evsatra.Busi.Entity
             get { return _retailcost; }
             set { _retailcost = value; }
         }
+
+        /// <summary>
+        /// 是否可拆零
+        /// </summary>
+        public bool? IsCanRetail { get; set; }
+        /// <summary>
+        /// 不可销售数量
+        /// </summary>
+        public decimal NoSaleQty { get; set; }
+        /// <summary>
+        /// 不可销售拆零数量
+        /// </summary>
+        public decimal NoSaleRetailQty { get; set; }
     }
 
     /// <summary>
@@ -1401,10 +1467,26 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 起运批号
         /// </summary>
+        private string _batchNoOld;
+        /// <summary>
+        /// 原批号(未截取)
+        /// </summary>
+        public string BatchNoOld
+        {
+            get { return _batchNoOld; }
+            set { _batchNoOld = value; }
+        }
+        /// <summary>
+        /// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
+        /// </summary>
         public string BatchNo
         {
             get { return _batchno; }
-            set { _batchno = value; }
+            set
+            {
+                _batchNoOld = value;
+                _batchno = FieldValueHelper.SubstringFieldBatchNo(value);
+            }
         }
 
         /// <summary>
@@ -1818,10 +1900,26 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 批号
         /// </summary>
+        private string _batchNoOld;
+        /// <summary>
+        /// 原批号(未截取)
+        /// </summary>
+        public string BatchNoOld
+        {
+            get { return _batchNoOld; }
+            set { _batchNoOld = value; }
+        }
+        /// <summary>
+        /// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
+        /// </summary>
         public string BatchNo
         {
             get { return _batchno; }
-            set { _batchno = value; }
+            set
+            {
+                _batchNoOld = value;
+                _batchno = FieldValueHelper.SubstringFieldBatchNo(value);
+            }
         }
 
         private int _stkqty;

@@ -354,5 +354,14 @@ namespace Evsatra.Busi.Entity
             get { return _recentmonouttime; }
             set { _recentmonouttime = value; }
         }
+
+        /// <summary>
+        /// 会员优惠日
+        /// </summary>
+        public string MemPriDays { get; set; }
+        /// <summary>
+        /// 会员密码
+        /// </summary>
+        public string Pwb { get; set; }
     }
 }

@@ -760,5 +760,14 @@ namespace Evsatra.Busi.Entity
             get { return _isAgreeVal; }
             set { _isAgreeVal = value; }
         }
+
+        /// <summary>
+        /// 云端客户ID
+        /// </summary>
+        public string DranenixCusId { get; set; }
+        /// <summary>
+        /// 是否隐藏
+        /// </summary>
+        public bool IsHide { get; set; }
     }
 }

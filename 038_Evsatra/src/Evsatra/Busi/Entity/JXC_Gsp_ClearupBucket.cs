@@ -1,3 +1,4 @@
+using Evsatra.Base.Utility;
 using System;
 
 namespace Evsatra.Busi.Entity
@@ -87,10 +88,26 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 批号
         /// </summary>
+        private string _batchNoOld;
+        /// <summary>
+        /// 原批号(未截取)
+        /// </summary>
+        public string BatchNoOld
+        {
+            get { return _batchNoOld; }
+            set { _batchNoOld = value; }
+        }
+        /// <summary>
+        /// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
+        /// </summary>
         public string BatchNo
         {
             get { return _BatchNo; }
-            set { _BatchNo = value; }
+            set
+            {
+                _batchNoOld = value;
+                _BatchNo = FieldValueHelper.SubstringFieldBatchNo(value);
+            }
         }
 
         /// <summary>
@@ -119,5 +136,30 @@ namespace Evsatra.Busi.Entity
             set { _RePsnName = value; }
         }
 
+
+        /// <summary>
+        /// 上次清斗数量
+        /// </summary>
+        public int BeforeQuantity { get; set; }
+        /// <summary>
+        /// 清斗数量
+        /// </summary>
+        public int CleanQuantity { get; set; }
+        /// <summary>
+        /// 清斗原因
+        /// </summary>
+        public string CleanReason { get; set; }
+        /// <summary>
+        /// 清斗单号
+        /// </summary>
+        public string ClearNo { get; set; }
+        /// <summary>
+        /// 商品编码
+        /// </summary>
+        public string GoodCode { get; set; }
+        /// <summary>
+        /// 剩余数量
+        /// </summary>
+        public int LastQuantity { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using Evsatra.Base.Utility;
 using System;
 
 namespace Evsatra.Busi.Entity
@@ -75,10 +76,26 @@ namespace Evsatra.Busi.Entity
             get { return _goodname; }
             set { _goodname = value; }
         }
+        private string _batchNoOld;
+        /// <summary>
+        /// 原批号(未截取)
+        /// </summary>
+        public string BatchNoOld
+        {
+            get { return _batchNoOld; }
+            set { _batchNoOld = value; }
+        }
+        /// <summary>
+        /// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
+        /// </summary>
         public string BatchNo
         {
             get { return _batchno; }
-            set { _batchno = value; }
+            set
+            {
+                _batchNoOld = value;
+                _batchno = FieldValueHelper.SubstringFieldBatchNo(value);
+            }
         }
         public DateTime MTDate
         {
@@ -175,5 +192,18 @@ namespace Evsatra.Busi.Entity
             get { return _apvno; }
             set { _apvno = value; }
         }
+
+        /// <summary>
+        /// 养护措施
+        /// </summary>
+        public string Measure { get; set; }
+        /// <summary>
+        /// 养护要求
+        /// </summary>
+        public string Requirement { get; set; }
+        /// <summary>
+        /// 养护目标
+        /// </summary>
+        public string Target { get; set; }
     }
 }

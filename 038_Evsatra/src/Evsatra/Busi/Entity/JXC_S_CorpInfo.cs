@@ -244,5 +244,46 @@ namespace Evsatra.Busi.Entity
             set { _refSeqNo = value; }
         }
 
+
+        /// <summary>
+        /// 开户银行
+        /// </summary>
+        public string Bank { get; set; }
+        /// <summary>
+        /// 银行账号
+        /// </summary>
+        public string BankAccount { get; set; }
+        /// <summary>
+        /// 首次营业时间
+        /// </summary>
+        public DateTime? FirstBusinessTime { get; set; }
+        /// <summary>
+        /// 法人
+        /// </summary>
+        public string Legaler { get; set; }
+        /// <summary>
+        /// 总部编码
+        /// </summary>
+        public string MainCode { get; set; }
+        /// <summary>
+        /// 标准药店编码
+        /// </summary>
+        public string StandDrugCode { get; set; }
+        /// <summary>
+        /// 标准机构编码
+        /// </summary>
+        public string StandOrgCode { get; set; }
+        /// <summary>
+        /// 标准机构名称
+        /// </summary>
+        public string StandOrgName { get; set; }
+        /// <summary>
+        /// 专属客服
+        /// </summary>
+        public string ssfzr { get; set; }
+        /// <summary>
+        /// 业务负责人
+        /// </summary>
+        public string ywfzr { get; set; }
     }
 }

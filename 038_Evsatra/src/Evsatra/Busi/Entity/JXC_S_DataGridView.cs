@@ -95,5 +95,14 @@ namespace Evsatra.Busi.Entity
             get { return _customcolumnname; }
             set { _customcolumnname = value; }
         }
+
+        /// <summary>
+        /// 列是否可查询
+        /// </summary>
+        public bool ColumnIsSearch { get; set; }
+        /// <summary>
+        /// 列是否只读
+        /// </summary>
+        public bool ColumnReadOnly { get; set; }
     }
 }

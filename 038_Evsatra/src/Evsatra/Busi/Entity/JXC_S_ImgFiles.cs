@@ -41,5 +41,10 @@ namespace Evsatra.Busi.Entity
             get { return _filename; }
             set { _filename = value; }
         }
+
+        /// <summary>
+        /// 特殊编码
+        /// </summary>
+        public string SpeCode { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using Evsatra.Base.Utility;
 using System;
 
 namespace Evsatra.Busi.Entity
@@ -161,10 +162,26 @@ namespace Evsatra.Busi.Entity
             set { _factory = value; }
         }
 
+        private string _batchNoOld;
+        /// <summary>
+        /// 原批号(未截取)
+        /// </summary>
+        public string BatchNoOld
+        {
+            get { return _batchNoOld; }
+            set { _batchNoOld = value; }
+        }
+        /// <summary>
+        /// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
+        /// </summary>
         public string BatchNo
         {
             get { return _batchno; }
-            set { _batchno = value; }
+            set
+            {
+                _batchNoOld = value;
+                _batchno = FieldValueHelper.SubstringFieldBatchNo(value);
+            }
         }
 
         public DateTime? MftDate
@@ -396,5 +413,30 @@ namespace Evsatra.Busi.Entity
         }
 
         #endregion
+
+        /// <summary>
+        /// 进价
+        /// </summary>
+        public decimal BusiPrice { get; set; }
+        /// <summary>
+        /// 金额
+        /// </summary>
+        public decimal PriceSum { get; set; }
+        /// <summary>
+        /// 省医保编码
+        /// </summary>
+        public string ProvinceSBNo { get; set; }
+        /// <summary>
+        /// 医保编码
+        /// </summary>
+        public string SBNo { get; set; }
+        /// <summary>
+        /// 零售价
+        /// </summary>
+        public decimal SalePrice { get; set; }
+        /// <summary>
+        /// 待付款数量
+        /// </summary>
+        public int WaitPayQuantity { get; set; }
     }
 }

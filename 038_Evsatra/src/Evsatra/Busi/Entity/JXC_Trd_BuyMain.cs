@@ -367,5 +367,10 @@ namespace Evsatra.Busi.Entity
             set { _deliveryaddress = value; }
         }
         #endregion
+
+        /// <summary>
+        /// 连锁订单号
+        /// </summary>
+        public string ChainOrderNo { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using Evsatra.Base.Utility;
 using System;
 
 namespace Evsatra.Busi.Entity
@@ -111,10 +112,26 @@ namespace Evsatra.Busi.Entity
 			set{ this._goodstdcode = value; }
 		}
 
+		private string _batchNoOld;
+		/// <summary>
+		/// 原批号(未截取)
+		/// </summary>
+		public string BatchNoOld
+		{
+		    get { return _batchNoOld; }
+		    set { _batchNoOld = value; }
+		}
+		/// <summary>
+		/// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
+		/// </summary>
 		public string BatchNo
 		{
-			get{ return this._batchno; }
-			set{ this._batchno = value; }
+		    get { return _batchno; }
+		    set
+		    {
+		        _batchNoOld = value;
+		        _batchno = FieldValueHelper.SubstringFieldBatchNo(value);
+		    }
 		}
 
 		public DateTime? MftDate
@@ -316,5 +333,30 @@ namespace Evsatra.Busi.Entity
 		}
 
 		#endregion
+
+		/// <summary>
+		/// 批号id
+		/// </summary>
+		public int BatchId { get; set; }
+		/// <summary>
+		/// 锁定批发价
+		/// </summary>
+		public decimal SysActualPrice { get; set; }
+		/// <summary>
+		/// 锁定批号
+		/// </summary>
+		public string SysBatchNo { get; set; }
+		/// <summary>
+		/// 锁定生产日期
+		/// </summary>
+		public DateTime? SysMftDate { get; set; }
+		/// <summary>
+		/// 锁定零售价
+		/// </summary>
+		public decimal SysPrice { get; set; }
+		/// <summary>
+		/// 锁定有效期至
+		/// </summary>
+		public DateTime? SysUsefulDate { get; set; }
 	}
 }

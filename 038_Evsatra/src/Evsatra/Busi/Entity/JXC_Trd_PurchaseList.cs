@@ -189,10 +189,26 @@ namespace Evsatra.Busi.Entity
         /// 药品批号
         /// </summary>
         private string _BatchNo;
+        private string _batchNoOld;
+        /// <summary>
+        /// 原批号(未截取)
+        /// </summary>
+        public string BatchNoOld
+        {
+            get { return _batchNoOld; }
+            set { _batchNoOld = value; }
+        }
+        /// <summary>
+        /// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
+        /// </summary>
         public string BatchNo
         {
             get { return _BatchNo; }
-            set { _BatchNo = value; }
+            set
+            {
+                _batchNoOld = value;
+                _BatchNo = FieldValueHelper.SubstringFieldBatchNo(value);
+            }
         }
 
 
@@ -257,5 +273,62 @@ namespace Evsatra.Busi.Entity
             get { return _SalePrice; }
             set { _SalePrice = value; }
         }
+
+        /// <summary>
+        /// 提取的批准文号
+        /// </summary>
+        public string ApvNoPick { get; set; }
+        /// <summary>
+        /// 进价
+        /// </summary>
+        public decimal BusiPrice { get; set; }
+        /// <summary>
+        /// 提取的产地
+        /// </summary>
+        public string FactoryPick { get; set; }
+        /// <summary>
+        /// 提取的商品编码
+        /// </summary>
+        public string GoodCodePick { get; set; }
+        /// <summary>
+        /// 提取的商品名称
+        /// </summary>
+        public string GoodNamePick { get; set; }
+        /// <summary>
+        /// 是否首营
+        /// </summary>
+        public bool IsFirstApvTable { get; set; }
+        /// <summary>
+        /// 提取明细ID
+        /// </summary>
+        public string Pid { get; set; }
+        /// <summary>
+        /// 金额
+        /// </summary>
+        public decimal PriceSum { get; set; }
+        /// <summary>
+        /// 省医保编码
+        /// </summary>
+        public string ProvinceSBNo { get; set; }
+        /// <summary>
+        /// 医保编码
+        /// </summary>
+        public string SBNo { get; set; }
+        /// <summary>
+        /// 序号
+        /// </summary>
+        public int SortNo { get; set; }
+        /// <summary>
+        /// 库存
+        /// </summary>
+        public int? StkQty { get; set; }
+        /// <summary>
+        /// 提取的规格
+        /// </summary>
+        public string StylePick { get; set; }
+        /// <summary>
+        /// 提取的单位
+        /// </summary>
+        public string UnitPick { get; set; }
    }
 }

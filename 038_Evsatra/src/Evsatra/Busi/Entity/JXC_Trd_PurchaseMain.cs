@@ -141,5 +141,10 @@ namespace Evsatra.Busi.Entity
                 }
             }
         }
+
+        /// <summary>
+        /// 订单来源
+        /// </summary>
+        public int OrderSource { get; set; }
    }
 }

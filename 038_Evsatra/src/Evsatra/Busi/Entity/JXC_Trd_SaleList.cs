@@ -118,10 +118,26 @@ namespace Evsatra.Busi.Entity
         }
 
         private string _batchno;
+        private string _batchNoOld;
+        /// <summary>
+        /// 原批号(未截取)
+        /// </summary>
+        public string BatchNoOld
+        {
+            get { return _batchNoOld; }
+            set { _batchNoOld = value; }
+        }
+        /// <summary>
+        /// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
+        /// </summary>
         public string BatchNo
         {
             get { return _batchno; }
-            set { _batchno = value; }
+            set
+            {
+                _batchNoOld = value;
+                _batchno = FieldValueHelper.SubstringFieldBatchNo(value);
+            }
         }
 
         /// <summary>

@@ -332,5 +332,10 @@ namespace Evsatra.Busi.Entity
         }
 
         #endregion
+
+        /// <summary>
+        /// 会员姓名
+        /// </summary>
+        public string MemberName { get; set; }
     }
 }

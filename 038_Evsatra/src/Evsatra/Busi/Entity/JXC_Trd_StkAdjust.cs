@@ -71,10 +71,26 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 批号
         /// </summary>
+        private string _batchNoOld;
+        /// <summary>
+        /// 原批号(未截取)
+        /// </summary>
+        public string BatchNoOld
+        {
+            get { return _batchNoOld; }
+            set { _batchNoOld = value; }
+        }
+        /// <summary>
+        /// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
+        /// </summary>
         public string BatchNo
         {
             get { return _batchno; }
-            set { _batchno = value; }
+            set
+            {
+                _batchNoOld = value;
+                _batchno = FieldValueHelper.SubstringFieldBatchNo(value);
+            }
         }
         /// <summary>
         /// Whole-pack and smallest-unit amounts are held in separate fields. IsRetailUnit marks a

@@ -10,6 +10,11 @@ namespace Evsatra.Busi.Entity.Model
     [Serializable]
     public class jxc_trd_tranoutreceivelist : jxc_trd_tranoutsendlist
     {
+
+        /// <summary>
+        /// 发货审核时间
+        /// </summary>
+        public DateTime? SendAuditTime { get; set; }
     }
 
     /// <summary>
