@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Evsatra.Base.Utility;
 using System.Data.Common;
-using DevExpress.Data;
 
 namespace Evsatra.Busi.Entity
 {

@@ -1,7 +1,6 @@
 using System;
 using Evsatra.Base.Utility;
 using System.Data.Common;
-using DevExpress.Data;
 
 namespace Evsatra.Busi.Entity
 {

@@ -3,7 +3,6 @@ using Evsatra.Base.Utility;
 using System;
 using System.Data.Common;
 
-using DevExpress.Data;
 
 namespace Evsatra.Busi.Entity
 {

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors.DXErrorProvider;
 using Evsatra.Base.Utility;
 using System;
-using DevExpress.Data;
 
 namespace Evsatra.Busi.Entity
 {

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using System;
-using Evsatra.Base.Utility.JsonHelper;
+using static Evsatra.Base.Utility.JsonHelper;
 
 namespace Evsatra.Busi.Entity.MemberEntity
 {
