@@ -769,5 +769,16 @@ namespace Evsatra.Busi.Entity
         /// 是否隐藏
         /// </summary>
         public bool IsHide { get; set; }
+
+        /// <summary>
+        /// 字段名(拼查询条件用)
+        /// </summary>
+        public static class _
+        {
+            public const string ID = "ID";
+            public const string SupplierName = "SupplierName";
+            public const string DoCode = "DoCode";
+            public const string And = "AND";
+        }
     }
 }
