@@ -760,5 +760,25 @@ namespace Evsatra.Busi.Entity
             get { return _isAgreeVal; }
             set { _isAgreeVal = value; }
         }
+
+        /// <summary>
+        /// 云端客户ID
+        /// </summary>
+        public string DranenixCusId { get; set; }
+        /// <summary>
+        /// 是否隐藏
+        /// </summary>
+        public bool IsHide { get; set; }
+
+        /// <summary>
+        /// 字段名(拼查询条件用)
+        /// </summary>
+        public static class _
+        {
+            public const string ID = "ID";
+            public const string SupplierName = "SupplierName";
+            public const string DoCode = "DoCode";
+            public const string And = "AND";
+        }
     }
 }
