@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using EvsaTra.Elralor.Manager.WpfLib.Common;
+using Evsatra.Common.SysCommon;
 using Evsatra.Busi.Entity;
 namespace EvsaTra.Elralor.Manager.WpfLib.Stock
 {
@@ -62,7 +62,7 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
                 txtTotalCost.Text = string.Format("成本总金额:{0}", dt.Rows[0]["TotalCost"]);
             }
         }
-        private void BindCmbValue(ComboBox AryCmb, List<ucBaseCrl.ComboBoxItem> ListCmbItem)
+        private void BindCmbValue(ComboBox AryCmb, List<Evsatra.Base.UserCrl.BaseCrl.ComboBoxItem> ListCmbItem)
         {
             AryCmb.ItemsSource = ListCmbItem;
             AryCmb.DisplayMemberPath = "Text";

@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using Evsatra.Base.DBUtility;
-using EvsaTra.Elralor.Manager.WpfLib.ucBaseCrl;
+using Evsatra.Base.UserCrl.BaseCrl;
 
-namespace EvsaTra.Elralor.Manager.WpfLib.Common
+namespace Evsatra.Common.SysCommon
 {
     /// <summary>
     /// ComboBox控件绑定服务
     /// </summary>
-    public class ComboBoxItemService
+    public partial class ComboBoxItemService
     {
         /// <summary>
         /// 获收索引项

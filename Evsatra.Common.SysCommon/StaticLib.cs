@@ -1,12 +1,6 @@
-using System.Windows.Controls;
-using System.Windows;
-using System.Windows.Media;
-using System.Windows.Interop;
-using EvsaTra.Elralor.Manager.WpfLib;
-using EvsaTra.Elralor.Manager.WpfLib.ucTreeMenu;
 using Evsatra.Busi.Entity;
 
-namespace EvsaTra.Elralor.Manager.WpfLib.Common
+namespace Evsatra.Common.SysCommon
 {
     /// <summary>
     /// Extension helpers that turn loosely typed values into strings, numbers and flags without
@@ -100,7 +94,7 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Common
     /// <summary>
     /// 自定义系统组件风格集合
     /// </summary>
-    public class StyleSet
+    public partial class StyleSet
     {
         #region 属性与字段
 

@@ -9,18 +9,17 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
-using EvsaTra.Elralor.Modul.YiBao.Log;
 using NPOI.POIFS.FileSystem;
 using NPOI.OpenXmlFormats.Dml;
 using NPOI.OpenXmlFormats.Dml.Spreadsheet;
  
-namespace EvsaTra.Elralor.Modul.YiBao.Utility
+namespace Evsatra.Common.SysCommon
 {
     /// <summary>
     /// Static and instance Export overloads share this class: the static ones take a grid and write
     /// .xls through a MemoryStream, the instance one picks the format from the path extension.
     /// </summary>
-    public class NPOIHelper
+    public partial class NPOIHelper
     {
         /// <summary>
         /// Datatable导出为Excel

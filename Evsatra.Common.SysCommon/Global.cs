@@ -7,9 +7,9 @@ using Evsatra.Base.DBUtility;
 using System.Data;
 using System.Data.Common;
 
-namespace EvsaTra.Elralor.Manager.WpfLib.Common
+namespace Evsatra.Common.SysCommon
 {
-    public class Global
+    public partial class Global
     {
         #region 系统常量
 
@@ -2124,6 +2124,7 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Common
             if (dpList.Count > 0)
             {
                 InitField();
+                InitFieldEx();
             }
         }
 
@@ -2436,6 +2437,7 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Common
             JXC_S_DataParam data = GetModelByColumnName(Key);
             if (data != null)
             {
+                dataParam.ID = data.ID;
                 Update(dataParam);
             }
             else
