@@ -37,7 +37,6 @@ CREATE TABLE `jxc_b_cambist` (
   `EditTime` DATETIME NULL,
   `EditUserID` INT DEFAULT 0,
   `EditUserName` VARCHAR(100),
-  `PayCode` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
 
@@ -318,6 +317,7 @@ CREATE TABLE `jxc_b_iffygoods` (
   `ModifyTime` DATETIME NULL,
   `BatchNo` VARCHAR(100),
   `ProductName` VARCHAR(100),
+  `State` INT DEFAULT 0,
   PRIMARY KEY (`ID`)
 );
 
@@ -365,7 +365,6 @@ CREATE TABLE `jxc_b_integralset` (
   `EditTime` DATETIME NULL,
   `EditUserName` VARCHAR(100),
   `EditUserID` VARCHAR(100),
-  `GiftCode` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
 
@@ -674,8 +673,7 @@ CREATE TABLE `jxc_good_adjprcmain` (
   `AuditorID` INT DEFAULT 0,
   `AuditorName` VARCHAR(100),
   `ChkTime` DATETIME NULL,
-  `SpecialOfferList` VARCHAR(100),
-  `TJ` VARCHAR(100)
+  `SpecialOfferList` VARCHAR(100)
 );
 
 CREATE TABLE `jxc_good_bargainprice_list` (
@@ -886,10 +884,10 @@ CREATE TABLE `jxc_good_baseinfo` (
   `ProjectCode` VARCHAR(100),
   `YbMapStatus` INT DEFAULT 0,
   `MinStcQty` DECIMAL(18,4) DEFAULT 0,
-  `DaySpcType` VARCHAR(100),
-  `TimeSpcType` VARCHAR(100),
-  `MemberCount` VARCHAR(100),
-  `hdxgshl` VARCHAR(100),
+  `DaySpcType` INT DEFAULT 0,
+  `TimeSpcType` INT DEFAULT 0,
+  `MemberCount` INT DEFAULT 0,
+  `hdxgshl` DECIMAL(18,4) DEFAULT 0,
   `NewGoodCode` VARCHAR(100),
   `ArticleNumber` VARCHAR(100),
   `MedicineDescription` TEXT,
@@ -898,7 +896,6 @@ CREATE TABLE `jxc_good_baseinfo` (
   `IsChainPurchase` INT DEFAULT 0,
   `EpidemicManageType` VARCHAR(100),
   `IsUploadSafeCode` INT DEFAULT 0,
-  `RmvSpdTime` DATETIME NULL,
   `OftenDrug` VARCHAR(100),
   `LatelySaleTime` DATETIME NULL,
   `RetailBarCode` VARCHAR(100),
@@ -909,23 +906,14 @@ CREATE TABLE `jxc_good_baseinfo` (
   `hasRetailTrd` INT DEFAULT 0,
   `IsMate` INT DEFAULT 0,
   `ConversionUnit` VARCHAR(100),
-  `ConversionRate` DECIMAL(18,4) DEFAULT 0,
+  `ConversionRate` INT DEFAULT 0,
   `PriceZone` VARCHAR(100),
-  `PriceZoneB` VARCHAR(100),
-  `PriceZoneE` VARCHAR(100),
+  `PriceZoneB` DECIMAL(18,4) DEFAULT 0,
+  `PriceZoneE` DECIMAL(18,4) DEFAULT 0,
   `YunUPID` VARCHAR(100),
   `TransPrice` DECIMAL(18,4) DEFAULT 0,
   `LatelyBuyTime` DATETIME NULL,
-  `obj` VARCHAR(100),
-  `IsStop` INT DEFAULT 0,
-  `StopTime` DATETIME NULL,
-  `StopUserId` VARCHAR(100),
-  `StopUserName` VARCHAR(100),
-  `CouponNo` VARCHAR(100),
   `ProvinceSBNo` VARCHAR(100),
-  `PurNo` VARCHAR(100),
-  `SupplierName` VARCHAR(100),
-  `OrderNo` VARCHAR(100),
   `SafeCodePrefix` VARCHAR(100),
   PRIMARY KEY (`GoodCode`)
 );
@@ -1046,11 +1034,9 @@ CREATE TABLE `jxc_good_batch` (
   `UsefulDateEx` VARCHAR(100),
   `MftDateAccuracy` VARCHAR(100),
   `ValidPeriodAccuracy` VARCHAR(100),
-  `MonCodeDrgFlag` INT DEFAULT 0,
   `NoSaleQty` DECIMAL(18,4) DEFAULT 0,
   `NoSaleRetailQty` DECIMAL(18,4) DEFAULT 0,
   `SyncTimestamp` VARCHAR(100),
-  `SupplierID` VARCHAR(100),
   `LockReason` TEXT,
   `LockName` VARCHAR(100),
   `LockTime` DATETIME NULL,
@@ -1091,15 +1077,15 @@ CREATE TABLE `jxc_good_batchtemp` (
   `MftDateEx` VARCHAR(100),
   `UsefulDateEx` VARCHAR(100),
   `RetailsStkQty` DECIMAL(18,4) DEFAULT 0,
-  `StkQty` DECIMAL(18,4) DEFAULT 0,
-  `FirstCreateTime` DATETIME NULL,
-  `LastMdfTime` DATETIME NULL,
   `GoodCode` VARCHAR(100),
   `BatchNo` VARCHAR(100),
   `MftDateAccuracy` VARCHAR(100),
   `ValidPeriodAccuracy` VARCHAR(100),
+  `StkQty` DECIMAL(18,4) DEFAULT 0,
   `NewPurcPrice` DECIMAL(18,4) DEFAULT 0,
   `NewRetailsPurcPrice` DECIMAL(18,4) DEFAULT 0,
+  `FirstCreateTime` DATETIME NULL,
+  `LastMdfTime` DATETIME NULL,
   `GoodStdCode` VARCHAR(100)
 );
 
@@ -1179,9 +1165,6 @@ CREATE TABLE `jxc_good_retailhistory` (
   `OperEndTime` DATETIME NULL,
   `RetailSum` INT DEFAULT 0,
   `IsOperEnd` TINYINT(1) DEFAULT 0,
-  `StkQty` DECIMAL(18,4) DEFAULT 0,
-  `UsefulDate` DATETIME NULL,
-  `RetailsStkQty` DECIMAL(18,4) DEFAULT 0,
   PRIMARY KEY (`ID`)
 );
 
@@ -1235,10 +1218,9 @@ CREATE TABLE `jxc_good_storelist` (
   `ProductName` VARCHAR(100),
   `DoCode` VARCHAR(100),
   `Factory` VARCHAR(100),
+  `Quantity` DECIMAL(18,4) DEFAULT 0,
   `StoreCode` VARCHAR(100),
   `State` INT DEFAULT 0,
-  `ChkTime` DATETIME NULL,
-  `ModifyTime` DATETIME NULL,
   `ID` VARCHAR(50) NOT NULL,
   `GoodStdCode` VARCHAR(100),
   `GBCode` VARCHAR(100),
@@ -1246,7 +1228,6 @@ CREATE TABLE `jxc_good_storelist` (
   `DrgType` VARCHAR(100),
   `SpecialDrgType` VARCHAR(100),
   `Style` VARCHAR(100),
-  `Quantity` DECIMAL(18,4) DEFAULT 0,
   `Unit` VARCHAR(100),
   `IsRetailUnit` INT DEFAULT 0,
   `DoesType` VARCHAR(100),
@@ -1262,11 +1243,14 @@ CREATE TABLE `jxc_good_storelist` (
   `ConvertRate` DECIMAL(18,4) DEFAULT 0,
   `FirstTime` DATETIME NULL,
   `CreateTime` DATETIME NULL,
+  `ChkTime` DATETIME NULL,
+  `ModifyTime` DATETIME NULL,
   PRIMARY KEY (`ID`)
 );
 
 CREATE TABLE `jxc_good_storemain` (
   `StoreCode` VARCHAR(100),
+  `State` INT DEFAULT 0,
   `StoreName` VARCHAR(100),
   `DoCode` VARCHAR(100),
   `Remark` TEXT,
@@ -1274,7 +1258,6 @@ CREATE TABLE `jxc_good_storemain` (
   `ID` VARCHAR(50) NOT NULL,
   `FirstTime` DATETIME NULL,
   `goodQty` DECIMAL(18,4) DEFAULT 0,
-  `State` INT DEFAULT 0,
   `ChkTime` DATETIME NULL,
   `AuditID` VARCHAR(100),
   `AuditName` VARCHAR(100),
@@ -1728,10 +1711,6 @@ CREATE TABLE `jxc_s_corpmoncode` (
   `Dept` VARCHAR(100),
   `ScopeProduction` VARCHAR(100),
   `AreaCode` VARCHAR(100),
-  `SaleNo` VARCHAR(100),
-  `InStkNo` VARCHAR(100),
-  `RtnNo` VARCHAR(100),
-  `LoNo` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
 
@@ -1777,7 +1756,6 @@ CREATE TABLE `jxc_s_dataparam` (
   `ColumnName` VARCHAR(100),
   `ColumnValue` VARCHAR(100),
   `ColumnType` VARCHAR(100),
-  `MCDBuildFilePath` TEXT,
   PRIMARY KEY (`ID`)
 );
 
@@ -2147,7 +2125,6 @@ CREATE TABLE `jxc_s_user` (
   `ProTeck` VARCHAR(100),
   `OnlineStatus` TINYINT(1) DEFAULT 0,
   `OnlineTime` DATETIME NULL,
-  `SpdSeqNo` VARCHAR(100),
   `DoctorType` VARCHAR(100),
   `DoCode` VARCHAR(100),
   `OrderMaxFavMethod` VARCHAR(100),
@@ -2159,8 +2136,6 @@ CREATE TABLE `jxc_s_user` (
   `DoctorPriceBy` VARCHAR(100),
   `CreateTime` DATETIME NULL,
   `DoctSaleRate` DECIMAL(18,4) DEFAULT 0,
-  `data` TEXT,
-  `SpmNo` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
 
@@ -3328,11 +3303,12 @@ CREATE TABLE `jxc_trd_rcpforsale` (
   `DeployName` VARCHAR(100),
   `PartyMemberID` INT DEFAULT 0,
   `PartyMemberName` VARCHAR(100),
+  `OtherDesc` TEXT,
   `RcpTitle` VARCHAR(100),
   `Diagnosis` VARCHAR(100),
-  `ReviewerId` VARCHAR(100),
+  `ReviewerId` INT DEFAULT 0,
   `ReviewerName` VARCHAR(100),
-  `ZyRate` DECIMAL(18,4) DEFAULT 0,
+  `ZyRate` INT DEFAULT 0,
   `ZyUseage` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
@@ -3836,11 +3812,14 @@ CREATE TABLE `jxc_trd_salelist` (
   `EpidemicManageType` VARCHAR(100),
   `IsUpload` INT DEFAULT 0,
   `dj_sn` VARCHAR(100),
-  `CommAmtABC` VARCHAR(100),
+  `CommAmtABC` DECIMAL(18,4) DEFAULT 0,
   `IsFavorable` INT DEFAULT 0,
   `StmType` VARCHAR(100),
   `PriceTax` VARCHAR(100),
   `ProvinceSBNo` VARCHAR(100),
+  `OperName` VARCHAR(100),
+  `Name` VARCHAR(100),
+  `MemberName` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
 
@@ -3876,11 +3855,11 @@ CREATE TABLE `jxc_trd_salemain` (
   `MalingAmt` DECIMAL(18,4) DEFAULT 0,
   `HospitalNumber` VARCHAR(100),
   `IsBuildMCDFile` INT DEFAULT 0,
-  `PayNo` VARCHAR(100),
   `MemberName` VARCHAR(100),
-  `MemberCardNo` VARCHAR(100),
-  `OrderFavorableAmt` DECIMAL(18,4) DEFAULT 0,
   `SaleGoodRemarks` TEXT,
+  `MemberCardNo` VARCHAR(100),
+  `PayNo` VARCHAR(100),
+  `OrderFavorableAmt` DECIMAL(18,4) DEFAULT 0,
   `Member_PayAmt` DECIMAL(18,4) DEFAULT 0,
   `Member_ye` VARCHAR(100),
   `DoctorId` VARCHAR(100),
@@ -4030,17 +4009,17 @@ CREATE TABLE `jxc_trd_suspendlist` (
   `SpecialDrgType` INT DEFAULT 0,
   `ProjectCode` VARCHAR(100),
   `Remark` TEXT,
-  `Discount` VARCHAR(100),
+  `Discount` DECIMAL(18,4) DEFAULT 0,
   `DiscountPrice` DECIMAL(18,4) DEFAULT 0,
-  `IsGift` INT DEFAULT 0,
+  `IsGift` TINYINT(1) DEFAULT 0,
   `glGift` VARCHAR(100),
   `MftDate` DATETIME NULL,
   `UsefulDate` DATETIME NULL,
   `PurPrice` DECIMAL(18,4) DEFAULT 0,
-  `IsFavorable` INT DEFAULT 0,
-  `PID` VARCHAR(100),
+  `IsFavorable` TINYINT(1) DEFAULT 0,
+  `PID` INT DEFAULT 0,
   `SaleRemark` TEXT,
-  `IsMultiplyIntegral` DECIMAL(18,4) DEFAULT 0,
+  `IsMultiplyIntegral` TINYINT(1) DEFAULT 0,
   PRIMARY KEY (`ID`)
 );
 
@@ -4360,18 +4339,15 @@ CREATE TABLE `jxc_trd_virtualsuspendmain` (
   `SpdCashNo` VARCHAR(100),
   `SpdRsn` VARCHAR(100),
   `OSaleNo` VARCHAR(100),
+  `MemberCardNo` VARCHAR(100),
+  `MemberName` VARCHAR(100),
+  `MemberPhone` VARCHAR(100),
   `IsOrderFavorable` INT DEFAULT 0,
   `OrderFavorableValue` VARCHAR(100),
   `Maling` VARCHAR(100),
   `Remark` TEXT,
   `ZYRate` DECIMAL(18,4) DEFAULT 0,
   `DoctorId` VARCHAR(100),
-  `DoctorName` VARCHAR(100),
-  `MemberName` VARCHAR(100),
-  `MemberPhone` VARCHAR(100),
-  `MemberCardNo` VARCHAR(100),
-  `MonBalance` DECIMAL(18,4) DEFAULT 0,
-  `CurrIntegral` DECIMAL(18,4) DEFAULT 0,
   `ClientName` VARCHAR(100),
   `Name` VARCHAR(100),
   `OtherDesc` TEXT
@@ -4452,7 +4428,6 @@ CREATE TABLE `jxc_trs_status` (
   `TrsDate` DATETIME NULL,
   `HasData` TINYINT(1) DEFAULT 0,
   `Remark` TEXT,
-  `TrdTime` DATETIME NULL,
   PRIMARY KEY (`ID`)
 );
 
@@ -4561,9 +4536,6 @@ CREATE TABLE `jxc_yb_setldetail` (
 
 CREATE TABLE `jxc_yb_setlinfo` (
   `SaleNo` VARCHAR(100),
-  `BillState` INT DEFAULT 0,
-  `trdtime` DATETIME NULL,
-  `Param38` TEXT,
   `BillNo` VARCHAR(100),
   `CertNo` VARCHAR(100),
   `AccountAmt` DECIMAL(18,4) DEFAULT 0,
@@ -4575,17 +4547,20 @@ CREATE TABLE `jxc_yb_setlinfo` (
   `Param11` TEXT,
   `Param12` TEXT,
   `Param32` TEXT,
-  `Param16` TEXT,
+  `BillState` INT DEFAULT 0,
   `Param14` TEXT,
+  `Param38` TEXT,
   `Param33` TEXT,
+  `TrdTime` DATETIME NULL,
+  `Param16` TEXT,
   `YlTotalAmt` DECIMAL(18,4) DEFAULT 0,
-  `Param40` TEXT,
-  `Param43` TEXT,
   `PsnNo` VARCHAR(100),
   `Param1` TEXT,
   `Param2` TEXT,
   `Param3` TEXT,
   `Param4` TEXT,
+  `Param40` TEXT,
+  `Param43` TEXT,
   `Param44` TEXT,
   `Param45` TEXT,
   `Param46` TEXT,
