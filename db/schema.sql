@@ -1020,6 +1020,7 @@ CREATE TABLE `jxc_good_batch` (
   `Cost` DECIMAL(18,4) DEFAULT 0,
   `RetailCost` DECIMAL(18,4) DEFAULT 0,
   `GoodCode` VARCHAR(100),
+  `Status` INT DEFAULT 0,
   `RetailsStkQty` DECIMAL(18,4) DEFAULT 0,
   `StkQty` DECIMAL(18,4) DEFAULT 0,
   `LatelySaleTime` DATETIME NULL,
@@ -1059,6 +1060,7 @@ CREATE TABLE `jxc_good_batchdatanode` (
   `UsefulDate` DATETIME NULL,
   `StkQty` DECIMAL(18,4) DEFAULT 0,
   `RetailsStkQty` DECIMAL(18,4) DEFAULT 0,
+  `Status` INT DEFAULT 0,
   `CommonMTDate` DATETIME NULL,
   `MajorMTDate` DATETIME NULL,
   `UsefulMTDate` DATETIME NULL,
@@ -2956,6 +2958,7 @@ CREATE TABLE `jxc_trd_outorderlist` (
 );
 
 CREATE TABLE `jxc_trd_outordermain` (
+  `Status` INT DEFAULT 0,
   `OrderFrom` VARCHAR(100),
   `ShopName` VARCHAR(100),
   `ShopId` VARCHAR(100),

@@ -206,8 +206,8 @@ INSERT INTO `jxc_b_goodstype` (`Code`,`Name`,`SeqNo`,`CreateTime`) VALUES
 ('01','西药',1,NOW()),('02','中成药',2,NOW()),('03','中药饮片',3,NOW()),('04','医疗器械',4,NOW()),('05','保健食品',5,NOW());
 INSERT INTO `jxc_b_calculateunit` (`Code`,`Name`,`SeqNo`,`CreateTime`) VALUES
 ('01','盒',1,NOW()),('02','瓶',2,NOW()),('03','支',3,NOW()),('04','袋',4,NOW()),('05','片',5,NOW()),('06','粒',6,NOW());
-INSERT INTO `jxc_b_cambist` (`Code`,`Name`,`PayCode`,`ConvRatio`,`IsCard`,`SeqNo`,`CreateTime`) VALUES
-('RMB','人民币','RMB',1,0,1,NOW()),('CARD','银行卡','CARD',1,1,2,NOW()),('WX','微信','WX',1,0,3,NOW()),('ZFB','支付宝','ZFB',1,0,4,NOW());
+INSERT INTO `jxc_b_cambist` (`Code`,`Name`,`ConvRatio`,`IsCard`,`SeqNo`,`CreateTime`) VALUES
+('RMB','人民币',1,0,1,NOW()),('CARD','银行卡',1,1,2,NOW()),('WX','微信',1,0,3,NOW()),('ZFB','支付宝',1,0,4,NOW());
 
 -- A few suppliers, goods with batches in stock, and members
 INSERT INTO `jxc_b_seller` (`ID`,`SupplierName`,`SupplierShotName`,`SupplierType`,`ContactPerson`,`MobileNumber`,`State`,`ChkState`,`CreateTime`) VALUES
@@ -217,10 +217,10 @@ INSERT INTO `jxc_good_baseinfo` (`GoodCode`,`GoodStdCode`,`GoodType`,`GoodName`,
 ('000001','000001','01','阿莫西林胶囊','阿莫西林胶囊','AMXLJN','胶囊剂','0.25g*24粒','盒','粒',24,'示例药业有限公司','国药准字H00000001',8.5,15,0.7,14,100,1,0,NOW()),
 ('000002','000002','02','板蓝根颗粒','板蓝根颗粒','BLGKL','颗粒剂','10g*20袋','盒','袋',20,'示例药业有限公司','国药准字Z00000002',9,18,1,17,80,1,0,NOW()),
 ('000003','000003','04','医用口罩','医用口罩','YYKZ','','10只','袋','',1,'示例药业有限公司','械注准00000003',3,6,0,5.5,200,0,0,NOW());
-INSERT INTO `jxc_good_batch` (`GoodCode`,`GoodStdCode`,`BatchNo`,`MftDate`,`UsefulDate`,`StkQty`,`RetailsStkQty`,`NewPurcPrice`,`Cost`,`SupplierID`,`FirstCreateTime`,`LastMdfTime`) VALUES
-('000001','000001','A20250101','2025-01-01','2027-12-31',100,0,8.5,850,'1',NOW(),NOW()),
-('000002','000002','B20250301','2025-03-01','2027-02-28',80,0,9,720,'1',NOW(),NOW()),
-('000003','000003','C20250501','2025-05-01','2028-04-30',200,0,3,600,'2',NOW(),NOW());
+INSERT INTO `jxc_good_batch` (`GoodCode`,`GoodStdCode`,`BatchNo`,`MftDate`,`UsefulDate`,`StkQty`,`RetailsStkQty`,`NewPurcPrice`,`Cost`,`FirstCreateTime`,`LastMdfTime`) VALUES
+('000001','000001','A20250101','2025-01-01','2027-12-31',100,0,8.5,850,NOW(),NOW()),
+('000002','000002','B20250301','2025-03-01','2027-02-28',80,0,9,720,NOW(),NOW()),
+('000003','000003','C20250501','2025-05-01','2028-04-30',200,0,3,600,NOW(),NOW());
 INSERT INTO `jxc_b_member` (`Name`,`Code`,`CardNo`,`MobileNo`,`sex`,`State`,`DiscountRate`,`InitialIntegral`,`TotalIntegral`,`CurrIntegral`,`CreateTime`) VALUES
 ('王五','M0001','M0001','13900000001',1,0,1,0,0,0,NOW()),
 ('赵六','M0002','M0002','13900000002',0,0,0.95,0,100,100,NOW());
