@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using EvsaTra.Elralor.Manager.WpfLib.Common;
+using Evsatra.Common.SysCommon;
 using Evsatra.Busi.Entity;
 namespace EvsaTra.Elralor.Manager.WpfLib.Stock
 {

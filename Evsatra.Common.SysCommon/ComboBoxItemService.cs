@@ -5,12 +5,12 @@ using System.Data;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
 
-namespace EvsaTra.Elralor.Manager.WpfLib.Common
+namespace Evsatra.Common.SysCommon
 {
     /// <summary>
     /// ComboBox控件绑定服务
     /// </summary>
-    public class ComboBoxItemService
+    public partial class ComboBoxItemService
     {
         /// <summary>
         /// 获收索引项
