@@ -83,9 +83,9 @@ namespace Evsatra.Base.UserCrl.BaseCrl
         #region 行与实体
 
         /// <summary>
-        /// 取行对应的实体：the bound model itself, so changes to it show in the grid; for rows of a
-        /// table or unbound rows, a new model filled from the cells whose column names match its
-        /// properties. null for no row or the new-row line.
+        /// 取行对应的实体：the bound model itself, so changes to it show in the grid; otherwise a new
+        /// model filled from the same-named properties of the bound object or columns of the bound
+        /// table row, else from the cells whose column names match. null for no row or the new-row line.
         /// </summary>
         public T GetModelByRow<T>(DataGridViewRow row)
         {
@@ -106,9 +106,14 @@ namespace Evsatra.Base.UserCrl.BaseCrl
                     continue;
                 }
                 object value;
+                PropertyInfo bound = drv == null && row.DataBoundItem != null ? row.DataBoundItem.GetType().GetProperty(p.Name) : null;
                 if (drv != null && drv.Row.Table.Columns.Contains(p.Name))
                 {
                     value = drv[p.Name];
+                }
+                else if (bound != null && bound.CanRead && bound.GetIndexParameters().Length == 0)
+                {
+                    value = bound.GetValue(row.DataBoundItem, null);
                 }
                 else
                 {

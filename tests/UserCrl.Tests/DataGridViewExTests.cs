@@ -15,6 +15,13 @@ namespace UserCrl.Tests
             public string GoodCode { get; set; }
             public decimal? Price { get; set; }
             public int Qty { get; set; }
+            public string Remark { get; set; }
+        }
+
+        public class GoodView
+        {
+            public string GoodCode { get; set; }
+            public string Remark { get; set; }
         }
 
         private static DataGridViewEx Grid(Form form)
@@ -34,9 +41,10 @@ namespace UserCrl.Tests
             using (Form form = new Form())
             {
                 DataGridViewEx dgv = Grid(form);
-                List<Good> goods = new List<Good> { new Good { GoodCode = "A1", Qty = 2 } };
+                List<Good> goods = new List<Good> { new Good { GoodCode = "A1", Qty = 2, Remark = "r" } };
                 dgv.DataSource = goods;
                 Assert.Same(goods[0], dgv.GetModelByRow<Good>(dgv.Rows[0]));
+                Assert.Equal("A1 r", dgv.GetModelByRow<GoodView>(dgv.Rows[0]).GoodCode + " " + dgv.GetModelByRow<GoodView>(dgv.Rows[0]).Remark);
                 Assert.Null(dgv.GetModelByRowIndex<Good>(1));
                 Assert.Null(dgv.GetModelByRow<Good>(null));
 
