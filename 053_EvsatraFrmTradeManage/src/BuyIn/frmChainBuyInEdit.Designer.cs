@@ -29,7 +29,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             this.radioLocked = new System.Windows.Forms.RadioButton();
             this.gbList = new System.Windows.Forms.GroupBox();
             this.btnAKeyRetail = new System.Windows.Forms.Button();
-            this.dgvBuyList = new Evsatra.Common.UserDataCrl.ucBaseCrl.DataGridViewEx(this.components);
+            this.dgvBuyList = new Evsatra.Base.UserCrl.BaseCrl.DataGridViewEx(this.components);
             this.XHL = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.GoodCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.GoodName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -43,7 +43,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             this.UsefulDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.IsCanRetail = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gbMain = new System.Windows.Forms.GroupBox();
-            this.dgvBuyMain = new Evsatra.Common.UserDataCrl.ucBaseCrl.DataGridViewEx(this.components);
+            this.dgvBuyMain = new Evsatra.Base.UserCrl.BaseCrl.DataGridViewEx(this.components);
             this.XH = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.rq = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.OrderNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -581,8 +581,8 @@ namespace Evsatra.Frm.TradeManage.BuyIn
         private System.Windows.Forms.Button btnAudit;
         private System.Windows.Forms.GroupBox gbList;
         private System.Windows.Forms.GroupBox gbMain;
-        private Evsatra.Common.UserDataCrl.ucBaseCrl.DataGridViewEx dgvBuyList;
-        private Evsatra.Common.UserDataCrl.ucBaseCrl.DataGridViewEx dgvBuyMain;
+        private Evsatra.Base.UserCrl.BaseCrl.DataGridViewEx dgvBuyList;
+        private Evsatra.Base.UserCrl.BaseCrl.DataGridViewEx dgvBuyMain;
         private System.Windows.Forms.Button btnUnLockState;
         private System.Windows.Forms.DataGridViewTextBoxColumn XH;
         private System.Windows.Forms.DataGridViewTextBoxColumn rq;

@@ -2,7 +2,7 @@ using DevExpress.Utils;
 using System;
 using System.Collections.Generic;
 using Evsatra.Busi.Entity;
-using Evsatra.Common.UserDataCrl.ucBaseCrl;
+using Evsatra.Base.UserCrl.BaseCrl;
 using System.Drawing;
 using System.Data;
 using System.Linq;
