@@ -25,7 +25,7 @@ namespace Evsatra.Common.UserDataCrl.DrugApv
     /// <summary>
     /// 首营药品资格审批表
     /// </summary>
-    public partial class frmDrgFstApv : BaseForm.frmEdit
+    public partial class frmDrgFstApv : Evsatra.Base.UserCrl.BaseForm.frmEdit
     {
         private System.Windows.Forms.Panel pnlB_Top;
         private System.Windows.Forms.Panel pnlB_Bottom;

@@ -8,7 +8,7 @@ using Evsatra.Common.SysCommon;
 
 namespace Evsatra.Frm.BaseInfoForm.GoodManage
 {
-    public partial class frmGoodDetail : BaseForm.frmEdit
+    public partial class frmGoodDetail : Evsatra.Base.UserCrl.BaseForm.frmEdit
     {
         #region 内部方法
         /// <summary>

@@ -22,7 +22,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
     /// Form for correcting a saved code report file, moving codes between the report list (left)
     /// and the removed list (right), and re-uploading the rebuilt report.
     /// </summary>
-    public class frmMonCodeErrorFile : BaseForm.frmEdit
+    public class frmMonCodeErrorFile : Evsatra.Base.UserCrl.BaseForm.frmEdit
     {
         public string FileName
         {

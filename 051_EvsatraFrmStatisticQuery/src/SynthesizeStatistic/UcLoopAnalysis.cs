@@ -119,8 +119,8 @@ namespace Evsatra.Frm.StatisticQuery.SynthesizeStatistic
             {
                 bqflyj.Caption = "日期";
                 shqflyj.Caption = "日期";
-                TimeSpan span1 = dtpCurrentEnd.Value - dtpCurrentStart.Value;
-                TimeSpan span2 = dtpLastEnd.Value - dtpLastStart.Value;
+                System.TimeSpan span1 = dtpCurrentEnd.Value - dtpCurrentStart.Value;
+                System.TimeSpan span2 = dtpLastEnd.Value - dtpLastStart.Value;
                 int total = span1.Days;
                 // The row count is the longer of the two spans in whole days, since TimeSpan.Days
                 // drops the partial day. For example, spans of 14 days and 13.5 days give 14 rows.

@@ -27,7 +27,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
     /// 3 双击行或点击手动匹配按钮，弹出本地商品选择窗体选择商品
     /// 4 确定后返回选中的购进明细
     /// </summary>
-    public partial class frmImportBillList : BaseForm.frmManageEx
+    public partial class frmImportBillList : Evsatra.Base.UserCrl.BaseForm.frmManageEx
     {
         private JXC_Good_BaseInfoService goodBaseService = new JXC_Good_BaseInfoService();
         public String Supplier { set; get; }
