@@ -1,6 +1,8 @@
-// Stand-in for the Excel interop types (Microsoft.Office.Interop.Excel), which no registry serves.
-// Excel itself, the program these types drive, is not here: starting it throws a COMException, as it
-// does on a machine without Office, and callers take their "Excel could not be opened" path.
+// Stand-in for Microsoft.Office.Interop.Excel (Excel automation through COM). No Excel runs here:
+// creating an Application fails as it does on a machine without Excel, so callers take their
+// error path. Only the members the code calls are declared.
+using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Excel
@@ -14,43 +16,61 @@ namespace Microsoft.Office.Interop.Excel
     {
         public Application()
         {
-            throw new COMException("Excel is not installed on this machine");
+            throw new COMException("Excel is not installed (Microsoft.Office.Interop.Excel stand-in).");
         }
 
-        public Workbooks Workbooks { get; private set; }
+        public Workbooks Workbooks { get; } = new Workbooks();
 
         public void Quit()
         {
         }
     }
 
-    public interface Workbooks
+    public class Workbooks
     {
-        Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format, object Password, object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable, object Notify, object Converter, object AddToMru, object Local, object CorruptLoad);
+        public Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format, object Password,
+            object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable,
+            object Notify, object Converter, object AddToMru, object Local, object CorruptLoad)
+        {
+            throw new COMException("Excel is not installed (Microsoft.Office.Interop.Excel stand-in).");
+        }
     }
 
-    public interface Workbook
+    public class Workbook
     {
-        Sheets Sheets { get; }
+        public Sheets Sheets { get; } = new Sheets();
 
-        void Save();
+        public void Save()
+        {
+        }
 
-        void Close(object SaveChanges, object Filename, object RouteWorkbook);
+        public void Close(object SaveChanges, object Filename, object RouteWorkbook)
+        {
+        }
     }
 
-    public interface Sheets
+    public class Sheets
     {
-        int Count { get; }
+        private readonly List<Worksheet> list = new List<Worksheet>();
 
-        object this[object Index] { get; }
+        public int Count => list.Count;
+
+        /// <summary>Sheets are numbered from 1, as in Excel.</summary>
+        public object this[object index] => list[Convert.ToInt32(index) - 1];
     }
 
-    public interface Worksheet
+    public class Worksheet
     {
-        string Name { get; set; }
+        public string Name { get; set; }
 
-        void Delete();
+        public void Delete()
+        {
+        }
 
-        void SaveAs(string Filename, object FileFormat, object Password, object WriteResPassword, object ReadOnlyRecommended, object CreateBackup, object AddToMru, object TextCodepage, object TextVisualLayout, object Local);
+        public void SaveAs(string Filename, object FileFormat, object Password, object WriteResPassword,
+            object ReadOnlyRecommended, object CreateBackup, object AddToMru, object TextCodepage,
+            object TextVisualLayout, object Local)
+        {
+        }
     }
 }
