@@ -47,6 +47,36 @@ namespace EvsaTra.Base.TSQL
         }
 
         /// <summary>
+        /// 配置项表 jxc_s_keyvalue
+        /// </summary>
+        public static string KeyValueTableCreate
+        {
+            get
+            {
+                return Resources.KeyValueTableCreate;
+            }
+        }
+
+        /// <summary>
+        /// 短信记录表 smshistory
+        /// </summary>
+        public static string SMSHistory
+        {
+            get
+            {
+                return Resources.SMSHistory;
+            }
+        }
+
+        public static string TableAddForeignKey
+        {
+            get
+            {
+                return Resources.TableAddForeignKey;
+            }
+        }
+
+        /// <summary>
         /// 检查数据库中的表结构
         /// </summary>
         public static void TableExistsCheck()
