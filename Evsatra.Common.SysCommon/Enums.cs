@@ -1,0 +1,56 @@
+namespace Evsatra.Common.SysCommon
+{
+    //商品类型 (JXC_Good_BaseInfo.GoodType), English and pinyin names of the same codes
+    public enum EnumGoodType
+    {
+        Drug = 0, YaoPin = 0,
+        Instrument = 1, QiXie = 1,
+        Cosmetics = 2, HuaZhuang = 2,
+        HealthcareG = 3, BaoJian = 3,
+        SP = 4, ShiPin = 4,
+        ZYC = 5, ZhongYao = 5,
+        Other = 9, OTHER = 9
+    }
+
+    //商品资料类型, the same codes
+    public enum EnumGoodBaseinfoType
+    {
+        Drug = 0,
+        Equipment = 1,
+        Kozmetik = 2,
+        Health = 3,
+        Food = 4,
+        TcmSlices = 5,
+        Other = 9
+    }
+
+    //药品处方类型: 0 非处方, 1 处方 (as ComboBoxItemService.GetDrugType), 4 双轨
+    public enum EnumDrugType
+    {
+        NonPrescription = 0, FEIDACHUFANG = 0,
+        Prescription = 1, CHUFANG = 1,
+        DrugShuangGui = 4, SHUANGGUI = 4
+    }
+
+    //操作类型: 0 新增, 1 编辑, 2 查看
+    public enum OperTypeEnum
+    {
+        Add = 0, 新增 = 0,
+        Edit = 1, 编辑 = 1,
+        View = 2, 查看 = 2
+    }
+
+    //商品添加方式: 0 手工录入, 1 注册, 2 标准库 (GlobalConst.drugAddType)
+    public enum EnumDataAddType
+    {
+        Manual = 0,
+        Register = 1,
+        Standard = 2
+    }
+
+    //表格下拉显示方式: 3 显示列标题
+    public enum ComBoBoxTypeDev
+    {
+        INDEVSHOWTITLE = 3
+    }
+}
