@@ -114,6 +114,55 @@ namespace Evsatra.Common.SysCommon
         }
         #endregion
 
+        /// <summary>
+        /// 数据字典的项, by field/value conditions (e.g. DataType)
+        /// </summary>
+        public List<ComboBoxItem> GetKeyList(int lx, params string[][] conditionAry)
+        {
+            return WithHeader(lx, DBHelper.ReaderToList<ComboBoxItem>(
+                "select Code Value,Name Text,ID Obj from JXC_B_DataLib" + Where(conditionAry) + " order by SeqNo", CommandType.Text, null));
+        }
+
+        //计量单位, package units (1) or not (0)
+        public List<ComboBoxItem> GetUnitList(int lx, int isPackUnit, params string[][] conditionAry)
+        {
+            List<string[]> conditions = new List<string[]>(conditionAry ?? new string[0][]);
+            conditions.Add(new[] { "IsPackUnit", isPackUnit.ToString() });
+            return GetUnitList(lx, conditions.ToArray());
+        }
+
+        #region 数据字典中的代码表
+        //赠品状态
+        public List<ComboBoxItem> GetGiftState(int lx) { return GetKeyList(lx, "GiftState"); }
+        //赠品级别
+        public List<ComboBoxItem> GetGiftLevel(int lx) { return GetKeyList(lx, "GiftLevel"); }
+        //赠品类型
+        public List<ComboBoxItem> GetGiftType(int lx) { return GetKeyList(lx, "GiftType"); }
+        //调价操作类型
+        public List<ComboBoxItem> GetPriceOperaType(int lx) { return GetKeyList(lx, "PriceOperaType"); }
+        //出入库类型
+        public List<ComboBoxItem> GetStockType(int lx) { return GetKeyList(lx, "StockType"); }
+        //兑换方式
+        public List<ComboBoxItem> GetPrizeMode(int lx) { return GetKeyList(lx, "PrizeMode"); }
+        //新疆企业类型
+        public List<ComboBoxItem> GetXJEntType(int lx) { return GetKeyList(lx, "XJEntType"); }
+        //日志操作类型
+        public List<ComboBoxItem> GetOperType(int lx) { return GetKeyList(lx, "OperType"); }
+        //单据类型
+        public List<ComboBoxItem> GetDocType(int lx) { return GetKeyList(lx, "DocType"); }
+        public List<ComboBoxItem> GetDocTypeDev() { return GetKeyList(-1, "DocType"); }
+        //修改操作类型
+        public List<ComboBoxItem> GetOpratorTypeDev() { return GetKeyList(-1, "OpratorType"); }
+        //作废
+        public List<ComboBoxItem> GetvoidDev() { return GetKeyList(-1, "Void"); }
+        //适宜温度
+        public List<ComboBoxItem> GetTemp() { return GetKeyList(-1, "Temp"); }
+        //适宜湿度
+        public List<ComboBoxItem> GetHum() { return GetKeyList(-1, "Hum"); }
+        //状态
+        public List<ComboBoxItem> GetState() { return GetKeyList(-1, "State"); }
+        #endregion
+
         #region 人员
 
         //有效人员

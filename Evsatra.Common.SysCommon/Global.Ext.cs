@@ -259,6 +259,13 @@ namespace Evsatra.Common.SysCommon
             return NameOf(new ComboBoxItemService().GetPriceType(-1), type);
         }
 
+        //单据类型名称
+        public static string GetDocType(string docType)
+        {
+            var item = new ComboBoxItemService().GetDocType(-1).FirstOrDefault(i => System.Convert.ToString(i.Value) == docType);
+            return item == null ? docType : System.Convert.ToString(item.Text);
+        }
+
         //可疑商品处理方式
         public static string getIffyGoodsDealType(object dealType)
         {
