@@ -443,6 +443,8 @@ CREATE TABLE `jxc_b_member` (
   `IsAgreeVisit` INT DEFAULT 0,
   `CreateUserID` VARCHAR(100),
   `CreateUserName` VARCHAR(100),
+  `TrdNo` VARCHAR(100),
+  `TrdID` VARCHAR(100),
   `IsLoad` INT DEFAULT 0,
   PRIMARY KEY (`ID`)
 );
@@ -914,12 +916,25 @@ CREATE TABLE `jxc_good_baseinfo` (
   `TransPrice` DECIMAL(18,4) DEFAULT 0,
   `LatelyBuyTime` DATETIME NULL,
   `ProvinceSBNo` VARCHAR(100),
+  `IsUpload` INT DEFAULT 0,
+  `IsSync` TINYINT(1) DEFAULT 0,
+  `IsHide` INT DEFAULT 0,
+  `EnableEdit` VARCHAR(100),
+  `MemberPriceLimitType` VARCHAR(100),
+  `MemberPriceLimitCount` VARCHAR(100),
+  `MemberPriceLimitStartTime` DATETIME NULL,
+  `MemberPriceLimitEndTime` DATETIME NULL,
+  `PriceTax` VARCHAR(100),
+  `WholesalePrice` DECIMAL(18,4) DEFAULT 0,
+  `WholesalePrice2` VARCHAR(100),
+  `IsEpidemicManage` INT DEFAULT 0,
   `SafeCodePrefix` VARCHAR(100),
+  `YbUploadFlag` INT DEFAULT 0,
   PRIMARY KEY (`GoodCode`)
 );
 
 CREATE TABLE `jxc_good_baseinfotemp` (
-  `ID` VARCHAR(50) NOT NULL,
+  `ID` VARCHAR(50) NOT NULL DEFAULT '',
   `InitialState` TINYINT(1) DEFAULT 0,
   `DataFrom` VARCHAR(100),
   `IsDup` TINYINT(1) DEFAULT 0,
@@ -1006,7 +1021,7 @@ CREATE TABLE `jxc_good_baseinfotemp` (
   `MinUnit` VARCHAR(100),
   `MinUnitCount` VARCHAR(100),
   `GoodStdCode` VARCHAR(100),
-  PRIMARY KEY (`ID`)
+  KEY (`ID`)
 );
 
 CREATE TABLE `jxc_good_batch` (
@@ -1223,6 +1238,8 @@ CREATE TABLE `jxc_good_storelist` (
   `Quantity` DECIMAL(18,4) DEFAULT 0,
   `StoreCode` VARCHAR(100),
   `State` INT DEFAULT 0,
+  `ChkTime` DATETIME NULL,
+  `ModifyTime` DATETIME NULL,
   `ID` VARCHAR(50) NOT NULL,
   `GoodStdCode` VARCHAR(100),
   `GBCode` VARCHAR(100),
@@ -1245,8 +1262,6 @@ CREATE TABLE `jxc_good_storelist` (
   `ConvertRate` DECIMAL(18,4) DEFAULT 0,
   `FirstTime` DATETIME NULL,
   `CreateTime` DATETIME NULL,
-  `ChkTime` DATETIME NULL,
-  `ModifyTime` DATETIME NULL,
   PRIMARY KEY (`ID`)
 );
 
@@ -1390,6 +1405,7 @@ CREATE TABLE `jxc_gsp_dressupbucket` (
   `OperName` VARCHAR(100),
   `RePsnName` VARCHAR(100),
   `DressupQuantity` DECIMAL(18,4) DEFAULT 0,
+  `GoodCode` VARCHAR(100),
   `OperationID` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
@@ -1717,10 +1733,11 @@ CREATE TABLE `jxc_s_corpmoncode` (
 );
 
 CREATE TABLE `jxc_s_customerreportconfig` (
-  `ID` VARCHAR(50) NOT NULL,
+  `ID` INT NOT NULL AUTO_INCREMENT,
   `IsStop` INT DEFAULT 0,
   `Title` VARCHAR(100),
   `Tsql` TEXT,
+  `Index` VARCHAR(100),
   `SummaryColumns` TEXT,
   `CreateTime` DATETIME NULL,
   `DranenixID` VARCHAR(100),
@@ -1729,12 +1746,13 @@ CREATE TABLE `jxc_s_customerreportconfig` (
 );
 
 CREATE TABLE `jxc_s_customerreportparams` (
-  `ID` VARCHAR(50) NOT NULL,
+  `ID` INT NOT NULL AUTO_INCREMENT,
   `ConfigId` VARCHAR(100),
   `Specition` VARCHAR(100),
   `ParamName` VARCHAR(100),
   `ParamType` VARCHAR(100),
   `DefaultValue` VARCHAR(100),
+  `Index` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
 
@@ -2051,7 +2069,7 @@ CREATE TABLE `jxc_s_salebatch` (
   `BatchNo` VARCHAR(100),
   `Quantity` INT DEFAULT 0,
   `IsRetail` TINYINT(1) DEFAULT 0,
-  `ID` VARCHAR(50) NOT NULL,
+  `ID` INT NOT NULL AUTO_INCREMENT,
   PRIMARY KEY (`ID`)
 );
 
@@ -2454,7 +2472,8 @@ CREATE TABLE `jxc_trd_chkmain` (
   `TotalAmt` DECIMAL(18,4) DEFAULT 0,
   `SaleTotalAmt` DECIMAL(18,4) DEFAULT 0,
   `DiffTotalAmt` DECIMAL(18,4) DEFAULT 0,
-  `RptStatus` INT DEFAULT 0
+  `RptStatus` INT DEFAULT 0,
+  `IsSelectBatch` INT DEFAULT 0
 );
 
 CREATE TABLE `jxc_trd_couponlist` (
@@ -2938,9 +2957,11 @@ CREATE TABLE `jxc_trd_outmain` (
   `OrderNo` VARCHAR(100),
   `IsAccept` INT DEFAULT 0,
   `PurTime` DATETIME NULL,
+  `ID` INT NOT NULL AUTO_INCREMENT,
   `AdjSubmitTime` DATETIME NULL,
   `FirstChkTime` DATETIME NULL,
-  `AuditorID` VARCHAR(100)
+  `AuditorID` VARCHAR(100),
+  PRIMARY KEY (`ID`)
 );
 
 CREATE TABLE `jxc_trd_outorderlist` (
@@ -3010,7 +3031,9 @@ CREATE TABLE `jxc_trd_outordermain` (
   `InvoiceTitle` VARCHAR(100),
   `InvoiceType` VARCHAR(100),
   `InvoiceTaxNo` VARCHAR(100),
-  `DataObj` VARCHAR(100)
+  `DataObj` VARCHAR(100),
+  `Id` INT NOT NULL AUTO_INCREMENT,
+  PRIMARY KEY (`ID`)
 );
 
 CREATE TABLE `jxc_trd_outorderpay` (
@@ -3542,6 +3565,7 @@ CREATE TABLE `jxc_trd_rtninlist` (
   `CreateTime` DATETIME NULL,
   `yyyy` VARCHAR(100),
   `DrgType` VARCHAR(100),
+  `OperTime` DATETIME NULL,
   PRIMARY KEY (`ID`)
 );
 
@@ -3823,6 +3847,11 @@ CREATE TABLE `jxc_trd_salelist` (
   `OperName` VARCHAR(100),
   `Name` VARCHAR(100),
   `MemberName` VARCHAR(100),
+  `Telphone` VARCHAR(100),
+  `RxSex` VARCHAR(100),
+  `RxNation` VARCHAR(100),
+  `RxAddress` TEXT,
+  `RxCommunity` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
 
@@ -3858,14 +3887,17 @@ CREATE TABLE `jxc_trd_salemain` (
   `MalingAmt` DECIMAL(18,4) DEFAULT 0,
   `HospitalNumber` VARCHAR(100),
   `IsBuildMCDFile` INT DEFAULT 0,
-  `MemberName` VARCHAR(100),
-  `SaleGoodRemarks` TEXT,
-  `MemberCardNo` VARCHAR(100),
   `PayNo` VARCHAR(100),
+  `MemberName` VARCHAR(100),
+  `MemberCardNo` VARCHAR(100),
   `OrderFavorableAmt` DECIMAL(18,4) DEFAULT 0,
+  `SaleGoodRemarks` TEXT,
   `Member_PayAmt` DECIMAL(18,4) DEFAULT 0,
-  `Member_ye` VARCHAR(100),
   `DoctorId` VARCHAR(100),
+  `Telphone` VARCHAR(100),
+  `SellIds` VARCHAR(100),
+  `SellNames` VARCHAR(100),
+  `Member_ye` VARCHAR(100),
   `SaleType` VARCHAR(100),
   `CustomerId` VARCHAR(100)
 );
@@ -3964,7 +3996,7 @@ CREATE TABLE `jxc_trd_supplierpaylist` (
 );
 
 CREATE TABLE `jxc_trd_supplierpaymain` (
-  `ID` VARCHAR(50) NOT NULL,
+  `ID` VARCHAR(50) NOT NULL DEFAULT '',
   `ischeck` TINYINT(1) DEFAULT 0,
   `SpmNo` VARCHAR(100),
   `ZT` VARCHAR(100),
@@ -3981,7 +4013,7 @@ CREATE TABLE `jxc_trd_supplierpaymain` (
   `Total` DECIMAL(18,4) DEFAULT 0,
   `Remark` TEXT,
   `CreatorId` VARCHAR(100),
-  PRIMARY KEY (`ID`)
+  KEY (`ID`)
 );
 
 CREATE TABLE `jxc_trd_suspendlist` (
@@ -4520,7 +4552,8 @@ CREATE TABLE `jxc_yb_diagnosis` (
 );
 
 CREATE TABLE `jxc_yb_ghinfo` (
-  `state` INT DEFAULT 0
+  `state` INT DEFAULT 0,
+  `SaleNo` VARCHAR(100)
 );
 
 CREATE TABLE `jxc_yb_setldetail` (
