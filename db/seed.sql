@@ -1,14 +1,14 @@
 -- The plainest data for a first login and each job. Loaded by db/load.sh after schema.sql.
 
 -- One corp and its data parameters
-INSERT INTO `jxc_s_corpinfo` (`ID`,`CorpName`,`CorpCode`,`AreaCode`,`AreaName`,`CorpAdress`,`LinkName`,`LinkTel`,`CorpTypeCode`,`CorpTypeName`,`Status`) VALUES
-('1','示例大药房','00000001','000000','本地','本地路1号','管理员','00000000','01','零售药店',0);
+INSERT INTO `jxc_s_corpinfo` (`ID`,`CorpName`,`CorpCode`,`AreaCode`,`AreaName`,`CorpAdress`,`LinkName`,`LinkTel`,`Status`) VALUES
+('1','示例大药房','00000001','000000','本地','本地路1号','管理员','00000000',0);
 INSERT INTO `jxc_s_dataparam` (`Comment`,`ColumnName`,`ColumnValue`,`ColumnType`) VALUES
 ('软件类型(0:一般版本；1：连锁版本；2：诊所版本)','AppType','0','int');
 -- TableTSQL skips the upgrade scripts when this equals the program's version
 INSERT INTO `jxc_s_keyvalue` (`K`,`V`,`T`) VALUES ('LastVersionB','1.0.0','Version');
 
--- The administrator: login admin, password 123456, stored as Secret.MD5 gives it (gb2312 bytes, lower-case hex)
+-- The administrator: login admin, password 123456 (the code's default password), stored as Secret.MD5 gives it (gb2312 bytes, lower-case hex)
 INSERT INTO `jxc_s_user` (`ID`,`StaffCode`,`UserName`,`LoginName`,`Password`,`IsSys`,`IsUseSysPerm`,`IsSaler`,`State`,`CreateTime`) VALUES
 (1,'0001','系统管理员','admin','e10adc3949ba59abbe56e057f20f883e',1,1,1,0,NOW());
 INSERT INTO `jxc_s_rolepermission` (`ID`,`RoleName`,`Permission`,`CreateTime`) VALUES
@@ -209,10 +209,20 @@ INSERT INTO `jxc_b_calculateunit` (`Code`,`Name`,`SeqNo`,`CreateTime`) VALUES
 INSERT INTO `jxc_b_cambist` (`Code`,`Name`,`ConvRatio`,`IsCard`,`SeqNo`,`CreateTime`) VALUES
 ('RMB','人民币',1,0,1,NOW()),('CARD','银行卡',1,1,2,NOW()),('WX','微信',1,0,3,NOW()),('ZFB','支付宝',1,0,4,NOW());
 
+-- One row per list the base-setting screen offers (its Up/Dn button names); Type is coded two digits a level
+INSERT INTO `jxc_b_datalibtype` (`DataType`,`IsLevel`,`PreLevelCodeLen`,`CreateTime`) VALUES
+('AdjRsn',0,0,NOW()),('BillType',0,0,NOW()),('CalcUnit',0,0,NOW()),('Category',0,0,NOW()),('Currency',0,0,NOW()),('Dept',0,0,NOW()),('DeptSet',0,0,NOW()),('DoesType',0,0,NOW()),('FaceCase',0,0,NOW()),('GoodsType',0,0,NOW()),('LoReason',0,0,NOW()),('PackCase',0,0,NOW()),('PayType',0,0,NOW()),('Position',0,0,NOW()),('PostSet',0,0,NOW()),('Pretreatment',0,0,NOW()),('QltyCase',0,0,NOW()),('RcpType',0,0,NOW()),('Result',0,0,NOW()),('RtnRsn',0,0,NOW()),('RtnRst',0,0,NOW()),('StmMode',0,0,NOW()),('Type',1,2,NOW()),('UnqlfRsn',0,0,NOW()),('VerifyRst',0,0,NOW()),('YBBXType',0,0,NOW());
+INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`CreateTime`) VALUES
+('Type','01','药品',1,1,NOW()),('Type','0101','处方药',2,1,NOW()),('Type','0102','非处方药',3,1,NOW()),
+('DoesType','01','片剂',1,1,NOW()),('DoesType','02','胶囊剂',2,1,NOW()),('DoesType','03','颗粒剂',3,1,NOW()),('DoesType','04','注射剂',4,1,NOW()),
+('DrugWay','01','口服',1,1,NOW()),('DrugWay','02','外用',2,1,NOW());
+INSERT INTO `jxc_b_position` (`Code`,`Name`,`Type`,`SeqNo`,`CreateTime`) VALUES
+('01','营业员',1,1,NOW()),('02','质量管理员',2,2,NOW());
+
 -- A few suppliers, goods with batches in stock, and members
 INSERT INTO `jxc_b_seller` (`ID`,`SupplierName`,`SupplierShotName`,`SupplierType`,`ContactPerson`,`MobileNumber`,`State`,`ChkState`,`CreateTime`) VALUES
-('1','本地医药有限公司','本地医药','批发企业','张三','13800000001',0,1,NOW()),
-('2','示例药业有限公司','示例药业','生产企业','李四','13800000002',0,1,NOW());
+('1','本地医药有限公司','本地医药','121000','张三','13800000001',0,1,NOW()),
+('2','示例药业有限公司','示例药业','110000','李四','13800000002',0,1,NOW());
 INSERT INTO `jxc_good_baseinfo` (`GoodCode`,`GoodStdCode`,`GoodType`,`GoodName`,`ProductName`,`DoCode`,`DoesType`,`Style`,`Unit`,`RetailUnit`,`RetailRate`,`Factory`,`ApvNo`,`NewPurcPrice`,`SalePrice`,`RetailPrice`,`MemberPrice`,`StkQty`,`IsCanRetail`,`State`,`CreateTime`) VALUES
 ('000001','000001','01','阿莫西林胶囊','阿莫西林胶囊','AMXLJN','胶囊剂','0.25g*24粒','盒','粒',24,'示例药业有限公司','国药准字H00000001',8.5,15,0.7,14,100,1,0,NOW()),
 ('000002','000002','02','板蓝根颗粒','板蓝根颗粒','BLGKL','颗粒剂','10g*20袋','盒','袋',20,'示例药业有限公司','国药准字Z00000002',9,18,1,17,80,1,0,NOW()),
