@@ -1,57 +1,62 @@
 using System;
+using System.Configuration;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using MySql.Data.MySqlClient;
+using Evsatra.Base.DBUtility;
+using Evsatra.Base.Utility;
+using Evsatra.Busi.Entity;
 using Xunit;
 
 namespace Db.Tests
 {
     /// <summary>
-    /// Runs against the database db/load.sh loads (.ci/run loads it before the tests), as the account
-    /// DbConst connects with. JXC_TEST_PORT points at another server.
+    /// Runs against the database db/load.sh loads (.ci/run loads it before the tests), connecting as
+    /// the programs do: connStr read into DbConst, DbConst's account. JXC_TEST_PORT points at another server.
     /// </summary>
     public class DbTests
     {
-        private static MySqlConnection Open()
+        public DbTests()
         {
-            var port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? "3306";
-            var cnn = new MySqlConnection("Data Source=127.0.0.1;Port=" + port + ";Database=JXC;User Id=root;Password=<db-password>;charset=utf8mb4;SslMode=None");
-            cnn.Open();
-            return cnn;
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            DbConst.GetInstance().Port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? DbConst.GetInstance().Port;
         }
 
-        private static object Scalar(MySqlConnection cnn, string sql, params MySqlParameter[] ps)
+        private static JXC_S_User Login(string loginName, string password)
         {
-            using (var cmd = new MySqlCommand(sql, cnn))
-            {
-                cmd.Parameters.AddRange(ps);
-                return cmd.ExecuteScalar();
-            }
+            // JXC_S_LoginService.Login's query; frmLogin hashes the password as Secret.MD5 does (gb2312, lower-case hex).
+            string md5pwd = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.GetEncoding("gb2312").GetBytes(password))).Replace("-", "").ToLower();
+            DbParameter[] paras = {
+                DBFactory.CreateParameter("?LoginName", DbType.String, 50, loginName),
+                DBFactory.CreateParameter("?Password", DbType.String, 50, md5pwd)
+            };
+            return DBHelper.ReaderToModel<JXC_S_User>(" select * from JXC_S_User where LoginName=?LoginName and Password=?Password ", CommandType.Text, paras);
         }
 
         [Fact]
-        public void AdminLogsInAndSeesEveryPortalScreen()
+        public void AdminLogsInAndHasEveryPortalScreen()
         {
-            // The login service's query, with the password hashed as Secret.MD5 does (gb2312, lower-case hex).
-            var hash = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.GetEncoding("gb2312").GetBytes("123456"))).Replace("-", "").ToLower();
-            using (var cnn = Open())
-            {
-                Assert.Equal(1L, Convert.ToInt64(Scalar(cnn, "select count(*) from JXC_S_User where LoginName=?LoginName and Password=?Password and IsSys=1 and State=0",
-                    new MySqlParameter("?LoginName", "admin"), new MySqlParameter("?Password", hash))));
-                Assert.Equal(0L, Convert.ToInt64(Scalar(cnn, "select count(*) from JXC_S_User where LoginName='admin' and Password=?Password",
-                    new MySqlParameter("?Password", "wrong"))));
-                Assert.Equal(2L, Convert.ToInt64(Scalar(cnn, "select count(*) from jxc_s_permission where PermissionName in ('商品管理','企业注册')")));
-                Assert.Equal(1L, Convert.ToInt64(Scalar(cnn, "select count(*) from JXC_S_CorpInfo")));
-            }
+            JXC_S_User user = Login("admin", "123456");
+            Assert.NotNull(user);
+            Assert.Equal(0, user.State);
+            Assert.True(user.IsSys);
+            Assert.Null(Login("admin", "12345"));
+
+            var names = DBHelper.ReaderToList<JXC_S_Permission>("select PermissionCode,PermissionName from jxc_s_permission ").Select(p => p.PermissionName).ToList();
+            Assert.Contains("商品管理", names);
+            Assert.Contains("企业注册", names);
+            Assert.Single(DBHelper.ReaderToList<JXC_S_CorpInfo>("select * from jxc_s_corpinfo"));
         }
 
         [Fact]
         public void GoodsHaveBatchesInStock()
         {
-            using (var cnn = Open())
-            {
-                Assert.True(Convert.ToDecimal(Scalar(cnn, "select sum(b.StkQty) from JXC_Good_BaseInfo a join jxc_good_batch b on a.GoodCode=b.GoodCode")) > 0);
-            }
+            DbParameter[] paras = { DBFactory.CreateParameter("?GoodCode", DbType.String, "000001") };
+            var batches = DBHelper.ReaderToList<JXC_Good_Batch>("SELECT * FROM jxc_good_batch b WHERE b.goodcode=?GoodCode AND (b.StkQty-IFNULL(b.NoSaleQty,0)> 0 OR b.RetailsStkQty-IFNULL(b.NoSaleRetailQty,0)> 0) ORDER BY b.UsefulDateEx DESC", paras);
+            Assert.Equal(100m, Convert.ToDecimal(batches.Single().StkQty));
+            Assert.Equal(new DateTime(2027, 12, 31), batches.Single().UsefulDate);
         }
     }
 }
