@@ -3913,7 +3913,7 @@ CREATE TABLE `jxc_trd_salepay` (
   `OperID` INT DEFAULT 0,
   `CashID` VARCHAR(100),
   `IsCard` TINYINT(1) DEFAULT 0,
-  `Category` VARCHAR(100),
+  `Category` DECIMAL(12,4) DEFAULT 0,
   `RtnNo` VARCHAR(100),
   `FavorableAmt` DECIMAL(18,4) DEFAULT 0,
   PRIMARY KEY (`ID`)
