@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using Evsatra.Frm.AppSale.BaseClass.DataBase;
-using tsqlEntityClass;
-using Evsatra.Frm.AppSale.BaseClass.Query;
+using Evsatra.Base.Utility;
+using Evsatra.Busi.Entity;
 using System.Collections.Concurrent;
 namespace Evsatra.Frm.AppSale.BaseClass {
     /// <summary>

@@ -5,15 +5,10 @@ using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using EvsaTra.Chip;
-using EvsaTra.Util;
-using EvsaTra.Elralor.YiBao.Std.Cache;
 using EvsaTra.Elralor.YiBao.Std.Entity;
-using EvsaTra.Elralor.YiBao.Std.Enumeration;
 using EvsaTra.Elralor.YiBao.Std.Util;
 using EvsaTra.Elralor.YiBao.Std.Entity.General;
 using ErrorHandler = EvsaTra.Elralor.YiBao.Std.Util.ErrorHandler;
-using EvsaTra.Elralor.YiBao.Std.Logic;
 
 namespace EvsaTra.Elralor.YiBao.Std.Data
 {

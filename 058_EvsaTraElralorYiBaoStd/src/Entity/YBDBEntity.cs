@@ -1,4 +1,6 @@
 using System;
+using Evsatra.Busi.Entity;
+using Evsatra.Frm.AppSale.BaseClass;
 
 namespace EvsaTra.Elralor.YiBao.Std.Entity
 {

@@ -8,9 +8,10 @@ namespace EvsaTra.Elralor.YiBao.Std.Job
         /// <summary>
         /// 综合定时任务
         /// </summary>
-        public void Execute(IJobExecutionContext context)
+        public System.Threading.Tasks.Task Execute(IJobExecutionContext context)
         {
             this.Sync();
+            return System.Threading.Tasks.Task.CompletedTask;
         }
 
         /// <summary>

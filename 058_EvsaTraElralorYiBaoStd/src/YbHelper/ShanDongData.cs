@@ -37,7 +37,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             // and the line is accepted.
             if (heads.Length != size) return null;
 
-            var d = new ShanDongResponse.GoodsInfoResponse();
+            var d = new Entity.ShanDongResponse.GoodsInfoResponse();
 
             // Only some columns are mapped, and they are picked by fixed position. Columns 13–14,
             // 18–20, 22, 25, 27–29, 32–38, 41–42 and 44–45 are ignored. Inserting or removing a

@@ -1,7 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using EvsaTra.Elralor.YiBao.Std.Entity.Setting;
-using EvsaTra.Elralor.YiBao.Std.Procedures;
 
 namespace EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest
 {

@@ -1,4 +1,3 @@
-using EvsaTra.Elralor.YiBao.Std.Entity.Internal;
 using EvsaTra.Restful;
 
 namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest

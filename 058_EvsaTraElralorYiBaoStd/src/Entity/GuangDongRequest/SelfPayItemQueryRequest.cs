@@ -1,5 +1,4 @@
 using System;
-using EvsaTra.Elralor.YiBao.Std.Entity.Internal;
 using EvsaTra.Restful;
 
 namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest

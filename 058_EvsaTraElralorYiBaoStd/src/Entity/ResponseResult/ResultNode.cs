@@ -1,4 +1,3 @@
-using EvsaTra.Elralor.YiBao.Std.Entity.Basic;
 
 namespace EvsaTra.Elralor.YiBao.Std.Entity.ResponseResult
 {
