@@ -363,5 +363,10 @@ namespace Evsatra.Busi.Entity
         /// 会员密码
         /// </summary>
         public string Pwb { get; set; }
+
+        /// <summary>
+        /// 来源会员(医保会员)
+        /// </summary>
+        public MemberEntity.jxc_b_Member Ybm { get; set; }
     }
 }

@@ -285,5 +285,14 @@ namespace Evsatra.Busi.Entity
         /// 业务负责人
         /// </summary>
         public string ywfzr { get; set; }
+
+        /// <summary>
+        /// 总部名称
+        /// </summary>
+        public string MainName { get; set; }
+        /// <summary>
+        /// 首次启用时间
+        /// </summary>
+        public DateTime? FirstStartTime { get; set; }
     }
 }

@@ -19,6 +19,9 @@ namespace Evsatra.Busi.Entity
         //电子监管平台售票
         WELNELIASale = 1005,
         //发送电子监管码
-        WELNELIASale2 = 1006
+        WELNELIASale2 = 1006,
+        // 服务端回包：包类型即回包对象的类型码
+        LOGON_s = LOGONRES,
+        HOSTQUERYYCLSALE2_s = WELNELIASale2
     }
 }

@@ -35,10 +35,26 @@ namespace Evsatra.Busi.Entity
         /// 批号
         /// </summary>
         private string _batchNo;
+        private string _batchNoOld;
+        /// <summary>
+        /// 原批号(未截取)
+        /// </summary>
+        public string BatchNoOld
+        {
+            get { return _batchNoOld; }
+            set { _batchNoOld = value; }
+        }
+        /// <summary>
+        /// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
+        /// </summary>
         public string BatchNo
         {
             get { return _batchNo; }
-            set { _batchNo = value; }
+            set
+            {
+                _batchNoOld = value;
+                _batchNo = FieldValueHelper.SubstringFieldBatchNo(value);
+            }
         }
 
         /// <summary>

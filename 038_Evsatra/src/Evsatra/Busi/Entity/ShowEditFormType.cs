@@ -11,6 +11,13 @@ namespace Evsatra.Busi.Entity
         Add = 0,//新增
         Update = 1,//修改
         ChaKan = 2,//查看
-        Delete = 3//删除
+        Delete = 3,//删除
+        // 同义名
+        添加 = Add,
+        编辑 = Update,
+        查看 = ChaKan,
+        Addnew = Add,
+        Edit = Update,
+        View = ChaKan
     }
 }
