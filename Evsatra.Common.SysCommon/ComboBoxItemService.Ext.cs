@@ -159,6 +159,8 @@ namespace Evsatra.Common.SysCommon
         public List<ComboBoxItem> GetTemp() { return GetKeyList(-1, "Temp"); }
         //适宜湿度
         public List<ComboBoxItem> GetHum() { return GetKeyList(-1, "Hum"); }
+        //积分变动方式
+        public List<ComboBoxItem> GetChangeMode(int lx) { return GetKeyList(lx, "ChangeMode"); }
         //状态
         public List<ComboBoxItem> GetState() { return GetKeyList(-1, "State"); }
         #endregion

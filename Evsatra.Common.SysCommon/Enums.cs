@@ -53,4 +53,10 @@ namespace Evsatra.Common.SysCommon
     {
         INDEVSHOWTITLE = 3
     }
+
+    //积分变动方式的下拉: the value is the list's header kind (1 "全部")
+    public enum ChangeMode
+    {
+        BeIntegralCredit = 1
+    }
 }
