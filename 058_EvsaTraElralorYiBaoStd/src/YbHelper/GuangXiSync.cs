@@ -78,7 +78,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
 
                 var pList = new List<System.Data.Common.DbParameter>()
                 {
-                    Db.GetParameter("start",start)
+                    Db.GetParameter("start",strMax)
                     ,Db.GetParameter("end",endObj)
                 };
 

@@ -63,7 +63,9 @@ namespace EvsaTra.Elralor.YiBao.Std.Util.SM
                 engine.ProcessBlock(input, offset, output, offset);
             if (!encrypt && ctx.IsPadding)
             {
-                int pad = output[output.Length - 1];
+                int pad = output.Length == 0 ? 0 : output[output.Length - 1];
+                if (pad < 1 || pad > BlockSize)
+                    throw new System.Security.Cryptography.CryptographicException("SM4: padding is invalid (wrong key?)");
                 var unpadded = new byte[output.Length - pad];
                 Array.Copy(output, unpadded, unpadded.Length);
                 output = unpadded;
