@@ -82,10 +82,11 @@ namespace EvsaTra.Elralor.YiBao.Std.Util
             {
                 cnn.Open();
                 using (var cmd = CreateCommand(cnn, commandText, commandType, parameters))
-                using (var reader = cmd.ExecuteReader())
+                using (var adapter = Provider.CreateDataAdapter())
                 {
+                    adapter.SelectCommand = cmd;
                     var table = new DataTable();
-                    table.Load(reader);
+                    adapter.Fill(table);
                     return table;
                 }
             }
