@@ -1,7 +1,7 @@
 -- Tables the code reads and writes, with the columns its entity classes and SQL name. Loaded by db/load.sh.
 
 CREATE TABLE `jxc_b_billno` (
-  `BillType` VARCHAR(100),
+  `BillType` INT DEFAULT 0,
   `BillDate` DATETIME NULL,
   `ID` VARCHAR(50) NOT NULL,
   `BillNumber` VARCHAR(100),
@@ -62,13 +62,13 @@ CREATE TABLE `jxc_b_customer` (
   `TaxCode` VARCHAR(100),
   `CertificationCode` VARCHAR(100),
   `CertificationDate` DATETIME NULL,
-  `CertificationValidity` VARCHAR(100),
+  `CertificationValidity` DATETIME NULL,
   `DrupLicenseCode` TEXT,
   `LicenseName` TEXT,
   `DrugLicenseOrg` TEXT,
   `DrugLienseDate` DATETIME NULL,
   `LicenseValidity` TEXT,
-  `Settlement` VARCHAR(100),
+  `Settlement` INT DEFAULT 0,
   `Remark` TEXT,
   `RX` VARCHAR(100),
   `IsFirstApvTable` INT DEFAULT 0,
@@ -100,10 +100,10 @@ CREATE TABLE `jxc_b_customer` (
   `SupplierShotName` VARCHAR(100),
   `ManagerPerson` VARCHAR(100),
   `ManagerDate` DATETIME NULL,
-  `CreaterID` VARCHAR(100),
+  `CreaterID` INT DEFAULT 0,
   `CreaterName` VARCHAR(100),
   `CreateTime` DATETIME NULL,
-  `EditUserID` VARCHAR(100),
+  `EditUserID` INT DEFAULT 0,
   `EditUserName` VARCHAR(100),
   `EditTime` DATETIME NULL,
   `Street` VARCHAR(100),
@@ -112,7 +112,7 @@ CREATE TABLE `jxc_b_customer` (
   `State` INT DEFAULT 0,
   `IsImport` INT DEFAULT 0,
   `IsMatch` INT DEFAULT 0,
-  `OrgDeptNovalidity` VARCHAR(100),
+  `OrgDeptNovalidity` DATETIME NULL,
   `IsHide` INT DEFAULT 0,
   `DranenixCusId` VARCHAR(100),
   `SourceType` VARCHAR(100),
@@ -340,7 +340,7 @@ CREATE TABLE `jxc_b_integrallist` (
   `PrizeGoodQty` INT DEFAULT 0,
   `Unit` VARCHAR(100),
   `IsRetail` TINYINT(1) DEFAULT 0,
-  `EditUserID` VARCHAR(100),
+  `EditUserID` INT DEFAULT 0,
   PRIMARY KEY (`ID`)
 );
 
@@ -364,7 +364,7 @@ CREATE TABLE `jxc_b_integralset` (
   `CreateTime` DATETIME NULL,
   `EditTime` DATETIME NULL,
   `EditUserName` VARCHAR(100),
-  `EditUserID` VARCHAR(100),
+  `EditUserID` INT DEFAULT 0,
   PRIMARY KEY (`ID`)
 );
 
@@ -443,6 +443,8 @@ CREATE TABLE `jxc_b_member` (
   `IsAgreeVisit` INT DEFAULT 0,
   `CreateUserID` VARCHAR(100),
   `CreateUserName` VARCHAR(100),
+  `TrdNo` VARCHAR(100),
+  `TrdID` VARCHAR(100),
   `IsLoad` INT DEFAULT 0,
   PRIMARY KEY (`ID`)
 );
@@ -900,7 +902,7 @@ CREATE TABLE `jxc_good_baseinfo` (
   `LatelySaleTime` DATETIME NULL,
   `RetailBarCode` VARCHAR(100),
   `CommLevel` VARCHAR(100),
-  `CommLevelMethod` VARCHAR(100),
+  `CommLevelMethod` INT DEFAULT 0,
   `CommLevelQty` DECIMAL(18,4) DEFAULT 0,
   `SyncTimestamp` VARCHAR(100),
   `hasRetailTrd` INT DEFAULT 0,
@@ -914,12 +916,25 @@ CREATE TABLE `jxc_good_baseinfo` (
   `TransPrice` DECIMAL(18,4) DEFAULT 0,
   `LatelyBuyTime` DATETIME NULL,
   `ProvinceSBNo` VARCHAR(100),
+  `IsUpload` INT DEFAULT 0,
+  `IsSync` TINYINT(1) DEFAULT 0,
+  `IsHide` INT DEFAULT 0,
+  `EnableEdit` VARCHAR(100),
+  `MemberPriceLimitType` VARCHAR(100),
+  `MemberPriceLimitCount` VARCHAR(100),
+  `MemberPriceLimitStartTime` DATETIME NULL,
+  `MemberPriceLimitEndTime` DATETIME NULL,
+  `PriceTax` VARCHAR(100),
+  `WholesalePrice` DECIMAL(18,4) DEFAULT 0,
+  `WholesalePrice2` VARCHAR(100),
+  `IsEpidemicManage` INT DEFAULT 0,
   `SafeCodePrefix` VARCHAR(100),
+  `YbUploadFlag` INT DEFAULT 0,
   PRIMARY KEY (`GoodCode`)
 );
 
 CREATE TABLE `jxc_good_baseinfotemp` (
-  `ID` VARCHAR(50) NOT NULL,
+  `ID` VARCHAR(50) NOT NULL DEFAULT '',
   `InitialState` TINYINT(1) DEFAULT 0,
   `DataFrom` VARCHAR(100),
   `IsDup` TINYINT(1) DEFAULT 0,
@@ -958,11 +973,11 @@ CREATE TABLE `jxc_good_baseinfotemp` (
   `IsCanRetail` INT DEFAULT 0,
   `RetailPrice` DECIMAL(18,4) DEFAULT 0,
   `State` INT DEFAULT 0,
-  `DrugType` VARCHAR(100),
-  `GoodType` VARCHAR(100),
+  `DrugType` INT DEFAULT 0,
+  `GoodType` INT DEFAULT 0,
   `GoodName` VARCHAR(100),
-  `MftDateAccuracy` VARCHAR(100),
-  `ValidPeriodAccuracy` VARCHAR(100),
+  `MftDateAccuracy` INT DEFAULT 0,
+  `ValidPeriodAccuracy` INT DEFAULT 0,
   `IsFirstApvTable` INT DEFAULT 0,
   `HandleType` VARCHAR(100),
   `ConvertRate` DECIMAL(18,4) DEFAULT 0,
@@ -971,7 +986,7 @@ CREATE TABLE `jxc_good_baseinfotemp` (
   `ProductName_Reg` VARCHAR(100),
   `Factory_Reg` VARCHAR(100),
   `Style_Reg` VARCHAR(100),
-  `UseMonth` VARCHAR(100),
+  `UseMonth` INT DEFAULT 0,
   `IsImport` INT DEFAULT 0,
   `NewRetailPurcPrice` DECIMAL(18,4) DEFAULT 0,
   `GbCode` VARCHAR(100),
@@ -987,26 +1002,26 @@ CREATE TABLE `jxc_good_baseinfotemp` (
   `TimeSpcEnd` VARCHAR(100),
   `TimePrice` DECIMAL(18,4) DEFAULT 0,
   `TimeSpcLmtQty` DECIMAL(18,4) DEFAULT 0,
-  `PurcPeriod` VARCHAR(100),
+  `PurcPeriod` INT DEFAULT 0,
   `MinPurcQty` DECIMAL(18,4) DEFAULT 0,
   `StkNo` VARCHAR(100),
   `LmtPurcQty` DECIMAL(18,4) DEFAULT 0,
   `GradeRate` DECIMAL(18,4) DEFAULT 0,
-  `CommMethod` VARCHAR(100),
+  `CommMethod` INT DEFAULT 0,
   `IsFavourable` INT DEFAULT 0,
-  `RcpDrgType` VARCHAR(100),
+  `RcpDrgType` INT DEFAULT 0,
   `RegNo` VARCHAR(100),
   `PrdctionLcsNo` VARCHAR(100),
   `RegMarks` VARCHAR(100),
   `ChkRpt` VARCHAR(100),
   `InPart` VARCHAR(100),
-  `StorageCdtion` VARCHAR(100),
+  `StorageCdtion` INT DEFAULT 0,
   `IsChinaReame` INT DEFAULT 0,
-  `CuringWay` VARCHAR(100),
+  `CuringWay` INT DEFAULT 0,
   `MinUnit` VARCHAR(100),
-  `MinUnitCount` VARCHAR(100),
+  `MinUnitCount` INT DEFAULT 0,
   `GoodStdCode` VARCHAR(100),
-  PRIMARY KEY (`ID`)
+  KEY (`ID`)
 );
 
 CREATE TABLE `jxc_good_batch` (
@@ -1066,8 +1081,8 @@ CREATE TABLE `jxc_good_batchdatanode` (
   `UsefulMTDate` DATETIME NULL,
   `MftDateEx` VARCHAR(100),
   `UsefulDateEx` VARCHAR(100),
-  `MftDateAccuracy` VARCHAR(100),
-  `ValidPeriodAccuracy` VARCHAR(100),
+  `MftDateAccuracy` INT DEFAULT 0,
+  `ValidPeriodAccuracy` INT DEFAULT 0,
   `LatelyBuyTime` DATETIME NULL,
   `LatelySaleTime` DATETIME NULL,
   PRIMARY KEY (`ID`)
@@ -1081,8 +1096,8 @@ CREATE TABLE `jxc_good_batchtemp` (
   `RetailsStkQty` DECIMAL(18,4) DEFAULT 0,
   `GoodCode` VARCHAR(100),
   `BatchNo` VARCHAR(100),
-  `MftDateAccuracy` VARCHAR(100),
-  `ValidPeriodAccuracy` VARCHAR(100),
+  `MftDateAccuracy` INT DEFAULT 0,
+  `ValidPeriodAccuracy` INT DEFAULT 0,
   `StkQty` DECIMAL(18,4) DEFAULT 0,
   `NewPurcPrice` DECIMAL(18,4) DEFAULT 0,
   `NewRetailsPurcPrice` DECIMAL(18,4) DEFAULT 0,
@@ -1142,13 +1157,13 @@ CREATE TABLE `jxc_good_firstapvtable` (
 CREATE TABLE `jxc_good_price_doctor` (
   `GoodCode` VARCHAR(100),
   `Price` DECIMAL(18,4) DEFAULT 0,
-  `UserId` VARCHAR(100)
+  `UserId` INT DEFAULT 0
 );
 
 CREATE TABLE `jxc_good_price_doctorhis` (
   `GoodCode` VARCHAR(100),
   `CreateTime` DATETIME NULL,
-  `UserId` VARCHAR(100),
+  `UserId` INT DEFAULT 0,
   `OperateId` VARCHAR(100)
 );
 
@@ -1223,12 +1238,14 @@ CREATE TABLE `jxc_good_storelist` (
   `Quantity` DECIMAL(18,4) DEFAULT 0,
   `StoreCode` VARCHAR(100),
   `State` INT DEFAULT 0,
+  `ChkTime` DATETIME NULL,
+  `ModifyTime` DATETIME NULL,
   `ID` VARCHAR(50) NOT NULL,
   `GoodStdCode` VARCHAR(100),
   `GBCode` VARCHAR(100),
-  `GoodType` VARCHAR(100),
-  `DrgType` VARCHAR(100),
-  `SpecialDrgType` VARCHAR(100),
+  `GoodType` INT DEFAULT 0,
+  `DrgType` INT DEFAULT 0,
+  `SpecialDrgType` INT DEFAULT 0,
   `Style` VARCHAR(100),
   `Unit` VARCHAR(100),
   `IsRetailUnit` INT DEFAULT 0,
@@ -1237,16 +1254,14 @@ CREATE TABLE `jxc_good_storelist` (
   `FactoryAddr` TEXT,
   `Remark` TEXT,
   `IsImport` INT DEFAULT 0,
-  `RcpDrgType` VARCHAR(100),
+  `RcpDrgType` INT DEFAULT 0,
   `RxType` VARCHAR(100),
   `MinUnit` VARCHAR(100),
-  `MinUnitCount` VARCHAR(100),
+  `MinUnitCount` INT DEFAULT 0,
   `RetailRate` DECIMAL(18,4) DEFAULT 0,
   `ConvertRate` DECIMAL(18,4) DEFAULT 0,
   `FirstTime` DATETIME NULL,
   `CreateTime` DATETIME NULL,
-  `ChkTime` DATETIME NULL,
-  `ModifyTime` DATETIME NULL,
   PRIMARY KEY (`ID`)
 );
 
@@ -1266,7 +1281,7 @@ CREATE TABLE `jxc_good_storemain` (
   `ModifyID` VARCHAR(100),
   `ModifyName` VARCHAR(100),
   `ModifyTime` DATETIME NULL,
-  `MakerID` VARCHAR(100),
+  `MakerID` INT DEFAULT 0,
   `MakerName` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
@@ -1390,6 +1405,7 @@ CREATE TABLE `jxc_gsp_dressupbucket` (
   `OperName` VARCHAR(100),
   `RePsnName` VARCHAR(100),
   `DressupQuantity` DECIMAL(18,4) DEFAULT 0,
+  `GoodCode` VARCHAR(100),
   `OperationID` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
@@ -1717,10 +1733,11 @@ CREATE TABLE `jxc_s_corpmoncode` (
 );
 
 CREATE TABLE `jxc_s_customerreportconfig` (
-  `ID` VARCHAR(50) NOT NULL,
+  `ID` INT NOT NULL AUTO_INCREMENT,
   `IsStop` INT DEFAULT 0,
   `Title` VARCHAR(100),
   `Tsql` TEXT,
+  `Index` INT DEFAULT 0,
   `SummaryColumns` TEXT,
   `CreateTime` DATETIME NULL,
   `DranenixID` VARCHAR(100),
@@ -1729,12 +1746,13 @@ CREATE TABLE `jxc_s_customerreportconfig` (
 );
 
 CREATE TABLE `jxc_s_customerreportparams` (
-  `ID` VARCHAR(50) NOT NULL,
+  `ID` INT NOT NULL AUTO_INCREMENT,
   `ConfigId` VARCHAR(100),
   `Specition` VARCHAR(100),
   `ParamName` VARCHAR(100),
   `ParamType` VARCHAR(100),
   `DefaultValue` VARCHAR(100),
+  `Index` INT DEFAULT 0,
   PRIMARY KEY (`ID`)
 );
 
@@ -1837,7 +1855,7 @@ CREATE TABLE `jxc_s_giftgoods` (
   `GoodStdCode` VARCHAR(100),
   `GbCode` VARCHAR(100),
   `GoodBarCode` VARCHAR(100),
-  `GoodType` VARCHAR(100),
+  `GoodType` INT DEFAULT 0,
   `GoodName` VARCHAR(100),
   `ProductName` VARCHAR(100),
   `Factory` VARCHAR(100),
@@ -1861,7 +1879,7 @@ CREATE TABLE `jxc_s_giftlist` (
   `GoodStdCode` VARCHAR(100),
   `GbCode` VARCHAR(100),
   `GoodBarCode` VARCHAR(100),
-  `GoodType` VARCHAR(100),
+  `GoodType` INT DEFAULT 0,
   `GoodName` VARCHAR(100),
   `ProductName` VARCHAR(100),
   `Factory` VARCHAR(100),
@@ -1878,7 +1896,7 @@ CREATE TABLE `jxc_s_giftmain` (
   `ID` VARCHAR(50) NOT NULL,
   `GiftState` INT DEFAULT 0,
   `GiftName` VARCHAR(100),
-  `GiftType` VARCHAR(100),
+  `GiftType` INT DEFAULT 0,
   `GiftStartTime` DATETIME NULL,
   `GiftEndTime` DATETIME NULL,
   `GiftDateWay` VARCHAR(100),
@@ -1888,7 +1906,7 @@ CREATE TABLE `jxc_s_giftmain` (
   `GiftGoodBuyAmt` DECIMAL(18,4) DEFAULT 0,
   `GiftGoodDiffAmt` DECIMAL(18,4) DEFAULT 0,
   `GiftLevel` VARCHAR(100),
-  `CreateID` VARCHAR(100),
+  `CreateID` INT DEFAULT 0,
   `CreateTime` DATETIME NULL,
   `CreateName` VARCHAR(100),
   `ModifyID` VARCHAR(100),
@@ -2051,7 +2069,7 @@ CREATE TABLE `jxc_s_salebatch` (
   `BatchNo` VARCHAR(100),
   `Quantity` INT DEFAULT 0,
   `IsRetail` TINYINT(1) DEFAULT 0,
-  `ID` VARCHAR(50) NOT NULL,
+  `ID` INT NOT NULL AUTO_INCREMENT,
   PRIMARY KEY (`ID`)
 );
 
@@ -2212,7 +2230,7 @@ CREATE TABLE `jxc_sta_monbalan` (
   `StmEndDate` DATETIME NULL,
   `StmMakeTime` DATETIME NULL,
   `StmMakeUser` VARCHAR(100),
-  `StdDay` VARCHAR(100),
+  `StdDay` DATETIME NULL,
   PRIMARY KEY (`ID`)
 );
 
@@ -2454,7 +2472,8 @@ CREATE TABLE `jxc_trd_chkmain` (
   `TotalAmt` DECIMAL(18,4) DEFAULT 0,
   `SaleTotalAmt` DECIMAL(18,4) DEFAULT 0,
   `DiffTotalAmt` DECIMAL(18,4) DEFAULT 0,
-  `RptStatus` INT DEFAULT 0
+  `RptStatus` INT DEFAULT 0,
+  `IsSelectBatch` INT DEFAULT 0
 );
 
 CREATE TABLE `jxc_trd_couponlist` (
@@ -2938,9 +2957,11 @@ CREATE TABLE `jxc_trd_outmain` (
   `OrderNo` VARCHAR(100),
   `IsAccept` INT DEFAULT 0,
   `PurTime` DATETIME NULL,
+  `ID` INT NOT NULL AUTO_INCREMENT,
   `AdjSubmitTime` DATETIME NULL,
   `FirstChkTime` DATETIME NULL,
-  `AuditorID` VARCHAR(100)
+  `AuditorID` VARCHAR(100),
+  PRIMARY KEY (`ID`)
 );
 
 CREATE TABLE `jxc_trd_outorderlist` (
@@ -3010,7 +3031,9 @@ CREATE TABLE `jxc_trd_outordermain` (
   `InvoiceTitle` VARCHAR(100),
   `InvoiceType` VARCHAR(100),
   `InvoiceTaxNo` VARCHAR(100),
-  `DataObj` VARCHAR(100)
+  `DataObj` VARCHAR(100),
+  `Id` INT NOT NULL AUTO_INCREMENT,
+  PRIMARY KEY (`ID`)
 );
 
 CREATE TABLE `jxc_trd_outorderpay` (
@@ -3019,7 +3042,7 @@ CREATE TABLE `jxc_trd_outorderpay` (
   `Amount` DECIMAL(18,4) DEFAULT 0,
   `PayDate` DATETIME NULL,
   `OuterPayId` VARCHAR(100),
-  `PayId` VARCHAR(100),
+  `PayId` INT DEFAULT 0,
   `PayChannel` VARCHAR(100)
 );
 
@@ -3533,7 +3556,7 @@ CREATE TABLE `jxc_trd_rtninlist` (
   `SellerID` INT DEFAULT 0,
   `MedicineDescription` TEXT,
   `CommLevel` VARCHAR(100),
-  `CommLevelMethod` VARCHAR(100),
+  `CommLevelMethod` INT DEFAULT 0,
   `CommLevelQty` DECIMAL(18,4) DEFAULT 0,
   `CommLevelAmt` DECIMAL(18,4) DEFAULT 0,
   `CommLevelMoney` DECIMAL(18,4) DEFAULT 0,
@@ -3541,7 +3564,8 @@ CREATE TABLE `jxc_trd_rtninlist` (
   `EpidemicManageType` VARCHAR(100),
   `CreateTime` DATETIME NULL,
   `yyyy` VARCHAR(100),
-  `DrgType` VARCHAR(100),
+  `DrgType` INT DEFAULT 0,
+  `OperTime` DATETIME NULL,
   PRIMARY KEY (`ID`)
 );
 
@@ -3580,7 +3604,7 @@ CREATE TABLE `jxc_trd_rtninmain` (
   `IDNum` VARCHAR(100),
   `IsMonCode` TINYINT(1) DEFAULT 0,
   `MemberCardNo` VARCHAR(100),
-  `PayType` VARCHAR(100),
+  `PayType` INT DEFAULT 0,
   `RtnPayNo` VARCHAR(100),
   `RtnPayTypes` VARCHAR(100)
 );
@@ -3823,6 +3847,11 @@ CREATE TABLE `jxc_trd_salelist` (
   `OperName` VARCHAR(100),
   `Name` VARCHAR(100),
   `MemberName` VARCHAR(100),
+  `Telphone` VARCHAR(100),
+  `RxSex` VARCHAR(100),
+  `RxNation` VARCHAR(100),
+  `RxAddress` TEXT,
+  `RxCommunity` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
 
@@ -3858,14 +3887,17 @@ CREATE TABLE `jxc_trd_salemain` (
   `MalingAmt` DECIMAL(18,4) DEFAULT 0,
   `HospitalNumber` VARCHAR(100),
   `IsBuildMCDFile` INT DEFAULT 0,
-  `MemberName` VARCHAR(100),
-  `SaleGoodRemarks` TEXT,
-  `MemberCardNo` VARCHAR(100),
   `PayNo` VARCHAR(100),
+  `MemberName` VARCHAR(100),
+  `MemberCardNo` VARCHAR(100),
   `OrderFavorableAmt` DECIMAL(18,4) DEFAULT 0,
+  `SaleGoodRemarks` TEXT,
   `Member_PayAmt` DECIMAL(18,4) DEFAULT 0,
-  `Member_ye` VARCHAR(100),
   `DoctorId` VARCHAR(100),
+  `Telphone` VARCHAR(100),
+  `SellIds` VARCHAR(100),
+  `SellNames` VARCHAR(100),
+  `Member_ye` VARCHAR(100),
   `SaleType` VARCHAR(100),
   `CustomerId` VARCHAR(100)
 );
@@ -3881,7 +3913,7 @@ CREATE TABLE `jxc_trd_salepay` (
   `OperID` INT DEFAULT 0,
   `CashID` VARCHAR(100),
   `IsCard` TINYINT(1) DEFAULT 0,
-  `Category` VARCHAR(100),
+  `Category` DECIMAL(12,4) DEFAULT 0,
   `RtnNo` VARCHAR(100),
   `FavorableAmt` DECIMAL(18,4) DEFAULT 0,
   PRIMARY KEY (`ID`)
@@ -3964,7 +3996,7 @@ CREATE TABLE `jxc_trd_supplierpaylist` (
 );
 
 CREATE TABLE `jxc_trd_supplierpaymain` (
-  `ID` VARCHAR(50) NOT NULL,
+  `ID` VARCHAR(50) NOT NULL DEFAULT '',
   `ischeck` TINYINT(1) DEFAULT 0,
   `SpmNo` VARCHAR(100),
   `ZT` VARCHAR(100),
@@ -3980,8 +4012,8 @@ CREATE TABLE `jxc_trd_supplierpaymain` (
   `AuditorName` VARCHAR(100),
   `Total` DECIMAL(18,4) DEFAULT 0,
   `Remark` TEXT,
-  `CreatorId` VARCHAR(100),
-  PRIMARY KEY (`ID`)
+  `CreatorId` INT DEFAULT 0,
+  KEY (`ID`)
 );
 
 CREATE TABLE `jxc_trd_suspendlist` (
@@ -4053,7 +4085,7 @@ CREATE TABLE `jxc_trd_tranoutreceivelist` (
   `Id` VARCHAR(50) NOT NULL,
   `TranNo` VARCHAR(100),
   `GoodStdCode` VARCHAR(100),
-  `GoodType` VARCHAR(100),
+  `GoodType` INT DEFAULT 0,
   `GoodName` VARCHAR(100),
   `ProductName` VARCHAR(100),
   `Factory` VARCHAR(100),
@@ -4158,7 +4190,7 @@ CREATE TABLE `jxc_trd_virtualsalelist` (
   `GoodCode` VARCHAR(100),
   `GoodStdCode` VARCHAR(100),
   `GBCode` VARCHAR(100),
-  `GoodType` VARCHAR(100),
+  `GoodType` INT DEFAULT 0,
   `GoodBarCode` VARCHAR(100),
   `GoodName` VARCHAR(100),
   `ProductName` VARCHAR(100),
@@ -4171,7 +4203,7 @@ CREATE TABLE `jxc_trd_virtualsalelist` (
   `UsefulDate` DATETIME NULL,
   `IsImport` INT DEFAULT 0,
   `FactoryAddr` TEXT,
-  `DrgType` VARCHAR(100),
+  `DrgType` INT DEFAULT 0,
   `ApvNo` VARCHAR(100),
   `IsRetail` INT DEFAULT 0,
   `Unit` VARCHAR(100),
@@ -4180,23 +4212,23 @@ CREATE TABLE `jxc_trd_virtualsalelist` (
   `Payment` DECIMAL(18,4) DEFAULT 0,
   `CommAmt` DECIMAL(18,4) DEFAULT 0,
   `Integral` DECIMAL(18,4) DEFAULT 0,
-  `RcpDrgType` VARCHAR(100),
+  `RcpDrgType` INT DEFAULT 0,
   `SBNo` VARCHAR(100),
   `YBDrgType` VARCHAR(100),
   `RxType` VARCHAR(100),
-  `SellerID` VARCHAR(100),
-  `MemberID` VARCHAR(100),
-  `DealType` VARCHAR(100),
+  `SellerID` INT DEFAULT 0,
+  `MemberID` INT DEFAULT 0,
+  `DealType` INT DEFAULT 0,
   `SaleType` VARCHAR(100),
   `GiftGoodCode` VARCHAR(100),
-  `OperID` VARCHAR(100),
+  `OperID` INT DEFAULT 0,
   `OperTime` DATETIME NULL,
   `RptStatus` INT DEFAULT 0,
   `RptFileName` TEXT,
   `RcpID` VARCHAR(100),
   `RptBeforeStatus` INT DEFAULT 0,
   `MinUnit` VARCHAR(100),
-  `MinUnitCount` VARCHAR(100),
+  `MinUnitCount` INT DEFAULT 0,
   `ConvertRate` DECIMAL(18,4) DEFAULT 0,
   `MftDateEx` VARCHAR(100),
   `UsefulDateEx` VARCHAR(100),
@@ -4217,7 +4249,7 @@ CREATE TABLE `jxc_trd_virtualsalelist` (
   `StmType` VARCHAR(100),
   `SellerName` VARCHAR(100),
   `CommLevel` VARCHAR(100),
-  `CommLevelMethod` VARCHAR(100),
+  `CommLevelMethod` INT DEFAULT 0,
   `CommLevelQty` DECIMAL(18,4) DEFAULT 0,
   `CommLevelMoney` DECIMAL(18,4) DEFAULT 0,
   `CommLevelAmt` DECIMAL(18,4) DEFAULT 0,
@@ -4233,16 +4265,16 @@ CREATE TABLE `jxc_trd_virtualsalelist` (
 CREATE TABLE `jxc_trd_virtualsalemain` (
   `TrdTime` DATETIME NULL,
   `SaleNo` VARCHAR(100),
-  `DealType` VARCHAR(100),
+  `DealType` INT DEFAULT 0,
   `RcpNo` VARCHAR(100),
   `DueAmt` DECIMAL(18,4) DEFAULT 0,
   `FavorableAmt` DECIMAL(18,4) DEFAULT 0,
   `Payment` DECIMAL(18,4) DEFAULT 0,
-  `PayType` VARCHAR(100),
+  `PayType` INT DEFAULT 0,
   `SBPayAmt` DECIMAL(18,4) DEFAULT 0,
   `PerPayAmt` DECIMAL(18,4) DEFAULT 0,
-  `MemberID` VARCHAR(100),
-  `OperID` VARCHAR(100),
+  `MemberID` INT DEFAULT 0,
+  `OperID` INT DEFAULT 0,
   `OperName` VARCHAR(100),
   `OperTime` DATETIME NULL,
   `RptStatus` INT DEFAULT 0,
@@ -4256,10 +4288,10 @@ CREATE TABLE `jxc_trd_virtualsalemain` (
   `BusiNumber` VARCHAR(100),
   `SSNumber` VARCHAR(100),
   `State` INT DEFAULT 0,
-  `IDType` VARCHAR(100),
+  `IDType` INT DEFAULT 0,
   `ClientCard` VARCHAR(100),
   `IsMonCode` INT DEFAULT 0,
-  `Discount` VARCHAR(100),
+  `Discount` DECIMAL(18,4) DEFAULT 0,
   `MalingAmt` DECIMAL(18,4) DEFAULT 0,
   `HospitalNumber` VARCHAR(100),
   `OrderFavorableAmt` DECIMAL(18,4) DEFAULT 0,
@@ -4280,8 +4312,8 @@ CREATE TABLE `jxc_trd_virtualsalepay` (
   `ExcRate` DECIMAL(18,4) DEFAULT 0,
   `CardNo` VARCHAR(100),
   `PayTime` DATETIME NULL,
-  `OperID` VARCHAR(100),
-  `CashID` VARCHAR(100),
+  `OperID` INT DEFAULT 0,
+  `CashID` INT DEFAULT 0,
   `IsCard` INT DEFAULT 0
 );
 
@@ -4290,12 +4322,12 @@ CREATE TABLE `jxc_trd_virtualsuspendlist` (
   `Quantity` DECIMAL(18,4) DEFAULT 0,
   `Price` DECIMAL(18,4) DEFAULT 0,
   `Payment` DECIMAL(18,4) DEFAULT 0,
-  `SellerID` VARCHAR(100),
-  `MemberID` VARCHAR(100),
+  `SellerID` INT DEFAULT 0,
+  `MemberID` INT DEFAULT 0,
   `SaleType` VARCHAR(100),
   `GiftGoodCode` VARCHAR(100),
   `OperTime` DATETIME NULL,
-  `OperID` VARCHAR(100),
+  `OperID` INT DEFAULT 0,
   `SpdSeqNo` VARCHAR(100),
   `TrdTime` DATETIME NULL,
   `GoodCode` VARCHAR(100),
@@ -4310,10 +4342,10 @@ CREATE TABLE `jxc_trd_virtualsuspendlist` (
   `Unit` VARCHAR(100),
   `MonCode` VARCHAR(100),
   `IsYBDrug` INT DEFAULT 0,
-  `SpecialDrgType` VARCHAR(100),
+  `SpecialDrgType` INT DEFAULT 0,
   `ProjectCode` VARCHAR(100),
   `Remark` TEXT,
-  `Discount` VARCHAR(100),
+  `Discount` DECIMAL(18,4) DEFAULT 0,
   `DiscountPrice` DECIMAL(18,4) DEFAULT 0,
   `IsGift` INT DEFAULT 0,
   `glGift` VARCHAR(100),
@@ -4330,16 +4362,16 @@ CREATE TABLE `jxc_trd_virtualsuspendlist` (
 CREATE TABLE `jxc_trd_virtualsuspendmain` (
   `SpdSeqNo` VARCHAR(100),
   `RmvSpdSaleNo` VARCHAR(100),
-  `SellerID` VARCHAR(100),
-  `MemberID` VARCHAR(100),
-  `SpdOperID` VARCHAR(100),
-  `RmvSpdOperID` VARCHAR(100),
+  `SellerID` INT DEFAULT 0,
+  `MemberID` INT DEFAULT 0,
+  `SpdOperID` INT DEFAULT 0,
+  `RmvSpdOperID` INT DEFAULT 0,
   `HandUpTime` DATETIME NULL,
   `GoodQty` DECIMAL(18,4) DEFAULT 0,
   `TotalAmt` DECIMAL(18,4) DEFAULT 0,
   `RmvSpdTime` DATETIME NULL,
   `State` INT DEFAULT 0,
-  `SpdCashNo` VARCHAR(100),
+  `SpdCashNo` INT DEFAULT 0,
   `SpdRsn` VARCHAR(100),
   `OSaleNo` VARCHAR(100),
   `MemberCardNo` VARCHAR(100),
@@ -4520,7 +4552,8 @@ CREATE TABLE `jxc_yb_diagnosis` (
 );
 
 CREATE TABLE `jxc_yb_ghinfo` (
-  `state` INT DEFAULT 0
+  `state` INT DEFAULT 0,
+  `SaleNo` VARCHAR(100)
 );
 
 CREATE TABLE `jxc_yb_setldetail` (
