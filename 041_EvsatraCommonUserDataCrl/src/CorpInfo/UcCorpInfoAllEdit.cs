@@ -18,7 +18,6 @@ using Evsatra.Base.Utility;
 using Evsatra.Base.WebServHelper;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using Evsatra.Frm.CCSystem;
 using Global = Evsatra.Common.SysCommon.Global;
 using Secret = Evsatra.Base.Utility.Secret;
 using EvsaTra.Base.Busi.Api.PurchasePlan;

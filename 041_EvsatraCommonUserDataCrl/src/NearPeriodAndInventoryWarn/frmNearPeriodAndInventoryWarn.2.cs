@@ -2,15 +2,12 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Evsatra.Base.UserCrl.TopBar;
-using Evsatra.Busi.Entity.Commons;
 using Evsatra.Busi.Entity;
 using Evsatra.Base.Utility;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Common.SysCommon;
-using Evsatra.Busi.Entity.Client;
 
 
 namespace Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn

@@ -5,11 +5,9 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Base.DrugCode;
-using Evsatra.Base.DBUtility.Publish;
 using Evsatra.Common.DocPrint;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
-using Evsatra.Common.UserDataCrl.Member;
 using Evsatra.Busi.Entity;
 
 namespace Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn

@@ -4,7 +4,6 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Base.Utility;
-using Evsatra.Common.SysCommon.listdata;
 using System;
 using System.Collections;
 using System.Collections.Generic;

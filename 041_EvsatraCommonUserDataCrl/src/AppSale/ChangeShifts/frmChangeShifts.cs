@@ -11,7 +11,6 @@ using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.DocPrint;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.UserDataCrl.ChangeShifts;
 namespace Evsatra.Common.UserDataCrl.AppSale.ChangeShifts
 {
     public partial class frmChangeShifts : frmManage
