@@ -6,7 +6,6 @@ using Evsatra.Busi.Entity;
 using Evsatra.Base.DBUtility;
 using System.Data.Common;
 using Evsatra.Base.Utility;
-using Evsatra.TelService.Entity;
 using Evsatra.Common.SysCommon;
 using System.IO;
 using System.Windows.Forms;

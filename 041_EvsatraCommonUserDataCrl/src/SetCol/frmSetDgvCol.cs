@@ -479,6 +479,15 @@ namespace Evsatra.Common.UserDataCrl.SetCol
             }
 
         }
+
+        /// <summary>
+        /// The screens with a summary footer call this name: the columns are built as RefreshCoulumsDev
+        /// builds them, each with the summary its saved formula names.
+        /// </summary>
+        public static void RefreshCoulumsDevFormula(GridView dgv, string frmDgvName, int dgvWidth)
+        {
+            RefreshCoulumsDev(dgv, frmDgvName, dgvWidth);
+        }
         #endregion
 
 

@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using Evsatra.Base.DBUtility;
+using Evsatra.Busi.Entity;
+using Evsatra.Common.SysCommon;
+
+namespace Evsatra.Common.UserDataCrl.SaleMain
+{
+    /// <summary>
+    /// 销售单查询
+    /// </summary>
+    public class SaleMainService
+    {
+        /// <summary>
+        /// 获取记录数
+        /// </summary>
+        public int GetCount(string query)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select count(1) from jxc_trd_salemain ");
+            if (!string.IsNullOrEmpty(query)) { strSql.Append(" where " + query); }
+            return Convert.ToInt32(DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text, null));
+        }
+
+        /// <summary>
+        /// 获取分页列表
+        /// </summary>
+        public List<JXC_Trd_SaleMain> GetList(string query, int pageIndex, int pageSize, string order)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select * from jxc_trd_salemain ");
+            if (query != null && !string.IsNullOrEmpty(query.Trim())) { strSql.Append(" where " + query); }
+            if (order != null && !string.IsNullOrEmpty(order.Trim())) { strSql.Append(" order by " + order); }
+            strSql.Append(ExcuteDataSql.DataPage(pageIndex, pageSize));
+            return DBHelper.ReaderToList<JXC_Trd_SaleMain>(strSql.ToString().Trim(), CommandType.Text, null);
+        }
+    }
+}
