@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using Evsatra.Base.Utility;
 
 namespace EvsaTra.Elralor.Manager.DownApp
 {

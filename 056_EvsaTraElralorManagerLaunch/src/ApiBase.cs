@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using Evsatra.Base.Utility;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 
 namespace EvsaTra.Elralor.Manager.Launch {
     public class ApiBase {

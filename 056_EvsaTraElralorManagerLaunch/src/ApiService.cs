@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 
 namespace EvsaTra.Elralor.Manager.Launch {
     public class ApiService {

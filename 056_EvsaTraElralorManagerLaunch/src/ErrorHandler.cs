@@ -94,7 +94,7 @@ namespace EvsaTra.Elralor.Manager.Launch
         /// 记录系统日志
         /// </summary>
         /// <param name="ex"></param>
-        public static void LogError(string moduleName, string sMess, Exception ex, bool isAlert)
+        public static void LogError(string moduleName, string sMess, Exception ex = null, bool isAlert = false)
         {
             StreamWriter sw = InitLog("Error");
             sw.WriteLine(Version);

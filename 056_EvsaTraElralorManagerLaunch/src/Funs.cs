@@ -11,9 +11,10 @@ using System.Windows.Forms;
 
 namespace EvsaTra.Elralor.Manager.Launch
 {
-    using ICSharpCode.SharpZipLib.Checksums;
     using System.Configuration;
     using EvsaTra.Elralor.Manager.Launch.Utility;
+    using Evsatra.Base.Utility;
+    using Evsatra.Busi.Entity;
 
     public class Funs
     {
@@ -218,7 +219,7 @@ namespace EvsaTra.Elralor.Manager.Launch
                 }
                 Process proc = new Process();
                 proc.StartInfo.FileName = fullName;
-                proc.StartInfo.Arguments = string.Format("{0} {1} {2} {3}", Secret.Encrypt3DES(Global.GetInstance().LocalDbPwd, ""), Secret.Encrypt3DES(upgradeFlag, ""), Secret.Encrypt3DES(Global.GetInstance().UpgradeUrl, ""), Global.GetInstance().IsConnectInternet);
+                proc.StartInfo.Arguments = string.Format("{0} {1} {2} {3}", Secret.Encrypt3DES(Global.GetInstance().LocalDbPwd, ""), Secret.Encrypt3DES(upgradeFlag, ""), Secret.Encrypt3DES(Global.GetInstance().UpgradeUrl ?? "", ""), Global.GetInstance().IsConnectInternet);
                 proc.StartInfo.WorkingDirectory = Path.GetDirectoryName(fullName);
                 proc.Start();
             }
@@ -862,7 +863,7 @@ namespace EvsaTra.Elralor.Manager.Launch
             try
             {
                 string url = Global.GetInstance().CorpConfig.MainAppLaunchPOSUrl;
-                url = "https://files.example/pos" + Global.GetInstance().MainAppVersion;
+                url = ConfigurationManager.AppSettings["PosFilesUrl"] + Global.GetInstance().MainAppVersion;
                 UpdateInfo info = DownUpgradeInfoFile(url);
                 string appPath = Application.StartupPath;
                 DirectoryInfo dicInfo = new DirectoryInfo(appPath);
@@ -963,7 +964,7 @@ namespace EvsaTra.Elralor.Manager.Launch
             {
                 //取配置文件中的url，请注意最后一个字符不要为/
                 string url = Global.GetInstance().CorpConfig.MainAppLaunchPOSUrl;
-                url = "https://files.example/pos" + Global.GetInstance().MainAppVersion;
+                url = ConfigurationManager.AppSettings["PosFilesUrl"] + Global.GetInstance().MainAppVersion;
                 int count = 0;
                 WebClient wc = new WebClient();
                 foreach (PackageInfo finfo in noFiles)

@@ -3,6 +3,9 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Windows;
 using System.Web.Script.Serialization;
+using Evsatra.Base.Utility;
+using Evsatra.Busi.Entity;
+using EvsaTra.Elralor.Manager.Launch.Utility;
 
 namespace EvsaTra.Elralor.Manager.Launch
 {
@@ -108,7 +111,7 @@ namespace EvsaTra.Elralor.Manager.Launch
                     _YjlServer = ConfigUtility.GetAppSettingConfig(Global.GetInstance().MainAppName, "YjlServer");
                     if (string.IsNullOrWhiteSpace(_YjlServer))
                     {
-                        _YjlServer = "http://appserver.example";
+                        _YjlServer = System.Configuration.ConfigurationManager.AppSettings["YjlServer"];
                     }
                 }
                 return _YjlServer;
@@ -140,7 +143,7 @@ namespace EvsaTra.Elralor.Manager.Launch
             {
                 if (String.IsNullOrWhiteSpace(_LocalDbPwd))
                 {
-                    _LocalDbPwd = "<LOCAL_DB_PASSWORD>";
+                    _LocalDbPwd = "<db-password>";
                 }
                 return _LocalDbPwd;
             }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using EvsaTra.Elralor.Manager.Launch.Utility;
 
 namespace EvsaTra.Elralor.Manager.Launch {
     static class Program {
@@ -12,7 +13,7 @@ namespace EvsaTra.Elralor.Manager.Launch {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             //1、获取网络连接信息
-            Global.GetInstance().IsConnectInternet = InternetUtility.PingUrl("appserver.example");
+            Global.GetInstance().IsConnectInternet = InternetUtility.PingUrl(Global.GetInstance().YjlServer);
 
             //2、加载启动配置信息
             //2.1、加载启动配置信息
@@ -39,7 +40,7 @@ namespace EvsaTra.Elralor.Manager.Launch {
                 Global.GetInstance().LocalDbPwd = startMember.DBPwd;
                 Global.GetInstance().LocalConfigUpdateTime = startMember.LastUpdateConfigTime == null ? DateTime.Now : (DateTime)startMember.LastUpdateConfigTime;
                 //3.1 检查启动配置中的企业注册码
-                if (!Funs.CheckElralorCorpCode(startMember, false)) {
+                if (!Funs.CheckYjlCorpCode(startMember, false)) {
                     //3.1.1 重新创建启动配置
                     DialogResult dr = MessageBox.Show("您当前的配置异常，是否重新生成？" + Environment.NewLine + "不生成将不能进入系统！", "配置变更", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
                     if (dr == DialogResult.Yes) {
