@@ -1,4 +1,3 @@
-using Evsatra.Common;
 using Newtonsoft.Json.Linq;
 using Evsatra.Base.Utility;
 

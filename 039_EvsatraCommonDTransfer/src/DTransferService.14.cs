@@ -10,16 +10,6 @@ namespace Evsatra.Common.DTransfer
 {
     public partial class DTransferService
     {
-        /// <summary>
-        /// Doubles each single quote so the file name stays inside the quoted SQL literal it is
-        /// spliced into, e.g. O'Brien becomes O''Brien. A null input returns null, which
-        /// concatenates as an empty literal ''.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         //报损/报溢
         private static ReadFileReturnValue readDataForLOList(string strCorpCode, ReadType readType, LOStatus sunYiStatus, string strFileName, XmlDocument doc, XmlElement Root)
         {
