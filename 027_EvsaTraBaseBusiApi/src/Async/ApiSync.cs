@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Evsatra.Busi.Entity;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 using Evsatra.Common.SysCommon;
 using System.Data;
 

@@ -1,12 +1,11 @@
 using System;
 using Evsatra.Busi.Entity;
 using Evsatra.Busi.Entity.MemberEntity;
-using EvsaTra.Interfaces.DataBase;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.Utility;
 using System.Collections.Generic;
 using EvsaTra.Base.Busi.Api.Chain.Entity;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 using Newtonsoft.Json;
 using EvsaTra.Base.Busi.Api.Chain;
 

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using EvsaTra.Interfaces.WebServices;
-using EvsaTra.Base.DBUtility;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 using System.Data;
-using EvsaTra.Base.Utility;
 using System.Data.SqlClient;
-using EvsaTra.Base.Busi.Entity.Common;
-using EvsaTra.Base.Busi.Entity;
 using Newtonsoft.Json;
 using System.Data.Common;
 using System.Web.Script.Serialization;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Evsatra.Busi.Entity;
 using Newtonsoft.Json;
 using System.IO;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 using EvsaTra.Base.Busi.Api.Chain.Entity;
 
 namespace EvsaTra.Base.Busi.Api.Chain

@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using EvsaTra.Base.Busi.Api.ElralorServer.Entity;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 

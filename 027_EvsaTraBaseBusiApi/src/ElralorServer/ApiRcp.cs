@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using EvsaTra.Base.Busi.Api.ElralorServer.Entity;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 
 namespace EvsaTra.Base.Busi.Api.ElralorServer
 {

@@ -1,4 +1,4 @@
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 namespace EvsaTra.Base.Busi.Api.IP
 {
     public class ApiIp

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Evsatra.Base.DBUtility;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 namespace EvsaTra.Base.Busi.Api.Order
 {
     public static class ApiOrder

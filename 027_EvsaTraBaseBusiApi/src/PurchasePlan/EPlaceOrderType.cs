@@ -21,6 +21,11 @@ namespace EvsaTra.Base.Busi.Api.PurchasePlan
         [LabelCnName("客户乙")]
         PELTEFEN = 2,
 
+        /// <summary>
+        /// 按供货平台查询与下单 (PlaceOrderServer's default).
+        /// </summary>
+        GALRONO = 3,
+
     }
 
 

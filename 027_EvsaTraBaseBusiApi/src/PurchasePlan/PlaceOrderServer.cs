@@ -2,7 +2,7 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 using EvsaTra.Base.Busi.Api.Order;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 
 namespace EvsaTra.Base.Busi.Api.Sms
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Timers;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 using System.Data;
 using Newtonsoft.Json;
 using Evsatra.Common.SysCommon;
