@@ -1,5 +1,5 @@
 using Evsatra.Base.DBUtility;
-using Evsatra.Common.WCF.AppClass.Logs;
+using static Evsatra.Common.WCF.AppClass.Logs;
 using Evsatra.Common.WCF.TSQL;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,6 @@
 using Evsatra.Base.DBUtility;
 using System;
+using Evsatra.Probject;
 using System.Data;
 using System.Linq;
 using System.Data.SqlClient;
