@@ -1,0 +1,87 @@
+// Stand-in for the cloud API server that 027's ApiBase.ElralorServerUrl (setting "ElralorServer") points at.
+// It answers /api/Sys/GetSysTime and /api/Sys/GetDicData from ElralorServer.data.json, checking the
+// Key/Token headers the client sends; every other path answers 404.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace ElralorServer.Stub
+{
+    public class Server : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+        private readonly JObject data;
+        private readonly Dictionary<string, DateTime> issued = new Dictionary<string, DateTime>();
+
+        public Server(string prefix, string dataFile)
+        {
+            data = JObject.Parse(File.ReadAllText(dataFile));
+            listener.Prefixes.Add(prefix.TrimEnd('/') + "/");
+            listener.Start();
+            listener.BeginGetContext(OnRequest, null);
+        }
+
+        static void Main(string[] args)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            using (new Server(args.Length > 0 ? args[0] : "http://127.0.0.1:8090/", Path.Combine(dir, "ElralorServer.data.json")))
+            {
+                Console.WriteLine("ElralorServer stand-in running");
+                Console.ReadLine();
+            }
+        }
+
+        private static string Md5(string s)
+        {
+            using (var md5 = MD5.Create())
+                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(s)).Select(b => b.ToString("x2")));
+        }
+
+        private void OnRequest(IAsyncResult ar)
+        {
+            HttpListenerContext ctx;
+            try { ctx = listener.EndGetContext(ar); listener.BeginGetContext(OnRequest, null); }
+            catch (Exception) { return; }
+            object reply = Answer(ctx.Request);
+            byte[] body = Encoding.UTF8.GetBytes(reply == null ? "" : JsonConvert.SerializeObject(reply));
+            ctx.Response.StatusCode = reply == null ? 404 : 200;
+            ctx.Response.ContentType = "application/json; charset=utf-8";
+            ctx.Response.OutputStream.Write(body, 0, body.Length);
+            ctx.Response.Close();
+        }
+
+        private object Answer(HttpListenerRequest req)
+        {
+            string key = req.Headers["Key"] ?? "";
+            string secret = (string)data["Apps"][key];
+            string token = req.Headers["Token"];
+            switch (req.Url.AbsolutePath)
+            {
+                case "/api/Sys/GetSysTime":
+                    if (secret == null || token != Md5(secret)) return new { ResultCode = "401", Msg = "invalid key" };
+                    DateTime now = DateTime.Now;
+                    now = now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond));
+                    lock (issued) issued[key] = now;
+                    return new { ResultCode = "200", Data = now };
+                case "/api/Sys/GetDicData":
+                    DateTime time;
+                    lock (issued) if (secret == null || !issued.TryGetValue(key, out time) || token != Md5(secret + time.ToString("yyyyMMddHHmmss")))
+                        return new { ResultCode = "401", Msg = "invalid token" };
+                    string type = req.QueryString["dicType"];
+                    return new { ResultCode = "200", Data = data["DicData"].Where(d => (string)d["Type"] == type).ToList() };
+            }
+            return null;
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
+}
