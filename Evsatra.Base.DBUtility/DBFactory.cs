@@ -100,6 +100,17 @@ namespace Evsatra.Base.DBUtility
             return adapter;
         }
 
+        /// <summary>
+        /// The provider infers the type from the value.
+        /// </summary>
+        public static DbParameter CreateParameter(string field, object value)
+        {
+            DbParameter parameter = provider.CreateParameter();
+            parameter.ParameterName = field;
+            parameter.Value = value;
+            return parameter;
+        }
+
         public static DbParameter CreateParameter(string field, DbType dbType, object value)
         {
             DbParameter parameter = provider.CreateParameter();

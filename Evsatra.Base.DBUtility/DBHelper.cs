@@ -238,7 +238,7 @@ namespace Evsatra.Base.DBUtility
         /// </summary>
         /// <param name="list"></param>
         /// <returns></returns>
-        public static bool ExecuteNonQueryTran(List<SqlPara> list)
+        public static bool ExecuteNonQueryTran(List<SqlPara> list, Action<int> action = null)
         {
             bool result = false;
             using (DbConnection connection = DBFactory.CreateConnection())
@@ -250,11 +250,13 @@ namespace Evsatra.Base.DBUtility
                     try
                     {
 
+                        int count = 0;
                         foreach (SqlPara sqlPara in list)
                         {
                             errSql =sqlPara.sql; 
                             DbCommand cmd = DBFactory.CreateCommand(connection, sqlPara.sql, CommandType.Text, sqlPara.paras, transaction);
                             cmd.ExecuteNonQuery();
+                            action?.Invoke(++count);
                         }
                         transaction.Commit();
                         //同步到另外一个电脑上,所有更新数据库的操作都记录
@@ -359,6 +361,25 @@ namespace Evsatra.Base.DBUtility
                 }
             }
             return result;
+        }
+
+        /// <summary>
+        /// 执行带事务的sql(ado.net)，一条sql
+        /// </summary>
+        public static bool ExecuteNonQueryTran(string sql)
+        {
+            return ExecuteNonQueryTran(new List<string> { sql });
+        }
+
+        /// <summary>
+        /// 执行带事务的sql(ado.net)，每条sql带各自的参数(sqlList[i] 用 paramList[i])；action 收到已执行的条数
+        /// </summary>
+        public static bool ExecuteNonQueryTran(List<string> sqlList, List<DbParameter[]> paramList, string dbName = null, Action<int> action = null)
+        {
+            List<SqlPara> list = new List<SqlPara>();
+            for (int i = 0; i < sqlList.Count; i++)
+                list.Add(new SqlPara { sql = sqlList[i], paras = paramList[i] });
+            return ExecuteNonQueryTran(list, action);
         }
 
         /// <summary>
