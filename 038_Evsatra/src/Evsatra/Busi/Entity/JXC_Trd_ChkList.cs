@@ -118,20 +118,20 @@ namespace Evsatra.Busi.Entity
 		/// </summary>
 		public string BatchNoOld
 		{
-		    get { return _batchNoOld; }
-		    set { _batchNoOld = value; }
+			get { return _batchNoOld; }
+			set { _batchNoOld = value; }
 		}
 		/// <summary>
 		/// Setting BatchNo keeps the raw value in BatchNoOld and stores the SubstringFieldBatchNo result.
 		/// </summary>
 		public string BatchNo
 		{
-		    get { return _batchno; }
-		    set
-		    {
-		        _batchNoOld = value;
-		        _batchno = FieldValueHelper.SubstringFieldBatchNo(value);
-		    }
+			get { return _batchno; }
+			set
+			{
+				_batchNoOld = value;
+				_batchno = FieldValueHelper.SubstringFieldBatchNo(value);
+			}
 		}
 
 		public DateTime? MftDate
