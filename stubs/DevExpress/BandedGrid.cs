@@ -7,30 +7,13 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class BandedGridColumn : Columns.GridColumn
     {
-        public GridBand OwnerBand { get; internal set; }
-    }
-
-    public class BandedGridColumnCollection : List<BandedGridColumn>
-    {
-        private readonly GridBand band;
-
-        public BandedGridColumnCollection(GridBand band)
-        {
-            this.band = band;
-        }
-
-        public new void Add(BandedGridColumn column)
-        {
-            column.OwnerBand = band;
-            base.Add(column);
-        }
     }
 
     public class GridBand
     {
         public GridBand()
         {
-            Columns = new BandedGridColumnCollection(this);
+            Columns = new List<BandedGridColumn>();
             Children = new GridBandCollection();
             AppearanceHeader = new AppearanceObject();
         }
@@ -43,13 +26,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         public int Width { get; set; }
 
-        public bool Visible { get; set; } = true;
-
         public System.Drawing.StringAlignment ImageAlignment { get; set; }
 
         public AppearanceObject AppearanceHeader { get; private set; }
 
-        public BandedGridColumnCollection Columns { get; private set; }
+        public List<BandedGridColumn> Columns { get; private set; }
 
         public GridBandCollection Children { get; private set; }
     }

@@ -26,15 +26,12 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        public ItemClickEventArgs(BarItem item)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; private set; }
-
-        public BarItemLink Link { get; private set; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -47,8 +44,6 @@ namespace DevExpress.XtraBars
     public class BarItemImageOptions
     {
         public ImageUri ImageUri { get; } = new ImageUri();
-
-        public Image Image { get; set; }
     }
 
     public class BarItemLink
@@ -152,7 +147,7 @@ namespace DevExpress.XtraBars
         {
             if (enabled)
             {
-                ItemClick?.Invoke(this, new ItemClickEventArgs(this, null));
+                ItemClick?.Invoke(this, new ItemClickEventArgs(this));
             }
         }
 
@@ -220,8 +215,6 @@ namespace DevExpress.XtraBars
         private object editValue;
         private Control editor;
 
-        public event EventHandler EditValueChanged;
-
         public RepositoryItem Edit { get; set; }
 
         public int EditWidth { get; set; } = 100;
@@ -237,7 +230,6 @@ namespace DevExpress.XtraBars
                     textEdit.EditValue = value;
                 }
 
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -466,10 +458,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public Image Image { get; set; }
 
-        public string Caption { get; set; }
-
-        public object Value { get; set; }
-
         internal void PerformClick()
         {
             ItemClick?.Invoke(this, new GalleryItemClickEventArgs(this));
@@ -478,8 +466,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class GalleryItemGroup
     {
-        public string Caption { get; set; }
-
         public List<GalleryItem> Items { get; } = new List<GalleryItem>();
     }
 

@@ -132,7 +132,7 @@ namespace DevExpress.XtraCharts
 
         public new ChartTitleCollection Titles { get; } = new ChartTitleCollection();
 
-        public new Legend Legend { get; } = new Legend();
+        public Legend Legend { get; } = new Legend();
 
         /// <summary>The chart's diagram: an XY diagram unless every series is a pie.</summary>
         public Diagram Diagram

@@ -34,8 +34,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public event EventHandler DoubleClick;
 
-        public event EventHandler Click;
-
         public event KeyEventHandler KeyDown;
 
         public event KeyPressEventHandler KeyPress;
@@ -54,21 +52,12 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public virtual void OnDataSourceChanged()
+        internal virtual void OnDataSourceChanged()
         {
         }
 
         public virtual void RefreshData()
         {
-        }
-
-        public void BeginUpdate()
-        {
-        }
-
-        public void EndUpdate()
-        {
-            RefreshData();
         }
 
         public void BeginInit()
@@ -84,11 +73,6 @@ namespace DevExpress.XtraGrid.Views.Base
             gridControl?.Focus();
         }
 
-        public bool IsFocusedView
-        {
-            get { return gridControl != null && gridControl.Focused; }
-        }
-
         internal void RaiseMouseDown(MouseEventArgs e)
         {
             MouseDown?.Invoke(this, e);
@@ -97,11 +81,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseDoubleClick(EventArgs e)
         {
             DoubleClick?.Invoke(this, e);
-        }
-
-        internal void RaiseClick(EventArgs e)
-        {
-            Click?.Invoke(this, e);
         }
 
         internal void RaiseKeyDown(KeyEventArgs e)
@@ -122,14 +101,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ReadOnly { get; set; }
 
         public bool AutoSelectAllInEditor { get; set; } = true;
-
-        public bool AllowAddRows { get; set; }
-
-        public bool AllowDeleteRows { get; set; }
-
-        public bool AutoPopulateColumns { get; set; } = true;
-
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
     }
 
     public class ColumnViewOptionsSelection
@@ -139,8 +110,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnableAppearanceFocusedCell { get; set; } = true;
 
         public bool EnableAppearanceFocusedRow { get; set; } = true;
-
-        public bool EnableAppearanceHideSelection { get; set; } = true;
     }
 
     /// <summary>A view with columns over the grid's data source rows.</summary>
@@ -173,10 +142,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
 
         public event CancelEventHandler ShowingEditor;
-
-        public event EventHandler ShownEditor;
-
-        public event EventHandler HiddenEditor;
 
         public event SelectionChangedEventHandler SelectionChanged;
 
@@ -242,11 +207,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public object FocusedValue
-        {
-            get { return focusedColumn == null ? null : GetRowCellValue(focusedRowHandle, focusedColumn); }
-        }
-
         public GridColumnReadOnlyCollection SortedColumns
         {
             get { return new GridColumnReadOnlyCollection(Columns.Where(c => c.SortOrder != ColumnSortOrder.None)); }
@@ -274,29 +234,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public bool IsEditing
-        {
-            get { return activeEditor != null; }
-        }
-
-        public bool IsValidRowHandle(int rowHandle)
+        internal bool IsValidRowHandle(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < RowCount;
-        }
-
-        public bool IsDataRow(int rowHandle)
-        {
-            return IsValidRowHandle(rowHandle);
-        }
-
-        public bool IsNewItemRow(int rowHandle)
-        {
-            return rowHandle == GridControl.NewItemRowHandle;
-        }
-
-        public bool IsGroupRow(int rowHandle)
-        {
-            return false;
         }
 
         public object GetRow(int rowHandle)
@@ -341,31 +281,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetDataSourceRowIndex(focusedRowHandle);
         }
 
-        public int GetRowHandle(int dataSourceIndex)
-        {
-            IList rows = Rows;
-            if (rows is DataView view)
-            {
-                if (dataSourceIndex < 0 || dataSourceIndex >= view.Table.Rows.Count)
-                {
-                    return GridControl.InvalidRowHandle;
-                }
-
-                DataRow row = view.Table.Rows[dataSourceIndex];
-                for (int i = 0; i < view.Count; i++)
-                {
-                    if (view[i].Row == row)
-                    {
-                        return i;
-                    }
-                }
-
-                return GridControl.InvalidRowHandle;
-            }
-
-            return rows != null && dataSourceIndex >= 0 && dataSourceIndex < rows.Count ? dataSourceIndex : GridControl.InvalidRowHandle;
-        }
-
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
             object row = GetRow(rowHandle);
@@ -383,16 +298,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
         }
 
-        public object GetFocusedRowCellValue(string fieldName)
-        {
-            return GetRowCellValue(focusedRowHandle, fieldName);
-        }
-
-        public object GetFocusedRowCellValue(GridColumn column)
-        {
-            return GetRowCellValue(focusedRowHandle, column);
-        }
-
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             if (column == null)
@@ -407,11 +312,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetRowCellDisplayText(int rowHandle, string fieldName)
         {
             return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName });
-        }
-
-        public string GetFocusedRowCellDisplayText(string fieldName)
-        {
-            return GetRowCellDisplayText(focusedRowHandle, fieldName);
         }
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
@@ -443,16 +343,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
             GridControl?.InvalidateRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, converted));
-        }
-
-        public void SetFocusedRowCellValue(string fieldName, object value)
-        {
-            SetRowCellValue(focusedRowHandle, fieldName, value);
-        }
-
-        public void SetFocusedRowCellValue(GridColumn column, object value)
-        {
-            SetRowCellValue(focusedRowHandle, column, value);
         }
 
         public void AddNewRow()
@@ -491,14 +381,6 @@ namespace DevExpress.XtraGrid.Views.Base
             RefreshData();
         }
 
-        public void DeleteSelectedRows()
-        {
-            foreach (int handle in GetSelectedRows().OrderByDescending(h => h))
-            {
-                DeleteRow(handle);
-            }
-        }
-
         public int[] GetSelectedRows()
         {
             if (!OptionsSelection.MultiSelect)
@@ -507,11 +389,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
 
             return selectedRows.Where(IsValidRowHandle).OrderBy(h => h).ToArray();
-        }
-
-        public bool IsRowSelected(int rowHandle)
-        {
-            return GetSelectedRows().Contains(rowHandle);
         }
 
         public void SelectRow(int rowHandle)
@@ -526,23 +403,6 @@ namespace DevExpress.XtraGrid.Views.Base
             SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle));
         }
 
-        public void UnselectRow(int rowHandle)
-        {
-            if (selectedRows.Remove(rowHandle))
-            {
-                SyncGridSelection();
-                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle));
-            }
-        }
-
-        public void SelectAll()
-        {
-            selectedRows.Clear();
-            selectedRows.AddRange(Enumerable.Range(0, RowCount));
-            SyncGridSelection();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
-        }
-
         public void ClearSelection()
         {
             selectedRows.Clear();
@@ -554,26 +414,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             SetFocusedRow(rowHandle, true);
             FocusedColumn = column;
-        }
-
-        public void MoveFirst()
-        {
-            SetFocusedRow(0, true);
-        }
-
-        public void MoveLast()
-        {
-            SetFocusedRow(RowCount - 1, true);
-        }
-
-        public void MoveNext()
-        {
-            SetFocusedRow(focusedRowHandle + 1, true);
-        }
-
-        public void MovePrev()
-        {
-            SetFocusedRow(focusedRowHandle - 1, true);
         }
 
         public bool UpdateCurrentRow()
@@ -596,22 +436,23 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public override void OnDataSourceChanged()
+        internal override void OnDataSourceChanged()
         {
             HideEditor();
             selectedRows.Clear();
             IList rows = Rows;
-            if (rows != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns)
+            if (rows != null && Columns.Count == 0)
             {
                 PopulateColumns();
             }
 
             ApplySort();
             BindGrid();
-            int count = rows?.Count ?? 0;
-            int handle = count == 0 ? GridControl.InvalidRowHandle : (IsValidRowHandle(focusedRowHandle) ? focusedRowHandle : 0);
-            focusedRowHandle = GridControl.InvalidRowHandle;
-            SetFocusedRow(handle, true);
+            // New rows: the focus goes to the first row (or none), and FocusedRowChanged tells the code.
+            int prev = focusedRowHandle;
+            focusedRowHandle = RowCount == 0 ? GridControl.InvalidRowHandle : 0;
+            SyncGridCurrentCell();
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focusedRowHandle));
         }
 
         public override void RefreshData()
@@ -632,7 +473,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public void PopulateColumns()
+        private void PopulateColumns()
         {
             IList rows = Rows;
             if (rows == null)
@@ -646,16 +487,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public void ShowEditor()
-        {
-            ShowEditorCore();
-        }
-
-        public void ShowEditorByMouse()
-        {
-            ShowEditorCore();
-        }
-
         /// <summary>Writes the value in the open editor into the focused cell.</summary>
         public bool PostEditor()
         {
@@ -667,13 +498,13 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
 
-        public void CloseEditor()
+        private void CloseEditor()
         {
             PostEditor();
             HideEditor();
         }
 
-        public void HideEditor()
+        private void HideEditor()
         {
             Control editor = activeEditor;
             if (editor == null)
@@ -685,36 +516,12 @@ namespace DevExpress.XtraGrid.Views.Base
             editorColumn = null;
             editor.Parent?.Controls.Remove(editor);
             editor.Dispose();
-            HiddenEditor?.Invoke(this, EventArgs.Empty);
-        }
-
-        public void ExpandAllGroups()
-        {
-        }
-
-        public void CollapseAllGroups()
-        {
-        }
-
-        public void BestFitColumns()
-        {
-            GridControl?.AutoResizeColumns();
-        }
-
-        public void ExportToXls(string filePath)
-        {
-            ExportToXls(filePath, new XlsExportOptions());
         }
 
         /// <summary>Writes the visible columns' captions and display texts, tab separated, to the file.</summary>
-        public void ExportToXls(string filePath, XlsExportOptions options)
+        internal void ExportToXls(string filePath, XlsExportOptions options)
         {
             File.WriteAllLines(filePath, GetTextLines(), Encoding.Unicode);
-        }
-
-        public void ExportToXlsx(string filePath)
-        {
-            ExportToXls(filePath);
         }
 
         internal IEnumerable<string> GetTextLines()
@@ -997,7 +804,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Opens an editor over the focused cell, holding the cell's value.</summary>
-        private void ShowEditorCore()
+        public void ShowEditorByMouse()
         {
             GridColumn column = focusedColumn;
             if (activeEditor != null || !IsValidRowHandle(focusedRowHandle) || !CanEdit(column))
@@ -1068,7 +875,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
 
-            ShownEditor?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -22,20 +22,6 @@ namespace DevExpress.XtraEditors
         StartsWith,
         Contains
     }
-
-    public enum BestFitMode
-    {
-        None,
-        BestFit,
-        BestFitResizePopup
-    }
-
-    public enum SearchMode
-    {
-        OnlyInPopup,
-        AutoComplete,
-        AutoFilter
-    }
 }
 
 namespace DevExpress.XtraEditors.Controls
@@ -106,7 +92,6 @@ namespace DevExpress.XtraEditors.Controls
             Visible = true;
             Enabled = true;
             Width = -1;
-            Appearance = new SerializableAppearanceObject();
         }
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, object tag, KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled, string toolTip, object imageUri, SuperToolTip superTip, bool enableImageTransparency)
@@ -116,14 +101,9 @@ namespace DevExpress.XtraEditors.Controls
             Width = width;
             Enabled = enabled;
             Visible = visible;
-            IsLeft = isLeft;
-            Image = image;
-            Tag = tag;
-            Shortcut = shortcut;
-            ToolTip = toolTip;
         }
 
-        public ButtonPredefines Kind { get; set; }
+        internal ButtonPredefines Kind { get; private set; }
 
         public string Caption { get; set; }
 
@@ -132,18 +112,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; }
 
         public bool Visible { get; set; }
-
-        public bool IsLeft { get; set; }
-
-        public Image Image { get; set; }
-
-        public object Tag { get; set; }
-
-        public KeyShortcut Shortcut { get; set; }
-
-        public string ToolTip { get; set; }
-
-        public SerializableAppearanceObject Appearance { get; private set; }
 
         /// <summary>The text the stand-in puts on the button.</summary>
         internal string GetText()
@@ -218,29 +186,15 @@ namespace DevExpress.XtraEditors.Controls
 
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo()
-        {
-        }
-
         public LookUpColumnInfo(string fieldName, string caption)
         {
             FieldName = fieldName;
             Caption = caption;
         }
 
-        public LookUpColumnInfo(string fieldName, string caption, int width)
-            : this(fieldName, caption)
-        {
-            Width = width;
-        }
-
         public string FieldName { get; set; }
 
         public string Caption { get; set; }
-
-        public int Width { get; set; }
-
-        public bool Visible { get; set; } = true;
     }
 
     public class LookUpColumnInfoCollection : List<LookUpColumnInfo>
@@ -280,20 +234,10 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem()
-        {
-        }
-
         public CheckedListBoxItem(object value, string description)
         {
             Value = value;
             Description = description;
-        }
-
-        public CheckedListBoxItem(object value, string description, CheckState checkState)
-            : this(value, description)
-        {
-            CheckState = checkState;
         }
 
         public object Value { get; set; }
@@ -301,8 +245,6 @@ namespace DevExpress.XtraEditors.Controls
         public string Description { get; set; }
 
         public CheckState CheckState { get; set; }
-
-        public bool Enabled { get; set; } = true;
 
         public override string ToString()
         {

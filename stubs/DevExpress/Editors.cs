@@ -34,8 +34,6 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
-        public event ChangingEventHandler EditValueChanging;
-
         public RepositoryItemTextEdit Properties { get; private set; }
 
         /// <summary>The value the editor holds; the text shows it formatted by Properties.</summary>
@@ -46,13 +44,6 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(editValue, value))
-                {
-                    return;
-                }
-
-                var changing = new ChangingEventArgs(editValue, value);
-                EditValueChanging?.Invoke(this, changing);
-                if (changing.Cancel)
                 {
                     return;
                 }
@@ -72,8 +63,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public bool IsModified { get; set; }
-
         protected virtual RepositoryItemTextEdit CreateProperties()
         {
             return new RepositoryItemTextEdit();
@@ -83,7 +72,7 @@ namespace DevExpress.XtraEditors
         {
             if (value is DateTime || value is decimal || value is double || value is float)
             {
-                return Properties.GetDisplayText(value);
+                return Properties.GetDisplayText(null, value);
             }
 
             return value == null || value == DBNull.Value ? string.Empty : value.ToString();
@@ -105,7 +94,6 @@ namespace DevExpress.XtraEditors
             base.OnTextChanged(e);
             if (!settingText)
             {
-                IsModified = true;
                 object value = ParseText(Text);
                 if (!Equals(editValue, value))
                 {
@@ -123,11 +111,6 @@ namespace DevExpress.XtraEditors
                 ReadOnly = true;
             }
 
-            if (Properties.MaxLength > 0)
-            {
-                MaxLength = Properties.MaxLength;
-            }
-
             if (Properties.Appearance.Font != null && Properties.Appearance.Options.UseFont)
             {
                 Font = Properties.Appearance.Font;
@@ -139,21 +122,6 @@ namespace DevExpress.XtraEditors
             }
         }
     }
-
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue)
-        {
-            OldValue = oldValue;
-            NewValue = newValue;
-        }
-
-        public object OldValue { get; private set; }
-
-        public object NewValue { get; set; }
-    }
-
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
     /// <summary>A text editor with buttons at its right edge that raise ButtonClick.</summary>
     public class ButtonEdit : TextEdit
@@ -170,11 +138,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties
         {
             get { return (RepositoryItemButtonEdit)base.Properties; }
-        }
-
-        public void PerformClick(EditorButton button)
-        {
-            OnClickButton(button);
         }
 
         protected override RepositoryItemTextEdit CreateProperties()
@@ -242,16 +205,7 @@ namespace DevExpress.XtraEditors
     {
         private ToolStripDropDown popup;
 
-        public event EventHandler Popup;
-
-        public event EventHandler Closed;
-
-        public bool IsPopupOpen
-        {
-            get { return popup != null && popup.Visible; }
-        }
-
-        public void ShowPopup()
+        private void ShowPopup()
         {
             ClosePopup();
             var list = new ListBox { IntegralHeight = false, Width = Math.Max(Width, 120), Height = 150 };
@@ -271,13 +225,11 @@ namespace DevExpress.XtraEditors
             };
             popup = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty, Size = list.Size };
             popup.Items.Add(new ToolStripControlHost(list) { AutoSize = false, Size = list.Size, Padding = Padding.Empty, Margin = Padding.Empty });
-            popup.Closed += (s, e) => Closed?.Invoke(this, EventArgs.Empty);
-            Popup?.Invoke(this, EventArgs.Empty);
             popup.Show(this, new Point(0, Height));
             list.Focus();
         }
 
-        public void ClosePopup()
+        private void ClosePopup()
         {
             popup?.Close();
             popup = null;
@@ -318,7 +270,7 @@ namespace DevExpress.XtraEditors
             get { return (RepositoryItemLookUpEdit)base.Properties; }
         }
 
-        public int ItemIndex
+        private int ItemIndex
         {
             get
             {
@@ -333,16 +285,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public object GetSelectedDataRow()
-        {
-            return Properties.GetDataSourceRowByKeyValue(EditValue);
-        }
-
-        public object GetColumnValue(string fieldName)
-        {
-            return Properties.GetRowValue(GetSelectedDataRow(), fieldName);
-        }
-
         protected override RepositoryItemTextEdit CreateProperties()
         {
             return new RepositoryItemLookUpEdit();
@@ -350,7 +292,7 @@ namespace DevExpress.XtraEditors
 
         protected override string GetDisplayText(object value)
         {
-            return value == null || value == DBNull.Value ? string.Empty : Properties.GetDisplayText(value);
+            return value == null || value == DBNull.Value ? string.Empty : Properties.GetDisplayText(null, value);
         }
 
         protected override object ParseText(string text)
@@ -426,7 +368,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A drop-down of check boxes; EditValue and Text join the checked items with the separator.</summary>
+    /// <summary>A drop-down of check boxes; EditValue and Text join the checked items with commas.</summary>
     public class CheckedComboBoxEdit : ButtonEdit
     {
         public new RepositoryItemCheckedComboBoxEdit Properties
@@ -434,12 +376,11 @@ namespace DevExpress.XtraEditors
             get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; }
         }
 
-        public void RefreshEditValue()
+        private void RefreshEditValue()
         {
-            string separator = Properties.SeparatorChar + " ";
             List<CheckedListBoxItem> items = Properties.Items.Where(i => i.CheckState == CheckState.Checked).ToList();
-            EditValue = string.Join(Properties.SeparatorChar.ToString(), items.Select(i => Convert.ToString(i.Value)));
-            Text = string.Join(separator, items.Select(i => i.ToString()));
+            EditValue = string.Join(",", items.Select(i => Convert.ToString(i.Value)));
+            Text = string.Join(", ", items.Select(i => i.ToString()));
         }
 
         protected override RepositoryItemTextEdit CreateProperties()
@@ -624,14 +565,5 @@ namespace DevExpress.XtraEditors.Mask
         DateTime,
         Simple,
         Regular
-    }
-
-    public class MaskProperties
-    {
-        public MaskType MaskType { get; set; }
-
-        public string EditMask { get; set; }
-
-        public bool UseMaskAsDisplayFormat { get; set; }
     }
 }

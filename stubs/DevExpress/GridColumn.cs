@@ -32,23 +32,11 @@ namespace DevExpress.XtraGrid.Columns
 
         public bool ReadOnly { get; set; }
 
-        public bool AllowFocus { get; set; } = true;
-
         public bool AllowSort { get; set; } = true;
-
-        public bool AllowMove { get; set; } = true;
-
-        public bool AllowSize { get; set; } = true;
-
-        public bool FixedWidth { get; set; }
-
-        public bool ShowInCustomizationForm { get; set; } = true;
     }
 
     public class OptionsColumnFilter
     {
-        public bool AllowFilter { get; set; } = true;
-
         public DefaultBoolean AllowFilterModeChanging { get; set; } = DefaultBoolean.Default;
 
         public AutoFilterCondition AutoFilterCondition { get; set; }
@@ -68,7 +56,6 @@ namespace DevExpress.XtraGrid.Columns
             DisplayFormat = new FormatInfo();
             GroupFormat = new FormatInfo();
             AppearanceHeader = new AppearanceObject();
-            AppearanceCell = new AppearanceObject();
             Summary = new GridColumnSummaryItemCollection();
         }
 
@@ -78,17 +65,11 @@ namespace DevExpress.XtraGrid.Columns
 
         public string Caption { get; set; }
 
-        public string ToolTip { get; set; }
-
         public int Width { get; set; }
-
-        public int MinWidth { get; set; }
 
         public object Tag { get; set; }
 
         public FixedStyle Fixed { get; set; }
-
-        public Type UnboundType { get; set; }
 
         public ColumnView View { get; internal set; }
 
@@ -103,8 +84,6 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo GroupFormat { get; private set; }
 
         public AppearanceObject AppearanceHeader { get; private set; }
-
-        public AppearanceObject AppearanceCell { get; private set; }
 
         public GridColumnSummaryItemCollection Summary { get; private set; }
 
@@ -157,29 +136,7 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public int AbsoluteIndex
-        {
-            get { return View == null ? -1 : View.Columns.IndexOf(this); }
-        }
-
-        public ColumnSortOrder SortOrder
-        {
-            get { return sortOrder; }
-            set
-            {
-                sortOrder = value;
-                if (View != null)
-                {
-                    View.SortInfo.RemoveAll(s => s.Column == this);
-                    if (value != ColumnSortOrder.None)
-                    {
-                        View.SortInfo.Add(new GridColumnSortInfo(this, value));
-                    }
-                }
-            }
-        }
-
-        public string GetCaption()
+        internal string GetCaption()
         {
             return string.IsNullOrEmpty(Caption) ? FieldName : Caption;
         }
@@ -187,6 +144,11 @@ namespace DevExpress.XtraGrid.Columns
         public override string ToString()
         {
             return GetCaption();
+        }
+
+        internal ColumnSortOrder SortOrder
+        {
+            get { return sortOrder; }
         }
 
         internal void SetSortOrder(ColumnSortOrder order)
@@ -209,7 +171,7 @@ namespace DevExpress.XtraGrid.Columns
             get { return ColumnByFieldName(fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName); }
         }
 
-        public List<GridColumn> VisibleColumns
+        internal List<GridColumn> VisibleColumns
         {
             get { return this.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); }
         }
@@ -230,13 +192,6 @@ namespace DevExpress.XtraGrid.Columns
             }
 
             view.OnColumnsChanged();
-        }
-
-        public GridColumn AddField(string fieldName)
-        {
-            var column = new GridColumn { FieldName = fieldName, Name = "col" + fieldName };
-            Add(column);
-            return column;
         }
 
         public GridColumn AddVisible(string fieldName, string caption)
@@ -268,14 +223,9 @@ namespace DevExpress.XtraGrid.Columns
             view.OnColumnsChanged();
         }
 
-        public GridColumn ColumnByFieldName(string fieldName)
+        internal GridColumn ColumnByFieldName(string fieldName)
         {
             return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
-        }
-
-        public GridColumn ColumnByName(string name)
-        {
-            return this.FirstOrDefault(c => c.Name == name);
         }
     }
 

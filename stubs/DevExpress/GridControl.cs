@@ -15,10 +15,7 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : DataGridView
     {
-        public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
-
+        internal const int InvalidRowHandle = int.MinValue;
         private object dataSource;
         private BaseView mainView;
 
@@ -88,8 +85,6 @@ namespace DevExpress.XtraGrid
 
         public UserLookAndFeel LookAndFeel { get; private set; }
 
-        public bool UseEmbeddedNavigator { get; set; }
-
         internal void SetRows(object rows)
         {
             base.DataSource = rows;
@@ -98,17 +93,6 @@ namespace DevExpress.XtraGrid
         public void RefreshDataSource()
         {
             mainView?.OnDataSourceChanged();
-        }
-
-        public void BeginUpdate()
-        {
-            SuspendLayout();
-        }
-
-        public void EndUpdate()
-        {
-            ResumeLayout();
-            mainView?.RefreshData();
         }
 
         public void ExportToXls(string filePath)
@@ -155,11 +139,6 @@ namespace DevExpress.XtraGrid
                 e.HasMorePages = next < lines.Count;
             };
             doc.Print();
-        }
-
-        public void ShowPrintPreview()
-        {
-            Print();
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
@@ -244,22 +223,11 @@ namespace DevExpress.XtraGrid
     public class ControlNavigator
     {
         public Padding Margin { get; set; }
-
-        public bool Visible { get; set; }
     }
 
     public class UserLookAndFeel
     {
         public bool UseWindowsXPTheme { get; set; }
-
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-
-        public string SkinName { get; set; }
-
-        public void SetSkinStyle(string skinName)
-        {
-            SkinName = skinName;
-        }
     }
 
     /// <summary>A level of the grid's view tree: the relation name that a detail view shows.</summary>
@@ -271,8 +239,6 @@ namespace DevExpress.XtraGrid
         }
 
         public string RelationName { get; set; }
-
-        public BaseView LevelTemplate { get; set; }
 
         public GridLevelNodeCollection Nodes { get; private set; }
     }

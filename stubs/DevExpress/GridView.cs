@@ -22,24 +22,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public bool ShowColumnHeaders { get; set; } = true;
 
-        public bool ShowIndicator { get; set; } = true;
-
         public bool ColumnAutoWidth { get; set; } = true;
-
-        public bool EnableAppearanceEvenRow { get; set; }
-
-        public bool EnableAppearanceOddRow { get; set; }
-
-        public bool RowAutoHeight { get; set; }
 
         public FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
     }
 
     public class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
-        public new DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
 
-        public new DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
     }
 
     public class GridOptionsSelection : ColumnViewOptionsSelection
@@ -50,19 +42,11 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsCustomization
     {
         public bool AllowSort { get; set; } = true;
-
-        public bool AllowFilter { get; set; } = true;
-
-        public bool AllowGroup { get; set; } = true;
-
-        public bool AllowColumnMoving { get; set; } = true;
     }
 
     public class GridOptionsPrint
     {
         public bool PrintHeader { get; set; } = true;
-
-        public bool PrintFooter { get; set; } = true;
 
         public bool PrintGroupFooter { get; set; } = true;
     }
@@ -71,33 +55,20 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
 
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
-
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-
-        public AppearanceObject Row { get; } = new AppearanceObject();
-
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
-
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
     }
 
     public class GridView : ColumnView
     {
+        private int indicatorWidth = -1;
+        private int rowHeight = -1;
+
         public GridView()
         {
             OptionsView = new GridOptionsView();
             OptionsCustomization = new GridOptionsCustomization();
             OptionsPrint = new GridOptionsPrint();
             Appearance = new GridViewAppearances();
-            IndicatorWidth = -1;
-            RowHeight = -1;
         }
 
         public GridView(GridControl gridControl)
@@ -117,8 +88,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellCustomDrawEventHandler CustomDrawCell;
 
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
-
-        public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
 
         protected override ColumnViewOptionsBehavior CreateOptionsBehavior()
         {
@@ -148,9 +117,32 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridViewAppearances Appearance { get; private set; }
 
-        public int IndicatorWidth { get; set; }
+        /// <summary>Width of the row indicator (the grid's row headers); -1 leaves the grid's own.</summary>
+        public int IndicatorWidth
+        {
+            get { return indicatorWidth; }
+            set
+            {
+                indicatorWidth = value;
+                if (GridControl != null && value > 0)
+                {
+                    GridControl.RowHeadersWidth = value;
+                }
+            }
+        }
 
-        public int RowHeight { get; set; }
+        public int RowHeight
+        {
+            get { return rowHeight; }
+            set
+            {
+                rowHeight = value;
+                if (GridControl != null && value > 0)
+                {
+                    GridControl.RowTemplate.Height = value;
+                }
+            }
+        }
 
         public int ColumnPanelRowHeight { get; set; }
 
@@ -158,24 +150,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public ScrollVisibility HorzScrollVisibility { get; set; }
 
-        public ScrollVisibility VertScrollVisibility { get; set; }
-
-        public int TopRowIndex
-        {
-            get { return GridControl == null ? 0 : GridControl.FirstDisplayedScrollingRowIndex; }
-            set
-            {
-                if (GridControl != null && value >= 0 && value < GridControl.Rows.Count)
-                {
-                    GridControl.FirstDisplayedScrollingRowIndex = value;
-                }
-            }
-        }
-
         /// <summary>Which row and cell of the grid lie under a point given in the grid control's coordinates.</summary>
         public GridHitInfo CalcHitInfo(Point point)
         {
-            var info = new GridHitInfo { HitPoint = point, RowHandle = GridControl.InvalidRowHandle };
+            var info = new GridHitInfo { RowHandle = GridControl.InvalidRowHandle };
             if (GridControl == null)
             {
                 return info;
@@ -187,26 +165,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 info.RowHandle = hit.RowIndex;
                 info.InRow = true;
                 info.InRowCell = hit.Type == DataGridViewHitTestType.Cell;
-                if (hit.ColumnIndex >= 0)
-                {
-                    info.Column = GridControl.Columns[hit.ColumnIndex].Tag as GridColumn;
-                }
-            }
-            else if (hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex >= 0)
-            {
-                info.InColumn = true;
-                info.Column = GridControl.Columns[hit.ColumnIndex].Tag as GridColumn;
             }
 
             return info;
         }
 
-        public GridHitInfo CalcHitInfo(int x, int y)
-        {
-            return CalcHitInfo(new Point(x, y));
-        }
-
-        public override void OnDataSourceChanged()
+        internal override void OnDataSourceChanged()
         {
             ApplyLayout();
             base.OnDataSourceChanged();
@@ -239,13 +203,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
 
-            if (e.RowIndex < 0)
-            {
-                CustomDrawColumnHeader?.Invoke(this, new ColumnHeaderCustomDrawEventArgs(e.Graphics, e.CellBounds, column, column.AppearanceHeader));
-                return;
-            }
-
-            if (CustomDrawCell == null)
+            if (CustomDrawCell == null || e.RowIndex < 0)
             {
                 return;
             }
@@ -345,7 +303,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
 
             grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
-            grid.RowHeadersVisible = OptionsView.ShowIndicator;
             if (IndicatorWidth > 0)
             {
                 grid.RowHeadersWidth = IndicatorWidth;
@@ -369,21 +326,10 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public class GridHitInfo
     {
-        public Point HitPoint { get; set; }
-
         public int RowHandle { get; set; }
-
-        public GridColumn Column { get; set; }
 
         public bool InRow { get; set; }
 
         public bool InRowCell { get; set; }
-
-        public bool InColumn { get; set; }
-
-        public bool InColumnPanel
-        {
-            get { return InColumn; }
-        }
     }
 }

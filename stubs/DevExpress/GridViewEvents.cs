@@ -75,11 +75,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowHandle { get; private set; }
 
         public int ListSourceRowIndex { get; private set; }
-
-        public bool IsForGroupRow
-        {
-            get { return false; }
-        }
     }
 
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
@@ -181,8 +176,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; private set; }
 
         public AppearanceObject Appearance { get; private set; }
-
-        public bool HighPriority { get; set; }
     }
 
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
@@ -248,26 +241,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
+    /// <summary>Arguments of a column header drawing handler (the code keeps one, empty and not subscribed).</summary>
     public class ColumnHeaderCustomDrawEventArgs : EventArgs
     {
-        public ColumnHeaderCustomDrawEventArgs(Graphics graphics, Rectangle bounds, GridColumn column, AppearanceObject appearance)
-        {
-            Graphics = graphics;
-            Bounds = bounds;
-            Column = column;
-            Appearance = appearance;
-        }
-
-        public Graphics Graphics { get; private set; }
-
-        public Rectangle Bounds { get; private set; }
-
-        public GridColumn Column { get; private set; }
-
-        public AppearanceObject Appearance { get; private set; }
-
-        public bool Handled { get; set; }
     }
-
-    public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 }

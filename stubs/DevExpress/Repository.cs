@@ -17,11 +17,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem()
         {
             Appearance = new AppearanceObject();
-            AppearanceDisabled = new AppearanceObject();
-            AppearanceFocused = new AppearanceObject();
-            AppearanceReadOnly = new AppearanceObject();
             DisplayFormat = new FormatInfo();
-            EditFormat = new FormatInfo();
         }
 
         public string Name { get; set; }
@@ -30,21 +26,11 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool ReadOnly { get; set; }
 
-        public object Tag { get; set; }
-
         public BorderStyles BorderStyle { get; set; }
 
         public AppearanceObject Appearance { get; private set; }
 
-        public AppearanceObject AppearanceDisabled { get; private set; }
-
-        public AppearanceObject AppearanceFocused { get; private set; }
-
-        public AppearanceObject AppearanceReadOnly { get; private set; }
-
         public FormatInfo DisplayFormat { get; private set; }
-
-        public FormatInfo EditFormat { get; private set; }
 
         public void BeginInit()
         {
@@ -55,19 +41,14 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         /// <summary>The text a cell or editor shows for the value; a column's own format wins when set.</summary>
-        public virtual string GetDisplayText(FormatInfo format, object value)
+        internal virtual string GetDisplayText(FormatInfo format, object value)
         {
             FormatInfo used = format != null && format.FormatType != FormatType.None ? format : DisplayFormat;
             return used.GetDisplayText(value);
         }
 
-        public string GetDisplayText(object value)
-        {
-            return GetDisplayText(null, value);
-        }
-
         /// <summary>Makes the in-place editor that a grid opens over a cell of a column using this item.</summary>
-        public virtual Control CreateEditor()
+        internal virtual Control CreateEditor()
         {
             var editor = new TextEdit();
             editor.Properties.Assign(this);
@@ -79,26 +60,13 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTextEdit()
         {
-            Mask = new Mask.MaskProperties();
         }
 
         public string NullText { get; set; } = string.Empty;
 
         public string NullValuePrompt { get; set; }
 
-        public bool NullValuePromptShowForEmptyValue { get; set; }
-
-        public int MaxLength { get; set; }
-
         public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
-
-        public CharacterCasing CharacterCasing { get; set; }
-
-        public char PasswordChar { get; set; }
-
-        public bool UseSystemPasswordChar { get; set; }
-
-        public Mask.MaskProperties Mask { get; private set; }
 
         public virtual void Assign(RepositoryItem item)
         {
@@ -114,12 +82,10 @@ namespace DevExpress.XtraEditors.Repository
             {
                 NullText = text.NullText;
                 NullValuePrompt = text.NullValuePrompt;
-                MaxLength = text.MaxLength;
-                CharacterCasing = text.CharacterCasing;
             }
         }
 
-        public override string GetDisplayText(FormatInfo format, object value)
+        internal override string GetDisplayText(FormatInfo format, object value)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -144,7 +110,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public TextEditStyles TextEditStyle { get; set; }
 
-        public override Control CreateEditor()
+        internal override Control CreateEditor()
         {
             var editor = new ButtonEdit();
             editor.Properties.Assign(this);
@@ -199,17 +165,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public PopupFilterMode PopupFilterMode { get; set; }
 
-        public bool ShowHeader { get; set; } = true;
-
-        public bool ShowFooter { get; set; } = true;
-
-        public int DropDownRows { get; set; } = 7;
-
-        public BestFitMode BestFitMode { get; set; }
-
-        public SearchMode SearchMode { get; set; }
-
-        public override Control CreateEditor()
+        internal override Control CreateEditor()
         {
             var editor = new LookUpEdit();
             editor.Properties.Assign(this);
@@ -227,12 +183,12 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
 
-        public IList GetRows()
+        internal IList GetRows()
         {
             return DataSource == null ? null : ListBindingHelper.GetList(DataSource, null) as IList;
         }
 
-        public object GetRowValue(object row, string member)
+        internal object GetRowValue(object row, string member)
         {
             if (row == null)
             {
@@ -248,7 +204,7 @@ namespace DevExpress.XtraEditors.Repository
             return property == null ? null : property.GetValue(row);
         }
 
-        public object GetDataSourceRowByKeyValue(object keyValue)
+        internal object GetDataSourceRowByKeyValue(object keyValue)
         {
             IList rows = GetRows();
             if (rows == null || keyValue == null || keyValue == DBNull.Value)
@@ -268,7 +224,7 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
 
-        public object GetKeyValueByDisplayText(string displayText)
+        internal object GetKeyValueByDisplayText(string displayText)
         {
             IList rows = GetRows();
             if (rows == null)
@@ -287,7 +243,7 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
 
-        public override string GetDisplayText(FormatInfo format, object value)
+        internal override string GetDisplayText(FormatInfo format, object value)
         {
             object row = GetDataSourceRowByKeyValue(value);
             if (row == null)
@@ -308,7 +264,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public ComboBoxItemCollection Items { get; private set; }
 
-        public override Control CreateEditor()
+        internal override Control CreateEditor()
         {
             var editor = new ComboBoxEdit();
             editor.Properties.Assign(this);
@@ -336,15 +292,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
-        public string Caption { get; set; }
-
-        public object ValueChecked { get; set; } = true;
-
-        public object ValueUnchecked { get; set; } = false;
-
-        public override string GetDisplayText(FormatInfo format, object value)
+        internal override string GetDisplayText(FormatInfo format, object value)
         {
-            return Equals(value, ValueChecked) ? "√" : string.Empty;
+            return Equals(value, true) ? "√" : string.Empty;
         }
     }
 
@@ -355,11 +305,9 @@ namespace DevExpress.XtraEditors.Repository
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
 
         public float ZoomAccelerationFactor { get; set; } = 1;
-
-        public bool ShowMenu { get; set; } = true;
     }
 
-    /// <summary>Settings of a drop-down whose list items can be checked; EditValue joins the checked values.</summary>
+    /// <summary>Settings of a drop-down whose list items can be checked.</summary>
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
         private object dataSource;
@@ -371,12 +319,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public CheckedListBoxItemCollection Items { get; private set; }
 
-        public string DisplayMember { get; set; }
-
-        public string ValueMember { get; set; }
-
-        public char SeparatorChar { get; set; } = ',';
-
         /// <summary>Setting it fills Items with one unchecked item a row.</summary>
         public object DataSource
         {
@@ -386,17 +328,12 @@ namespace DevExpress.XtraEditors.Repository
                 dataSource = value;
                 Items.Clear();
                 IList rows = value == null ? null : ListBindingHelper.GetList(value, null) as IList;
-                if (rows == null)
+                if (rows != null)
                 {
-                    return;
-                }
-
-                PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(rows);
-                foreach (object row in rows)
-                {
-                    object item = string.IsNullOrEmpty(ValueMember) ? row : properties.Find(ValueMember, true)?.GetValue(row);
-                    object text = string.IsNullOrEmpty(DisplayMember) ? item : properties.Find(DisplayMember, true)?.GetValue(row);
-                    Items.Add(new CheckedListBoxItem(item, Convert.ToString(text)));
+                    foreach (object row in rows)
+                    {
+                        Items.Add(new CheckedListBoxItem(row, Convert.ToString(row)));
+                    }
                 }
             }
         }

@@ -21,14 +21,6 @@ namespace DevExpress.Utils
         Far
     }
 
-    public enum VertAlignment
-    {
-        Default,
-        Top,
-        Center,
-        Bottom
-    }
-
     public enum WordWrap
     {
         Default,
@@ -51,7 +43,7 @@ namespace DevExpress.Utils
 
         public FormatType FormatType { get; set; }
 
-        public string GetDisplayText(object value)
+        internal string GetDisplayText(object value)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -71,8 +63,6 @@ namespace DevExpress.Utils
     {
         public HorzAlignment HAlignment { get; set; }
 
-        public VertAlignment VAlignment { get; set; }
-
         public WordWrap WordWrap { get; set; }
     }
 
@@ -80,13 +70,9 @@ namespace DevExpress.Utils
     {
         public bool UseBackColor { get; set; }
 
-        public bool UseForeColor { get; set; }
-
         public bool UseFont { get; set; }
 
         public bool UseTextOptions { get; set; }
-
-        public bool UseBorderColor { get; set; }
     }
 
     /// <summary>Colours, font and text layout of one part of a control.</summary>
@@ -94,11 +80,7 @@ namespace DevExpress.Utils
     {
         public Color BackColor { get; set; }
 
-        public Color BackColor2 { get; set; }
-
         public Color ForeColor { get; set; }
-
-        public Color BorderColor { get; set; }
 
         public Font Font { get; set; }
 
@@ -133,12 +115,10 @@ namespace DevExpress.Utils
 
     public class KeyShortcut
     {
+        /// <summary>The key that would press the editor button; the stand-in keeps no shortcuts.</summary>
         public KeyShortcut(Keys key)
         {
-            Key = key;
         }
-
-        public Keys Key { get; private set; }
     }
 
     public class ContextButton
@@ -180,12 +160,6 @@ namespace DevExpress.Utils
 
             Show();
             Refresh();
-        }
-
-        public string Caption
-        {
-            get { return label.Text; }
-            set { SetCaption(value); }
         }
 
         public void SetCaption(string caption)
