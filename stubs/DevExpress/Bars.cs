@@ -502,7 +502,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>Shows the gallery's pictures in rows; clicking one raises its item's ItemClick.</summary>
-    public class GalleryControl : Panel
+    public class GalleryControl : Panel, ISupportInitialize
     {
         private readonly FlowLayoutPanel client = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
 
@@ -518,6 +518,14 @@ namespace DevExpress.XtraBars.Ribbon
         public int DesignGalleryGroupIndex { get; set; }
 
         public int DesignGalleryItemIndex { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         private void ShowItems()
         {

@@ -1,10 +1,12 @@
-// Stand-in for DevExpress (XtraCharts): a chart control over the WinForms DataVisualization chart. The code
-// fills series, points, titles and axis titles; the control draws them through the WinForms chart.
+// Stand-in for DevExpress (XtraCharts): a chart control that holds the series, points, titles and axis
+// titles that the code fills, and draws them as plain lines or bars.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using WinChart = System.Windows.Forms.DataVisualization.Charting;
+using System.Windows.Forms;
 
 namespace DevExpress.XtraCharts
 {
@@ -117,24 +119,23 @@ namespace DevExpress.XtraCharts
     {
     }
 
-    public class ChartControl : WinChart.Chart
+    /// <summary>Draws its titles and series plainly: a line or bars per series over the point values.</summary>
+    public class ChartControl : Control, ISupportInitialize
     {
         private readonly XYDiagram2D diagram = new XYDiagram2D();
-        private string paintedState;
 
         public ChartControl()
         {
-            ChartAreas.Add(new WinChart.ChartArea("Default"));
-            base.Legends.Add(new WinChart.Legend("Default"));
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint, true);
+            BackColor = Color.White;
         }
 
-        public new SeriesCollection Series { get; } = new SeriesCollection();
+        public SeriesCollection Series { get; } = new SeriesCollection();
 
-        public new ChartTitleCollection Titles { get; } = new ChartTitleCollection();
+        public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
 
         public Legend Legend { get; } = new Legend();
 
-        /// <summary>The chart's diagram: an XY diagram unless every series is a pie.</summary>
         public Diagram Diagram
         {
             get { return diagram; }
@@ -142,13 +143,7 @@ namespace DevExpress.XtraCharts
 
         public Series[] SeriesSerializable
         {
-            get
-            {
-                var all = new Series[Series.Count];
-                Series.CopyTo(all, 0);
-                return all;
-            }
-
+            get { return Series.ToArray(); }
             set
             {
                 Series.Clear();
@@ -161,67 +156,93 @@ namespace DevExpress.XtraCharts
 
         public new object DataBindings { get; set; }
 
-        /// <summary>Hands the series, points, titles and axis titles to the WinForms chart and redraws.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         public void RefreshData()
         {
-            base.Series.Clear();
-            foreach (Series series in Series)
-            {
-                var target = new WinChart.Series(series.Name ?? string.Empty) { ChartType = ToChartType(series.ViewType), ChartArea = "Default" };
-                foreach (SeriesPoint point in series.Points)
-                {
-                    target.Points.AddXY(point.Argument, point.Values.Length > 0 ? point.Values[0] : null);
-                }
-
-                base.Series.Add(target);
-            }
-
-            base.Titles.Clear();
-            foreach (ChartTitle title in Titles)
-            {
-                if (title.Visible)
-                {
-                    base.Titles.Add(new WinChart.Title(title.Text ?? string.Empty) { Font = title.Font ?? Font });
-                }
-            }
-
-            base.Legends[0].Enabled = Legend.Visible;
-            ChartAreas[0].AxisX.Title = diagram.AxisX.Title.Visible ? diagram.AxisX.Title.Text : string.Empty;
-            ChartAreas[0].AxisY.Title = diagram.AxisY.Title.Visible ? diagram.AxisY.Title.Text : string.Empty;
-            ChartAreas[0].CursorX.IsUserSelectionEnabled = diagram.EnableAxisXZooming;
+            Invalidate();
         }
 
-        /// <summary>Hands over what changed since the last paint, so series filled without RefreshData show too.</summary>
-        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        protected override void OnPaint(PaintEventArgs e)
         {
-            string state = Legend.Visible + "|" + diagram.AxisX.Title.Text + "|" + diagram.AxisY.Title.Text + "|"
-                + string.Join(",", Titles.Select(t => t.Text)) + "|" + string.Join(",", Series.Select(s => s.Name + ":" + s.Points.Count));
-            if (state != paintedState)
-            {
-                paintedState = state;
-                RefreshData();
-            }
-
             base.OnPaint(e);
+            Graphics g = e.Graphics;
+            float top = 4;
+            foreach (ChartTitle title in Titles.Where(t => t.Visible && !string.IsNullOrEmpty(t.Text)))
+            {
+                Font font = title.Font ?? Font;
+                SizeF size = g.MeasureString(title.Text, font);
+                g.DrawString(title.Text, font, Brushes.Black, (Width - size.Width) / 2, top);
+                top += size.Height + 2;
+            }
+
+            var plot = new RectangleF(40, top + 4, Width - 50, Height - top - 34);
+            if (plot.Width <= 0 || plot.Height <= 0)
+            {
+                return;
+            }
+
+            g.DrawLine(Pens.Gray, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
+            g.DrawLine(Pens.Gray, plot.Left, plot.Top, plot.Left, plot.Bottom);
+            DrawAxisTitle(g, diagram.AxisX.Title, plot.Right, plot.Bottom + 14, true);
+            DrawAxisTitle(g, diagram.AxisY.Title, plot.Left, plot.Top - 2, false);
+            double max = Series.SelectMany(s => s.Points).Select(ValueOf).DefaultIfEmpty(0).Max();
+            Color[] colors = { Color.SteelBlue, Color.IndianRed, Color.SeaGreen, Color.DarkOrange };
+            for (int i = 0; i < Series.Count; i++)
+            {
+                List<SeriesPoint> points = Series[i].Points.ToList();
+                if (points.Count == 0 || max <= 0)
+                {
+                    continue;
+                }
+
+                float step = plot.Width / points.Count;
+                PointF[] spots = points.Select((p, k) => new PointF(plot.Left + (k + 0.5f) * step, plot.Bottom - (float)(ValueOf(p) / max * plot.Height))).ToArray();
+                using (var brush = new SolidBrush(colors[i % colors.Length]))
+                using (var pen = new Pen(brush.Color, 2))
+                {
+                    if (Series[i].ViewType == ViewType.Bar || spots.Length == 1)
+                    {
+                        foreach (PointF spot in spots)
+                        {
+                            g.FillRectangle(brush, spot.X - step / 4, spot.Y, step / 2, plot.Bottom - spot.Y);
+                        }
+                    }
+                    else
+                    {
+                        g.DrawLines(pen, spots);
+                    }
+                }
+
+                for (int k = 0; k < points.Count; k++)
+                {
+                    g.DrawString(Convert.ToString(points[k].Argument), Font, Brushes.Black, spots[k].X - step / 2, plot.Bottom + 2);
+                }
+            }
         }
 
-        private static WinChart.SeriesChartType ToChartType(ViewType viewType)
+        private static double ValueOf(SeriesPoint point)
         {
-            switch (viewType)
+            double value;
+            return point.Values.Length > 0 && double.TryParse(Convert.ToString(point.Values[0]), out value) ? value : 0;
+        }
+
+        private void DrawAxisTitle(Graphics g, AxisTitle title, float x, float y, bool alignRight)
+        {
+            if (!title.Visible || string.IsNullOrEmpty(title.Text))
             {
-                case ViewType.Line:
-                    return WinChart.SeriesChartType.Line;
-                case ViewType.Pie:
-                    return WinChart.SeriesChartType.Pie;
-                case ViewType.Area:
-                    return WinChart.SeriesChartType.Area;
-                case ViewType.Point:
-                    return WinChart.SeriesChartType.Point;
-                case ViewType.Spline:
-                    return WinChart.SeriesChartType.Spline;
-                default:
-                    return WinChart.SeriesChartType.Column;
+                return;
             }
+
+            Font font = title.Font ?? Font;
+            SizeF size = g.MeasureString(title.Text, font);
+            g.DrawString(title.Text, font, Brushes.Black, alignRight ? x - size.Width : x, alignRight ? y : y - size.Height);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace DevExpress.XtraGrid.Views.Base
         Auto
     }
 
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
         private GridControl gridControl;
 

@@ -485,7 +485,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A thin line across the control, horizontal or vertical as the control is wide or tall.</summary>
-    public class SeparatorControl : Control
+    public class SeparatorControl : Control, ISupportInitialize
     {
         public SeparatorControl()
         {
@@ -497,6 +497,14 @@ namespace DevExpress.XtraEditors
         public Color LineColor { get; set; }
 
         public int LineThickness { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -172,15 +172,19 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Behaviors
 {
-    public class BehaviorManager : System.ComponentModel.Component
+    public class BehaviorManager : System.ComponentModel.Component, System.ComponentModel.ISupportInitialize
     {
-        public BehaviorManager()
-        {
-        }
-
         public BehaviorManager(System.ComponentModel.IContainer container)
         {
             container.Add(this);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }
