@@ -214,6 +214,7 @@ namespace DevExpress.XtraBars
     {
         private object editValue;
         private Control editor;
+        private Label label;
 
         public RepositoryItem Edit { get; set; }
 
@@ -229,10 +230,10 @@ namespace DevExpress.XtraBars
                 {
                     textEdit.EditValue = value;
                 }
-
             }
         }
 
+        /// <summary>Shows the caption and, beside it, an editor made from Edit that keeps EditValue.</summary>
         internal override ToolStripItem CreateView()
         {
             editor = Edit != null ? Edit.CreateEditor() : new TextEdit();
@@ -240,16 +241,23 @@ namespace DevExpress.XtraBars
             if (editor is TextEdit textEdit)
             {
                 textEdit.EditValue = editValue;
-                textEdit.EditValueChanged += (s, e) => EditValue = textEdit.EditValue;
+                textEdit.EditValueChanged += (s, e) => editValue = textEdit.EditValue;
             }
 
-            return new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth };
+            label = new Label { AutoSize = true, Text = Caption, Anchor = AnchorStyles.Left };
+            var panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = Padding.Empty };
+            panel.Controls.Add(label);
+            panel.Controls.Add(editor);
+            return new ToolStripControlHost(panel);
         }
 
         internal override void UpdateView(ToolStripItem view)
         {
             base.UpdateView(view);
-            view.ToolTipText = Caption;
+            if (label != null)
+            {
+                label.Text = Caption;
+            }
         }
     }
 }

@@ -34,10 +34,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public event EventHandler DoubleClick;
 
-        public event KeyEventHandler KeyDown;
-
-        public event KeyPressEventHandler KeyPress;
-
         public string Name { get; set; }
 
         public object Tag { get; set; }
@@ -81,16 +77,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseDoubleClick(EventArgs e)
         {
             DoubleClick?.Invoke(this, e);
-        }
-
-        internal void RaiseKeyDown(KeyEventArgs e)
-        {
-            KeyDown?.Invoke(this, e);
-        }
-
-        internal void RaiseKeyPress(KeyPressEventArgs e)
-        {
-            KeyPress?.Invoke(this, e);
         }
     }
 
@@ -341,7 +327,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 drv.EndEdit();
             }
 
-            GridControl?.InvalidateRow(rowHandle);
+            if (GridControl != null && rowHandle < GridControl.Rows.Count)
+            {
+                GridControl.InvalidateRow(rowHandle);
+            }
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, converted));
         }
 
@@ -586,6 +575,12 @@ namespace DevExpress.XtraGrid.Views.Base
             HideEditor();
             SetFocusedRow(cell.RowIndex, false);
             FocusedColumn = GridControl.Columns[cell.ColumnIndex].Tag as GridColumn;
+        }
+
+        /// <summary>The grid scrolled or resized: an open editor no longer sits over its cell, so it is closed.</summary>
+        internal void OnGridLayoutChanged()
+        {
+            CloseEditor();
         }
 
         internal void OnGridSelectionChanged()

@@ -195,22 +195,16 @@ namespace DevExpress.XtraGrid
             mainView?.RaiseDoubleClick(e);
         }
 
-        protected override void OnKeyDown(KeyEventArgs e)
+        protected override void OnScroll(ScrollEventArgs e)
         {
-            base.OnKeyDown(e);
-            if (!e.Handled)
-            {
-                mainView?.RaiseKeyDown(e);
-            }
+            base.OnScroll(e);
+            (mainView as ColumnView)?.OnGridLayoutChanged();
         }
 
-        protected override void OnKeyPress(KeyPressEventArgs e)
+        protected override void OnSizeChanged(EventArgs e)
         {
-            base.OnKeyPress(e);
-            if (!e.Handled)
-            {
-                mainView?.RaiseKeyPress(e);
-            }
+            base.OnSizeChanged(e);
+            (mainView as ColumnView)?.OnGridLayoutChanged();
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
