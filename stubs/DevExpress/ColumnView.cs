@@ -12,6 +12,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.Data;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -441,7 +442,10 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = focusedRowHandle;
             focusedRowHandle = RowCount == 0 ? GridControl.InvalidRowHandle : 0;
             SyncGridCurrentCell();
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focusedRowHandle));
+            if (prev != focusedRowHandle || RowCount > 0)
+            {
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focusedRowHandle));
+            }
         }
 
         public override void RefreshData()
@@ -601,12 +605,17 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void OnGridHeaderClick(int columnIndex)
         {
-            if (GridControl.Columns[columnIndex].Tag is GridColumn column && column.OptionsColumn.AllowSort && Rows is DataView)
+            if (GridControl.Columns[columnIndex].Tag is GridColumn column && CanSort(column) && Rows is DataView)
             {
                 ColumnSortOrder order = column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
                 SortInfo.Clear();
                 SortInfo.Add(new GridColumnSortInfo(column, order));
             }
+        }
+
+        protected virtual bool CanSort(GridColumn column)
+        {
+            return column.OptionsColumn.AllowSort;
         }
 
         protected virtual ColumnViewOptionsBehavior CreateOptionsBehavior()
@@ -619,11 +628,16 @@ namespace DevExpress.XtraGrid.Views.Base
             return new ColumnViewOptionsSelection();
         }
 
-        protected void SetFocusedRow(int handle, bool syncGrid)
+        private void SetFocusedRow(int handle, bool syncGrid)
         {
-            if (!IsValidRowHandle(handle))
+            // A negative handle takes the focus off the rows; one past the end focuses the last row.
+            if (handle < 0 || RowCount == 0)
             {
-                handle = RowCount == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(handle, RowCount - 1));
+                handle = GridControl.InvalidRowHandle;
+            }
+            else if (handle >= RowCount)
+            {
+                handle = RowCount - 1;
             }
 
             if (handle == focusedRowHandle)
@@ -723,10 +737,16 @@ namespace DevExpress.XtraGrid.Views.Base
                     gridColumn.DataPropertyName = column.FieldName;
                     gridColumn.HeaderText = column.GetCaption();
                     gridColumn.Width = Math.Max(column.Width, 20);
+                    gridColumn.FillWeight = Math.Max(column.Width, 20);
                     gridColumn.Visible = true;
                     gridColumn.ReadOnly = !CanEdit(column);
                     gridColumn.Frozen = column.Fixed == FixedStyle.Left;
-                    gridColumn.SortMode = column.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+                    gridColumn.SortMode = CanSort(column) ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+                    if (column.AppearanceHeader.TextOptions.HAlignment == HorzAlignment.Center)
+                    {
+                        gridColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    }
+
                     gridColumn.Tag = column;
                     grid.Columns.Add(gridColumn);
                 }

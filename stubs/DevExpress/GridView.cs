@@ -89,6 +89,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
 
+        protected override bool CanSort(GridColumn column)
+        {
+            return base.CanSort(column) && OptionsCustomization.AllowSort;
+        }
+
         protected override ColumnViewOptionsBehavior CreateOptionsBehavior()
         {
             return new GridOptionsBehavior();
@@ -314,7 +319,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
 
             grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            if (!Appearance.FocusedRow.BackColor.IsEmpty)
+            if (!OptionsSelection.EnableAppearanceFocusedRow)
+            {
+                grid.DefaultCellStyle.SelectionBackColor = grid.DefaultCellStyle.BackColor;
+                grid.DefaultCellStyle.SelectionForeColor = grid.DefaultCellStyle.ForeColor;
+            }
+            else if (!Appearance.FocusedRow.BackColor.IsEmpty)
             {
                 grid.DefaultCellStyle.SelectionBackColor = Appearance.FocusedRow.BackColor;
             }
