@@ -8,8 +8,6 @@ using System.Drawing.Imaging;
 using System.Data.SQLite;
 
 using Evsatra.Base.Utility;
-using FastReport.Export.Pdf;
-using FastReport.Export.Image;
 using DevExpress.XtraGrid.Views.Grid;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Common.SysCommon;
@@ -27,7 +25,7 @@ namespace Evsatra.Common.UserDataCrl.DrugApv
     /// <summary>
     /// 首营药品资格审批表
     /// </summary>
-    public partial class frmDrgFstApv : BaseForm.frmEdit
+    public partial class frmDrgFstApv : Evsatra.Base.UserCrl.BaseForm.frmEdit
     {
         private System.Windows.Forms.Panel pnlB_Top;
         private System.Windows.Forms.Panel pnlB_Bottom;

@@ -354,5 +354,19 @@ namespace Evsatra.Busi.Entity
             get { return _recentmonouttime; }
             set { _recentmonouttime = value; }
         }
+
+        /// <summary>
+        /// 会员优惠日
+        /// </summary>
+        public string MemPriDays { get; set; }
+        /// <summary>
+        /// 会员密码
+        /// </summary>
+        public string Pwb { get; set; }
+
+        /// <summary>
+        /// 来源会员(医保会员)
+        /// </summary>
+        public MemberEntity.jxc_b_Member Ybm { get; set; }
     }
 }
