@@ -6,7 +6,8 @@
 
 #define CONNECT_FAILED (-103)
 
-static const char no_server[] = "连接主机失败";
+/* "连接主机失败" (connecting to the host failed) in GB2312, the encoding callers decode it with */
+static const char no_server[] = "\xc1\xac\xbd\xd3\xd6\xf7\xbb\xfa\xca\xa7\xb0\xdc";
 
 API int init(const char *host, int port) { return 1; }
 API void destroyInterface(int handler) { }

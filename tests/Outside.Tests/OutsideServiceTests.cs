@@ -1,6 +1,7 @@
 using System.Drawing;
 using EvsaTra.Elralor.StdCode;
 using EvsaTra.Elralor.StdCode.Entity;
+using Evsatra.Common.YBHisface;
 using Evsatra.Frm.Pay;
 using Evsatra.Frm.QRCode;
 using Xunit;
@@ -30,6 +31,14 @@ namespace Outside.Tests
                 Assert.StartsWith("支付出错：", msg.Message);
                 Assert.Null(msg.RetOrder);
             }
+        }
+
+        [Fact]
+        public void InsuranceLoginWithoutTheServerThrowsTheConnectMessage()
+        {
+            HisFaceUtility his = new HisFaceUtility("127.0.0.1", 1);
+            var ex = Assert.Throws<System.Exception>(() => his.Login("user", "pwd"));
+            Assert.Equal("连接主机失败，请检查主机名或端口错误", ex.Message);
         }
 
         [Fact]
