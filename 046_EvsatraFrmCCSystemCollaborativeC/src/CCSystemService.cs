@@ -16,8 +16,32 @@ using System.Globalization;
 
 namespace Evsatra.Frm.CCSystem.CollaborativeCommerceSystem
 {
-    public class CCSystemService : PurchaseService
+    public class CCSystemService
     {
+        /// <summary>
+        /// 获取缺货药品列表
+        /// </summary>
+        /// <param name="query"></param>
+        /// <param name="order"></param>
+        /// <returns></returns>
+        public DataSet GetLackStockList(string query, string order)
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("select GoodType,GoodCode,GoodStdCode,GoodName,ProductName,Factory,Style,DoesType,ApvNo,FactoryAddr,'' as  MonCode,MaxStcQty - MinStcQty as Quantity,NewPurcPrice as Price,");
+            sbSql.Append(" Unit,0 as IsRetailUnit,MaxStcQty * NewPurcPrice as TotalAmt,-1 as SupplierID,'' as SupplierName");
+            sbSql.Append("  from JXC_Good_BaseInfo where state!=-1 and GoodType = '0' and IsOnlineTrading = 1 "); 
+            if (!((query == null) || (string.IsNullOrEmpty(query.Trim()))))
+            {
+                sbSql.Append(" and " + query);
+            }
+            if (!((order == null) || (string.IsNullOrEmpty(order.Trim()))))
+            {
+                sbSql.Append(" order by " + order);
+            }
+            return DBHelper.GetDataSet(sbSql.ToString().Trim(), CommandType.Text);
+
+        }
+
         /// <summary>
         /// 根据商智返回商品基本信息
         /// </summary>
@@ -282,6 +306,117 @@ namespace Evsatra.Frm.CCSystem.CollaborativeCommerceSystem
             strSql.Append("from JXC_Trd_CCSDownLoad ");
             object obj = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text);
             return obj == DBNull.Value ? "2000.01.01 00:00:00" : obj.ToString();
+        }
+
+        /// <summary>
+        /// 根据商品编码获取对应实体
+        /// </summary>
+        /// <param name="goodCode">商品编码</param>
+        /// <returns></returns>
+        public JXC_Good_BaseInfo GetGoodBaseInfo(string goodCode)
+        {
+            StringBuilder strSql = new StringBuilder();
+            List<DbParameter> parameters = new List<DbParameter>();
+            strSql.Append("select * ");
+            strSql.Append(" from jxc_good_baseinfo");
+            if (!string.IsNullOrEmpty(goodCode))
+            {
+                strSql.Append(" where GoodCode=?GoodCode");
+                parameters.Add(DBFactory.CreateParameter("?GoodCode", DbType.String, 100, goodCode));
+            }
+            return DBHelper.ReaderToModel<JXC_Good_BaseInfo>(strSql.ToString().Trim(), CommandType.Text, parameters.ToArray());
+        }
+
+        /// <summary>
+        /// 获取更新比较实体（级联诊治信息）
+        /// </summary>
+        /// <param name="MonCodeDrgFlag"></param>
+        /// <returns></returns>
+        public List<JXC_B_MonCodeMap> GetMonCodeMapModel(string MonCodeDrgFlag)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select * ");
+            strSql.Append("  from JXC_B_MonCodeMap ");
+            strSql.Append(" where MonCodeDrgFlag=?MonCodeDrgFlag  ");
+            DbParameter[] parameters = {
+                     DBFactory.CreateParameter("?MonCodeDrgFlag", DbType.String, 8, MonCodeDrgFlag)
+                                         };
+            return DBHelper.ReaderToList<JXC_B_MonCodeMap>(strSql.ToString().Trim(), CommandType.Text, parameters);
+        }
+
+        /// <summary>
+        /// 获取商品基础信息
+        /// </summary>
+        /// <param name="query"></param>
+        /// <param name="order"></param>
+        /// <returns></returns>
+        public List<JXC_Good_BaseInfo> GetGoodList(string query, string order)
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("select * ");
+            sbSql.Append("  from JXC_Good_BaseInfo where state!=-1 ");
+            if (!((query == null) || (string.IsNullOrEmpty(query.Trim()))))
+            {
+                sbSql.Append(" and " + query);
+            }
+            if (!((order == null) || (string.IsNullOrEmpty(order.Trim()))))
+            {
+                sbSql.Append(" order by " + order);
+            }
+            return DBHelper.ReaderToList<JXC_Good_BaseInfo>(sbSql.ToString().Trim(), CommandType.Text);
+
+        }
+        /// <summary>
+        /// 更新进货明细的单位
+        /// </summary>
+        /// <param name="monModel"></param>
+        /// <returns></returns>
+        public bool UpdateMonCodeMapPackRate(JXC_Trd_MonCode monModel)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append(string.Format("update jxc_b_moncodemap set PackRate={0} where MonCodeDrgFlag=?MonCodeDrgFlag and PackRate!={0} ;", monModel.Quantity));
+            DbParameter[] parameters = {
+                     DBFactory.CreateParameter("?MonCodeDrgFlag", DbType.String, 8, monModel.MonCodeDrgFlag)
+                                         };
+            int result = DBHelper.ExecuteNonQuery(strSql.ToString().Trim(), CommandType.Text, parameters);
+            return result > 0;
+        }
+
+        /// <summary>
+        /// 根据商品编码获取处方类型
+        /// </summary>
+        /// <param name="goodCode"></param>
+        /// <returns></returns>
+        public string GetGoodRxTypeByGoodCode(string goodCode)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select RxType ");
+            strSql.Append("from jxc_good_baseinfo ");
+            strSql.Append("where GoodCode=?GoodCode");
+            DbParameter[] parameters = {
+                     DBFactory.CreateParameter("?GoodCode", DbType.String, 100, goodCode ?? string.Empty)
+                                         };
+            object obj = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text, parameters);
+            return obj == DBNull.Value ? "" : obj.ToString();
+        }
+        /// <summary>
+        /// 根据商品编码获取商品类型
+        /// </summary>
+        /// <param name="GoodCode"></param>
+        /// <returns></returns>
+        public int GetGoodTypeByGoodCode(string GoodCode)
+        {
+            StringBuilder strSql = new StringBuilder();
+            List<DbParameter> parameters = new List<DbParameter>();
+            strSql.Append("select goodtype ");
+            strSql.Append("from jxc_good_baseinfo  ");
+            if (!string.IsNullOrEmpty(GoodCode))
+            {
+                strSql.Append("where GoodCode=?GoodCode");
+                parameters.Add(DBFactory.CreateParameter("?GoodCode", DbType.String, 100, GoodCode));
+            }
+            object obj = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text, parameters.ToArray());
+            return obj == null ? -1 : Convert.ToInt32(obj);
         }
 
         public bool GetSqlList(DataSet ds, List<JXC_Trd_CCSWarning> list, out List<string> allList, out List<string> partList, out string idlist)
