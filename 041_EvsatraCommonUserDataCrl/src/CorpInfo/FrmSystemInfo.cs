@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Evsatra.Common.UserDataCrl.SystemOffLineVerify;
 
 namespace Evsatra.Common.UserDataCrl.CorpInfo
 {

@@ -30,6 +30,24 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
             return DBHelper.ReaderToModel<JXC_S_CorpInfo>(strSql.ToString().Trim(), CommandType.Text, parameters);
         }
         /// <summary>
+        /// 本企业信息 (the first company record), null when none is saved
+        /// </summary>
+        public JXC_S_CorpInfo GetModel()
+        {
+            return DBHelper.ReaderToModel<JXC_S_CorpInfo>("select * from jxc_s_corpinfo limit 0,1", CommandType.Text, null);
+        }
+
+        /// <summary>
+        /// 保存企业经营范围
+        /// </summary>
+        public bool UpdateCorpProducts(string corpCode, string products)
+        {
+            DbParameter[] parameters = {
+                    DBFactory.CreateParameter("?Products", DbType.String, products),
+                    DBFactory.CreateParameter("?CorpCode", DbType.String, corpCode) };
+            return DBHelper.ExecuteNonQuery("update jxc_s_corpinfo set Products=?Products where CorpCode=?CorpCode", CommandType.Text, parameters) > 0;
+        }
+        /// <summary>
         /// 记录条数
         /// </summary>
         public int GetCount(string query)

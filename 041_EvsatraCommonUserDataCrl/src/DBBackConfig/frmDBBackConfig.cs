@@ -120,7 +120,7 @@ namespace Evsatra.Common.UserDataCrl.DBBackConfig
 
         private void btnSetTable_Click(object sender, EventArgs e)
         {
-            AutoBackUpSetTable.frmASetTable child = new UserDataCrl.AutoBackUpSetTable.frmASetTable();
+            AutoBackUpSetTable.frmASetTable child = new AutoBackUpSetTable.frmASetTable();
             child.ShowDialog();
         }
 

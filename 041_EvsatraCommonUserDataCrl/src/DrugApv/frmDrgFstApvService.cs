@@ -148,6 +148,56 @@ namespace Evsatra.Common.UserDataCrl.DrugApv
         }
         #endregion
 
+        #region 一键审批
+        /// <summary>
+        /// 一键审批: the opinions and signatures of model go onto every first-approval form in apvIds, and
+        /// the goods in goodCodes are marked as first-approved (ChkState), all in one transaction.
+        /// </summary>
+        public bool AuditMore(JXC_Good_FirstApvTable model, List<string> apvIds, List<string> goodCodes)
+        {
+            List<object[]> list = new List<object[]>();
+            foreach (string id in apvIds ?? new List<string>())
+            {
+                list.Add(new object[] {
+                    "update jxc_good_firstapvtable set BuyInUserViews=?BuyInUserViews,BuyInUserName=?BuyInUserName,BuyInUserSignDate=?BuyInUserSignDate,"
+                    + "BuyInMngDeptViews=?BuyInMngDeptViews,BuyInMngDeptUserName=?BuyInMngDeptUserName,BuyInMngDeptSignDate=?BuyInMngDeptSignDate,"
+                    + "MngLeaderViews=?MngLeaderViews,MngLeaderName=?MngLeaderName,MngLeaderSignDate=?MngLeaderSignDate,"
+                    + "QltyDeptViews=?QltyDeptViews,QltyDeptUserName=?QltyDeptUserName,QltyDeptSignDate=?QltyDeptSignDate,"
+                    + "FirstChkTime=?FirstChkTime,ChkState=?ChkState,AuditorID=?AuditorID,AuditorName=?AuditorName,IsAgreeVal=?IsAgreeVal where ID=?ID",
+                    CommandType.Text,
+                    new DbParameter[] {
+                        DBFactory.CreateParameter("?BuyInUserViews", DbType.String, model.BuyInUserViews),
+                        DBFactory.CreateParameter("?BuyInUserName", DbType.String, model.BuyInUserName),
+                        DBFactory.CreateParameter("?BuyInUserSignDate", DbType.DateTime, model.BuyInUserSignDate),
+                        DBFactory.CreateParameter("?BuyInMngDeptViews", DbType.String, model.BuyInMngDeptViews),
+                        DBFactory.CreateParameter("?BuyInMngDeptUserName", DbType.String, model.BuyInMngDeptUserName),
+                        DBFactory.CreateParameter("?BuyInMngDeptSignDate", DbType.DateTime, model.BuyInMngDeptSignDate),
+                        DBFactory.CreateParameter("?MngLeaderViews", DbType.String, model.MngLeaderViews),
+                        DBFactory.CreateParameter("?MngLeaderName", DbType.String, model.MngLeaderName),
+                        DBFactory.CreateParameter("?MngLeaderSignDate", DbType.DateTime, model.MngLeaderSignDate),
+                        DBFactory.CreateParameter("?QltyDeptViews", DbType.String, model.QltyDeptViews),
+                        DBFactory.CreateParameter("?QltyDeptUserName", DbType.String, model.QltyDeptUserName),
+                        DBFactory.CreateParameter("?QltyDeptSignDate", DbType.DateTime, model.QltyDeptSignDate),
+                        DBFactory.CreateParameter("?FirstChkTime", DbType.DateTime, model.FirstChkTime),
+                        DBFactory.CreateParameter("?ChkState", DbType.Boolean, model.ChkState),
+                        DBFactory.CreateParameter("?AuditorID", DbType.Int32, model.AuditorID),
+                        DBFactory.CreateParameter("?AuditorName", DbType.String, model.AuditorName),
+                        DBFactory.CreateParameter("?IsAgreeVal", DbType.Boolean, model.IsAgreeVal),
+                        DBFactory.CreateParameter("?ID", DbType.String, id) } });
+            }
+            foreach (string goodCode in goodCodes ?? new List<string>())
+            {
+                list.Add(new object[] {
+                    "update jxc_good_baseinfo set IsFirstApvTable=?IsFirstApvTable where GoodCode=?GoodCode",
+                    CommandType.Text,
+                    new DbParameter[] {
+                        DBFactory.CreateParameter("?IsFirstApvTable", DbType.Boolean, model.ChkState),
+                        DBFactory.CreateParameter("?GoodCode", DbType.String, goodCode) } });
+            }
+            return DBHelper.ExecuteNonQueryTran(list);
+        }
+        #endregion
+
         #region 采购进货单
         /// <summary>
         /// 查询进货单的数量

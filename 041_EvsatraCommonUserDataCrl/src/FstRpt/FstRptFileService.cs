@@ -19,6 +19,55 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
     {
         #region 首营提交资料
         /// <summary>
+        /// 优惠券列表: the coupons whose number holds couponNo (all when it is empty)
+        /// </summary>
+        public List<jxc_trd_couponmain> GetCouponList(string couponNo)
+        {
+            DbParameter[] parameters = { DBFactory.CreateParameter("?CouponNo", DbType.String, "%" + (couponNo ?? "").Trim() + "%") };
+            return DBHelper.ReaderToList<jxc_trd_couponmain>("select * from jxc_trd_couponmain where CouponNo like ?CouponNo order by CreateTime desc", CommandType.Text, parameters);
+        }
+
+        /// <summary>
+        /// 激活打印的优惠券: each printed copy becomes one coupon of the list (its code the coupon number),
+        /// and the coupon's created count grows by num, in one transaction.
+        /// </summary>
+        public bool ActiveCouponList(jxc_trd_couponmain model, int num)
+        {
+            if (model == null || num <= 0)
+            {
+                return false;
+            }
+            JXC_S_User login = Evsatra.Common.SysCommon.Global.GetInstance().UserInfo;
+            List<object[]> list = new List<object[]>();
+            for (int i = 0; i < num; i++)
+            {
+                list.Add(new object[] {
+                    "insert into jxc_trd_couponlist(CouponNo,Amount,MinSaleAmount,StartTime,EndTime,PermitPayType,PermitPerson,PermitProductType,PermitProductValue,CreateUserId,CreateUserName,CreateTime,CouCode) "
+                    + "values (?CouponNo,?Amount,?MinSaleAmount,?StartTime,?EndTime,?PermitPayType,?PermitPerson,?PermitProductType,?PermitProductValue,?CreateUserId,?CreateUserName,now(),?CouponNo)",
+                    CommandType.Text,
+                    new DbParameter[] {
+                        DBFactory.CreateParameter("?CouponNo", DbType.String, model.CouponNo),
+                        DBFactory.CreateParameter("?Amount", DbType.Decimal, (object)model.Amount ?? DBNull.Value),
+                        DBFactory.CreateParameter("?MinSaleAmount", DbType.Decimal, (object)model.MinSaleAmount ?? DBNull.Value),
+                        DBFactory.CreateParameter("?StartTime", DbType.DateTime, (object)model.StartTime ?? DBNull.Value),
+                        DBFactory.CreateParameter("?EndTime", DbType.DateTime, (object)model.EndTime ?? DBNull.Value),
+                        DBFactory.CreateParameter("?PermitPayType", DbType.String, model.PermitPay),
+                        DBFactory.CreateParameter("?PermitPerson", DbType.String, model.PermitPerson),
+                        DBFactory.CreateParameter("?PermitProductType", DbType.String, model.PermitProduct),
+                        DBFactory.CreateParameter("?PermitProductValue", DbType.String, model.PermitProductValue),
+                        DBFactory.CreateParameter("?CreateUserId", DbType.Int32, login == null ? 0 : login.ID),
+                        DBFactory.CreateParameter("?CreateUserName", DbType.String, login == null ? "" : login.UserName) } });
+            }
+            list.Add(new object[] {
+                "update jxc_trd_couponmain set CreatedCount=ifnull(CreatedCount,0)+?Num where CouponNo=?CouponNo",
+                CommandType.Text,
+                new DbParameter[] {
+                    DBFactory.CreateParameter("?Num", DbType.Int32, num),
+                    DBFactory.CreateParameter("?CouponNo", DbType.String, model.CouponNo) } });
+            return DBHelper.ExecuteNonQueryTran(list);
+        }
+
+        /// <summary>
         /// 获取首营提交资料
         /// </summary>
         /// <param name="filetype"></param>

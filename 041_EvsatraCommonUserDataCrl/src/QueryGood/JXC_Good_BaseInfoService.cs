@@ -31,7 +31,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
         /// </summary>
         /// <param name="query"></param>
         /// <returns></returns>
-        public List<JXC_Good_BaseInfo> GetList(string query, string order)
+        public List<JXC_Good_BaseInfo> GetList(string query, string order = "")
         {
             StringBuilder sqlQuery = new StringBuilder();
             sqlQuery.Append("select * ");
@@ -83,6 +83,42 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
             
             sqlQuery.Append(ExcuteDataSql.DataPage(pageIndex, pageSize));
             return DBHelper.ReaderToList<JXC_Good_BaseInfo>(sqlQuery.ToString().Trim(), CommandType.Text, null);
+        }
+
+        /// <summary>
+        /// 商品的批次: query is the batch filter (bt = the batch, bl = the buy-in line it came from)
+        /// </summary>
+        public List<JXC_Good_Batch> GetListBatch(string query, string goodCode, string order)
+        {
+            return DBHelper.ReaderToList<JXC_Good_Batch>(BatchSql("select distinct bt.*", query, "", order), CommandType.Text,
+                new DbParameter[] { DBFactory.CreateParameter("?GoodCode", DbType.String, goodCode) });
+        }
+
+        /// <summary>
+        /// 商品的批次, one row per batch number with its stock summed
+        /// </summary>
+        public List<JXC_Good_Batch> GetListBatchSum(string query, string goodCode, string order)
+        {
+            string sql = BatchSql("select bt.GoodCode,bt.BatchNo,max(bt.UsefulDate) as UsefulDate,max(bt.MftDate) as MftDate,sum(bt.StkQty) as StkQty,sum(bt.RetailsStkQty) as RetailsStkQty from ("
+                + "select distinct bt.*", query, ") bt group by bt.GoodCode,bt.BatchNo", order);
+            return DBHelper.ReaderToList<JXC_Good_Batch>(sql, CommandType.Text,
+                new DbParameter[] { DBFactory.CreateParameter("?GoodCode", DbType.String, goodCode) });
+        }
+
+        private static string BatchSql(string select, string query, string tail, string order)
+        {
+            StringBuilder sql = new StringBuilder(select);
+            sql.Append(" from jxc_good_batch bt left join jxc_trd_buylist bl on bl.GoodCode=bt.GoodCode and bl.BatchNo=bt.BatchNo where bt.GoodCode=?GoodCode ");
+            if (query != null && !string.IsNullOrEmpty(query.Trim()))
+            {
+                sql.Append(" and " + query);
+            }
+            sql.Append(tail);
+            if (order != null && !string.IsNullOrEmpty(order.Trim()))
+            {
+                sql.Append(" order by " + order);
+            }
+            return sql.ToString();
         }
 
         /// <summary>
