@@ -23,7 +23,8 @@ namespace Evsatra.Common.YBHisface
                 {
                     throw new Exception("此地区暂不支持医保刷卡");
                 }
-                instance = new HisFaceUtility("10.28.61.33", 80);
+                //医保前置机: appSettings HisfaceHost, this machine when unset
+                instance = new HisFaceUtility(System.Configuration.ConfigurationManager.AppSettings["HisfaceHost"] ?? "127.0.0.1", 80);
             }
             return instance;
         }
