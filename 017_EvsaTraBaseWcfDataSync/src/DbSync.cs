@@ -1,4 +1,4 @@
-using EvsaTra.Base.Log;
+using EvsaTra.Elralor.Data.Sync.Client.Log;
 using EvsaTra.Base.Wcf.DataSync.Models;
 using EvsaTra.Base.Wcf.DataSync.WcfDbSync;
 using Newtonsoft.Json;
@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 using Evsatra.Base.DBUtility;
 using System.Threading.Tasks;
 using Evsatra.Base.Utility;
@@ -103,7 +103,7 @@ namespace EvsaTra.Base.Wcf.DataSync
                 if (regcode == null) return;
                 var url = $"http://sync-config.example/api/MainApi/GetCorpConfig?regCode={regcode}";
                 var result = default(BackResult<CorpConfig>);
-                WebHelper.Instrance.RequestGetDataShaderJson<BackResult<CorpConfig>>(url, ref result, "utf-8", new Dictionary<string, string>(), "application/json");
+                WebHelper.Instrance.RequestGetDataShaderJson<BackResult<CorpConfig>>(url, out result, "utf-8", new Dictionary<string, string>(), "application/json");
                 if (result != null && result.Data != null && !string.IsNullOrEmpty(result.Data.ChainSyncUrl) && !string.IsNullOrEmpty(result.Data.ChainSyncClientRunSqlUrl))
                 {
                     if (string.IsNullOrEmpty(result.Data.ChainSyncUrl))
@@ -1275,6 +1275,18 @@ namespace EvsaTra.Base.Wcf.DataSync
                 var bt = System.Text.Encoding.UTF8.GetBytes(js);
                 fs.Write(bt, 0, bt.Length);
             }
+        }
+
+        /// <summary>
+        /// 同步配置来源: Client reads the corp's sync config from the server (configType 1).
+        /// </summary>
+        public enum SyncType
+        {
+            Client = 1
+        }
+
+        public DbSync(SyncType syncType, string cnnStr = "") : this((int)syncType, cnnStr)
+        {
         }
     }
 }

@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Net.Sockets;
 using System.ServiceModel;
-using EvsaTra.Base.Log;
-using EvsaTra.Base.Utility;
+using EvsaTra.Elralor.Data.Sync.Client.Log;
 using EvsaTra.Base.Wcf.DataSync.Models;
 
 namespace EvsaTra.Base.Wcf.DataSync

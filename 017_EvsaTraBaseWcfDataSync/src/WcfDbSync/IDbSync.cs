@@ -1,7 +1,6 @@
 namespace EvsaTra.Base.Wcf.DataSync.WcfDbSync {
     using System.Data;
     using System.ServiceModel;
-    using DataSync.SqlSugarEntity;
 
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
