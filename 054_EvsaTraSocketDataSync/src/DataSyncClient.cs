@@ -8,8 +8,9 @@ using System.Text;
 using System.Threading;
 using System.Timers;
 using EvsaTra.Base.DbUtility;
-using EvsaTra.Base.Log;
-using EvsaTra.Base.Utility;
+using Evsatra.Base.DBUtility;
+using EvsaTra.Elralor.Data.Sync.Client.Log;
+using Evsatra.Base.Utility;
 using EvsaTra.Socket.DataSync.Model;
 namespace EvsaTra.Socket.DataSync
 {
