@@ -14,11 +14,16 @@ namespace Launch.Tests
     /// </summary>
     public class LaunchTests
     {
-        [Fact]
-        public void StartupConfigIsCreatedFromTheCorpAndItsCorpCodeChecked()
+        private static void UseDb()
         {
             DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
             DbConst.GetInstance().Port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? DbConst.GetInstance().Port;
+        }
+
+        [Fact]
+        public void StartupConfigIsCreatedFromTheCorpAndItsCorpCodeChecked()
+        {
+            UseDb();
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Global.GetInstance()._launchFileName));
 
             LanuchMember created = Funs.TryCreateStartupConfig();
@@ -57,6 +62,36 @@ namespace Launch.Tests
             {
                 Directory.Delete(g._tempDownDirectory, true);
                 File.Delete(g.configFileName);
+            }
+        }
+    
+        [Fact]
+        public void OfflineTheCachedCorpConfigReachesTheMainAppConfigUnlessTheLocalOneIsNewer()
+        {
+            UseDb();
+            Global g = Global.GetInstance();
+            string mainApp = g.MainAppName;
+            File.WriteAllText(mainApp, "");
+            File.WriteAllText(mainApp + ".config", "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings><add key=\"ApiUrlChain\" value=\"old\" /></appSettings></configuration>");
+            g.IsConnectInternet = false;
+            try
+            {
+                Assert.True(g.AddOrUpdateLocalConfig("CorpConfig", "{\"ApiUrlChain\":\"http://127.0.0.1:8089/chain\",\"MainAppLaunchPOSUrl\":\"http://127.0.0.1:8089/pos\"}"));
+                Assert.Equal("http://127.0.0.1:8089/chain", g.CorpConfig.ApiUrlChain);
+                Assert.Equal("http://127.0.0.1:8089/pos", g.UpgradeUrl);
+
+                g.LocalConfigUpdateTime = DateTime.Now.AddDays(1);
+                Assert.False(Funs.UpdateLocalConfig());
+                Assert.Equal("old", ConfigUtility.GetAppSettingConfig(mainApp, "ApiUrlChain"));
+                g.LocalConfigUpdateTime = DateTime.Now.AddDays(-1);
+                Assert.True(Funs.UpdateLocalConfig());
+                Assert.Equal("http://127.0.0.1:8089/chain", ConfigUtility.GetAppSettingConfig(mainApp, "ApiUrlChain"));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_s_localConfig where ConfigName='CorpConfig'");
+                File.Delete(mainApp);
+                File.Delete(mainApp + ".config");
             }
         }
     }
