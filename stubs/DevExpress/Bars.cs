@@ -26,15 +26,12 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        public ItemClickEventArgs(BarItem item)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; private set; }
-
-        public BarItemLink Link { get; private set; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -47,8 +44,6 @@ namespace DevExpress.XtraBars
     public class BarItemImageOptions
     {
         public ImageUri ImageUri { get; } = new ImageUri();
-
-        public Image Image { get; set; }
     }
 
     public class BarItemLink
@@ -152,7 +147,7 @@ namespace DevExpress.XtraBars
         {
             if (enabled)
             {
-                ItemClick?.Invoke(this, new ItemClickEventArgs(this, null));
+                ItemClick?.Invoke(this, new ItemClickEventArgs(this));
             }
         }
 
@@ -219,8 +214,7 @@ namespace DevExpress.XtraBars
     {
         private object editValue;
         private Control editor;
-
-        public event EventHandler EditValueChanged;
+        private Label label;
 
         public RepositoryItem Edit { get; set; }
 
@@ -236,11 +230,10 @@ namespace DevExpress.XtraBars
                 {
                     textEdit.EditValue = value;
                 }
-
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
+        /// <summary>Shows the caption and, beside it, an editor made from Edit that keeps EditValue.</summary>
         internal override ToolStripItem CreateView()
         {
             editor = Edit != null ? Edit.CreateEditor() : new TextEdit();
@@ -248,16 +241,23 @@ namespace DevExpress.XtraBars
             if (editor is TextEdit textEdit)
             {
                 textEdit.EditValue = editValue;
-                textEdit.EditValueChanged += (s, e) => EditValue = textEdit.EditValue;
+                textEdit.EditValueChanged += (s, e) => editValue = textEdit.EditValue;
             }
 
-            return new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth };
+            label = new Label { AutoSize = true, Text = Caption, Anchor = AnchorStyles.Left };
+            var panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = Padding.Empty };
+            panel.Controls.Add(label);
+            panel.Controls.Add(editor);
+            return new ToolStripControlHost(panel);
         }
 
         internal override void UpdateView(ToolStripItem view)
         {
             base.UpdateView(view);
-            view.ToolTipText = Caption;
+            if (label != null)
+            {
+                label.Text = Caption;
+            }
         }
     }
 }
@@ -466,10 +466,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public Image Image { get; set; }
 
-        public string Caption { get; set; }
-
-        public object Value { get; set; }
-
         internal void PerformClick()
         {
             ItemClick?.Invoke(this, new GalleryItemClickEventArgs(this));
@@ -478,8 +474,6 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class GalleryItemGroup
     {
-        public string Caption { get; set; }
-
         public List<GalleryItem> Items { get; } = new List<GalleryItem>();
     }
 
@@ -516,7 +510,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>Shows the gallery's pictures in rows; clicking one raises its item's ItemClick.</summary>
-    public class GalleryControl : Panel
+    public class GalleryControl : Panel, ISupportInitialize
     {
         private readonly FlowLayoutPanel client = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
 
@@ -532,6 +526,14 @@ namespace DevExpress.XtraBars.Ribbon
         public int DesignGalleryGroupIndex { get; set; }
 
         public int DesignGalleryItemIndex { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         private void ShowItems()
         {
