@@ -29,7 +29,7 @@ namespace Evsatra.Common.SysCommon
         public bool IsRetail { get; set; }
         //账单日期
         public DateTime BillDate { get; set; }
-        //打印机名称
+        //打印机名称 (appSettings PrintName, saved by AppConfigControl.SetAppPrint)
         public string PrintName { get; set; }
 
         /// <summary>
@@ -196,6 +196,7 @@ namespace Evsatra.Common.SysCommon
         {
             ISNeedNewSale = true;
             BillDate = DateTime.Now;
+            PrintName = ConfigContent.AppSettingsGet("PrintName");
             List<JXC_S_DataParam> dpList = DBHelper.ReaderToList<JXC_S_DataParam>(
                 "select ID, Comment, ColumnName, ColumnValue, ColumnType from JXC_S_DataParam", CommandType.Text, null);
             foreach (var s in Settings)
