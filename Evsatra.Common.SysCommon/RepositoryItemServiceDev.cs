@@ -16,9 +16,11 @@ namespace Evsatra.Common.SysCommon
             edit.DataSource = items;
             edit.DisplayMember = "Text";
             edit.ValueMember = "Value";
-            edit.ShowHeader = type == (int)ComBoBoxTypeDev.INDEVSHOWTITLE;
-            edit.ShowFooter = false;
             GridColumn column = view.Columns[fieldName];
+            // the drop-down lists the Text column, titled with the grid column's caption when asked
+            edit.Columns.Clear();
+            edit.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Text",
+                type == (int)ComBoBoxTypeDev.INDEVSHOWTITLE && column != null ? column.Caption : ""));
             if (column != null)
             {
                 column.ColumnEdit = edit;
