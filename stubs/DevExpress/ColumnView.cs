@@ -552,7 +552,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal bool CanEdit(GridColumn column)
         {
-            return column != null && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly
+            return column != null && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && !(GridControl?.ReadOnly ?? false)
                 && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly
                 && (column.ColumnEdit == null || !column.ColumnEdit.ReadOnly);
         }

@@ -165,6 +165,10 @@ namespace DevExpress.XtraEditors.Repository
 
         public PopupFilterMode PopupFilterMode { get; set; }
 
+        public bool ShowHeader { get; set; } = true;
+
+        public bool ShowFooter { get; set; } = true;
+
         internal override Control CreateEditor()
         {
             var editor = new LookUpEdit();
