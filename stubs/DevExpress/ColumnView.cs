@@ -17,6 +17,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -511,10 +514,42 @@ namespace DevExpress.XtraGrid.Views.Base
             editor.Dispose();
         }
 
-        /// <summary>Writes the visible columns' captions and display texts, tab separated, to the file.</summary>
+        /// <summary>Writes the visible columns' captions and the rows' display texts to an Excel workbook
+        /// (xlsx for XlsxExportOptions, else xls); numeric cells stay numbers.</summary>
         internal void ExportToXls(string filePath, XlsExportOptions options)
         {
-            File.WriteAllLines(filePath, GetTextLines(), Encoding.Unicode);
+            IWorkbook workbook = options is XlsxExportOptions ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet("Sheet1");
+            List<GridColumn> visible = Columns.VisibleColumns;
+            IRow header = sheet.CreateRow(0);
+            for (int c = 0; c < visible.Count; c++)
+            {
+                header.CreateCell(c).SetCellValue(visible[c].GetCaption());
+            }
+
+            for (int r = 0; r < RowCount; r++)
+            {
+                IRow row = sheet.CreateRow(r + 1);
+                for (int c = 0; c < visible.Count; c++)
+                {
+                    object value = GetRowCellValue(r, visible[c]);
+                    string text = GetRowCellDisplayText(r, visible[c]);
+                    double number;
+                    if ((value is decimal || value is double || value is float || value is int || value is long) && double.TryParse(text, out number))
+                    {
+                        row.CreateCell(c).SetCellValue(number);
+                    }
+                    else
+                    {
+                        row.CreateCell(c).SetCellValue(text);
+                    }
+                }
+            }
+
+            using (var stream = new FileStream(filePath, FileMode.Create, FileAccess.Write))
+            {
+                workbook.Write(stream);
+            }
         }
 
         internal IEnumerable<string> GetTextLines()
@@ -579,6 +614,17 @@ namespace DevExpress.XtraGrid.Views.Base
             HideEditor();
             SetFocusedRow(cell.RowIndex, false);
             FocusedColumn = GridControl.Columns[cell.ColumnIndex].Tag as GridColumn;
+        }
+
+        /// <summary>A character typed on the focused cell opens its editor with that character as the text.</summary>
+        internal void OnGridTyping(char keyChar)
+        {
+            ShowEditorByMouse();
+            if (activeEditor is TextBox textBox && textBox.Parent != null)
+            {
+                textBox.Text = keyChar.ToString();
+                textBox.SelectionStart = textBox.Text.Length;
+            }
         }
 
         /// <summary>The grid scrolled or resized: an open editor no longer sits over its cell, so it is closed.</summary>

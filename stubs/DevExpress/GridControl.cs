@@ -97,22 +97,12 @@ namespace DevExpress.XtraGrid
 
         public void ExportToXls(string filePath)
         {
-            ExportToXls(filePath, new XlsExportOptions());
-        }
-
-        public void ExportToXls(string filePath, XlsExportOptions options)
-        {
-            (mainView as ColumnView)?.ExportToXls(filePath, options);
+            (mainView as ColumnView)?.ExportToXls(filePath, new XlsExportOptions());
         }
 
         public void ExportToXlsx(string filePath)
         {
-            ExportToXls(filePath, new XlsExportOptions());
-        }
-
-        public void ExportToXlsx(string filePath, XlsxExportOptions options)
-        {
-            ExportToXls(filePath, options);
+            (mainView as ColumnView)?.ExportToXls(filePath, new XlsxExportOptions());
         }
 
         /// <summary>Prints the view's visible columns and rows as plain text lines through the default printer.</summary>
@@ -193,6 +183,15 @@ namespace DevExpress.XtraGrid
         {
             base.OnDoubleClick(e);
             mainView?.RaiseDoubleClick(e);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!e.Handled && !char.IsControl(e.KeyChar))
+            {
+                (mainView as ColumnView)?.OnGridTyping(e.KeyChar);
+            }
         }
 
         protected override void OnScroll(ScrollEventArgs e)
