@@ -1,13 +1,14 @@
 // Stand-in for DevExpress (WPF grid, DevExpress.Xpf.Grid): a grid control that shows its ItemsSource in a
-// WPF DataGrid, and a table view that holds the view options and exports the rows.
+// WPF DataGrid, and a table view that holds the view options and exports the rows to Excel.
 using System.Collections;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 
 [assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/grid", "DevExpress.Xpf.Grid")]
 
@@ -66,22 +67,36 @@ namespace DevExpress.Xpf.Grid
 
         internal GridControl Grid { get; set; }
 
-        /// <summary>Writes the column names and the rows of the grid, tab separated, to the file.</summary>
+        /// <summary>Writes the column names and the rows of the grid to an xls workbook.</summary>
         public void ExportToXls(string filePath)
         {
+            IWorkbook workbook = new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet("Sheet1");
             IEnumerable rows = Grid?.ItemsSource;
-            var lines = new StringBuilder();
-            PropertyDescriptorCollection properties = rows == null ? null : System.Windows.Forms.ListBindingHelper.GetListItemProperties(rows);
-            if (properties != null)
+            if (rows != null)
             {
-                lines.AppendLine(string.Join("\t", properties.Cast<PropertyDescriptor>().Select(p => p.Name)));
-                foreach (object row in rows)
+                PropertyDescriptor[] properties = System.Windows.Forms.ListBindingHelper.GetListItemProperties(rows).Cast<PropertyDescriptor>().ToArray();
+                IRow header = sheet.CreateRow(0);
+                for (int c = 0; c < properties.Length; c++)
                 {
-                    lines.AppendLine(string.Join("\t", properties.Cast<PropertyDescriptor>().Select(p => System.Convert.ToString(p.GetValue(row)))));
+                    header.CreateCell(c).SetCellValue(properties[c].Name);
+                }
+
+                int r = 1;
+                foreach (object item in rows)
+                {
+                    IRow row = sheet.CreateRow(r++);
+                    for (int c = 0; c < properties.Length; c++)
+                    {
+                        row.CreateCell(c).SetCellValue(System.Convert.ToString(properties[c].GetValue(item)));
+                    }
                 }
             }
 
-            File.WriteAllText(filePath, lines.ToString(), Encoding.Unicode);
+            using (var stream = new FileStream(filePath, FileMode.Create, FileAccess.Write))
+            {
+                workbook.Write(stream);
+            }
         }
     }
 }
