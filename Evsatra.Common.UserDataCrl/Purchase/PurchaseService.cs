@@ -124,6 +124,24 @@ namespace Evsatra.Common.UserDataCrl.Purchase
         }
 
         /// <summary>
+        /// 采购单
+        /// </summary>
+        public JXC_Trd_PurchaseMain GetPurMain(string purNo)
+        {
+            DbParameter[] parameters = { DBFactory.CreateParameter("?PurNo", DbType.String, purNo) };
+            return DBHelper.ReaderToModel<JXC_Trd_PurchaseMain>("select * from JXC_Trd_PurchaseMain where PurNo=?PurNo", CommandType.Text, parameters);
+        }
+
+        /// <summary>
+        /// 采购单是否可见 (IsVisible), false when there is no such bill
+        /// </summary>
+        public bool GetPurMainListIsVisible(string purNo)
+        {
+            JXC_Trd_PurchaseMain main = GetPurMain(purNo);
+            return main != null && main.IsVisible;
+        }
+
+        /// <summary>
         /// 采购单明细, as buy-in lines
         /// </summary>
         public List<JXC_Trd_BuyList> GetPurListList(string purNo)

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using Evsatra.Base.DBUtility;
+using Evsatra.Base.UserCrl.BaseCrl;
+using Evsatra.Base.Utility;
+using Evsatra.Busi.Entity;
+using Evsatra.Common.UserDataCrl.AutPwd;
+using Evsatra.Common.UserDataCrl.Purchase;
+using Evsatra.Common.UserDataCrl.SetCol;
+using Xunit;
+
+namespace UserDataCrl.Tests
+{
+    /// <summary>
+    /// The dialogs' services run against the local MariaDB as the programs connect (connStr into DbConst),
+    /// each test in its own scratch database, dropped afterwards.
+    /// </summary>
+    public class ScratchDb : IDisposable
+    {
+        public readonly string Name = "userdatacrl_test_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public ScratchDb(params string[] sqls)
+        {
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            DBHelper.ExecuteNonQuery("create database " + Name + " character set utf8mb4");
+            DbConst.GetInstance().DbName = Name;
+            foreach (string sql in sqls)
+                DBHelper.ExecuteNonQuery(sql);
+        }
+
+        public void Dispose()
+        {
+            DbConst.GetInstance().DbName = "mysql";
+            DBHelper.ExecuteNonQuery("drop database " + Name);
+        }
+    }
+
+    public class SetColTests
+    {
+        private const string Table = "create table JXC_S_DataGridView(ID int auto_increment primary key, ColumnName varchar(50), ColumnHeaderName varchar(50), "
+            + "ColumnWidth int, ColumnSqo int, ColumnVisible bit, DgvName varchar(50), IsLockCol bit, Formula varchar(20), CustomColumnName varchar(50))";
+
+        private const string Insert = "insert into JXC_S_DataGridView(ColumnName,ColumnHeaderName,ColumnWidth,ColumnSqo,ColumnVisible,DgvName,IsLockCol,Formula) values ";
+
+        [Fact]
+        public void SavedColumnSettings_AreRestoredInOrderScaledFrozenAndHidden()
+        {
+            using (new ScratchDb(Table,
+                Insert + "('GoodCode','编码',100,0,1,'frm_dgv',0,''),('GoodName','名称',150,1,1,'frm_dgv',0,''),('Style','规格',250,2,1,'frm_dgv',0,''),"
+                       + "('Remark','备注',50,3,1,'frm_dgv',0,''),('GoodName','重复',999,9,1,'frm_dgv',0,''),('Other','别的',80,0,1,'other',0,'')"))
+            {
+                // What the dialog's OK saves: GoodCode locked, Style renamed and moved before GoodName, Remark hidden.
+                JXC_S_DataGridViewService bll = new JXC_S_DataGridViewService();
+                List<JXC_S_DataGridView> saved = bll.GetList("DgvName='frm_dgv'", "ColumnSqo");
+                Assert.Equal(4, saved.Count);
+                saved[0].IsLockCol = true;
+                saved[1].ColumnSqo = 2;
+                saved[2].ColumnSqo = 1;
+                saved[2].CustomColumnName = "规格型号";
+                saved[3].ColumnVisible = false;
+                bll.Update(saved);
+
+                DataGridViewEx dgv = new DataGridViewEx();
+                frmSetDgvCol.RefreshCoulums(dgv, "frm_dgv", 1000);
+
+                Assert.Equal(new[] { "GoodCode", "Style", "GoodName", "Remark" }, dgv.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).ToArray());
+                Assert.Equal("规格型号", dgv.Columns["Style"].HeaderText);
+                Assert.Equal("名称", dgv.Columns["GoodName"].HeaderText);
+                Assert.True(dgv.Columns["GoodCode"].Frozen);
+                Assert.False(dgv.Columns["Style"].Frozen);
+                Assert.False(dgv.Columns["Remark"].Visible);
+                // visible widths 100 + 250 + 150 = 500 are widened to the grid's 1000
+                Assert.Equal(200, dgv.Columns["GoodCode"].Width);
+                Assert.Equal(500, dgv.Columns["Style"].Width);
+                Assert.Equal("GoodName", dgv.Columns["GoodName"].DataPropertyName);
+            }
+        }
+
+        [Fact]
+        public void FormulaColumns_GetTheirSummaryAndLockedOnesAreFixedLeft()
+        {
+            using (new ScratchDb(Table,
+                Insert + "('Amt','金额',100,0,1,'pay',1,'合计'),('Qty','数量',100,1,1,'pay',0,'平均值'),('Name','名称',100,2,1,'pay',0,'无')"))
+            {
+                GridView view = new GridView();
+                frmSetDgvCol.RefreshCoulumsDevFormula(view, "pay", 300);
+
+                GridColumn[] cols = view.Columns.Cast<GridColumn>().ToArray();
+                Assert.Equal(new[] { "Amt", "Qty", "Name" }, cols.Select(c => c.FieldName).ToArray());
+                Assert.Equal(SummaryItemType.Sum, cols[0].SummaryItem.SummaryType);
+                Assert.Equal(SummaryItemType.Average, cols[1].SummaryItem.SummaryType);
+                Assert.Equal(SummaryItemType.None, cols[2].SummaryItem.SummaryType);
+                Assert.Equal(DevExpress.XtraGrid.Columns.FixedStyle.Left, cols[0].Fixed);
+                Assert.Equal(DevExpress.XtraGrid.Columns.FixedStyle.None, cols[1].Fixed);
+                Assert.Equal("金额", cols[0].Caption);
+            }
+        }
+    }
+
+    public class DialogServiceTests
+    {
+        [Fact]
+        public void AuthorisingPassword_MustBeThatUsersOwn()
+        {
+            using (new ScratchDb(
+                "create table JXC_S_User(ID int, UserName varchar(32), Password varchar(64))",
+                "insert into JXC_S_User values (1,'张三','" + Secret.MD5("123") + "'),(2,'李四','" + Secret.MD5("456") + "')"))
+            {
+                // frmAutPwd passes the MD5 of what was typed, as frmEditPwd stores it
+                AutPwdService service = new AutPwdService();
+                Assert.Equal(1, service.Login("张三", Secret.MD5("123")).ID);
+                Assert.Null(service.Login("张三", Secret.MD5("456")));
+                Assert.Null(service.Login("张三", "123"));
+            }
+        }
+
+        [Fact]
+        public void PurchaseBill_IsSavedWholeOrNotAtAll()
+        {
+            using (new ScratchDb(
+                "create table JXC_Trd_PurchaseMain(PurNo varchar(30) primary key, PurTime datetime, PurManID int, PurManName varchar(32), TotalAmt decimal(18,4), Remark varchar(200), "
+                + "MakerID int, MakerName varchar(32), SupplierID varchar(32), SupplierName varchar(100), AuditorID int null, AuditorName varchar(32), FirstChkTime datetime null, State bit, ChkState bit, IsVisible bit)",
+                "create table JXC_Trd_PurchaseList(Id varchar(32) primary key, PurNo varchar(30), PurTime datetime, GoodCode varchar(20), GoodStdCode varchar(50), GoodType int, GoodName varchar(100), "
+                + "ProductName varchar(100), Factory varchar(100), Style varchar(100), MonCode varchar(50), Quantity decimal(18,4), Unit varchar(10), DoesType varchar(50), IsRetailUnit bit, "
+                + "Price decimal(18,4), TotalAmt decimal(18,4), ChkState bit, CreateTime datetime, SupplierID varchar(32), SupplierName varchar(100), ApvNo varchar(100), FactoryAddr varchar(100))"))
+            {
+                PurchaseService service = new PurchaseService();
+                JXC_Trd_PurchaseMain main = new JXC_Trd_PurchaseMain { PurNo = "CG001", PurTime = new DateTime(2024, 3, 5), SupplierID = "S1", SupplierName = "供应商", TotalAmt = 30m };
+                JXC_Trd_PurchaseList line1 = new JXC_Trd_PurchaseList { Id = "L1", PurNo = "CG001", GoodCode = "G1", GoodName = "阿莫西林", Quantity = 3m, Price = 10m, TotalAmt = 30m, PurTime = main.PurTime };
+                JXC_Trd_PurchaseList line2 = new JXC_Trd_PurchaseList { Id = "L1", PurNo = "CG001", GoodCode = "G2", GoodName = "重复行", Quantity = 1m, PurTime = main.PurTime };
+
+                Assert.False(service.AddPurchase(main, new List<JXC_Trd_PurchaseList> { line1, line2 }));
+                Assert.Null(service.GetPurMain("CG001"));
+
+                line2.Id = "L2";
+                Assert.True(service.AddPurchase(main, new List<JXC_Trd_PurchaseList> { line1, line2 }));
+                List<JXC_Trd_BuyList> buyLines = service.GetPurListList("CG001");
+                Assert.Equal(new[] { "G1", "G2" }, buyLines.Select(l => l.GoodCode).OrderBy(c => c).ToArray());
+                Assert.Equal(30m, buyLines.Single(l => l.GoodCode == "G1").TotalAmt);
+            }
+        }
+    }
+}
