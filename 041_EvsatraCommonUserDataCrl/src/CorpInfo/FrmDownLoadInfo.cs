@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using EvsaTra.Interfaces.WebServices;
 
 namespace Evsatra.Common.UserDataCrl.CorpInfo
 {

@@ -24,7 +24,6 @@ using EvsaTra.Base.Busi.Api.PurchasePlan;
 using EvsaTra.Base.Busi.Api.Sms;
 using EvsaTra.Base.Busi.Api.ElralorServer;
 using EvsaTra.Base.Busi.Api;
-using EvsaTra.Interfaces.WebServices;
 
 namespace Evsatra.Common.UserDataCrl.CorpInfo
 {
