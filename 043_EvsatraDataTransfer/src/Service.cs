@@ -9,9 +9,6 @@ using Evsatra.Busi.Entity;
 using Evsatra.Base.Utility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DBUtility;
-using Evsatra.Busi.Entity.Constant;
-using Evsatra.Common.DTransfer.InterFace;
-using Evsatra.TelService.Model;
 using Evsatra.TelService.DataAccess;
 using Evsatra.Base.WebServHelper;
 namespace Evsatra.DataTransfer
@@ -637,12 +634,12 @@ namespace Evsatra.DataTransfer
             string sql = " if db_id('ELRALOR_UpLoadData') is null Create database ELRALOR_UpLoadData ";
             DbHelperSQL.ExecuteSql(sql);
             ///使用上传库
-            DbHelperSQL.connectionString = "Data Source=203.0.113.10;Initial Catalog=ELRALOR_UpLoadData;User ID=sa ;pwd=<password>; Connect Timeout=300;";
+            DbHelperSQL.connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ELRALOR_UpLoadDataCnnStr"].ConnectionString;
             int count = 0;
             //创建表
             string strexsit = " select count(*) from sysobjects where id = object_id(N'[" + TableName.Trim().ToUpper() + "]') and OBJECTPROPERTY(id, N'IsUserTable') = 1";
             count = int.Parse(DbHelperSQL.GetSingle(strexsit).ToString());
-            DbHelperSQL.connectionString ="Data Source=203.0.113.10;Initial Catalog=Evsatra_ELRALOR;User ID=sa ;pwd=<password>; Connect Timeout=300;";
+            DbHelperSQL.connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["Evsatra_ELRALORCnnStr"].ConnectionString;
             if (count == 0)
             {
                 string strtablex = "Create Table  ELRALOR_UpLoadData.." + TableName.Trim().ToUpper() + " ( ";
