@@ -12,6 +12,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.Data;
+using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -26,19 +27,13 @@ namespace DevExpress.XtraGrid.Views.Base
         Auto
     }
 
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
         private GridControl gridControl;
 
         public event MouseEventHandler MouseDown;
 
         public event EventHandler DoubleClick;
-
-        public event EventHandler Click;
-
-        public event KeyEventHandler KeyDown;
-
-        public event KeyPressEventHandler KeyPress;
 
         public string Name { get; set; }
 
@@ -54,21 +49,12 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public virtual void OnDataSourceChanged()
+        internal virtual void OnDataSourceChanged()
         {
         }
 
         public virtual void RefreshData()
         {
-        }
-
-        public void BeginUpdate()
-        {
-        }
-
-        public void EndUpdate()
-        {
-            RefreshData();
         }
 
         public void BeginInit()
@@ -84,11 +70,6 @@ namespace DevExpress.XtraGrid.Views.Base
             gridControl?.Focus();
         }
 
-        public bool IsFocusedView
-        {
-            get { return gridControl != null && gridControl.Focused; }
-        }
-
         internal void RaiseMouseDown(MouseEventArgs e)
         {
             MouseDown?.Invoke(this, e);
@@ -97,21 +78,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseDoubleClick(EventArgs e)
         {
             DoubleClick?.Invoke(this, e);
-        }
-
-        internal void RaiseClick(EventArgs e)
-        {
-            Click?.Invoke(this, e);
-        }
-
-        internal void RaiseKeyDown(KeyEventArgs e)
-        {
-            KeyDown?.Invoke(this, e);
-        }
-
-        internal void RaiseKeyPress(KeyPressEventArgs e)
-        {
-            KeyPress?.Invoke(this, e);
         }
     }
 
@@ -122,14 +88,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ReadOnly { get; set; }
 
         public bool AutoSelectAllInEditor { get; set; } = true;
-
-        public bool AllowAddRows { get; set; }
-
-        public bool AllowDeleteRows { get; set; }
-
-        public bool AutoPopulateColumns { get; set; } = true;
-
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
     }
 
     public class ColumnViewOptionsSelection
@@ -139,8 +97,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnableAppearanceFocusedCell { get; set; } = true;
 
         public bool EnableAppearanceFocusedRow { get; set; } = true;
-
-        public bool EnableAppearanceHideSelection { get; set; } = true;
     }
 
     /// <summary>A view with columns over the grid's data source rows.</summary>
@@ -173,10 +129,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
 
         public event CancelEventHandler ShowingEditor;
-
-        public event EventHandler ShownEditor;
-
-        public event EventHandler HiddenEditor;
 
         public event SelectionChangedEventHandler SelectionChanged;
 
@@ -242,11 +194,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public object FocusedValue
-        {
-            get { return focusedColumn == null ? null : GetRowCellValue(focusedRowHandle, focusedColumn); }
-        }
-
         public GridColumnReadOnlyCollection SortedColumns
         {
             get { return new GridColumnReadOnlyCollection(Columns.Where(c => c.SortOrder != ColumnSortOrder.None)); }
@@ -274,29 +221,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public bool IsEditing
-        {
-            get { return activeEditor != null; }
-        }
-
-        public bool IsValidRowHandle(int rowHandle)
+        internal bool IsValidRowHandle(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < RowCount;
-        }
-
-        public bool IsDataRow(int rowHandle)
-        {
-            return IsValidRowHandle(rowHandle);
-        }
-
-        public bool IsNewItemRow(int rowHandle)
-        {
-            return rowHandle == GridControl.NewItemRowHandle;
-        }
-
-        public bool IsGroupRow(int rowHandle)
-        {
-            return false;
         }
 
         public object GetRow(int rowHandle)
@@ -341,31 +268,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetDataSourceRowIndex(focusedRowHandle);
         }
 
-        public int GetRowHandle(int dataSourceIndex)
-        {
-            IList rows = Rows;
-            if (rows is DataView view)
-            {
-                if (dataSourceIndex < 0 || dataSourceIndex >= view.Table.Rows.Count)
-                {
-                    return GridControl.InvalidRowHandle;
-                }
-
-                DataRow row = view.Table.Rows[dataSourceIndex];
-                for (int i = 0; i < view.Count; i++)
-                {
-                    if (view[i].Row == row)
-                    {
-                        return i;
-                    }
-                }
-
-                return GridControl.InvalidRowHandle;
-            }
-
-            return rows != null && dataSourceIndex >= 0 && dataSourceIndex < rows.Count ? dataSourceIndex : GridControl.InvalidRowHandle;
-        }
-
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
             object row = GetRow(rowHandle);
@@ -383,16 +285,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
         }
 
-        public object GetFocusedRowCellValue(string fieldName)
-        {
-            return GetRowCellValue(focusedRowHandle, fieldName);
-        }
-
-        public object GetFocusedRowCellValue(GridColumn column)
-        {
-            return GetRowCellValue(focusedRowHandle, column);
-        }
-
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             if (column == null)
@@ -407,11 +299,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetRowCellDisplayText(int rowHandle, string fieldName)
         {
             return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName });
-        }
-
-        public string GetFocusedRowCellDisplayText(string fieldName)
-        {
-            return GetRowCellDisplayText(focusedRowHandle, fieldName);
         }
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
@@ -441,18 +328,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 drv.EndEdit();
             }
 
-            GridControl?.InvalidateRow(rowHandle);
+            if (GridControl != null && rowHandle < GridControl.Rows.Count)
+            {
+                GridControl.InvalidateRow(rowHandle);
+            }
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, converted));
-        }
-
-        public void SetFocusedRowCellValue(string fieldName, object value)
-        {
-            SetRowCellValue(focusedRowHandle, fieldName, value);
-        }
-
-        public void SetFocusedRowCellValue(GridColumn column, object value)
-        {
-            SetRowCellValue(focusedRowHandle, column, value);
         }
 
         public void AddNewRow()
@@ -491,14 +371,6 @@ namespace DevExpress.XtraGrid.Views.Base
             RefreshData();
         }
 
-        public void DeleteSelectedRows()
-        {
-            foreach (int handle in GetSelectedRows().OrderByDescending(h => h))
-            {
-                DeleteRow(handle);
-            }
-        }
-
         public int[] GetSelectedRows()
         {
             if (!OptionsSelection.MultiSelect)
@@ -507,11 +379,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
 
             return selectedRows.Where(IsValidRowHandle).OrderBy(h => h).ToArray();
-        }
-
-        public bool IsRowSelected(int rowHandle)
-        {
-            return GetSelectedRows().Contains(rowHandle);
         }
 
         public void SelectRow(int rowHandle)
@@ -526,23 +393,6 @@ namespace DevExpress.XtraGrid.Views.Base
             SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle));
         }
 
-        public void UnselectRow(int rowHandle)
-        {
-            if (selectedRows.Remove(rowHandle))
-            {
-                SyncGridSelection();
-                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle));
-            }
-        }
-
-        public void SelectAll()
-        {
-            selectedRows.Clear();
-            selectedRows.AddRange(Enumerable.Range(0, RowCount));
-            SyncGridSelection();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
-        }
-
         public void ClearSelection()
         {
             selectedRows.Clear();
@@ -554,26 +404,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             SetFocusedRow(rowHandle, true);
             FocusedColumn = column;
-        }
-
-        public void MoveFirst()
-        {
-            SetFocusedRow(0, true);
-        }
-
-        public void MoveLast()
-        {
-            SetFocusedRow(RowCount - 1, true);
-        }
-
-        public void MoveNext()
-        {
-            SetFocusedRow(focusedRowHandle + 1, true);
-        }
-
-        public void MovePrev()
-        {
-            SetFocusedRow(focusedRowHandle - 1, true);
         }
 
         public bool UpdateCurrentRow()
@@ -596,22 +426,26 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public override void OnDataSourceChanged()
+        internal override void OnDataSourceChanged()
         {
             HideEditor();
             selectedRows.Clear();
             IList rows = Rows;
-            if (rows != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns)
+            if (rows != null && Columns.Count == 0)
             {
                 PopulateColumns();
             }
 
             ApplySort();
             BindGrid();
-            int count = rows?.Count ?? 0;
-            int handle = count == 0 ? GridControl.InvalidRowHandle : (IsValidRowHandle(focusedRowHandle) ? focusedRowHandle : 0);
-            focusedRowHandle = GridControl.InvalidRowHandle;
-            SetFocusedRow(handle, true);
+            // New rows: the focus goes to the first row (or none), and FocusedRowChanged tells the code.
+            int prev = focusedRowHandle;
+            focusedRowHandle = RowCount == 0 ? GridControl.InvalidRowHandle : 0;
+            SyncGridCurrentCell();
+            if (prev != focusedRowHandle || RowCount > 0)
+            {
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focusedRowHandle));
+            }
         }
 
         public override void RefreshData()
@@ -632,7 +466,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public void PopulateColumns()
+        private void PopulateColumns()
         {
             IList rows = Rows;
             if (rows == null)
@@ -646,16 +480,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public void ShowEditor()
-        {
-            ShowEditorCore();
-        }
-
-        public void ShowEditorByMouse()
-        {
-            ShowEditorCore();
-        }
-
         /// <summary>Writes the value in the open editor into the focused cell.</summary>
         public bool PostEditor()
         {
@@ -667,13 +491,13 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
 
-        public void CloseEditor()
+        private void CloseEditor()
         {
             PostEditor();
             HideEditor();
         }
 
-        public void HideEditor()
+        private void HideEditor()
         {
             Control editor = activeEditor;
             if (editor == null)
@@ -685,36 +509,12 @@ namespace DevExpress.XtraGrid.Views.Base
             editorColumn = null;
             editor.Parent?.Controls.Remove(editor);
             editor.Dispose();
-            HiddenEditor?.Invoke(this, EventArgs.Empty);
-        }
-
-        public void ExpandAllGroups()
-        {
-        }
-
-        public void CollapseAllGroups()
-        {
-        }
-
-        public void BestFitColumns()
-        {
-            GridControl?.AutoResizeColumns();
-        }
-
-        public void ExportToXls(string filePath)
-        {
-            ExportToXls(filePath, new XlsExportOptions());
         }
 
         /// <summary>Writes the visible columns' captions and display texts, tab separated, to the file.</summary>
-        public void ExportToXls(string filePath, XlsExportOptions options)
+        internal void ExportToXls(string filePath, XlsExportOptions options)
         {
             File.WriteAllLines(filePath, GetTextLines(), Encoding.Unicode);
-        }
-
-        public void ExportToXlsx(string filePath)
-        {
-            ExportToXls(filePath);
         }
 
         internal IEnumerable<string> GetTextLines()
@@ -781,6 +581,12 @@ namespace DevExpress.XtraGrid.Views.Base
             FocusedColumn = GridControl.Columns[cell.ColumnIndex].Tag as GridColumn;
         }
 
+        /// <summary>The grid scrolled or resized: an open editor no longer sits over its cell, so it is closed.</summary>
+        internal void OnGridLayoutChanged()
+        {
+            CloseEditor();
+        }
+
         internal void OnGridSelectionChanged()
         {
             if (syncing || !OptionsSelection.MultiSelect || GridControl == null)
@@ -799,12 +605,17 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void OnGridHeaderClick(int columnIndex)
         {
-            if (GridControl.Columns[columnIndex].Tag is GridColumn column && column.OptionsColumn.AllowSort && Rows is DataView)
+            if (GridControl.Columns[columnIndex].Tag is GridColumn column && CanSort(column) && Rows is DataView)
             {
                 ColumnSortOrder order = column.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
                 SortInfo.Clear();
                 SortInfo.Add(new GridColumnSortInfo(column, order));
             }
+        }
+
+        protected virtual bool CanSort(GridColumn column)
+        {
+            return column.OptionsColumn.AllowSort;
         }
 
         protected virtual ColumnViewOptionsBehavior CreateOptionsBehavior()
@@ -817,11 +628,16 @@ namespace DevExpress.XtraGrid.Views.Base
             return new ColumnViewOptionsSelection();
         }
 
-        protected void SetFocusedRow(int handle, bool syncGrid)
+        private void SetFocusedRow(int handle, bool syncGrid)
         {
-            if (!IsValidRowHandle(handle))
+            // A negative handle takes the focus off the rows; one past the end focuses the last row.
+            if (handle < 0 || RowCount == 0)
             {
-                handle = RowCount == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(handle, RowCount - 1));
+                handle = GridControl.InvalidRowHandle;
+            }
+            else if (handle >= RowCount)
+            {
+                handle = RowCount - 1;
             }
 
             if (handle == focusedRowHandle)
@@ -921,10 +737,16 @@ namespace DevExpress.XtraGrid.Views.Base
                     gridColumn.DataPropertyName = column.FieldName;
                     gridColumn.HeaderText = column.GetCaption();
                     gridColumn.Width = Math.Max(column.Width, 20);
+                    gridColumn.FillWeight = Math.Max(column.Width, 20);
                     gridColumn.Visible = true;
                     gridColumn.ReadOnly = !CanEdit(column);
                     gridColumn.Frozen = column.Fixed == FixedStyle.Left;
-                    gridColumn.SortMode = column.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+                    gridColumn.SortMode = CanSort(column) ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+                    if (column.AppearanceHeader.TextOptions.HAlignment == HorzAlignment.Center)
+                    {
+                        gridColumn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    }
+
                     gridColumn.Tag = column;
                     grid.Columns.Add(gridColumn);
                 }
@@ -997,7 +819,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Opens an editor over the focused cell, holding the cell's value.</summary>
-        private void ShowEditorCore()
+        public void ShowEditorByMouse()
         {
             GridColumn column = focusedColumn;
             if (activeEditor != null || !IsValidRowHandle(focusedRowHandle) || !CanEdit(column))
@@ -1068,7 +890,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
 
-            ShownEditor?.Invoke(this, EventArgs.Empty);
         }
     }
 }
