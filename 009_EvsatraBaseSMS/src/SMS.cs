@@ -9,7 +9,7 @@ using Evsatra.Common.SysCommon;
 using DevExpress.Utils;
 using Newtonsoft.Json;
 using EvsaTra.Base.Busi.Api;
-using EvsaTra.Interfaces.WebServices;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 
 namespace Evsatra.Base.SMS
 {
@@ -196,7 +196,7 @@ namespace Evsatra.Base.SMS
             //json序列化参数
             string json = JsonConvert.SerializeObject(si);
             BackResult backResult = new BackResult();
-            bool res = WebHelper.Instrance.RequestPostDataShaderJson<BackResult>(url, json, ref backResult);
+            bool res = WebHelper.Instrance.RequestPostDataShaderJson<BackResult>(url, json, out backResult);
             if (res == true)
             {
                 if (backResult.ResultCode == "1")
@@ -277,7 +277,7 @@ namespace Evsatra.Base.SMS
             //json序列化参数
             string json = JsonConvert.SerializeObject(si);
             BackResult backResult = new BackResult();
-            bool res = WebHelper.Instrance.RequestPostDataShaderJson<BackResult>(url, json, ref backResult);
+            bool res = WebHelper.Instrance.RequestPostDataShaderJson<BackResult>(url, json, out backResult);
 
             // The wait dialog is closed before the result message boxes so it does not stay over
             // them.
