@@ -35,7 +35,7 @@ namespace EvsaTra.Elralor.Chain.Server.SyncParser.Job
         /// One run handles at most one queue record: read it, convert the cells, bulk-load a temp
         /// table, upsert, then delete the record or flag it as failed.
         /// </summary>
-        public void Execute(IJobExecutionContext context)
+        public async Task Execute(IJobExecutionContext context)
         {
             SyncInsertUpdateData redisData = null;
             Stopwatch stopwatch = new Stopwatch();

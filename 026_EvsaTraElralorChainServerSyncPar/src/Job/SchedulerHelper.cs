@@ -53,7 +53,7 @@ namespace EvsaTra.Elralor.Chain.Server.SyncParser.Job
         private static void SchedulerInit()
         {
             //获得一个作业调度器
-            Scheduler = Factory.GetScheduler();
+            Scheduler = Factory.GetScheduler().Result;
            
             //创建作业
             var job = JobBuilder.Create<JobCenter>().WithIdentity("SyncPaserJob").Build();
