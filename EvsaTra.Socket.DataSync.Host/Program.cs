@@ -1,4 +1,6 @@
 using System;
+using System.Configuration;
+using Evsatra.Base.Utility;
 using EvsaTra.Socket.DataSync.Client;
 
 namespace EvsaTra.Socket.DataSync.Host
@@ -10,6 +12,7 @@ namespace EvsaTra.Socket.DataSync.Host
     {
         static void Main()
         {
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
             DataSyncHelper.ClientStart();
             Console.WriteLine("DataSync client running");
             Console.ReadLine();
