@@ -41,7 +41,7 @@ namespace Evsatra.Probject
             return p;
         }
 
-        private T Run<T>(string sql, CommandType type, DbParameter[] param, Func<DbCommand, T> work)
+        private void Open()
         {
             if (connection == null)
             {
@@ -49,6 +49,11 @@ namespace Evsatra.Probject
                 connection.ConnectionString = cnnStr;
             }
             if (connection.State != ConnectionState.Open) connection.Open();
+        }
+
+        private T Run<T>(string sql, CommandType type, DbParameter[] param, Func<DbCommand, T> work)
+        {
+            Open();
             try
             {
                 using (DbCommand cmd = connection.CreateCommand())
@@ -102,7 +107,7 @@ namespace Evsatra.Probject
         /// </summary>
         public void ExecuteNonQueryTran(Action action)
         {
-            Run<object>("", CommandType.Text, null, cmd => null);
+            Open();
             transaction = connection.BeginTransaction();
             try
             {
