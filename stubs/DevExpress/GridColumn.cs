@@ -247,7 +247,7 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn Column { get; private set; }
 
-        public ColumnSortOrder SortOrder { get; private set; }
+        internal ColumnSortOrder SortOrder { get; private set; }
     }
 
     public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
