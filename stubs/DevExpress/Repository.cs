@@ -58,17 +58,13 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        public RepositoryItemTextEdit()
-        {
-        }
-
         public string NullText { get; set; } = string.Empty;
 
         public string NullValuePrompt { get; set; }
 
         public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
 
-        public virtual void Assign(RepositoryItem item)
+        internal virtual void Assign(RepositoryItem item)
         {
             if (item == null)
             {
@@ -118,7 +114,7 @@ namespace DevExpress.XtraEditors.Repository
             return editor;
         }
 
-        public override void Assign(RepositoryItem item)
+        internal override void Assign(RepositoryItem item)
         {
             base.Assign(item);
             if (item is RepositoryItemButtonEdit buttonEdit)
@@ -176,7 +172,7 @@ namespace DevExpress.XtraEditors.Repository
             return editor;
         }
 
-        public override void Assign(RepositoryItem item)
+        internal override void Assign(RepositoryItem item)
         {
             base.Assign(item);
             if (item is RepositoryItemLookUpEdit lookUp)
