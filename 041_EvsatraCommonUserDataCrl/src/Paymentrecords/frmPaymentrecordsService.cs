@@ -19,6 +19,20 @@ namespace Evsatra.Common.UserDataCrl.Paymentrecords
             return DBHelper.ExecuteNonQueryTran(listSql);
         }
 
+        /// <summary>
+        /// 批量付款: each payment with its bill's new balance (by SourceNo), all in one transaction
+        /// </summary>
+        public bool SavePayMain_Buy(List<JXC_Trd_PayMain> models, Dictionary<string, decimal> waitPayAmts)
+        {
+            List<string> listSql = new List<string>();
+            foreach (JXC_Trd_PayMain model in models)
+            {
+                listSql.Add(this.GetAddPayMainStr(model));
+                listSql.Add(GetUpdateBuyMainStr(model, waitPayAmts[model.SourceNo]));
+            }
+            return DBHelper.ExecuteNonQueryTran(listSql);
+        }
+
         public bool SavePayMain_RtnOut(JXC_Trd_PayMain model, decimal waitPayAmt)
         {
             List<string> listSql = new List<string>() { this.GetAddPayMainStr(model), GetUpdateRtnOutMainStr(model, waitPayAmt) };
