@@ -18,6 +18,8 @@ namespace Evsatra.Base.Utility
         public string ContentType { get; set; } = "text/html";
         /// <summary>POST 的内容（UTF-8）</summary>
         public string Postdata { get; set; }
+        /// <summary>附加的请求头（033 授权验证、016 调用方）</summary>
+        public WebHeaderCollection Header { get; set; } = new WebHeaderCollection();
     }
 
     /// <summary>
@@ -47,6 +49,7 @@ namespace Evsatra.Base.Utility
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(item.URL);
                 request.Method = string.IsNullOrEmpty(item.Method) ? "GET" : item.Method.ToUpper();
                 request.ContentType = item.ContentType;
+                request.Headers.Add(item.Header);
                 if (request.Method == "POST" && item.Postdata != null)
                 {
                     byte[] data = Encoding.UTF8.GetBytes(item.Postdata);

@@ -1,3 +1,4 @@
+using com.his.dll.fingerPrint;
 using System.Collections.Generic;
 using com.his.dll.AppFingerPrint.Entity;
 

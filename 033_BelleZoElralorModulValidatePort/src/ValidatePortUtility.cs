@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Web.Script.Serialization;
 using BelleZo.Elralor.Modul.ValidatePort.Entity;
 using BelleZo.Elralor.Modul.ValidatePort.Utility;
+using Evsatra.Base.Utility;
 using BelleZo.Elralor.Modul.ValidatePort.WpfWin;
 
 namespace BelleZo.Elralor.Modul.ValidatePort

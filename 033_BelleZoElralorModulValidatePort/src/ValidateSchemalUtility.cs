@@ -5,6 +5,7 @@ using System.Text;
 using System.Web.Script.Serialization;
 using BelleZo.Elralor.Modul.ValidatePort.Entity;
 using BelleZo.Elralor.Modul.ValidatePort.Utility;
+using Evsatra.Base.Utility;
 
 namespace BelleZo.Elralor.Modul.ValidatePort
 {
@@ -63,7 +64,7 @@ namespace BelleZo.Elralor.Modul.ValidatePort
                                 (column.IsIdentity ? " auto_increment" : "") +
                                 (column.IsNull ? " NOT NULL" : "") +
                                 (column.IsPrimaryKey ? " primary key" : "") +
-                                (string.IsNullOrWhiteSpace(column.Defualt) ? "" : " default '" + QuoteText(column.Defualt) + "'")
+                                (string.IsNullOrWhiteSpace(column.Default) ? "" : " default '" + QuoteText(column.Default) + "'")
                             );
                             alter.Add(" ALTER table " + QuoteName(table) + " add COLUMN " + QuoteName(column.ColumnName) + " " + columnType + " ;");
                         }

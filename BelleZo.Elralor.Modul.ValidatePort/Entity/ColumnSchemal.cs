@@ -1,0 +1,16 @@
+// Missing own code of 033, written from its caller (ValidateSchemalUtility): one column of information_schema.COLUMNS.
+namespace BelleZo.Elralor.Modul.ValidatePort.Entity
+{
+    public class ColumnSchemal
+    {
+        public string TableName { get; set; }
+        public int Position { get; set; }
+        public string ColumnName { get; set; }
+        public string ColumnType { get; set; }
+        public bool IsIdentity { get; set; }
+        public bool IsPrimaryKey { get; set; }
+        public bool IsNull { get; set; }
+        public string Default { get; set; }
+        public string Spe { get; set; }
+    }
+}
