@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Base.UserCrl.CommonBLL.CommonService;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.Utility;
 using Evsatra.Base.UserCrl.CommonFrm;

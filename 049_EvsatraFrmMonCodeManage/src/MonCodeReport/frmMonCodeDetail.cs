@@ -6,9 +6,6 @@ using Evsatra.Base.Utility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.UserCrl;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Base.UserCrl.BasePanel;
-using Evsatra.Base.UserCrl.BaseMessageBox;
-using Evsatra.Base.UserCrl.BaseDataGridView;
 using Evsatra.Base.UserCrl.BaseCrl;
 
 namespace Evsatra.Frm.MonCodeManage.MonCodeReport
