@@ -271,6 +271,14 @@ namespace Evsatra.Common.SysCommon
             return sub;
         }
 
+        //one platform order's detail lines (046 frmDownLoadGoods), as GetDownLoadMain gives the orders
+        public static byte[] GetDownLoadGoods(string orderId, out string error)
+        {
+            object result = Invoke("GetDownLoadGoods", orderId, Global.CorpCode);
+            error = result == null ? "无法连接平台服务！" : "";
+            return result as byte[];
+        }
+
         private class FtpConfig
         {
             public string Address { get; set; }
