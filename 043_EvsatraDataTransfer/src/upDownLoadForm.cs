@@ -1621,7 +1621,7 @@ namespace Evsatra.DataTransfer
             // throws ArgumentOutOfRangeException.
             JXC_Good_BaseInfo model = this.noUpDateGooods[this.i];
             doc = WebServiceSet.loadGoodInfo(new object[] { "", "", "", "", "", "", "", "", 1, 100, model.GoodStdCode });
-            goodList = WebServiceSet.GetBzGoods(doc, out MonCodeList);
+            goodList = WebServiceSet.GetBzGoods(doc, ref MonCodeList);
             if (goodList.Count > 0)
             {
                 if (GlobalConst.GetInstance().wjstate == "1")
