@@ -10,13 +10,16 @@ namespace Evsatra.Common.DTransfer
         MJYJ = 3
     }
 
-    //the same codes under the names the return-in piece uses
-    public enum GoodType
+    public partial class DTransferService
     {
-        Drug = LMDL.YP,
-        Instrument = LMDL.QX,
-        Item = LMDL.FYP,
-        OTC = LMDL.MJYJ
+        //the same codes under the names the return-in piece uses (nested, so the entity class GoodType stays as it is elsewhere)
+        private enum GoodType
+        {
+            Drug = LMDL.YP,
+            Instrument = LMDL.QX,
+            Item = LMDL.FYP,
+            OTC = LMDL.MJYJ
+        }
     }
 
     //JXC_Trs_UploadRecord.TreamentStatus: 0 not yet handled (2 failed, 3 done, 4 file not found are set in SQL)
