@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Elralor.Data.Sync.Center.Jst.Entity;
 using Elralor.Data.Sync.Center.Jst.Entity.Api;
 using Elralor.Data.Sync.Center.Jst.Util;
+using Evsatra.Busi.Entity;
 
 namespace Elralor.Data.Sync.Center.Jst
 {

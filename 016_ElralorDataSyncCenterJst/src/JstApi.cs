@@ -5,6 +5,7 @@ using System.Net;
 using Elralor.Data.Sync.Center.Jst.Entity.Api;
 using Elralor.Data.Sync.Center.Jst.Util;
 using Elralor.Data.Sync.Util;
+using Evsatra.Base.Utility;
 using Newtonsoft.Json;
 using Formatting = Newtonsoft.Json.Formatting;
 
@@ -211,6 +212,6 @@ namespace Elralor.Data.Sync.Center.Jst
             };
             return item;
         }
-        private static readonly string Url = @"https://c.jushuitan.com/api/open/query.aspx";
+        private static readonly string Url = string.IsNullOrEmpty(ConfigrationHelper.GetAppSetting("JstUrl")) ? @"https://c.jushuitan.com/api/open/query.aspx" : ConfigrationHelper.GetAppSetting("JstUrl");
     }
 }

@@ -7,6 +7,7 @@ using Elralor.Data.Sync.Center.Contract;
 using Elralor.Data.Sync.Center.Jst.Entity;
 using Elralor.Data.Sync.Center.Jst.Entity.Api;
 using Elralor.Data.Sync.Center.Jst.Util;
+using Evsatra.Busi.Entity;
 
 namespace Elralor.Data.Sync.Center.Jst
 {
@@ -89,6 +90,7 @@ namespace Elralor.Data.Sync.Center.Jst
 
                 }
                 InitConfig();
+                if (ConfigHelper.IsUse) { JstJobScheduler.Start(); }
                 TopMenu.Click += TopMenu_Click;
                 ConfigSet.Click += ConfigSet_Click;
                 TopMenu.DropDownItems.AddRange(new ToolStripMenuItem[] { ConfigSet });

@@ -13,7 +13,7 @@ namespace Elralor.Data.Sync.Center.Jst
     [DisallowConcurrentExecution]
     class SyncJob : IJob
     {
-        public void Execute(IJobExecutionContext context)
+        public async System.Threading.Tasks.Task Execute(IJobExecutionContext context)
         {
             try
             {
