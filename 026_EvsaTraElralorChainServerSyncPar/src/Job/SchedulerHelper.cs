@@ -78,7 +78,7 @@ namespace EvsaTra.Elralor.Chain.Server.SyncParser.Job
             // until SchedulerInit runs.
             SchedulerInit();
             //任务开始调度
-            Scheduler.Start();
+            Scheduler.Start().Wait();
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace EvsaTra.Elralor.Chain.Server.SyncParser.Job
         public static void Stop()
         {
             //任务停止
-            Scheduler.Shutdown(true);
+            Scheduler.Shutdown(true).Wait();
         }
 
         public static bool IsStart

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Windows.Forms;
+using BelleZo.Elralor.Modul.ValidatePort;
+using BelleZo.Elralor.Modul.ValidatePort.Entity;
+using Elralor.Data.Sync.Center.Jst;
+using EvsaTra.Elralor.Chain.Server.SyncParser.Job;
+using Evsatra.Base.DBUtility;
+using Evsatra.Base.Utility;
+using Xunit;
+
+namespace ServicesB.Tests
+{
+    /// <summary>
+    /// The jobs of 033, 016 and 026 as their callers start them, against the database db/load.sh loads.
+    /// </summary>
+    public class ServicesBTests
+    {
+        public ServicesBTests()
+        {
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            DbConst.GetInstance().Port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? DbConst.GetInstance().Port;
+        }
+
+        /// <summary>The schema check with the server's list given: a table the local DB lacks is created.</summary>
+        class SchemalWithServerList : ValidateSchemalUtility
+        {
+            public SchemalWithServerList(string cnnStr) : base(cnnStr) { }
+
+            protected override List<ColumnSchemal> GetServerColumnSchemals(string corpCode, Action<string> error = null, Action scuccess = null)
+            {
+                return new List<ColumnSchemal>
+                {
+                    new ColumnSchemal { TableName = "servicesb_probe", Position = 1, ColumnName = "Id", ColumnType = "int(11)", IsPrimaryKey = true },
+                    new ColumnSchemal { TableName = "servicesb_probe", Position = 2, ColumnName = "Name", ColumnType = "varchar(50)", Default = "x" }
+                };
+            }
+        }
+
+        [Fact]
+        public void SchemaCheckCreatesMissingTable()
+        {
+            string error = null;
+            try
+            {
+                new SchemalWithServerList(DBFactory.GetConnStr()).Validate("0001", e => error = e);
+                Assert.Null(error);
+                Assert.Equal("x", DBHelper.ExecuteScalar("select COLUMN_DEFAULT from information_schema.COLUMNS where TABLE_SCHEMA='jxc' and TABLE_NAME='servicesb_probe' and COLUMN_NAME='Name'")?.ToString().Trim('\''));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("drop table if exists servicesb_probe");
+            }
+        }
+
+        [Fact]
+        public void JstPluginAddsItsTrayMenu()
+        {
+            var cms = new ContextMenuStrip();
+            new JstDataSync().Init(DBFactory.GetConnStr(), cms);
+            var top = cms.Items.OfType<ToolStripMenuItem>().Single(x => x.Text == "聚水潭同步");
+            Assert.Contains(top.DropDownItems.OfType<ToolStripMenuItem>(), x => x.Text == "参数配置");
+        }
+
+        [Fact]
+        public void SyncParserSchedulerStartsAndStops()
+        {
+            SchedulerHelper.Start();
+            Assert.True(SchedulerHelper.IsStart);
+            SchedulerHelper.Stop();
+            Assert.True(SchedulerHelper.IsStop);
+        }
+    }
+}
