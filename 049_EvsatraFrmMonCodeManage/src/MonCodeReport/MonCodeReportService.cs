@@ -566,5 +566,23 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
             List<JXC_S_CorpInfo> list = DBHelper.ReaderToList<JXC_S_CorpInfo>(sb.ToString(), CommandType.Text, null);
             return list[0];
         }
+        /// <summary>
+        /// 监管码文件处理状态 (JXC_Trs_uploadMonCode.TreamentStatus): 0 上传成功, 1 上传失败, 2 解析成功, 3 解析失败
+        /// </summary>
+        public enum UploadMonCodeStatus
+        {
+            uploadSuccess = 0,
+            UploadFail = 1,
+            ParseSuccess = 2
+        }
+
+        /// <summary>
+        /// 上报时需填退货情形的退货类型 (RtnInMain.ReturnType) 与销毁原因 (LOMain.DestroyReason)
+        /// </summary>
+        public enum ReturnType
+        {
+            过期 = 4,
+            质量问题退回销售 = 6
+        }
     }
 }

@@ -12,6 +12,7 @@ using Evsatra.Frm.MonCodeManage.MonCodeReport;
 using Evsatra.Base.Utility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DrugCode;
+using CShapTools;
 
 namespace Evsatra.Frm.MonCodeManage.MonCodeReport
 {
