@@ -14,7 +14,6 @@ using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Common.UserDataCrl;
 using Evsatra.Common.UserDataCrl.QueryUser;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.SysCommon.SetGridControl;
 
 using System.Collections.Generic;
 using System.Data.SqlClient;

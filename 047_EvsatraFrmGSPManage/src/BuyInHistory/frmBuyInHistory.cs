@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Evsatra.Base.UserCrl.BaseOperate;
-using Evsatra.Base.UserCrl.IBOperate;
 using Evsatra.Base.Utility;
 using System.IO;
 using Evsatra.Common.SysCommon;

@@ -4,7 +4,6 @@ using Evsatra.Common.SysCommon;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Evsatra.Base.UserCrl.BaseWorkFlow;
 using Evsatra.Base.UserCrl.BaseForm;
 
 namespace Evsatra.Frm.GSPManage.DressupBucket

@@ -6,12 +6,8 @@ using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
 using Evsatra.Base.DBUtility;
-using Evsatra.Busi.BLL.GSPManage;
-using Evsatra.Busi.BLL.MedicinesBusiness;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using Evsatra.Busi.BLL.SystemCommonality;
-using Evsatra.Busi.Entity.MedicinesBusiness;
 using Evsatra.Common.UserDataCrl.QueryGood;
 
 namespace Evsatra.Frm.GSPManage.ForbiddenAndEnable

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseCrl;
 using System.Data.SqlClient;
-using Evsatra.Frm.GSPManage.DrugRecall.purview;
 using Evsatra.Common.SysCommon;
 using Evsatra.Busi.Entity;
 using System.IO;
