@@ -61,12 +61,10 @@ namespace Evsatra.Frm.GSPManage
                     return new frmBodyCheck();
                 case EnumFrm.frmMaintPlan:
                     return new frmMaintPlan();
-                // The case label and the class name differ in capitalisation here
-                // (FrmDressupBucket, FrmClearupBucket), unlike the other forms.
                 case EnumFrm.frmDressupBucket:
-                    return new FrmDressupBucket();
+                    return new FrmDressupBucketN();
                 case EnumFrm.frmClearupBucket:
-                    return new FrmClearupBucket();
+                    return new FrmClearupBucketNN();
                 case EnumFrm.frmCleanRecord:
                     return new frmCleanRecord();
                 case EnumFrm.frmDrugRecall:

@@ -76,8 +76,8 @@ namespace Evsatra.Frm.GSPManage.DrugApv
                 DBFactory.CreateParameter("?AuditorID", DbType.Int32, model.AuditorID),
                 DBFactory.CreateParameter("?AuditorName", DbType.String, model.AuditorName),
                 DBFactory.CreateParameter("?IsAgreeVal", DbType.Boolean, model.IsAgreeVal),
-                DBFactory.CreateParameter("?EditUserID", DbType.Int32, Global.UserID),
-                DBFactory.CreateParameter("?EditUserName", DbType.String, Global.UserName),
+                DBFactory.CreateParameter("?EditUserID", DbType.Int32, Global.GetInstance().UserInfo.ID ?? 0),
+                DBFactory.CreateParameter("?EditUserName", DbType.String, Global.GetInstance().UserInfo.UserName),
                 DBFactory.CreateParameter("?ID", DbType.Int32, model.ID) };
             return DBHelper.ExecuteNonQuery(strSql.ToString(), CommandType.Text, parameters) > 0;
         }
