@@ -11,8 +11,6 @@ using Evsatra.Busi.Entity;
 using Evsatra.Frm.TradeManage.BuyIn;
 using System.Data;
 using System.Data.Common;
-using Evsatra.Busi.Entity.Report;
-using Evsatra.Busi.Entity.Report.Sales;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.WCF;
 

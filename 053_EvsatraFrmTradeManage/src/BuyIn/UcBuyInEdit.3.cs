@@ -11,7 +11,6 @@ using System.Xml;
 using System.Text.RegularExpressions;
 using Evsatra.Base.DrugCode;
 using DevExpress.XtraGrid.Columns;
-using Evsatra.Common.SysCommon.RFID;
 #endregion
 namespace Evsatra.Frm.TradeManage.BuyIn
 {

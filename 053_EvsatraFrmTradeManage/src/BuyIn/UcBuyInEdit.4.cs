@@ -16,10 +16,6 @@ namespace Evsatra.Frm.TradeManage.BuyIn
     public partial class UcBuyInEdit : UserControl
     {
         /// <summary>
-        /// 购进主表实体
-        /// </summary>
-        public JXC_Trd_BuyMain Model { get; set; }
-        /// <summary>
         /// Handles a scanned tracking code: the same three checks as choosing a product by hand,
         /// then either adds the pack to a line already holding that product and code, or fills the
         /// entry fields for a new line. Every refusal clears the scan box and puts focus back there

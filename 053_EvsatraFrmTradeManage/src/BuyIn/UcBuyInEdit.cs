@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.UserDataCrl.QueryCust;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.DrugCode;
@@ -13,8 +12,6 @@ using System.Collections;
 using Evsatra.Base.DBUtility;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
 using Evsatra.Frm.MemberManage;
-using Evsatra.Frm.TradeManage.Order;
-using Evsatra.Frm.TradeManage.SaleOut;
 
 namespace Evsatra.Frm.TradeManage.BuyIn
 {

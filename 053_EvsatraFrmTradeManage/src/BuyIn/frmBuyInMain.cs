@@ -9,7 +9,6 @@ using Evsatra.Busi.Entity;
 using Evsatra.Base.Utility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Common.SysCommon;
-using Evsatra.Frm.TradeManage.TrdCommon;
 using Evsatra.Base.DBUtility;
 
 namespace Evsatra.Frm.TradeManage.BuyIn

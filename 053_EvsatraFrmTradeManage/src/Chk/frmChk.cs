@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DBUtility;
-using Evsatra.Base.UserCrl.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Frm.TradeManage;
 

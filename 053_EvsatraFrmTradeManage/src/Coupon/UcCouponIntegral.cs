@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.EntityBLL;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.QueryMember;
 

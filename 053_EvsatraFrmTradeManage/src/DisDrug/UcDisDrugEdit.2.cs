@@ -13,8 +13,6 @@ using Evsatra.Common.UserDataCrl.GoodMonCode;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Base.DBUtility;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
-using Evsatra.Frm.StatisticQuery.GoodStockQuery;
-using Evsatra.Common.SysCommon.EYPYHelper;
 namespace Evsatra.Frm.TradeManage.DisDrug
 {
     public partial class UcDisDrugEdit : System.Windows.Forms.UserControl

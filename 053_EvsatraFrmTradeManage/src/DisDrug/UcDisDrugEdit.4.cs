@@ -453,13 +453,5 @@ namespace Evsatra.Frm.TradeManage.DisDrug
             }
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using Evsatra.Frm.TradeManage.Properties;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -9,7 +10,6 @@ using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Frm.TradeManage.Destroy;
-using Evsatra.Frm.TradeManage.Properties;
 using EvsaTra.Base.Busi.Api.ElralorServer;
 
 namespace Evsatra.Frm.TradeManage.DisQuality

@@ -10,15 +10,9 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Common.SysCommon.Trd;
-using Evsatra.Common.UserDataCrl.ReceiptPring.SalePring;
-using Evsatra.Common.UserDataCrl.FlowDataReportUpload;
-using Evsatra.Common.UserDataCrl.ReceiptPring.DrugDispPring;
 using Evsatra.Common.UserDataCrl.UcMonCode;
-using Evsatra.Common.UserDataCrl.ReaderTag;
 using Evsatra.Common.UserDataCrl;
 using Evsatra.Common.UserDataCrl.GoodMonCode;
-using Evsatra.Common.SysCommon.CloudHanding;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
 
 namespace Evsatra.Frm.TradeManage.DrugDisp
@@ -731,15 +725,6 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             BindAllData(baseModel, list, packLeave, lstMap);
         }
 
-        /// <summary>
-        /// 转义查询条件中的单引号
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            // Doubles single quotes so values stay inside the quoted filter. For example, O'B
-            // becomes O''B. Null is returned unchanged.
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion
 
         #endregion

@@ -6,8 +6,6 @@ using Evsatra.Base.UserCrl;
 using System.Collections.Generic;
 
 using Evsatra.Busi.Entity;
-using Evsatra.Frm.TradeManage.User;
-using Evsatra.Common.SysCommon.UserData;
 
 using System.Linq;
 using Doc = Evsatra.Busi.Entity.JXC_Doc_UserDoc;

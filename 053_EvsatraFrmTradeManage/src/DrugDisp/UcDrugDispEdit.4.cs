@@ -103,15 +103,6 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
         }
 
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            // Doubles single quotes so the value stays one SQL literal, e.g. a'b becomes a''b.
-            // Null stays null.
-            return value == null ? null : value.Replace("'", "''");
-        }
 
 
         /// <summary>

@@ -9,8 +9,6 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Base.Utility;
-using Evsatra.Frm.TradeManage.SaleOutboundControl;
-using Evsatra.Frm.BaseInfoForm.BaseInfoControl;
 using Evsatra.Common.UserDataCrl;
 
 

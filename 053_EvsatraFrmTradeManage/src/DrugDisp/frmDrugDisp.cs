@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Service;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.WCF;
-using Evsatra.Common.WCF.Factorys;
-using Evsatra.Frm.BaseInfoForm.BaseInfo;
 using Evsatra.TelService;
 
 namespace Evsatra.Frm.TradeManage.DrugDisp

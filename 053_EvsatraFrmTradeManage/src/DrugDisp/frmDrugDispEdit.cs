@@ -3,10 +3,7 @@ using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Busi.Entity;
 using System.Windows.Forms;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.WCF.Factorys;
-using Evsatra.Busi.Service;
 using Evsatra.Common.WCF;
-using Evsatra.Frm.BaseInfoForm.BaseInfo;
 using Evsatra.TelService;
 
 namespace Evsatra.Frm.TradeManage.DrugDisp

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Base.UserCrl.BaseCrl.DataBindControl;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Common.UserDataCrl.QueryGood;

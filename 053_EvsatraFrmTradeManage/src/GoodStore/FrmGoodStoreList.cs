@@ -7,7 +7,6 @@ using Evsatra.Base.Utility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Busi.Entity;
 using System.Linq;
-using Evsatra.Common.Const;
 using Evsatra.Base.UserCrl.BaseCrl;
 
 namespace Evsatra.Frm.TradeManage.GoodStore

@@ -7,7 +7,6 @@ using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Common.UserDataCrl.SetCol;
-using Evsatra.Common.UserDataCrl.GetMessage;
 using Evsatra.Base.UserCrl.BaseForm;
 
 namespace Evsatra.Frm.TradeManage.GoodStore

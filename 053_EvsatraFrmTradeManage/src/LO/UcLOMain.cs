@@ -7,7 +7,6 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Busi.Entity;
 
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Base.UserCrl.Preview;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.FstRpt;
 using Evsatra.Common.UserDataCrl;

@@ -23,7 +23,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
         private UcPurchaseMain ucPurchaseMain1;
 
-        private UcPurchaseEdit ucPurchaseEdit1;
+        private UcPurchaseEditN ucPurchaseEdit1;
 
         private int currentPageIndex = 0;
 
@@ -52,7 +52,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             JXC_Trd_PurchaseMain model = service.GetLastPurchaseMainModel();
             if (model != null)
             {
-                ucPurchaseEdit1.Model = model;
+                ucPurchaseEdit1.PurchaseMainModel = model;
                 if (model.ChkState)
                 {
                     ucPurchaseEdit1.Flag = 0;
@@ -82,7 +82,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 JXC_Trd_PurchaseMain model = service.GetLastPurchaseMainModel();
                 if (model != null)
                 {
-                    ucPurchaseEdit1.Model = model;
+                    ucPurchaseEdit1.PurchaseMainModel = model;
                     if (model.ChkState)
                     {
                         ucPurchaseEdit1.Flag = 0;
@@ -128,7 +128,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             this.tpMain = new TabPage();
             this.ucPurchaseMain1 = new UcPurchaseMain();
             this.tpEdit = new TabPage();
-            this.ucPurchaseEdit1 = new UcPurchaseEdit();
+            this.ucPurchaseEdit1 = new UcPurchaseEditN();
             this.tcPurchase = new TabControl();
             this.tpDetail.SuspendLayout();
             this.tpMain.SuspendLayout();
@@ -194,10 +194,9 @@ namespace Evsatra.Frm.TradeManage.Purchase
             // 
             this.ucPurchaseEdit1.Dock = DockStyle.Fill;
             this.ucPurchaseEdit1.Flag = 0;
-            this.ucPurchaseEdit1.IsDel = false;
             this.ucPurchaseEdit1.Location = new Point(4, 4);
             this.ucPurchaseEdit1.Margin = new Padding(5, 5, 5, 5);
-            this.ucPurchaseEdit1.Model = null;
+            this.ucPurchaseEdit1.PurchaseMainModel = null;
             this.ucPurchaseEdit1.Name = "ucPurchaseEdit1";
             this.ucPurchaseEdit1.Size = new Size(1353, 567);
             this.ucPurchaseEdit1.TabIndex = 0;
@@ -240,7 +239,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
     /// </summary>
     public class FrmPurchaseEdit : Evsatra.Base.UserCrl.BaseForm.frmEdit
     {
-        private UcPurchaseEdit ucPurchaseEdit1;
+        private UcPurchaseEditN ucPurchaseEdit1;
 
         public Evsatra.Busi.Entity.JXC_Trd_PurchaseMain Model
         {
@@ -271,7 +270,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             Evsatra.Common.SysCommon.StyleSet.SetfrmEditHide(this, 2);
             // The caller must set Model and Flag before showing the dialog, because they are
             // copied into the control only here.
-            ucPurchaseEdit1.Model = Model;
+            ucPurchaseEdit1.PurchaseMainModel = Model;
             ucPurchaseEdit1.Flag = Flag;
             ucPurchaseEdit1.LoadEdit();
         }
@@ -280,7 +279,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             // Copies the control's model back so the caller can read the edited order after the
             // dialog closes.
-            Model = ucPurchaseEdit1.Model;
+            Model = ucPurchaseEdit1.PurchaseMainModel;
         }
 
         private void ucPurchaseEdit1_Load(object sender, EventArgs e)
@@ -300,7 +299,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
         private void InitializeComponent()
         {
-            this.ucPurchaseEdit1 = new UcPurchaseEdit();
+            this.ucPurchaseEdit1 = new UcPurchaseEditN();
             this.panelData.SuspendLayout();
             this.panelBottom_Base.SuspendLayout();
             this.panelTop_Base.SuspendLayout();
@@ -332,9 +331,8 @@ namespace Evsatra.Frm.TradeManage.Purchase
             // 
             this.ucPurchaseEdit1.Dock = DockStyle.Fill;
             this.ucPurchaseEdit1.Flag = 0;
-            this.ucPurchaseEdit1.IsDel = false;
             this.ucPurchaseEdit1.Location = new Point(0, 0);
-            this.ucPurchaseEdit1.Model = null;
+            this.ucPurchaseEdit1.PurchaseMainModel = null;
             this.ucPurchaseEdit1.Name = "ucPurchaseEdit1";
             this.ucPurchaseEdit1.Size = new Size(953, 439);
             this.ucPurchaseEdit1.TabIndex = 0;

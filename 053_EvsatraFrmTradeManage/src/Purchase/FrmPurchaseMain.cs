@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Common.SysCommon;
 using Evsatra.Busi.Entity;
-using Evsatra.Common.WCF.Service.Model;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
 using Evsatra.Frm.MemberManage;
-using Evsatra.Base.DrugCode.Demos;
 
 namespace Evsatra.Frm.TradeManage.Purchase
 {

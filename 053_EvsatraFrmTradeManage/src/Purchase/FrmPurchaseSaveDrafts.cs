@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
-using Evsatra.Base.Utility.OFFICE2007;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Frm.AppForm;

@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Entity.SalesEntity;
 using Evsatra.Common.SysCommon;
-using Evsatra.DS;
 
 namespace Evsatra.Frm.TradeManage.Purchase
 {

@@ -4,16 +4,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Evsatra.Base.Utility;
-using Evsatra.Base.UserCrl.AppException;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Common.UserDataCrl.QueryEx;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DBUtility;
-using Evsatra.Base.Busi.Api;
-using Evsatra.Base.Businsee;
-using Evsatra.Common.UserDataCrl.QueryEx.UserCostom;
 using FastReport;
 using Evsatra.Common.UserDataCrl.FstRpt;
 

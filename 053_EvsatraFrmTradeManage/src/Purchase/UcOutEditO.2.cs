@@ -7,13 +7,9 @@ using System.Windows.Forms;
 using System.Xml;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
-using Evsatra.Busi.Service;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
-using Evsatra.Frm.Main;
-using Evsatra.Common.XmlHandle;
-using Evsatra.Frm.WCF;
 
 using EvsaTra.Elralor.Manager.WpfLib;
 using Evsatra.Common.UserDataCrl.QueryGood;

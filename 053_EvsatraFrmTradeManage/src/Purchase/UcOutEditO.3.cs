@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Evsatra.Base.DrugCode.DrugFormat;
-using Evsatra.Base.ServiceSoap;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.AutPwd;
-using Evsatra.Frm.TradeManage.CusTrade;
-using Evsatra.Frm.TradeManage.Purhcase;
 using Evsatra.Frm.TradeManage.PurhcasePlan.Purchase;
-using Evsatra.Frm.TradeManage.PurchasePlan;
 using Evsatra.TelService;
 
 namespace Evsatra.Frm.TradeManage.Purchase

@@ -11,17 +11,9 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Entity.Com;
-using Evsatra.Busi.Entity.Com.Enum;
-using Evsatra.BusiService;
 using Evsatra.Common.SysCommon;
-using Evsatra.Component;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
-using Evsatra.Frm.BaseInfoForm.SupplyManage;
-using Evsatra.Frm.TradeService.TradeManage;
-using Evsatra.Frm.StatisticQuery.ShopStatistic;
 
-using Evsatra.Frm.TradeManage.Sale;
 
 namespace Evsatra.Frm.TradeManage.Purchase
 {

@@ -17,7 +17,6 @@ using Evsatra.Base.UserCrl;
 using Evsatra.Common.SysCommon;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
 using Evsatra.Common.UserDataCrl.QueryGood;
-using Evsatra.Common.UserDataCrl.Glo;
 using Evsatra.Common.UserDataCrl.SetCol;
 using DevExpress.XtraGrid.Columns;
 using Evsatra.Frm.GSPManage.DrugApv;
@@ -28,7 +27,6 @@ using Newtonsoft.Json;
 using Evsatra.Common.UserDataCrl.QuerySeller;
 using DevExpress.XtraEditors.ButtonsPanelControl;
 using DevExpress.Utils;
-using EvsaTra.Base.Busi.Api.Models;
 using System.Diagnostics.Eventing.Reader;
 using EvsaTra.Elralor.Manager.WpfLib;
 
@@ -55,7 +53,6 @@ namespace Evsatra.Frm.TradeManage.Purchase
         private frmQuerySellerService sellerService = new frmQuerySellerService();
 
 
-        public JXC_Trd_PurchaseMain PurchaseMainModel { get; set; }
 
         public bool IsFirstLoad = true;
 
@@ -69,7 +66,6 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
         private byte OperationType = 1;
         private bool IsPanelMove = false;
-        private frmQueryGoodByServiceNew frm = null;
         private bool bUnique = false;
         private System.ComponentModel.IContainer components = null;
 

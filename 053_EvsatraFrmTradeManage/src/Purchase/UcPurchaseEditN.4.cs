@@ -16,10 +16,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Menu;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Entity.SearchCondition;
 using Evsatra.Common.SysCommon;
 using Newtonsoft.Json;
-using Evsatra.Common.SysCommon.Model;
 
 namespace Evsatra.Frm.TradeManage.Purchase
 {

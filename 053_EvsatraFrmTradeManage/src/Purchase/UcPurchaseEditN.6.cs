@@ -13,7 +13,6 @@ using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.UserCrl.CommonCrl;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
-using Evsatra.BusiEntity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.WCF.Norlara;
 using Evsatra.Frm.BaseInfoForm.GoodManage;

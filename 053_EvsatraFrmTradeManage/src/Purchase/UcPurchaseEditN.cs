@@ -23,18 +23,13 @@ using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.UserDataCrl.ClassInfo;
 using Evsatra.Common.UserDataCrl.QueryGood;
-using Evsatra.Common.UserDataCrl.QueryPurchasePlan;
-using Evsatra.Common.UserDataCrl.QuerySupplier;
 using Evsatra.Common.WCF;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
 using Evsatra.Frm.GSPManage.DrugApv;
 using Evsatra.Frm.MemberManage;
 using Evsatra.Frm.StatisticQuery;
-using Evsatra.Frm.TradeManage.Purchase.WxMedicineGet;
 using Evsatra.Frm.TradeManage.PurhcasePlan.Purchase;
-using Evsatra.Frm.CCSystem.StatisticQuery;
 
 namespace Evsatra.Frm.TradeManage.Purchase
 {

@@ -9,7 +9,6 @@ using Evsatra.Common.WCF;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DBUtility;
 using Evsatra.Common.UserDataCrl.SetCol;
-using Evsatra.Common.UserDataCrl.PubEntity;
 
 namespace Evsatra.Frm.TradeManage.Purchase
 {

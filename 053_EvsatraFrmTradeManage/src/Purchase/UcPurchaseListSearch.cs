@@ -10,7 +10,6 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Common.UserDataCrl.QueryGood;
-using Evsatra.Common.UserDataCrl.QueryBusiUnit;
 
 namespace Evsatra.Frm.TradeManage.Purchase
 {

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Evsatra.Common.UserDataCrl;
 using DevExpress.Utils;
-using EvsaTra.Base.Busi.Api.PurchasePlan.Modes;
 namespace Evsatra.Frm.TradeManage.PurhcasePlan
 {
     public partial class FrmGeneralizedPurchasePlan : BaseFormNew

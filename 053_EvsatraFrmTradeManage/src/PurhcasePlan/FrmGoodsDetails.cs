@@ -1,6 +1,5 @@
 using EvsaTra.Base.Busi.Api.Order;
 using EvsaTra.Base.Busi.Api.PurchasePlan;
-using EvsaTra.Base.Busi.Api.PurchasePlan.Modes;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

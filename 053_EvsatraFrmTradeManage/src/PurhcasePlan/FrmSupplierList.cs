@@ -1,4 +1,5 @@
 using System;
+using Evsatra.Frm.TradeManage.Properties;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -7,7 +8,6 @@ using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.Skin;
-using Evsatra.Frm.TradeManage.Properties;
 using Evsatra.Frm.AppForm;
 using Evsatra.Busi.Entity;
 using EvsaTra.Base.Busi.Api.PurchasePlan;

@@ -1,4 +1,5 @@
 using System;
+using Evsatra.Frm.TradeManage.Properties;
 using System.ComponentModel;
 using System.Data.Common;
 using System.Diagnostics;
@@ -18,7 +19,6 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.DrugApv;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Common.UserDataCrl.Skin;
-using Evsatra.Frm.TradeManage.Properties;
 
 namespace Evsatra.Frm.TradeManage.PurhcasePlan
 {

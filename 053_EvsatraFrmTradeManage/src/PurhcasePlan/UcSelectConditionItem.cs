@@ -1,4 +1,5 @@
 using System;
+using Evsatra.Frm.TradeManage.Properties;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -10,7 +11,6 @@ using System.Windows.Forms.VisualStyles;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.UserDataCrl;
 using Evsatra.Common.UserDataCrl.Skin;
-using Evsatra.Frm.TradeManage.Properties;
 
 namespace Evsatra.Frm.TradeManage.PurhcasePlan
 {

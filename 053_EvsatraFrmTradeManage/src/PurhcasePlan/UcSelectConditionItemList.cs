@@ -1,4 +1,5 @@
 using System;
+using Evsatra.Frm.TradeManage.Properties;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -6,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.UserDataCrl.Skin;
-using Evsatra.Frm.TradeManage.Properties;
 
 namespace Evsatra.Frm.TradeManage.PurhcasePlan
 {

@@ -1,8 +1,8 @@
 using System;
+using Evsatra.Frm.TradeManage.Properties;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Evsatra.Frm.TradeManage.Properties;
 using EvsaTra.Base.Busi.Api.Order;
 namespace Evsatra.Frm.TradeManage.PurhcasePlan
 {

@@ -1,4 +1,5 @@
 using System;
+using Evsatra.Frm.TradeManage.Properties;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -8,9 +9,7 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.Skin;
-using Evsatra.Common.UserDataCrl.UserInfo;
 using Evsatra.Common.WCF;
-using Evsatra.Frm.TradeManage.Properties;
 using EvsaTra.Base.Busi.Api;
 using EvsaTra.Base.Busi.Api.Chain;
 

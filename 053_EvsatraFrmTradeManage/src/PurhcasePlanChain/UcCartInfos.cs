@@ -1,4 +1,5 @@
 using System;
+using Evsatra.Frm.TradeManage.Properties;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -7,7 +8,6 @@ using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Common.UserDataCrl.Skin;
-using Evsatra.Frm.TradeManage.Properties;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.UserDataCrl;
 using System.Drawing;

@@ -1,4 +1,5 @@
 using System;
+using Evsatra.Frm.TradeManage.Properties;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -8,7 +9,6 @@ using System.Windows.Forms;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DBUtility;
 using Evsatra.Busi.Entity;
-using Evsatra.Frm.TradeManage.Properties;
 using Evsatra.Common.UserDataCrl.Skin;
 using EvsaTra.Base.Busi.Api;
 using EvsaTra.Base.Busi.Api.Chain;

@@ -7,14 +7,12 @@ using DevExpress.XtraGrid.Columns;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Entity.Enums;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Common.UserDataCrl.QuerySeller;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
-using Evsatra.Frm.TradeManage.PurhcasePlanChain.Purchase;
 using EvsaTra.Base.Busi.Api.Chain;
 
 namespace Evsatra.Frm.TradeManage.PurhcasePlanChain

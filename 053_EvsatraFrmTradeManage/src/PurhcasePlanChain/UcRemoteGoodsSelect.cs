@@ -1,9 +1,8 @@
 using Evsatra.Base.UserCrl.BaseCrl;
+using Evsatra.Frm.TradeManage.Properties;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Frm.TradeManage.PurhcasePlanChain.BusinessActivities;
-using Evsatra.Frm.TradeManage.PurchasePlanChain;
-using Evsatra.Frm.TradeManage.Properties;
 using Evsatra.TelService;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using Evsatra.Busi.Entity;
 using Evsatra.Frm.StatisticQuery;
 using System.Drawing;
 using Evsatra.Common.SysCommon;
-using Evsatra.Frm.TradeManage.Modal;
 using Evsatra.Base.Utility;
 
 namespace Evsatra.Frm.TradeManage.Rcp

@@ -13,7 +13,6 @@ namespace Evsatra.Frm.TradeManage.Rcp
 {
     public partial class UcRcpEdit : UserControl
     {
-        public JXC_Trd_RcpMain mainModel { get; set; }
 
         /// <summary>
         /// 监管码删除更新单据商品信息

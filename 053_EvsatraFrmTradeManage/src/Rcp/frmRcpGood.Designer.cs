@@ -33,7 +33,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
             this.gbDetail = new System.Windows.Forms.GroupBox();
             this.lbHideMonCode = new System.Windows.Forms.Label();
             this.lbShowMonCode = new System.Windows.Forms.Label();
-            this.ucMonCode1 = new Evsatra.Frm.CCSystem.UcMonCode.UcMonCode();
+            this.ucMonCode1 = new Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode();
             this.lbRetailRate = new System.Windows.Forms.Label();
             this.txtRetailStk = new Evsatra.Base.UserCrl.BaseCrl.NumUpDownEx(this.components);
             this.labelBase15 = new System.Windows.Forms.Label();
@@ -1026,7 +1026,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
         private Evsatra.Base.UserCrl.BaseCrl.TextBoxEx txtStyle;
         private System.Windows.Forms.Label labelBase6;
         private System.Windows.Forms.Label lbRetailRate;
-        private Evsatra.Frm.CCSystem.UcMonCode.UcMonCode ucMonCode1;
+        private Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode ucMonCode1;
         private System.Windows.Forms.Label lbHideMonCode;
         private System.Windows.Forms.Label lbShowMonCode;
         private Evsatra.Base.UserCrl.BaseCrl.TextBoxEx txtDoesType;

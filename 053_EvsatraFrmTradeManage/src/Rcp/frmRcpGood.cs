@@ -9,7 +9,6 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.Utility;
-using Evsatra.Base.UserCrl.BaseAppCrl;
 using Evsatra.Base.UserCrl;
 using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Common.UserDataCrl;

@@ -90,7 +90,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
             this.btnSetColumn = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnShow = new System.Windows.Forms.Button();
-            this.ucMonCode1 = new Evsatra.Frm.CCSystem.UcMonCode.UcMonCode();
+            this.ucMonCode1 = new Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode();
             this.panelData.SuspendLayout();
             this.panelBottom_Base.SuspendLayout();
             this.panelTop_Base.SuspendLayout();
@@ -869,7 +869,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
 		private Evsatra.Base.UserCrl.BaseCrl.TextBoxEx txtMakeTime;
 		private Evsatra.Base.UserCrl.BaseCrl.TextBoxEx txtMakeRcpTime;
 		private System.Windows.Forms.Button btnShow;
-        private Evsatra.Frm.CCSystem.UcMonCode.UcMonCode ucMonCode1;
+        private Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode ucMonCode1;
         private Evsatra.Base.UserCrl.BaseCrl.TextBoxEx txtClientCard;
         private System.Windows.Forms.Label label5;
         private Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx cbIDType;

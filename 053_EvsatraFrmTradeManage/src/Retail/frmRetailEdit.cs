@@ -105,7 +105,7 @@ namespace Evsatra.Frm.TradeManage.Retail
         private System.Windows.Forms.Label lblMonCode;
         private Evsatra.Base.UserCrl.BaseCrl.TextBoxEx txtMonCode;
         private Evsatra.Common.UserDataCrl.QueryUser.UserSelectControl userSelectControl1;
-        private Evsatra.Frm.CCSystem.UcMonCode.UcMonCode ucMonCode1;
+        private Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode ucMonCode1;
         private System.Windows.Forms.Label lbMonQty;
         private NumUpDownEx numMonQty;
         private System.Windows.Forms.Button btnAdd;
@@ -164,7 +164,7 @@ namespace Evsatra.Frm.TradeManage.Retail
             this.lblMonCode = new System.Windows.Forms.Label();
             this.txtMonCode = new Evsatra.Base.UserCrl.BaseCrl.TextBoxEx(this.components);
             this.userSelectControl1 = new Evsatra.Common.UserDataCrl.QueryUser.UserSelectControl();
-            this.ucMonCode1 = new Evsatra.Frm.CCSystem.UcMonCode.UcMonCode();
+            this.ucMonCode1 = new Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode();
             this.lbMonQty = new System.Windows.Forms.Label();
             this.numMonQty = new Evsatra.Base.UserCrl.BaseCrl.NumUpDownEx(this.components);
             this.btnAdd = new System.Windows.Forms.Button();

@@ -9,15 +9,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl;
-using Evsatra.Frm.CCSystem.UcMonCode;
 using Evsatra.Base.Utility;
-using Evsatra.Common.SysCommon.CommonEnum;
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Common.SysCommon.WCF;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using System.Xml;
 using Evsatra.Common.UserDataCrl.GoodMonCode;
-using Evsatra.Common.UserDataCrl.QueryGood.QueryGood2;
 using Evsatra.Common.UserDataCrl.SetCol;
 
 

@@ -9,7 +9,6 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl;
 using Evsatra.TelService;
-using Evsatra.Common.SysCommon.Buz;
 using Evsatra.Frm.MemberManage;
 using DevExpress.XtraEditors.Controls;
 using Evsatra.Base.Utility;

@@ -5,15 +5,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.Event;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.UserDataCrl.QueryCustom;
 using Evsatra.Common.UserDataCrl.QueryMember;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Common.UserDataCrl.BaseData.BaseInfo.UcGoodSelect;
 using Evsatra.Base.Utility;
 using Evsatra.Common.UserDataCrl.QueryGood;
-using Evsatra.Frm.CCSystem.UcMonCode;
 using Evsatra.Frm.BaseInfoForm;
 
 namespace Evsatra.Frm.TradeManage.RtnIn

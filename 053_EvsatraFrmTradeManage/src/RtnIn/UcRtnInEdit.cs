@@ -13,9 +13,6 @@ using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.TelService;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Base.DrugCode;
-using Evsatra.Common.UserDataCrl.QueryPerson;
-using Evsatra.TelService.HttpService;
-using Evsatra.Frm.CCSystem.UcMonCode;
 using System.Xml.Linq;
 
 namespace Evsatra.Frm.TradeManage.RtnIn

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Collections;
-using Evsatra.Common.UserDataCrl.CustomMessageBox;
 using Evsatra.Busi.Entity;
 using Evsatra.Base.Utility;
 using Evsatra.Base.DBUtility;

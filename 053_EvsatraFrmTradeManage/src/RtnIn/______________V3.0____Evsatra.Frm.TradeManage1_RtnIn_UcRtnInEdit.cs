@@ -3,19 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Evsatra.Frm.TradeManage.ObjsView;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.SysCommon.BusiView;
 using Evsatra.Base;
 using Evsatra.Base.Utility;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
-using Evsatra.Frm.BaseInfoForm.FormPublic.Model;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using Evsatra.Common.SysCommon.StyleSetOper;
-using PrintControl;
 using Evsatra.Base.UserCrl.BaseCrl;
 
 namespace Evsatra.Frm.TradeManage.RtnIn

@@ -48,7 +48,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             this.lbCommAmt = new System.Windows.Forms.Label();
             this.lbHideMonCode = new System.Windows.Forms.Label();
             this.lbShowMonCode = new System.Windows.Forms.Label();
-            this.ucMonCode1 = new Evsatra.Frm.CCSystem.UcMonCode.UcMonCode();
+            this.ucMonCode1 = new Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode();
             this.lbRetailRate = new System.Windows.Forms.Label();
             this.txtRetailStk = new Evsatra.Base.UserCrl.BaseCrl.NumUpDownEx(this.components);
             this.labelBase15 = new System.Windows.Forms.Label();
@@ -1191,7 +1191,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
         private System.Windows.Forms.Label lbRetailRate;
         private System.Windows.Forms.Label lbHideMonCode;
         private System.Windows.Forms.Label lbShowMonCode;
-        private Evsatra.Frm.CCSystem.UcMonCode.UcMonCode ucMonCode1;
+        private Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode ucMonCode1;
         private System.Windows.Forms.Label lbDoesType;
         private System.Windows.Forms.Label lbCommAmt;
         private Evsatra.Base.UserCrl.BaseCrl.NumUpDownEx txtCommAmt;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Evsatra.Busi.Entity;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
-using Evsatra.Frm.CCSystem.UcMonCode;
 using Evsatra.Common.SysCommon;
 
 namespace Evsatra.Frm.TradeManage.RtnIn

@@ -11,9 +11,7 @@ using Evsatra.Base.Utility;
 using Evsatra.Base.DrugCode;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.SetCol;
-using Evsatra.Busi.DAL;
 using Evsatra.Base.DBUtility;
-using Evsatra.Common.UserDataCrl.BaseInfo;
 namespace Evsatra.Frm.TradeManage.RtnIn
 {
     /// <summary>

@@ -1,7 +1,4 @@
 using Evsatra.Common.UserDataCrl;
-using Evsatra.Busi.Entity.SalesManagement;
-using EvsaTra.Base.Busi.Api.Database.Domain;
-using Evsatra.Busi.Entity.StoreManagement;
 using Newtonsoft.Json;
 using Evsatra.Base.UserCrl;
 using Evsatra.Base.Utility;

@@ -11,7 +11,6 @@ using Evsatra.Common.UserDataCrl;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Common.UserDataCrl.QuerySeller;
 using Evsatra.Common.UserDataCrl.GoodMonCode;
-using Evsatra.Common.SysCommon.Files;
 using System.Xml;
 using Evsatra.Base.DrugCode;
 using Evsatra.Common.WCF;

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using Evsatra.Busi.IBLL;
 using Evsatra.Busi.BLL;
-using Evsatra.Busi.IBLL.StkCheck;
-using Evsatra.Busi.BLL.StkCheck;
 
 
 using Evsatra.Busi.Entity;

@@ -6,22 +6,17 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using System.Linq;
 using Evsatra.Busi.Entity;
-using Evsatra.Frm.TradeManage.TdsJZ;
 using Evsatra.Base.UserCrl;
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Service;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Common.UserDataCrl.UcGoodHst;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.Utility;
-using Evsatra.Busi.Entity.Foundation;
-using Evsatra.Frm.StatisticQuery.TdsQuery;
 using Evsatra.Frm.CCSystem;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.DrugCode;
-using Evsatra.Busi.Entity.Medicares;
 #endregion
 
 namespace Evsatra.Frm.TradeManage.RtnOut {
@@ -300,12 +295,6 @@ namespace Evsatra.Frm.TradeManage.RtnOut {
             }
         }
 
-        protected override void Dispose(bool disposing) {
-            if (disposing && components != null) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
     #endregion
 }

@@ -78,7 +78,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             this.labelBase20 = new System.Windows.Forms.Label();
             this.labelBase26 = new System.Windows.Forms.Label();
             this.labelBase28 = new System.Windows.Forms.Label();
-            this.ucMonCode1 = new Evsatra.Frm.CCSystem.UcMonCode.UcMonCode();
+            this.ucMonCode1 = new Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode();
             this.ucGoodHstPrc1 = new Evsatra.Common.UserDataCrl.UcGoodHst.UcGoodHstPrc();
             this.gbMain = new System.Windows.Forms.GroupBox();
             this.lbSign = new System.Windows.Forms.Label();
@@ -830,7 +830,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             this.ucMonCode1.strTrdNo = null;
             this.ucMonCode1.TabIndex = 60;
             this.ucMonCode1.Visible = false;
-            this.ucMonCode1.Delete += new Evsatra.Frm.CCSystem.UcMonCode.UcMonCode.EventHandler(this.ucMonCode1_Delete);
+            this.ucMonCode1.Delete += new Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode.EventHandler(this.ucMonCode1_Delete);
             // 
             // ucGoodHstPrc1
             // 
@@ -1911,7 +1911,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
         private System.Windows.Forms.Label labelBase20;
         private System.Windows.Forms.Label labelBase26;
         private System.Windows.Forms.Label labelBase28;
-        private Evsatra.Frm.CCSystem.UcMonCode.UcMonCode ucMonCode1;
+        private Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode ucMonCode1;
         private Evsatra.Common.UserDataCrl.UcGoodHst.UcGoodHstPrc ucGoodHstPrc1;
         private System.Windows.Forms.GroupBox gbMain;
         private System.Windows.Forms.Label lbSign;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
-using Evsatra.Frm.TradeManage.Common;
 using Evsatra.Base.Utility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DBUtility;

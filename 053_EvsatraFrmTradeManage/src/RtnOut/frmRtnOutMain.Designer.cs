@@ -103,7 +103,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             this.btnDel = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnShow = new System.Windows.Forms.Button();
-            this.ucMonCode1 = new Evsatra.Frm.CCSystem.UcMonCode.UcMonCode();
+            this.ucMonCode1 = new Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode();
             this.panelData.SuspendLayout();
             this.panelBottom_Base.SuspendLayout();
             this.panelTop_Base.SuspendLayout();
@@ -993,7 +993,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
         private System.Windows.Forms.Button btnShow;
         private Evsatra.Base.UserCrl.BaseCrl.ComboBoxEx cbReturnType;
         private System.Windows.Forms.Label label1;
-        private Evsatra.Frm.CCSystem.UcMonCode.UcMonCode ucMonCode1;
+        private Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode ucMonCode1;
         private Base.UserCrl.BaseCrl.TextBoxEx txtWaitCollection;
         private Base.UserCrl.BaseCrl.TextBoxEx txtCollection;
         private System.Windows.Forms.Label lbCollection;

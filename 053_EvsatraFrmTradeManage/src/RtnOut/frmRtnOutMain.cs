@@ -7,7 +7,6 @@ using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.SetCol;
-using Evsatra.Frm.CCSystem.UcMonCode;
 using Evsatra.Base.Utility;
 using Evsatra.Base.DBUtility;
 

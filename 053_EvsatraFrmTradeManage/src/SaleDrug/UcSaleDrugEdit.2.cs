@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Evsatra.Busi.Crl;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.SysCommon.SaleCommon;
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Base.UserCrl.BaseCrl.LoopPlayCrl;
-using Evsatra.Busi.Service;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
-using Evsatra.Busi.Effective;
 
 namespace Evsatra.Frm.TradeManage.SaleDrug
 {

@@ -4,13 +4,9 @@ using System.Windows.Forms;
 
 using Evsatra.Busi.Entity;
 using Evsatra.Base.UserCrl;
-using Evsatra.Base.UserCrl.Rcp;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Common;
-using Evsatra.Common.SysFuns;
 using Evsatra.Base.Utility;
-using Evsatra.Base.DBUtility.DBFactory;
-using Evsatra.Base.DrugCode.GSHY;
 
 namespace Evsatra.Frm.TradeManage.SaleDrug
 {

@@ -118,7 +118,7 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
             this.btnCash = new System.Windows.Forms.Button();
             this.pnlBBaseInfo = new System.Windows.Forms.Panel();
             this.dgvRcpList = new Evsatra.Base.UserCrl.BaseCrl.DataGridViewEx(this.components);
-            this.ucMonCode1 = new Evsatra.Frm.CCSystem.UcMonCode.UcMonCode();
+            this.ucMonCode1 = new Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode();
             ((System.ComponentModel.ISupportInitialize)(this.error)).BeginInit();
             this.gbDetail.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtRetailStk)).BeginInit();
@@ -1514,7 +1514,7 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
             this.ucMonCode1.strTrdNo = null;
             this.ucMonCode1.TabIndex = 32;
             this.ucMonCode1.Visible = false;
-            this.ucMonCode1.Delete += new Evsatra.Frm.CCSystem.UcMonCode.UcMonCode.EventHandler(this.ucMonCode1_Delete);
+            this.ucMonCode1.Delete += new Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode.EventHandler(this.ucMonCode1_Delete);
             // 
             // UcSaleDrugEdit
             // 

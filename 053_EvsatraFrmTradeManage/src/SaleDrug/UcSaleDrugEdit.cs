@@ -7,7 +7,6 @@ using Evsatra.Busi.Entity;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using System.Data;
-using Evsatra.Frm.GoodManage;
 using Evsatra.Base.DrugCode;
 using Evsatra.Frm.MemberManage;
 using Evsatra.Common.SysCommon;
@@ -126,7 +125,7 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
         private ComboBoxEx cbIDType;
         private Label label4;
         private Label lbSignIDNum;
-        private Evsatra.Frm.CCSystem.UcMonCode.UcMonCode ucMonCode1;
+        private Evsatra.Common.UserDataCrl.UcMonCode.UcMonCode ucMonCode1;
         private Button btnEditCash;
         private TextBoxEx txtDoesType;
         private Label lbDoesType;

@@ -1,14 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Common.UserDataCrl.BaseDataCollection;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.BaseInfo;
-using Evsatra.Common.UserDataCrl.BaseDataBind;
-using Evsatra.Common.WCF.Utility;
-using Evsatra.Common.WCF.Service.TradeManage;
-using Evsatra.Common.WCF.Model;
-using Evsatra.Busi.Entity.TradeManage;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.Utility;
 namespace Evsatra.Frm.TradeManage.SaleDrug

@@ -2,15 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.BaseInfo;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.Utility;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Base.UserCrl.BaseUserCrl;
-using Evsatra.Base.UserCrl.UsingControl;
-using Evsatra.Busi.BaseView;
-using Evsatra.Busi.BaseInfo.DrugInfo;
-using Evsatra.Busi.BaseInfo.DrugInfo.EnumType;
 namespace Evsatra.Frm.TradeManage.SaleDrug
 {
     /// <summary>

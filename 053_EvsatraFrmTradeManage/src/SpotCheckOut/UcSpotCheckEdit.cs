@@ -10,7 +10,6 @@ using Evsatra.Base.Utility;
 using Evsatra.Base.DBUtility;
 using Evsatra.Common.UserDataCrl.SetCol;
 using System.Data;
-using Evsatra.Frm.BaseInfoForm.MemberManage;
 using System.Linq;
 using Evsatra.Common.UserDataCrl.UcMonCode;
 using System.Xml;

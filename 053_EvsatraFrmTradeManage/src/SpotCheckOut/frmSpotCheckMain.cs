@@ -8,7 +8,6 @@ using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.UserDataCrl.DgvHelper;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Base.Utility;
 

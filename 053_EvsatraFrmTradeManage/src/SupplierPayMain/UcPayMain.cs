@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
-using Evsatra.Busi.Api;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.QueryGood;

@@ -4,11 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
-using Evsatra.Common.OperateLogWCF;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Frm.AppForm;
-using Evsatra.Frm.TradeManage.SaleSetting;
 
 namespace Evsatra.Frm.TradeManage.SupplierPayMain
 {

@@ -1,4 +1,5 @@
 using System;
+using Evsatra.Frm.TradeManage.Properties;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -9,7 +10,6 @@ using EvsaTra.Base.Busi.Api;
 using EvsaTra.Base.Busi.Api.Chain;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DBUtility;
-using Evsatra.Frm.TradeManage.Properties;
 namespace Evsatra.Frm.TradeManage.PurhcasePlanChain.BusinessActivities
 {
     public partial class UcBusActDetial : UserControl

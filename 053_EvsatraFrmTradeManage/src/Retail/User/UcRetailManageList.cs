@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Evsatra.Base.Utility;
 using Evsatra.Base.DBUtility;
-using Evsatra.Base.DBUtility.AccessHelper;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.QueryGood;

@@ -12,13 +12,11 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using EvsaTra.Base.Busi.Api;
-using Evsatra.Busi.Entity.JXC_Trd_Ext;
 using System.IO;
 using FastReport;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Reflection;
-using Evsatra.Busi.Entity.Other;
 
 namespace Evsatra.Frm.Other.TransOut
 {
