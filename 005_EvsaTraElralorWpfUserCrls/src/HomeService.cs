@@ -100,8 +100,8 @@ namespace EvsaTra.Elralor.Wpf.UserCrls
         public List<SaleAnalysis> GetSaleAnalysis(int days=30)
         {
             // One row per calendar day with sales, oldest first. Days without sales are absent,
-            // not zero. days=30 spans 31 dates. The plain sum(Payment) column has no alias.
-            string sqlText =string.Format( "select DATE_FORMAT(TrdTime,\"%Y-%m-%d\") TrdTime,sum(Payment) ,"+
+            // not zero. days=30 spans 31 dates.
+            string sqlText =string.Format( "select DATE_FORMAT(TrdTime,\"%Y-%m-%d\") TrdTime,sum(Payment) as SaleTotalAmt,"+
                 "sum(CASE WHEN MemberID>0 THEN Payment ELSE 0 END) as MemberPayment,"+
                 "sum(CASE WHEN MemberID<=0 THEN Payment ELSE 0 END) as NoMemberPayment "+
                 " from jxc_trd_salemain where DATEDIFF(now(),TrdTime)<={0} " +

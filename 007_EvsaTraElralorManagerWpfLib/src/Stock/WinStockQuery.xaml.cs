@@ -8,6 +8,8 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Evsatra.Common.SysCommon;
 using Evsatra.Busi.Entity;
+using Evsatra.Base.Utility;
+using Common = Evsatra.Base.Utility;
 namespace EvsaTra.Elralor.Manager.WpfLib.Stock
 {
     /// <summary>
