@@ -16,6 +16,8 @@ using Evsatra.Frm.StatisticQuery.NJDataReport;
 using System.Diagnostics;
 using System.Xml;
 using Microsoft.Win32;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
+using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 using System.Text;
 
 namespace Evsatra.Frm.AppForm

@@ -20,8 +20,6 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Busi.Entity;
 using Evsatra.Base.Utility;
 using Evsatra.Common.WCF;
-using EvsaTra.Frm.OtherSystem.SupervisionSystem;
-using EvsaTra.Frm.OtherSystem.ChangZhou;
 
 using CCWin;
 using Evsatra.TelService;

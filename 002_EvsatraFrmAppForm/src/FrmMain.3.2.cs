@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using CCWin.SkinClass;
 using Evsatra.Frm.SysManage;
 using Evsatra.Frm.TradeManage;
-using Evsatra.Frm.BaseInfoForm.Demo;
-using Evsatra.Common.UserDataCrl.QueryAppForm;
 using Evsatra.Common.SysCommon;
 using ZYSocket.share;
 using Evsatra.Busi.Entity;
@@ -19,7 +17,6 @@ using System.Data.Common;
 using Evsatra.Common.WCF.TSQL;
 using Evsatra.Base.Utility;
 using Evsatra.Frm.AppForm;
-using Evsatra.Busi.Entity.BusiEntity;
 
 namespace Evsatra.Frm.AppForm
 {
@@ -133,24 +130,18 @@ namespace Evsatra.Frm.AppForm
 
         private void skinTabControl2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Both browsers are blanked first, so only the selected help tab loads its page and
-            // the others stop playing.
+            // The video browser is blanked first, so it plays only while its help tab is selected.
             StopWbs();
 
-            if (stcHelp.SelectedTab == this.stpVideo)
+            if (skinTabControl2.SelectedTab == this.skinTabPage7)
             {
-                this.wbsVideo.Navigate("http://video.help-center.example:8089/");
-            }
-            else if (stcHelp.SelectedTab == this.stpNotify)
-            {
-                this.wbsNotify.Navigate("http://www.help-center.example/news/");
+                this.webBrowser1.Navigate("http://video.help-center.example:8089/");
             }
         }
 
         private void StopWbs()
         {
-            this.wbsVideo.Navigate("");
-            this.wbsNotify.Navigate("");
+            this.webBrowser1.Navigate("");
         }
         /// <summary>
         /// 热键
@@ -391,11 +382,11 @@ namespace Evsatra.Frm.AppForm
 
         private void OtherSystem_Click(object sender, EventArgs e)
         {
-            if (sender.Equals(btnGaltaLin))
+            if (sender.Equals(btnGuanBao))
             {
                 // The partner order page opens in an embedded browser form, not in an external
                 // browser.
-                var frm = new EvsaTra.Frm.OtherSystem.Frms.FrmWebBrowser("合作商订单", "http://203.0.113.16/");
+                var frm = new EvsaTra.Frm.OtherSystem.Frms.FrmWebBrowser("合作商订单", System.Configuration.ConfigurationManager.AppSettings["PartnerOrderUrl"]);
 
                 BaseForm f = new BaseForm();
                 f.LoadFormToPanel(frm);

@@ -12,41 +12,7 @@ namespace Evsatra.Frm.AppForm
     /// 主窗体
     /// </summary>
     public partial class FrmMain : CCSkinMain
-    {    ///<summary>
-            /// 必需的设计器变量。
-            ///</summary>
-            private System.ComponentModel.IContainer components = null;
-
-            ///<summary>
-            /// 清理所有正在使用的资源。
-            ///</summary>
-            ///<param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-            protected override void Dispose(bool disposing) {
-                // Managed components are released only on an explicit Dispose, never from the
-                // finalizer path; components stays null when the form holds no container-tracked
-                // components.
-                if (disposing && (components != null)) {
-                    components.Dispose();
-                }
-                base.Dispose(disposing);
-            }
-    
-            #region Windows 窗体设计器生成的代码
-
-            ///<summary>
-            /// 设计器支持所需的方法 - 不要
-            /// 使用代码编辑器修改此方法的内容。
-            ///</summary>
-            private void InitializeComponent() {
-            	this.InitializeComponentPart1();
-            	this.InitializeComponentPart2();
-            	this.InitializeComponentPart3();
-            	this.InitializeComponentPart4();
-            	this.InitializeComponentPart5();
-            	this.ResumeLayout(false);
-            	this.PerformLayout();
-            }
-
+    {
             /// <summary>
             /// This part creates none of the controls it configures, so they must already exist
             /// when it runs.
@@ -720,7 +686,5 @@ namespace Evsatra.Frm.AppForm
                 this.but2_BuyIn.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
                 this.but2_BuyIn.ImageSize = new System.Drawing.Size(64, 64);
             }
-    
-            #endregion
         }
 }

@@ -20,7 +20,7 @@ namespace Evsatra.Frm.AppForm
         static void Main()
         {
             // This runs before the single-instance check, so a second launch still executes it.
-            DBHelper.ExecuteNonQuery(EvsaTraTSQL.KeyValueTableCreate, System.Data.CommandType.Text, null);
+            DBHelper.ExecuteNonQuery(EvsaTra.Base.TSQL.TableTSQL.KeyValueTableCreate, System.Data.CommandType.Text, null);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
           

@@ -20,6 +20,8 @@ using Evsatra.Frm.AppForm.Login;
 using Evsatra.Frm.StatisticQuery.Log;
 using Evsatra.TelService.elralor_service;
 using Evsatra.TelService;
+using JXC_S_CorpInfo = Evsatra.Busi.Entity.JXC_S_CorpInfo;
+using EvsaTra.Elralor.Manager.Launch.Utility;
 
 namespace Evsatra.Frm.AppForm
 {

@@ -304,7 +304,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
 
-        public float ZoomAccelerationFactor { get; set; } = 1;
+        public double ZoomAccelerationFactor { get; set; } = 1;
     }
 
     /// <summary>Settings of a drop-down whose list items can be checked.</summary>

@@ -12,11 +12,12 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.UserCrl.CommonFrm;
 using Microsoft.Win32;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
+using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 using System.Text;
 using Evsatra.Busi.Entity;
 using System.Data.SqlClient;
 using Evsatra.Frm.BaseInfoForm.Supplier;
-using Evsatra.Frm.BaseInfoForm.Product;
 using com.his.dll.AppFingerPrint;
 using System.Xml;
 

@@ -36,5 +36,11 @@ namespace Evsatra.Common.WCF.TSQL
         {
             get { return "SMSSendHistoryAdd"; }
         }
+
+        // 002 FrmMain.TableExistsCheck: the local table that OperaDataLocalAdd and GetOperaDataLocalUnLoad use
+        public static string OperaDataLocalTableCreate
+        {
+            get { return "CREATE TABLE IF NOT EXISTS operadatawcf (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY, OperaType int, OperaTime varchar(20), OrderNo varchar(50), OrderTime varchar(20), SupplierName varchar(150), GoodCode varchar(50), GoodName varchar(150), Factory varchar(150), ConvertRate varchar(50), BatchNo varchar(50), MftDate varchar(20), UsefulDate varchar(20), Unit varchar(20), Style varchar(50), ApvNo varchar(50), Quantity decimal(18,4), Price decimal(18,4), TotalAmt decimal(18,4), IsUpload int NOT NULL DEFAULT 0)"; }
+        }
     }
 }

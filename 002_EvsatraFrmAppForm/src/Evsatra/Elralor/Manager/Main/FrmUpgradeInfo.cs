@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using Evsatra.Base.Utility;
-using EvsaTra.Elralor.Manager.Upgrade;
 
 namespace EvsaTra.Elralor.Manager.Main
 {

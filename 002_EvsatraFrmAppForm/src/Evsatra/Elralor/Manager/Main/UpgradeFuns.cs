@@ -11,7 +11,6 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.WebServHelper;
 using System.Reflection;
 using EvsaTra.Base.Busi.Api.ElralorServer;
-using EvsaTra.Elralor.Manager.Upgrade;
 using Newtonsoft.Json;
 
 namespace EvsaTra.Elralor.Manager.Main
