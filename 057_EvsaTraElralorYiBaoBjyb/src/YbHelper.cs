@@ -11,6 +11,7 @@ using EvsaTra.Elralor.YiBao.Bjyb.Data;
 using EvsaTra.Elralor.YiBao.Bjyb.Entity.Response;
 using EvsaTra.Elralor.YiBao.Bjyb.Entity.Request;
 using EvsaTra.Elralor.YiBao.Bjyb.Entity.Base;
+using Evsatra.Frm.AppSale.BaseClass;
 
 namespace EvsaTra.Elralor.YiBao.Bjyb
 {
@@ -670,7 +671,7 @@ namespace EvsaTra.Elralor.YiBao.Bjyb
         #endregion
 
 
-        public List<jxc_yb_goodsinfo> GetYBDrugList(List<SaleBatchNo> list, out string max_price_msg)
+        public List<jxc_yb_goodsinfo> GetYBDrugList(List<SaleBatchNo> list, ref string max_price_msg)
         {
             List<jxc_yb_goodsinfo> ybInfo = new List<jxc_yb_goodsinfo>();
             max_price_msg = "";

@@ -9,6 +9,8 @@ using Elralor.Data.Sync.Center.Jst;
 using EvsaTra.Elralor.Chain.Server.SyncParser.Job;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
+using Evsatra.Frm.AppSale.BaseClass;
+using BjybHelper = EvsaTra.Elralor.YiBao.Bjyb.YbHelper;
 using Xunit;
 
 namespace ServicesB.Tests
@@ -71,6 +73,30 @@ namespace ServicesB.Tests
             Assert.True(SchedulerHelper.IsStart);
             SchedulerHelper.Stop();
             Assert.True(SchedulerHelper.IsStop);
+        }
+    
+        [Fact]
+        public void BjybPicksInsuredDrugsOfTheSale()
+        {
+            // the helper loads the terminal's interop assembly from the current directory
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set SBNo='BJ000001' where GoodCode='000001'");
+            try
+            {
+                BjybHelper.Instance.Init(DBFactory.GetConnStr());
+                string msg = null;
+                var list = BjybHelper.Instance.GetYBDrugList(new List<SaleBatchNo>
+                {
+                    new SaleBatchNo { GoodCode = "000001", SBNo = "BJ000001", SalePrice = 10 },
+                    new SaleBatchNo { GoodCode = "000002", SBNo = "", SalePrice = 10 }
+                }, ref msg);
+                Assert.Equal("000001", Assert.Single(list).SaleList.GoodCode);
+                Assert.False(BjybHelper.Instance.OpenDevice(m => msg = m));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set SBNo=NULL where GoodCode='000001'");
+            }
         }
     }
 }

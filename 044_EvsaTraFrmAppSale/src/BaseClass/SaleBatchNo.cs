@@ -192,5 +192,9 @@ namespace Evsatra.Frm.AppSale.BaseClass {
         /// 审核状态（特殊）
         /// </summary>
         public string ChkStateSpe { get => ChkState ? "已审核" : "未审核"; }
+        /// <summary>
+        /// 商品类型（北京医保费用分解：1 按医保编码上传）
+        /// </summary>
+        public string GoodType { get; set; }
     }
 }

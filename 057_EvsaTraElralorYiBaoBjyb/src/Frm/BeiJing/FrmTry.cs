@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using EvsaTra.Elralor.YiBao.Bjyb.Entity.General;
 using EvsaTra.Elralor.YiBao.Bjyb.Entity.Request;
 using EvsaTra.Elralor.YiBao.Bjyb.Entity.Response;
+using EvsaTra.Elralor.YiBao.Bjyb.Util;
 
 namespace EvsaTra.Elralor.YiBao.Bjyb.Frm.BeiJing
 {
