@@ -9,7 +9,6 @@ using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Base.UserCrl.CommonFrm;
 using Evsatra.Base.Utility;
 using Evsatra.Common.SysCommon;
-using GoodWS;
 
 namespace Evsatra.Frm.SysManage.DrgBatchInitial
 {
