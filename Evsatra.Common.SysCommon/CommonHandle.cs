@@ -522,6 +522,14 @@ namespace Evsatra.Common.SysCommon
             }
         }
         #endregion
+
+        /// <summary>
+        /// 价格显示文本 of a price typed as text (048 frmIntegralEdit)
+        /// </summary>
+        public static string ValidStrPrc(string prc)
+        {
+            return ValidStrPrc(ValidPrc(prc));
+        }
     }
 
     /// <summary>

@@ -6,7 +6,6 @@ using Evsatra.Base.Utility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.WCF.ERPWCFCrl;
 using Evsatra.Base.DBUtility;
 namespace Evsatra.Frm.MemberManage.IntegralSet
 {

@@ -9,13 +9,11 @@ using Evsatra.Base.SMS;
 
 using Evsatra.Base.Utility;
 using Evsatra.Base.UserCrl.CommonFrm;
-using Evsatra.Base.UserCrl.SmsCrl;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.UserDataCrl.Buffer;
-using Evsatra.Common.UserDataCrl.LBillQuery;
 using Evsatra.Common.UserDataCrl.SetCol;
 using System.Linq;
 using Evsatra.Common.UserDataCrl.QueryMember;
+using Evsatra.Common.UserDataCrl.MemberEdit;
 
 
 namespace Evsatra.Frm.MemberManage.MemberInfo
