@@ -179,5 +179,24 @@ namespace Evsatra.Frm.GSPManage.DressupBucket
             }
             return DBHelper.GetDataSet(strSql.ToString().Trim(), CommandType.Text, null);
         }
+
+        /// <summary>
+        /// 保存一组装斗复核记录: all of them or none
+        /// </summary>
+        public bool AddList(List<JXC_Gsp_DressupBucket> list)
+        {
+            using (System.Transactions.TransactionScope scope = new System.Transactions.TransactionScope())
+            {
+                foreach (JXC_Gsp_DressupBucket model in list)
+                {
+                    if (!Add(model))
+                    {
+                        return false;
+                    }
+                }
+                scope.Complete();
+                return true;
+            }
+        }
     }
 }
