@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Linq;
+using Evsatra.Base.DBUtility;
+using Evsatra.Base.Utility;
+using Evsatra.Busi.Entity;
+using Evsatra.Common.SysCommon;
+using Evsatra.Frm.CCSystem.CollaborativeCommerceSystem;
+using Evsatra.Frm.GSPManage.DressupBucket;
+using Evsatra.Frm.GSPManage.DrugApv;
+using Evsatra.Frm.GSPManage.EnterpriseApv;
+using Xunit;
+
+namespace Screens9.Tests
+{
+    /// <summary>
+    /// The GSP and collaborative-commerce services against the database db/load.sh loads, connecting as
+    /// the programs do (connStr into DbConst). Each test removes or restores what it wrote.
+    /// </summary>
+    public class Screens9Tests
+    {
+        public Screens9Tests()
+        {
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            DbConst.GetInstance().Port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? DbConst.GetInstance().Port;
+            // the user frmLogin leaves in Global
+            Global.GetInstance().UserInfo = DBHelper.ReaderToModel<JXC_S_User>("select * from JXC_S_User where LoginName='admin'", CommandType.Text, null);
+        }
+
+        [Fact]
+        public void DressupRecordsAreSavedTogetherAndReadBack()
+        {
+            DressupBucketService service = new DressupBucketService();
+            string name = "装斗测试" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var rows = new List<JXC_Gsp_DressupBucket>
+            {
+                new JXC_Gsp_DressupBucket { DBData = DateTime.Today, GoodName = name, BatchNo = "B1", Quantity = 5, QualityStatus = "合格", OperName = "admin", RePsnName = "admin" },
+                new JXC_Gsp_DressupBucket { DBData = DateTime.Today, GoodName = name, BatchNo = "B2", Quantity = 7, QualityStatus = "合格", OperName = "admin", RePsnName = "admin" }
+            };
+            try
+            {
+                Assert.True(service.AddList(rows));
+                var saved = service.GetList("GoodName = '" + name + "'", "BatchNo");
+                Assert.Equal(new[] { "B1", "B2" }, saved.Select(r => r.BatchNo));
+                Assert.Equal(12, saved.Sum(r => r.Quantity));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_Gsp_DressupBucket where GoodName=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, name) });
+            }
+        }
+
+        [Fact]
+        public void CancellingADrugApprovalClearsTheFormAndTheGoodsFlag()
+        {
+            DrugApvService service = new DrugApvService();
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_FirstApvTable(GoodCode,GoodName,ChkState,BuyInUserName,QltyDeptUserName) values ('000002','板蓝根颗粒',1,'张三','李四')");
+            DBHelper.ExecuteNonQuery("update JXC_Good_BaseInfo set IsFirstApvTable=1 where GoodCode='000002'");
+            try
+            {
+                string query = " JXC_Good_FirstApvTable.GoodCode = '000002'";
+                Assert.Equal(1, service.GetCount(query));
+                JXC_Good_FirstApvTable form = service.GetList(query, 1, 10, "ID ASC").Single();
+                Assert.True(form.ChkState);
+
+                // frmDrugApv's 取消审核
+                form.ChkState = false;
+                form.BuyInUserName = form.QltyDeptUserName = string.Empty;
+                Assert.True(service.Update(form));
+                JXC_Good_BaseInfo good = service.GetModelGood(form.GoodCode);
+                good.IsFirstApvTable = false;
+                Assert.True(service.UpdateGood(good));
+
+                JXC_Good_FirstApvTable reread = service.GetModel(form.ID);
+                Assert.False(reread.ChkState);
+                Assert.Equal("", reread.BuyInUserName ?? "");
+                Assert.Equal("系统管理员", reread.EditUserName);
+                Assert.False(service.GetModelGood("000002").IsFirstApvTable);
+                Assert.Equal("板蓝根颗粒", service.getDataSetByReport(query, "").Tables[0].Rows[0]["ProductName"]);
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_FirstApvTable where GoodCode='000002'");
+                DBHelper.ExecuteNonQuery("update JXC_Good_BaseInfo set IsFirstApvTable=0 where GoodCode='000002'");
+            }
+        }
+
+        [Fact]
+        public void CancellingAnEnterpriseApprovalIsSavedOnTheSupplier()
+        {
+            EnterpriseApvService service = new EnterpriseApvService();
+            JXC_B_Seller seller = service.GetList(" ID = '1' ", 1, 10, "ID ASC").Single();
+            Assert.True(seller.ChkState);
+            try
+            {
+                seller.ChkState = false;
+                seller.BusinessManager = string.Empty;
+                Assert.True(service.Update(seller));
+                Assert.False(service.GetModel("1").ChkState);
+                Assert.Equal(service.GetCount(" 1 = 1 "), service.getDataSetByReport(" 1 = 1 ", "").Tables[0].Rows.Count);
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("update JXC_B_Seller set ChkState=1 where ID='1'");
+            }
+        }
+
+        // frmDownLoadGoods: the platform's order lines become receiving lines for goods known here by
+        // their standard code; the others are handed back unmatched.
+        [Fact]
+        public void DownloadedOrderLinesMatchLocalGoodsByStandardCode()
+        {
+            DataTable lines = new DataTable();
+            foreach (string col in new[] { "ORDER_ID", "Order_Item_Id", "PRODUCT_ID", "TRADE_QTY", "INVOICE_RETAIL_PRICE", "INVOICE_TOTAL", "PRODUCTION_DATE", "EFFECT_DATE", "Send_Date", "LOT_NO", "ID" })
+            {
+                lines.Columns.Add(col, col.StartsWith("TRADE") || col.StartsWith("INVOICE") ? typeof(decimal) : typeof(string));
+            }
+            lines.Rows.Add("O1", "I1", "000001", 10m, 8m, 80m, "2026-01-01", "2028-01-01", DBNull.Value, "L1", "1");
+            lines.Rows.Add("O1", "I2", "NOSUCH", 3m, 2m, 6m, "", "", DBNull.Value, "L2", "2");
+            DataSet ds = new DataSet();
+            ds.Tables.Add(lines);
+
+            CCSystemService service = new CCSystemService();
+            List<JXC_Trd_CCSDownLoad> ccs = service.AddDownLoadGoods(DataConversion.GetDatasetByByte(DataConversion.GetByteByDataset(ds)));
+            List<JXC_Trd_CCSDownLoad> unmatched;
+            List<JXC_Trd_BuyList> buy = service.GetPurListListByCCSystem(ccs, out unmatched);
+
+            JXC_Trd_BuyList line = buy.Single();
+            Assert.Equal("000001", line.GoodCode);
+            Assert.Equal(10, line.Quantity);
+            Assert.Equal(80m, line.TotalAmt);
+            Assert.Equal("L1", line.BatchNo);
+            Assert.Equal(new DateTime(2028, 1, 1), line.UsefulDate);
+            Assert.Equal("NOSUCH", unmatched.Single().GoodStdCode);
+        }
+    }
+}
