@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using Evsatra.Busi.Entity;
 
 using System.Linq;
-using Doc = Evsatra.Busi.Entity.JXC_Doc_UserDoc;
 
 namespace Evsatra.Frm.TradeManage.DrugDisp
 {

@@ -1,4 +1,3 @@
-using Evsatra.Busi.BLL;
 using Evsatra.Busi.Entity;
 using Evsatra.Frm.AppForm;
 using System;

@@ -11,7 +11,6 @@ using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
 
-using EvsaTra.Elralor.Manager.WpfLib;
 using Evsatra.Common.UserDataCrl.QueryGood;
 
 namespace Evsatra.Frm.TradeManage.Purchase

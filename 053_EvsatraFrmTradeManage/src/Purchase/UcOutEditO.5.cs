@@ -20,7 +20,6 @@ using Evsatra.Common.UserDataCrl.CorpInfo;
 
 using Evsatra.Frm.CCSystem;
 using Evsatra.Frm.MemberManage;
-using EvsaTra.Elralor.Manager.WpfLib;
 using System.Data.Common;
 
 namespace Evsatra.Frm.TradeManage.Purchase

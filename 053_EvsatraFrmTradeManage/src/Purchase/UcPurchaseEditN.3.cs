@@ -28,7 +28,6 @@ using Evsatra.Common.UserDataCrl.QuerySeller;
 using DevExpress.XtraEditors.ButtonsPanelControl;
 using DevExpress.Utils;
 using System.Diagnostics.Eventing.Reader;
-using EvsaTra.Elralor.Manager.WpfLib;
 
 using JXC_Trd_PurchaseService = Evsatra.Frm.TradeManage.Purchase.JXC_Trd_PurchaseService;
 

@@ -9,7 +9,6 @@ using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl;
 using EvsaTra.Base.Busi.Api.Chain;
-using static Evsatra.Base.UserCrl.DevEmb.GridControlMouseWheelControl;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Localization;
 using Evsatra.Common.UserDataCrl.SetCol;

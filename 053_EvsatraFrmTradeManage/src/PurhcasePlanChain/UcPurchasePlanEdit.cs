@@ -14,6 +14,7 @@ using Evsatra.Common.UserDataCrl.QuerySeller;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
 using EvsaTra.Base.Busi.Api.Chain;
+using Evsatra.Frm.TradeManage.PurhcasePlan.Purchase;
 
 namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using Evsatra.Busi.BLL;
 
 
 using Evsatra.Busi.Entity;
