@@ -3936,6 +3936,7 @@ CREATE TABLE `jxc_trd_shiftduty` (
   `ChangeAmount` DECIMAL(18,4) DEFAULT 0,
   `DifReason` TEXT,
   `PettyCash` VARCHAR(100),
+  `ShiftDutyType` VARCHAR(100),
   `CreateTime` DATETIME NULL,
   PRIMARY KEY (`ID`)
 );

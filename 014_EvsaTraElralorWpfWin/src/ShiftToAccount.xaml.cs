@@ -8,7 +8,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using EvsaTra.Elralor.Wpf.Win.Data;
+using Evsatra.Base.Utility;
 using EvsaTra.Elralor.Wpf.Win.Models;
+using EvsaTra.Elralor.Wpf.Win.Views;
 
 namespace EvsaTra.Elralor.Wpf.Win
 {
@@ -301,7 +303,7 @@ namespace EvsaTra.Elralor.Wpf.Win
                 // Cancelling the dialog writes nothing.
                 try
                 {
-                    if (dialog.ShowDialog() == DialogResult.OK)
+                    if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         FileStream fs = new FileStream(dialog.FileName.ToString(), FileMode.Create, FileAccess.Write);
                         wb.Write(fs);

@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using EvsaTra.Elralor.Wpf.Win.Data;
+using Evsatra.Base.Utility;
 using EvsaTra.Elralor.Wpf.Win.Models;
 
 namespace EvsaTra.Elralor.Wpf.Win
@@ -180,7 +181,7 @@ namespace EvsaTra.Elralor.Wpf.Win
                     dialog.CreatePrompt = true;
                     try
                     {
-                        if (dialog.ShowDialog() == DialogResult.OK)
+                        if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             FileStream fs = new FileStream(dialog.FileName.ToString(), FileMode.Create, FileAccess.Write);
                             wb.Write(fs);

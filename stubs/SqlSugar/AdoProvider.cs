@@ -113,7 +113,9 @@ namespace SqlSugar
                 if (value == DBNull.Value)
                     continue;
                 string name = record.GetName(i);
-                PropertyInfo prop = type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                // exact case first: some row classes hold GoodCode and goodcode side by side
+                PropertyInfo prop = type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance)
+                    ?? type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 if (prop != null && prop.CanWrite)
                 {
                     prop.SetValue(item, ChangeType(value, prop.PropertyType), null);

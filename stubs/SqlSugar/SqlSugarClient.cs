@@ -24,7 +24,7 @@ namespace SqlSugar
         public bool IsAutoCloseConnection { get; set; }
     }
 
-    public class SqlSugarClient : IDisposable
+    public partial class SqlSugarClient : IDisposable
     {
         public SqlSugarClient(ConnectionConfig config)
         {

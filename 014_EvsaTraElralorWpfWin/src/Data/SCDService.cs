@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using EvsaTra.Elralor.Wpf.Win.Models;
 using Evsatra.Busi.Entity;
+using MemberEntity = Evsatra.Busi.Entity.MemberEntity;
 
 namespace EvsaTra.Elralor.Wpf.Win.Data
 {
@@ -105,5 +106,17 @@ namespace EvsaTra.Elralor.Wpf.Win.Data
             return list;
         }
 
+        /// <summary>
+        /// 根据条件获取员工提成汇总：每个业务员一行，合计数量、金额、提成与分类提成
+        /// </summary>
+        public List<StaffCommissionList> GetSCList(DateTime startTime, DateTime endTime, string SellerName)
+        {
+            string sql = "select e.StaffCode,e.UserName,sum(a.Quantity) as Quantity,sum(a.Payment) as Payment,sum(a.CommAmt) as CommAmt,sum(a.CommLevelAmt) as CommLevelAmt " +
+                "from jxc_trd_salelist a left join jxc_s_user e on a.SellerID=e.ID " +
+                "where a.TrdTime>=@startTime and a.TrdTime<=@endTime and e.UserName like concat('%',@SellerName,'%') " +
+                "group by e.ID,e.StaffCode,e.UserName";
+            return server.Ado.SqlQuery<StaffCommissionList>(sql, new SugarParameter("@startTime", startTime),
+                new SugarParameter("@endTime", endTime), new SugarParameter("@SellerName", SellerName ?? ""));
+        }
     }
 }

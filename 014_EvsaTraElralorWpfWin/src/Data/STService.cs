@@ -7,6 +7,7 @@ using HandyControl.Controls;
 using SqlSugar;
 using EvsaTra.Elralor.Wpf.Win.Models;
 using EvsaTra.Elralor.Wpf.Win.Views;
+using JXC_s_User = Evsatra.Busi.Entity.JXC_S_User;
 
 namespace EvsaTra.Elralor.Wpf.Win.Data
 {
@@ -51,7 +52,7 @@ namespace EvsaTra.Elralor.Wpf.Win.Data
         public List<jxc_trd_shiftduty_ext> GetOpterName()
         {
             string sql = "SELECT *  from jxc_s_user";
-            return DBHelper.ReaderToList<jxc_trd_shiftduty_ext>(sql, CommandType.Text);
+            return DBHelper.ReaderToList<jxc_trd_shiftduty_ext>(sql, CommandType.Text, null);
         }
 
         /// <summary>

@@ -165,5 +165,15 @@ namespace Evsatra.Busi.Entity
             get { return _difReason; }
             set { _difReason = value; }
         }
+
+        /// <summary>
+        /// 备用金额（交班时录入，PageShiftDuty 写入）
+        /// </summary>
+        public decimal PettyCash { get; set; }
+
+        /// <summary>
+        /// 交班类型（0：按收银机+收银员  10：仅按收银机  20：仅按收银员），交班报表按它筛明细
+        /// </summary>
+        public string ShiftDutyType { get; set; }
     }
 }
