@@ -12,9 +12,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
     /// Reads and writes shift handover records and totals payments and sales. Every total follows
     /// GlobalSale's ShiftDutyType, read anew on each call.
     /// </summary>
-    public class MySQL
+    public partial class MySQL
     {
-        DBFactory DBFactory;
         /// <summary>
         /// Opens a shift record for the register and operator with empty totals.
         /// </summary>

@@ -10,9 +10,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
     /// <summary>
     /// 基础数据查询
     /// </summary>
-    public class MySQL
+    public partial class MySQL
     {
-        private DBFactory DBFactory;
 
         /// <summary>
         ///  单行查询商品列表

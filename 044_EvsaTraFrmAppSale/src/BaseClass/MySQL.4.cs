@@ -16,7 +16,6 @@ namespace Evsatra.Frm.AppSale.BaseClass
 {
     public partial class MySQL
     {
-        private DBFactory DBFactory;
 
         /// <summary>
         /// 增加门店处方 

@@ -13,9 +13,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
     /// Builds MySQL text with ?-prefixed parameters and runs it through DBHelper. Bill filters
     /// depend on the shift duty type held by GlobalSale.
     /// </summary>
-    public class MySQL
+    public partial class MySQL
     {
-        private DBFactory DBFactory;
         #region 销售
         /// <summary>  
         /// 查询部分当班次销售金额

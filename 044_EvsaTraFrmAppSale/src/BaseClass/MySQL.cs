@@ -8,9 +8,8 @@ using Evsatra.Frm.AppSale.ViewModel;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {
-    public class MySQL
+    public partial class MySQL
     {
-        private DBFactory DBFactory;
 
         public bool IsConnection()
         {
