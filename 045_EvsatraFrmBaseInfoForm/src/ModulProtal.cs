@@ -7,7 +7,6 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Frm.BaseInfoForm.GoodAdjPrc;
 using Evsatra.Frm.BaseInfoForm.PresentSet;
 using Evsatra.Common.UserDataCrl.QueryGood;
-using Evsatra.Common.UserDataCrl.CustomerService;
 using Evsatra.Frm.BaseInfoForm.SolvivexFacty;
 
 namespace Evsatra.Frm.BaseInfoForm

@@ -6,18 +6,13 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using Evsatra.Base.Busi;
 using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Base.Utility;
-using Evsatra.Busi.ControlPlugIn;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Entity.QueryCondition;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl;
-using Evsatra.Common.UserDataCrl.DataImportExport;
 using EvsaTra.Base.Busi.Api.ElralorServer.Entity;
 using EvsaTra.Base.Busi.Api.ElralorServer;
-using Evsatra.Common.SysCommon.Enum;
 using System.Linq;
 using Evsatra.Common.Query;
 

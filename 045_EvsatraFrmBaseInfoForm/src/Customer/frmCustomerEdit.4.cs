@@ -7,10 +7,9 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Base.UserCrl.BaseUI;
 using Evsatra.Base.Utility;
-using Evsatra.Common.UserInfoCrl;
 using Evsatra.Base.WebServHelper;
+using Evsatra.Frm.BaseInfoForm.Supplier;
 
 namespace Evsatra.Frm.BaseInfoForm.Customer
 {
@@ -140,14 +139,6 @@ namespace Evsatra.Frm.BaseInfoForm.Customer
 
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
 
     }

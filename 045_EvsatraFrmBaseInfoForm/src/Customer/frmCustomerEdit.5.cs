@@ -1,18 +1,15 @@
 using System.Windows.Forms;
-using EvsaTra.Elralor.Modul.YiBao;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.DrugCode;
 using Evsatra.Base.UserCrl;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Base.UserCrl.Utils;
 using Evsatra.Base.Utility;
 using Evsatra.Base.WebServHelper;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.Query;
 using Evsatra.Frm.GSPManage;
-using Evsatra.Frm.GSPManage.BusinessModel;
-using Evsatra.Frm.GSPManage.Common;
 using Evsatra.TelService;
+using Evsatra.Frm.BaseInfoForm.Supplier;
 
 namespace Evsatra.Frm.BaseInfoForm.Customer
 {

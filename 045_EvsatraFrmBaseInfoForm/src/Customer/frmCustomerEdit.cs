@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Entity.Query;
 using Evsatra.Base.Utility;
 using Evsatra.Base.DBUtility;
 using Evsatra.Common.SysCommon;
@@ -209,7 +208,6 @@ namespace Evsatra.Frm.BaseInfoForm.Customer
         private System.Windows.Forms.DataGridViewTextBoxColumn ApvNo;
         private System.Windows.Forms.Label label21;
         private TextBoxEx txtRegNo;
-        private System.ComponentModel.IContainer components = null;
 
         #region 字段&属性
         /// <summary>

@@ -11,7 +11,6 @@ using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.QueryEx;
 using Evsatra.Common.UserDataCrl.SetCol;
-using EvsaTra.Elralor.Modul.YiBao;
 
 
 namespace Evsatra.Frm.BaseInfoForm.Customer

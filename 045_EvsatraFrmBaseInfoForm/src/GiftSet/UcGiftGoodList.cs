@@ -10,7 +10,6 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Base.DrugCode;
 using Evsatra.Base.DBUtility;
-using Evsatra.Busi.BusiApi;
 
 
 namespace Evsatra.Frm.BaseInfoForm.GiftSet

@@ -21,7 +21,6 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
     using DevExpress.XtraEditors;
     using DevExpress.Utils;
 
-    using EvsaTra.Elralor.Modul.YiBao;
     using Evsatra.Base.DrugCode;
     using Evsatra.Base.Utility;
     #endregion

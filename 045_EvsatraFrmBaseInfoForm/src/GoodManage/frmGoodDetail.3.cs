@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Busi.Bll;
 using Evsatra.Busi.Entity;
-using Evsatra.Frm.BaseInfoForm.UserControlF;
-using Evsatra.Busi.DrugCode;
-using Evsatra.Base.UserCrl.UserControlF;
 using Evsatra.Base.DBUtility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.Query;

@@ -13,7 +13,6 @@ using Evsatra.Frm.BaseInfoForm.PresentSet;
 using Evsatra.Common.UserDataCrl.DrugApv;
 using Evsatra.Common.Query;
 using Evsatra.Common.WCF;
-using Evsatra.Frm.SpecialApproval;
 using Evsatra.Common.UserDataCrl.CheckDayAndWeek;
 using Evsatra.Common.UserDataCrl.QueryGood;
 namespace Evsatra.Frm.BaseInfoForm.GoodManage

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Base.UserCrl.BaseService;
 using Evsatra.Busi.Entity;
-using ConfigMgr = Evsatra.Base.Utility.ConfigMgr;
-using Evsatra.Base.UserCrl.BaseBll;
 
 namespace Evsatra.Frm.BaseInfoForm.GoodManage
 {

@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
-using Evsatra.Busi.Utility;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Services;
 using Evsatra.Base.Utility;
 
-using Evsatra.Busi.Handler;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.WebServHelper;
 using Evsatra.Base.UserCrl.BaseForm;

@@ -5,17 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using Evsatra.Base.UserCrl.DataManager;
 using Evsatra.Common.SysCommon;
-using Evsatra.CCSystem.BusiRule;
 using Evsatra.Busi.Entity;
-using Evsatra.Common.WCF.SysPara;
-using Evsatra.Common.WCF.BaseInfo;
-using Evsatra.Common.WCF.LocalData;
-using Evsatra.Common.WCF.Stock;
-using Evsatra.Common.WCF.UserData;
-using Evsatra.Frm.BaseInfo.PriceMgr;
-using Evsatra.Frm.Base;
 
 namespace Evsatra.Frm.BaseInfoForm.GoodManage
 {

@@ -10,19 +10,11 @@ using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl;
-using Evsatra.Common.UserDataCrl.CommonDic;
-using Evsatra.Common.UserDataCrl.InstitutionMgr;
 using Evsatra.Common.UserDataCrl.QueryGood;
-using Evsatra.Common.UserDataCrl.QueryGood.Detail;
 
 using System.Drawing;
 using Evsatra.Common.UserDataCrl.FstRpt;
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Common.UserDataCrl.LogPlaView;
-using Evsatra.Common.UserDataCrl.InStorage;
-using Evsatra.Common.UserDataCrl.OutStorage;
-using Evsatra.Common.UserDataCrl.Print;
-using Evsatra.Common.UserDataCrl.Print.LableLib;
 using System.Linq;
 
 namespace Evsatra.Frm.BaseInfoForm.GoodManage

@@ -10,7 +10,6 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Common.UserDataCrl.QueryEx;
 using Evsatra.Common.UserDataCrl.SetCol;
-using Evsatra.Common.Query.Common;
 
 namespace Evsatra.Frm.BaseInfoForm.PresentSet
 {

@@ -12,7 +12,6 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.WebServHelper;
 using Evsatra.Common.UserDataCrl;
-using Evsatra.Frm.Supplier;
 using System.Text.RegularExpressions;
 
 namespace Evsatra.Frm.BaseInfoForm.SolvivexFacty

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using EvsaTra.Base.Busi.Api;
-using EvsaTra.Interfaces.WebServices;
 
 #nullable disable
 namespace Evsatra.Frm.BaseInfoForm.Supplier

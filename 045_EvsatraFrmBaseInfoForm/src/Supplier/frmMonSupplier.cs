@@ -5,7 +5,6 @@ using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.Utility;
-using Evsatra.YQuery.Busi;
 using Evsatra.Base.UserCrl.BaseCrl;
 
 namespace Evsatra.Frm.BaseInfoForm.Supplier

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Evsatra.Base.UserCrl.SysCrl;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Base.UserCrl.BaseForm;

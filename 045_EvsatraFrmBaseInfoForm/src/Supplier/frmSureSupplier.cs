@@ -4,7 +4,6 @@ using Evsatra.Base.UserCrl.BaseForm;
 using System.Collections.Generic;
 using Evsatra.Common.SysCommon;
 using Evsatra.Busi.Entity;
-using Evsatra.SOP.CCSystem.BLL;
 
 namespace Evsatra.Frm.BaseInfoForm.Supplier
 {

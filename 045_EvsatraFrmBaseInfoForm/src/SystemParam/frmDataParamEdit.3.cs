@@ -7,15 +7,10 @@ using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Base.Utility;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl;
-using Evsatra.Busi.Entity.QueryEntity;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Entity.ResultEntity;
 using Evsatra.Base.DBUtility;
-using Evsatra.Common.SysCommon.ParamEntity;
 using Evsatra.Base.DrugCode;
-using Evsatra.Busi.Entity.ParamEntity;
 using Evsatra.Base.WebServHelper;
-using Evsatra.Common.UserDataCrl.Infos;
 
 namespace Evsatra.Frm.BaseInfoForm.SystemParam
 {

@@ -1,19 +1,13 @@
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Base.UserCrl.BaseSys;
-using Evsatra.Base.UserCrl.BaseControl;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.SysCommon.EntityFrm;
 using Evsatra.Common.UserDataCrl;
 using Evsatra.Base.DBUtility;
 using CCWin.SkinControl;
-using Evsatra.Common.SysCommon.SysConstant;
-using Evsatra.Common.SysCommon.SysSvcProxy;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
 using Evsatra.Base.WebServHelper;
-using Evsatra.Common.SysCommon.ComboxItem;
 using Evsatra.Base.Utility;
 
 

@@ -14,12 +14,9 @@ using Evsatra.Common.UserDataCrl;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DrugCode;
 using Evsatra.Base.WebServHelper;
-using Evsatra.Common.SysCommon.Frm;
-using Evsatra.Common.SysCommon.Service;
 using Evsatra.Frm.CCSystem.CollaborativeCommerceSystem;
 using Evsatra.Frm.BaseInfoForm.SystemParam;
 using Evsatra.Common.WCF;
-using Evsatra.Common.WCF.Proxy;
 using Evsatra.Busi.Entity;
 using System.Diagnostics;
 

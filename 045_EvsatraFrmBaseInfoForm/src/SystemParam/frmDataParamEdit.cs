@@ -11,6 +11,7 @@ using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Frm.CCSystem.CollaborativeCommerceSystem;
 using Evsatra.Base.UserCrl.CommonFrm;
+using Evsatra.Frm.BaseInfoForm.GoodManage;
 
 namespace Evsatra.Frm.BaseInfoForm.SystemParam
 {
