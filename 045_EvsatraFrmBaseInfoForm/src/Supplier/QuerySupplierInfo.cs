@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using EvsaTra.Base.Busi.Api;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 
 #nullable disable
 namespace Evsatra.Frm.BaseInfoForm.Supplier
