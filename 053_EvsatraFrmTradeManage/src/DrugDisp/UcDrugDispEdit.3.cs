@@ -6,11 +6,8 @@ using Evsatra.Base.UserCrl;
 using System.Collections.Generic;
 
 using Evsatra.Busi.Entity;
-using Evsatra.Frm.TradeManage.User;
-using Evsatra.Common.SysCommon.UserData;
 
 using System.Linq;
-using Doc = Evsatra.Busi.Entity.JXC_Doc_UserDoc;
 
 namespace Evsatra.Frm.TradeManage.DrugDisp
 {

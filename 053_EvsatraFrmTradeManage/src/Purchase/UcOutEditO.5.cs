@@ -9,28 +9,17 @@ using System.Timers;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.UserDataCrl.BatchInfo;
-using Evsatra.Common.UserDataCrl.CommonBind;
-using Evsatra.Common.UserDataCrl.CusSupp_Manager.Seller;
 using Evsatra.Common.UserDataCrl.QueryGood;
-using Evsatra.Frm.TradeManage.Common;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
 using Evsatra.Base.DBUtility;
 using Evsatra.TelService;
 using Evsatra.Base.DrugCode;
-using Evsatra.Busi.Manager;
 using Newtonsoft.Json;
-using Evsatra.Common.UserDataCrl.Rack;
 using Evsatra.Common.UserDataCrl.CorpInfo;
-using Evsatra.Common.SysParam;
-using Evsatra.Common.Page;
 
 using Evsatra.Frm.CCSystem;
-using Evsatra.Busi.Api.Publish;
-using EvsaTra_Busi_API.Publish;
 using Evsatra.Frm.MemberManage;
-using EvsaTra.Elralor.Manager.WpfLib;
 using System.Data.Common;
 
 namespace Evsatra.Frm.TradeManage.Purchase
