@@ -61,5 +61,24 @@ namespace Evsatra.Frm.AppForm
             frm.Show();
             Show();
         }
+
+        /// <summary>
+        /// 加载窗体到面板并以对话框显示（002 FrmMain: 修改密码, 备份配置）: the screen at the given size; the
+        /// screen's DialogResult is returned once it closes.
+        /// </summary>
+        public DialogResult LoadFormToPanel(Form frm, Size size)
+        {
+            Text = frm.Text;
+            Icon = frm.Icon;
+            ClientSize = size;
+            frm.TopLevel = false;
+            frm.FormBorderStyle = FormBorderStyle.None;
+            frm.Dock = DockStyle.Fill;
+            frm.FormClosed += (s, e) => Close();
+            pnlMain.Controls.Add(frm);
+            frm.Show();
+            ShowDialog();
+            return frm.DialogResult;
+        }
     }
 }
