@@ -5,30 +5,14 @@ using System.Windows.Forms;
 using Evsatra.Busi.Entity;
 using Evsatra.Base.UserCrl;
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Frm.Person.MessageMan;
-using Evsatra.Base.UserCrl.Services;
-using Evsatra.Frm.ExpiredMssageManage;
-using Evsatra.Base.UserCrl.Utility;
-using EvsatraFrm.AppFrm;
-using YB_face.InterFace_Model;
-using YB_face.UserForms;
 using Evsatra.Base.Utility;
 using Evsatra.Base.DrugCode;
-using Evsatra.Common.DocPrint.Style;
 using FastReport;
 using FastReport.Data;
 using System.Drawing.Printing;
 using Evsatra.Common.DocPrint;
-using Evsatra.Busi.BLL;
-using Evsatra.Base.DrugCode.DrugCenter.Paysys;
-using Evsatra.Frm.Flow.Charge;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.SaleMain;
-using Evsatra.Common.UserDataCrl.SlPos;
-using Evsatra.Frm.AppSale.frmCashRecordPrint;
-using Evsatra.Frm.AppSale.PosManageFrm;
-using Evsatra.Frm.AppSale.Model;
-using Evsatra.Common.YBHisface.UserForms;
 
 namespace Evsatra.Frm.AppSale
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CCWin;
 using Evsatra.Busi.Entity;
-using Evsatra.Frm.AppSale.SClass;
 using System.Linq;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.DBUtility;

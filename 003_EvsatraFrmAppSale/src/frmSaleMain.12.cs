@@ -14,37 +14,25 @@ using Evsatra.Base.UserCrl.BaseCrl;
 using AppBaseForm;
 
 
-using Evsatra.Frm.MemberManage;
 using Evsatra.Frm.QRCode;
 
 using Evsatra.Base.DrugCode;
-using Evsatra.Base.UserCrl.LogMsgCrl;
 
-using Evsatra.Busi.DBOpt;
-using JXC.Frm.GaoPaiyi;
 using System.Threading;
 using System.Xml .Serialization;
 using Evsatra.Base.Utility;
 using Evsatra.Base.UserCrl;
-using Evsatra.Base.UserCrl.LogCrl;
 
 using System.Xml;
 using CCWin;
 using Evsatra.Common.UserDataCrl;
-using Evsatra.Base.UserCrl.PaySelectCrl;
-using ZYSocketShare;
 
-using ZYSocketClientA;
 using Evsatra.Common.SysCommon;
 using System.Drawing.Imaging;
 using Evsatra.Common.WCF;
 using System.ServiceModel;
 
 
-using Evsatra.Common.YbHisface.busi;
-using SimpleUpdater;
-using Evsatra.Base.Utility.FileUpdater.Client.BaseFrm;
-using Evsatra.Common.Dtransfer;
 
 
 namespace Evsatra.Frm.AppSale

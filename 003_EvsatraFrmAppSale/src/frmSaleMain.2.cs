@@ -14,7 +14,6 @@ using CCWin;
 using Evsatra.Base.DBUtility;
 using System.Diagnostics;
 using Evsatra.Common.UserDataCrl.CorpInfo;
-using Evsatra.BaseForm;
 using System.Drawing;
 using Evsatra.Common.SysCommon;
 

@@ -3,35 +3,21 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Busi.Press;
 using Evsatra.Busi.Entity;
 using Evsatra.Base.Utility;
-using Evsatra.Busi.Common.DataGridViewStyle;
-using Evsatra.Frm.AppSale.Efficacy;
 using System.IO;
 using Evsatra.Frm.QRCode;
-using Evsatra.Base.UserBll;
-using Evsatra.Busi.Bll;
-using Evsatra.Busi.Busi;
 using Evsatra.Frm.AppSale.CheckOut;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.UserDataCrl.Commom;
 using Evsatra.Common.UserDataCrl.YB;
-using Evsatra.Busi.Business.YB;
 using Evsatra.Common.YBHisface;
 using Evsatra.Common.DTransfer;
 using Evsatra.Common.WCF;
-using Evsatra.Busi.Business;
-using Evsatra.Frm.MemberManage;
 using Evsatra.Frm.AppSale.RepPrintBill;
 using Evsatra.Common.DocPrint;
 using FastReport;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.DrugCode;
-using JXC.Frm.GaoPaiyi;
-using Evsatra.Frm.Logistics;
-using ZYSocketShare;
-using Evsatra.Base.UserCrl.UserCrlTypes;
 
 namespace Evsatra.Frm.AppSale
 {

@@ -10,16 +10,12 @@ using CCWin.SkinControl;
 using CCWin;
 using FastReport;
 using Evsatra.Base.Utility;
-using Evsatra.Busi.DAL;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.BLL;
 using Evsatra.Base.UserCrl;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DrugCode;
 using Evsatra.Common.DocPrint;
 using Evsatra.Common.WCF;
-using Evsatra.Common.WCF.Client;
-using Evsatra.Common.WCF.Client.SaleSend;
 using Evsatra.Common.DTransfer;
 namespace Evsatra.Frm.AppSale
 {

@@ -15,22 +15,14 @@ using CCWin.SkinClass;
 
 using FastReport;
 
-using JXC.Frm.GaoPaiyi;
-using SimpleUpdater;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.DrugCode;
 using Evsatra.Base.UserCrl;
 using Evsatra.Base.Utility;
-using Evsatra.Busi.BLL;
-using Evsatra.Busi.DAL;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.IDAL;
 using Evsatra.Common.DocPrint;
 using Evsatra.Common.SysCommon;
-using Evsatra.Frm.MemberManage;
 using Evsatra.Frm.QRCode;
-using ZYSocketClientA;
-using ZYSocketShare;
 
 #endregion
 

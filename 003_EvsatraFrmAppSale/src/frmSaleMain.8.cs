@@ -9,24 +9,13 @@ using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.DocPrint;
 using Evsatra.Base.Utility;
-using Evsatra.Frm.AppSale.SalePrint;
 using Evsatra.Frm.QRCode;
-using Evsatra.Frm.AppSale.SaleReport;
 using Evsatra.Common.UserDataCrl.YB;
-using Maticsoft.Common;
 using Evsatra.Frm.AppSale.Login;
 using Evsatra.Frm.AppSale.PendingOrder;
 using Evsatra.Base.DBUtility;
 using System.Net.Sockets;
 using Evsatra.Base.UserCrl.BaseCrl;
-using ZYSocketClientA;
-using YBModel;
-using Evsatra.Frm.AppSale.SelectDrug;
-using AppSale.CCSkinSub;
-using Evsatra.Frm.AppSale.Fast.Sub;
-using Evsatra.Frm.AppSale.Fast;
-using Evsatra.Frm.AppSale.Login.Sub;
-using Evsatra.Frm.AppSale.FnVIP.Sub;
 using Evsatra.Common.UserDataCrl.UcMonCode;
 
 namespace Evsatra.Frm.AppSale

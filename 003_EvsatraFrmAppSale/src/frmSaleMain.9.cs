@@ -10,8 +10,6 @@ using Evsatra.Base.Utility;
 using System.Text.RegularExpressions;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Frm.MemberManage;
-using Evsatra.Common.SysCommon.ahjxc;
 using Evsatra.Base.DBUtility;
 
 namespace Evsatra.Frm.AppSale

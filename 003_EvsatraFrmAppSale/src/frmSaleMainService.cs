@@ -1,8 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Bll;
-using Evsatra.Busi.Busi;
 
 
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Text;
-using Evsatra.Base.SysComm;
 using Evsatra.Base.DBUtility;
 using Evsatra.Busi.Entity;
 

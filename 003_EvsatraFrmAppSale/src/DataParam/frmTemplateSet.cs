@@ -8,7 +8,6 @@ using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using System.Drawing.Printing;
-using Evsatra.Base.UserCrl.BaseForm.TreeFace;
 using CCWin.SkinControl;
 using Evsatra.Base.UserCrl.BaseCrl;
 

@@ -10,14 +10,10 @@ using CCWin;
 using CCWin.SkinControl;
 using Evsatra.Busi.Entity;
 using Evsatra.Base.UserCrl.BaseForm;
-using Evsatra.Base.UserCrl.WinUtil;
-using Evsatra.Base.AuxiliaryTool;
-using Evsatra.Busi.BLL;
 using Evsatra.Common.SysCommon;
 using Evsatra.Base.DrugCode;
 using Evsatra.Base.Utility;
 using Evsatra.Common.DocPrint;
-using Evsatra.Common.YBHisface.YBHIS;
 using Evsatra.Frm.QRCode;
 using Evsatra.Base.UserCrl.BaseCrl;
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Evsatra.Common;
 using Evsatra.Common.DTransfer;
 using Evsatra.Common.SysCommon;
-using Evsatra.Common.SysCommon.BLL;
 
 using Evsatra.Busi.Entity;
 using Evsatra.Base.Utility;

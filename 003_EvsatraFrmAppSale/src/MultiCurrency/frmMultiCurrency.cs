@@ -9,7 +9,6 @@ using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Busi.Entity;
 using Evsatra.Base.Utility;
-using Evsatra.Busi.Entity.ViewModel;
 using Evsatra.Base.DBUtility;
 namespace Evsatra.Frm.AppSale.MultiCurrency
 {

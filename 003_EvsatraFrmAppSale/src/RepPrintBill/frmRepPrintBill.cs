@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
-using Evsatra.Frm.MemberManage;
 
 namespace Evsatra.Frm.AppSale.RepPrintBill
 {

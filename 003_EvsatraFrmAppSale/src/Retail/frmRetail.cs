@@ -7,7 +7,6 @@ using Evsatra.Base.Utility;
 using Evsatra.Base.DBUtility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.UserDataCrl;
-using Evsatra.Base.UserCrl.BaseBll;
 using Evsatra.Base.UserCrl.BaseCrl;
 
 namespace Evsatra.Frm.AppSale.Retail
