@@ -24,3 +24,75 @@ namespace Evsatra.Frm.AppSale
         public delegate void UpdateLogDelegate(object log);
     }
 }
+
+namespace Evsatra.Frm.AppSale
+{
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Handlers and helpers the designer (frmSaleMain.12.cs) and the other pieces call that no piece held.
+    /// </summary>
+    public partial class frmSaleMain
+    {
+        /// <summary>
+        /// 折扣积分状态: 0 默认, 1 积分不打折 (rbIntegral), 2 打折不积分 (rbDiscount)
+        /// </summary>
+        private int GetDiscountIntegralState()
+        {
+            if (rbIntegral.Checked) return 1;
+            if (rbDiscount.Checked) return 2;
+            return 0;
+        }
+
+        /// <summary>
+        /// Right arrow: 默认 -> 积分不打折 -> 打折不积分 -> 默认
+        /// </summary>
+        private void ChangeDiscountIntegralState()
+        {
+            switch (GetDiscountIntegralState())
+            {
+                case 0: rbIntegral.Checked = true; break;
+                case 1: rbDiscount.Checked = true; break;
+                default: rbDefault.Checked = true; break;
+            }
+        }
+
+        /// <summary>
+        /// rbDefault/rbIntegral/rbDiscount: the lines in the sale are priced again for the chosen state
+        /// </summary>
+        private void rbDefault_CheckedChanged(object sender, EventArgs e)
+        {
+            if (((RadioButton)sender).Checked)
+                ReLoadSaleList();
+        }
+
+        private void lblCode_MouseEnter(object sender, EventArgs e)
+        {
+            ToolTip tip = new ToolTip
+            {
+                AutoPopDelay = 5000,
+                InitialDelay = 0,
+                ReshowDelay = 500,
+                ShowAlways = true,
+                IsBalloon = true,
+            };
+            tip.SetToolTip(this.lblCode, this.lblCode.Text);
+        }
+
+        /// <summary>
+        /// 打印 (the panelTxt link): the same reprint as lblPrint (F8)
+        /// </summary>
+        private void lab_Print_Click(object sender, EventArgs e)
+        {
+            lblPrint_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Every 5 minutes (and once on load): the cashier's login record is kept up to date
+        /// </summary>
+        private void OnlineTimer_Tick(object sender, EventArgs e)
+        {
+            updateLoginInfo();
+        }
+    }
+}

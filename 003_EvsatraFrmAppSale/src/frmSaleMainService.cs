@@ -10,7 +10,7 @@ namespace Evsatra.Frm.AppSale
     /// Thin pass-through to the business layer; each call builds a fresh business object and keeps
     /// no state between calls.
     /// </summary>
-    class frmSaleMainService
+    partial class frmSaleMainService
     {
         /// <summary>
         /// 新增会员

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Text;
+using Evsatra.Base.DBUtility;
+using Evsatra.Busi.Entity;
+using Evsatra.Frm.AppSale.CheckOut;
+using Evsatra.Frm.AppSale.DataParam;
+using Evsatra.Frm.AppSale.Gifts;
+
+namespace Evsatra.Frm.AppSale
+{
+    /// <summary>
+    /// The rest of frmSaleMainService, as frmSaleMain calls it: lists by a where/order the form builds (the
+    /// pattern of the other services), the rows it reads by key (values as parameters), and pass-throughs to
+    /// the services beside it that already hold the same query.
+    /// </summary>
+    partial class frmSaleMainService
+    {
+        private static List<T> GetList<T>(string table, string query, string order)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select * from " + table);
+            if (query != null && !string.IsNullOrEmpty(query.Trim()))
+                strSql.Append(" where " + query);
+            if (order != null && !string.IsNullOrEmpty(order.Trim()))
+                strSql.Append(" order by " + order);
+            return DBHelper.ReaderToList<T>(strSql.ToString().Trim(), CommandType.Text);
+        }
+
+        private static T GetModel<T>(string sql, params DbParameter[] parameters)
+        {
+            return DBHelper.ReaderToModel<T>(sql, CommandType.Text, parameters);
+        }
+
+        public JXC_Good_BaseInfo GetModelGood(string GoodCode)
+        {
+            return new CheckOutService().GetModelGood(GoodCode);
+        }
+
+        /// <summary>
+        /// 按本位码取商品
+        /// </summary>
+        public JXC_Good_BaseInfo GetStdModel(string GoodStdCode)
+        {
+            return GetModel<JXC_Good_BaseInfo>("select * from JXC_Good_BaseInfo where GoodStdCode=?GoodStdCode and State!=-1",
+                DBFactory.CreateParameter("?GoodStdCode", DbType.String, GoodStdCode));
+        }
+
+        public List<JXC_Good_BaseInfo> GetListGood(string query, string order)
+        {
+            return new GiftsService().GetListGood(query, order);
+        }
+
+        public JXC_Good_Batch GetModelBatch(string GoodCode, string BatchNo)
+        {
+            return GetModel<JXC_Good_Batch>("select * from JXC_Good_Batch where GoodCode=?GoodCode and BatchNo=?BatchNo",
+                DBFactory.CreateParameter("?GoodCode", DbType.String, GoodCode),
+                DBFactory.CreateParameter("?BatchNo", DbType.String, BatchNo));
+        }
+
+        public List<JXC_Good_Batch> GetListBatch(string query, string order)
+        {
+            return new CheckOutService().GetListBatch(query, order);
+        }
+
+        public List<JXC_B_PresentSet> GetListPresent(string query, string order)
+        {
+            return new GiftsService().GetList(query, order);
+        }
+
+        public List<JXC_B_MonCodeMap> GetModelMonCode(string MonCodeDrgFlag)
+        {
+            return new GiftsService().GetModelMonCode(MonCodeDrgFlag);
+        }
+
+        public List<JXC_Trd_MonCode> GetMonCodeList(string query, string order)
+        {
+            return new CheckOutService().GetMonCodeList(query, order);
+        }
+
+        /// <summary>
+        /// 监管码的记录
+        /// </summary>
+        public List<JXC_Trd_MonCode> GetMonCodeList(string MonCode)
+        {
+            return DBHelper.ReaderToList<JXC_Trd_MonCode>("select * from JXC_Trd_MonCode where MonCode=?MonCode", CommandType.Text,
+                new DbParameter[] { DBFactory.CreateParameter("?MonCode", DbType.String, MonCode) });
+        }
+
+        /// <summary>
+        /// 监管码是否已用于该类单据 (单号前缀, XS 销售)
+        /// </summary>
+        public bool IsMonCodeRepeat(string MonCode, string TrdType)
+        {
+            object count = DBHelper.ExecuteScalar("select count(1) from JXC_Trd_MonCode where MonCode=?MonCode and TrdNo like concat(?TrdType, '%')", CommandType.Text,
+                new DbParameter[] { DBFactory.CreateParameter("?MonCode", DbType.String, MonCode),
+                    DBFactory.CreateParameter("?TrdType", DbType.String, TrdType) });
+            return Convert.ToInt32(count) > 0;
+        }
+
+        public bool UpdateOPLogState(string busiNumber, int state)
+        {
+            return new CheckOutService().UpdateOPLogState(busiNumber, state);
+        }
+
+        public List<JXC_Trd_SaleMain> GetListSaleMain(string query, string order)
+        {
+            return GetList<JXC_Trd_SaleMain>("JXC_Trd_SaleMain", query, order);
+        }
+
+        public List<JXC_Trd_SaleList> GetListSaleList(string query, string order)
+        {
+            return GetList<JXC_Trd_SaleList>("JXC_Trd_SaleList", query, order);
+        }
+
+        public List<JXC_Trd_SalePay> GetListPay(string query, string order)
+        {
+            return GetList<JXC_Trd_SalePay>("JXC_Trd_SalePay", query, order);
+        }
+
+        public JXC_Trd_PrintYBSaleBill GetPrintModel(string SaleNo)
+        {
+            return GetModel<JXC_Trd_PrintYBSaleBill>("select * from JXC_Trd_PrintYBSaleBill where SaleNo=?SaleNo",
+                DBFactory.CreateParameter("?SaleNo", DbType.String, SaleNo));
+        }
+
+        public JXC_B_Member GetModelMember(int? ID)
+        {
+            return GetModel<JXC_B_Member>("select * from JXC_B_Member where ID=?ID", DBFactory.CreateParameter("?ID", DbType.Int32, ID));
+        }
+
+        public List<JXC_B_Member> GetListMember(string query, string order)
+        {
+            return GetList<JXC_B_Member>("JXC_B_Member", query, order);
+        }
+
+        public JXC_S_User GetModelUser(int? ID)
+        {
+            return GetModel<JXC_S_User>("select * from JXC_S_User where ID=?ID", DBFactory.CreateParameter("?ID", DbType.Int32, ID));
+        }
+
+        public List<JXC_S_User> GetListUser(string query, string order)
+        {
+            return GetList<JXC_S_User>("JXC_S_User", query, order);
+        }
+
+        public List<JXC_S_Login> GetListLogin(string query, string order)
+        {
+            return GetList<JXC_S_Login>("JXC_S_Login", query, order);
+        }
+
+        public JXC_S_CorpInfo getCorp()
+        {
+            return GetModel<JXC_S_CorpInfo>("select * from JXC_S_CorpInfo limit 1");
+        }
+
+        public List<JXC_S_CashRegister> GetListCash(string query, string order)
+        {
+            return GetList<JXC_S_CashRegister>("JXC_S_CashRegister", query, order);
+        }
+
+        public List<JXC_Trd_ShiftDuty> GetListShift(string query, string order)
+        {
+            return GetList<JXC_Trd_ShiftDuty>("JXC_Trd_ShiftDuty", query, order);
+        }
+
+        /// <summary>
+        /// The first position of the where (货位)
+        /// </summary>
+        public JXC_B_Position GetListPosition(string query, string order)
+        {
+            List<JXC_B_Position> list = GetList<JXC_B_Position>("JXC_B_Position", query, order);
+            return list.Count > 0 ? list[0] : null;
+        }
+
+        /// <summary>
+        /// 启用的小票模板 (IsInitial)
+        /// </summary>
+        public jxc_b_template GetModelByBoolean(bool IsInitial)
+        {
+            return GetModel<jxc_b_template>("select * from jxc_b_template where IsInitial=?IsInitial limit 1",
+                DBFactory.CreateParameter("?IsInitial", DbType.Boolean, IsInitial));
+        }
+
+        public List<jxc_b_templatepart> GetListTemplatePart(string query, string order)
+        {
+            return new DataParamService().GetListTemplatePart(query, order);
+        }
+
+        /// <summary>
+        /// 最近一张挂单的日期 (today when there is none)
+        /// </summary>
+        public DateTime GetLastSuspendDate()
+        {
+            object date = DBHelper.ExecuteScalar("select max(HandUpTime) from JXC_Trd_SuspendMain", CommandType.Text);
+            return date == null || date == DBNull.Value ? CommonService.GetInstance().GetNow() : Convert.ToDateTime(date);
+        }
+    }
+}
