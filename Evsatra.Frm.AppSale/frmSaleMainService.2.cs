@@ -197,5 +197,96 @@ namespace Evsatra.Frm.AppSale
             object date = DBHelper.ExecuteScalar("select max(HandUpTime) from JXC_Trd_SuspendMain", CommandType.Text);
             return date == null || date == DBNull.Value ? CommonService.GetInstance().GetNow() : Convert.ToDateTime(date);
         }
+        /// <summary>
+        /// 新增登录记录
+        /// </summary>
+        public bool AddLogin(JXC_S_Login model)
+        {
+            string strSql = "insert into JXC_S_Login(OperID,CashID,LoginType,LoginDate,ExitDate) values(?OperID,?CashID,?LoginType,?LoginDate,?ExitDate)";
+            DbParameter[] parameters = new DbParameter[] {
+                DBFactory.CreateParameter("?OperID", DbType.Int32, model.OperID),
+                DBFactory.CreateParameter("?CashID", DbType.Int32, model.CashID),
+                DBFactory.CreateParameter("?LoginType", DbType.String, model.LoginType),
+                DBFactory.CreateParameter("?LoginDate", DbType.DateTime, model.LoginDate),
+                DBFactory.CreateParameter("?ExitDate", DbType.DateTime, model.ExitDate) };
+            return DBHelper.ExecuteNonQuery(strSql, CommandType.Text, parameters) > 0;
+        }
+
+        /// <summary>
+        /// 更新登录记录 (退出时间)
+        /// </summary>
+        public bool UpdateLogin(JXC_S_Login model)
+        {
+            string strSql = "update JXC_S_Login set LoginDate=?LoginDate,ExitDate=?ExitDate where ID=?ID";
+            DbParameter[] parameters = new DbParameter[] {
+                DBFactory.CreateParameter("?LoginDate", DbType.DateTime, model.LoginDate),
+                DBFactory.CreateParameter("?ExitDate", DbType.DateTime, model.ExitDate),
+                DBFactory.CreateParameter("?ID", DbType.Int32, model.ID) };
+            return DBHelper.ExecuteNonQuery(strSql, CommandType.Text, parameters) > 0;
+        }
+
+        /// <summary>
+        /// 新增交接班记录
+        /// </summary>
+        public bool AddShift(JXC_Trd_ShiftDuty model)
+        {
+            string strSql = "insert into JXC_Trd_ShiftDuty(OperID,CashID,LoginID,TotalCard,TotalCash,TotalAmt,BeginDate,EndDate,RecordDate,ChangeShiftsType,TotalRtnIn,ShiftAmount,ChangeAmount,DifReason) "
+                + "values(?OperID,?CashID,?LoginID,?TotalCard,?TotalCash,?TotalAmt,?BeginDate,?EndDate,?RecordDate,?ChangeShiftsType,?TotalRtnIn,?ShiftAmount,?ChangeAmount,?DifReason)";
+            DbParameter[] parameters = new DbParameter[] {
+                DBFactory.CreateParameter("?OperID", DbType.Int32, model.OperID),
+                DBFactory.CreateParameter("?CashID", DbType.Int32, model.CashID),
+                DBFactory.CreateParameter("?LoginID", DbType.Int32, model.LoginID),
+                DBFactory.CreateParameter("?TotalCard", DbType.Decimal, model.TotalCard),
+                DBFactory.CreateParameter("?TotalCash", DbType.Decimal, model.TotalCash),
+                DBFactory.CreateParameter("?TotalAmt", DbType.Decimal, model.TotalAmt),
+                DBFactory.CreateParameter("?BeginDate", DbType.DateTime, model.BeginDate),
+                DBFactory.CreateParameter("?EndDate", DbType.DateTime, model.EndDate),
+                DBFactory.CreateParameter("?RecordDate", DbType.DateTime, model.RecordDate),
+                DBFactory.CreateParameter("?ChangeShiftsType", DbType.Boolean, model.ChangeShiftsType),
+                DBFactory.CreateParameter("?TotalRtnIn", DbType.Decimal, model.TotalRtnIn),
+                DBFactory.CreateParameter("?ShiftAmount", DbType.Decimal, model.ShiftAmount),
+                DBFactory.CreateParameter("?ChangeAmount", DbType.Decimal, model.ChangeAmount),
+                DBFactory.CreateParameter("?DifReason", DbType.String, model.DifReason) };
+            return DBHelper.ExecuteNonQuery(strSql, CommandType.Text, parameters) > 0;
+        }
+
+        /// <summary>
+        /// 收银员自登录起的退货金额
+        /// </summary>
+        public decimal GetRtnInAmount(int OperID, string BeginTime)
+        {
+            object amt = DBHelper.ExecuteScalar("select sum(TotalAmt) from JXC_Trd_RtnInMain where OperID=?OperID and RtnTime>=?BeginTime", CommandType.Text,
+                new DbParameter[] { DBFactory.CreateParameter("?OperID", DbType.Int32, OperID),
+                    DBFactory.CreateParameter("?BeginTime", DbType.DateTime, Convert.ToDateTime(BeginTime)) });
+            return amt == null || amt == DBNull.Value ? 0 : Convert.ToDecimal(amt);
+        }
+
+        /// <summary>
+        /// 取回挂单: its state, time, sale and operator
+        /// </summary>
+        public bool UpdateSuspendMain(JXC_Trd_SuspendMain model)
+        {
+            string strSql = "update JXC_Trd_SuspendMain set State=?State,RmvSpdTime=?RmvSpdTime,RmvSpdSaleNo=?RmvSpdSaleNo,RmvSpdOperID=?RmvSpdOperID where SpdSeqNo=?SpdSeqNo";
+            DbParameter[] parameters = new DbParameter[] {
+                DBFactory.CreateParameter("?State", DbType.Boolean, model.State),
+                DBFactory.CreateParameter("?RmvSpdTime", DbType.DateTime, model.RmvSpdTime),
+                DBFactory.CreateParameter("?RmvSpdSaleNo", DbType.String, model.RmvSpdSaleNo),
+                DBFactory.CreateParameter("?RmvSpdOperID", DbType.Int32, model.RmvSpdOperID),
+                DBFactory.CreateParameter("?SpdSeqNo", DbType.String, model.SpdSeqNo) };
+            return DBHelper.ExecuteNonQuery(strSql, CommandType.Text, parameters) > 0;
+        }
+
+        /// <summary>
+        /// 删除本收银台的挂单 (with their lines and monitoring codes)
+        /// </summary>
+        public void DelByCashNo(string CashNo)
+        {
+            DbParameter[] parameters = new DbParameter[] { DBFactory.CreateParameter("?SpdCashNo", DbType.Int32, Convert.ToInt32(CashNo)) };
+            DBHelper.ExecuteNonQuery("delete from JXC_Trd_MonCode where TrdNo in (select SpdSeqNo from JXC_Trd_SuspendMain where SpdCashNo=?SpdCashNo)", CommandType.Text, parameters);
+            parameters = new DbParameter[] { DBFactory.CreateParameter("?SpdCashNo", DbType.Int32, Convert.ToInt32(CashNo)) };
+            DBHelper.ExecuteNonQuery("delete from JXC_Trd_SuspendList where SpdSeqNo in (select SpdSeqNo from JXC_Trd_SuspendMain where SpdCashNo=?SpdCashNo)", CommandType.Text, parameters);
+            parameters = new DbParameter[] { DBFactory.CreateParameter("?SpdCashNo", DbType.Int32, Convert.ToInt32(CashNo)) };
+            DBHelper.ExecuteNonQuery("delete from JXC_Trd_SuspendMain where SpdCashNo=?SpdCashNo", CommandType.Text, parameters);
+        }
     }
 }
