@@ -288,5 +288,52 @@ namespace Evsatra.Frm.AppSale
             parameters = new DbParameter[] { DBFactory.CreateParameter("?SpdCashNo", DbType.Int32, Convert.ToInt32(CashNo)) };
             DBHelper.ExecuteNonQuery("delete from JXC_Trd_SuspendMain where SpdCashNo=?SpdCashNo", CommandType.Text, parameters);
         }
+        /// <summary>
+        /// 挂单: the order, its lines (each under its sale line's ID) and the lines' monitoring codes, in one transaction
+        /// </summary>
+        public bool InsertSuspend(JXC_Trd_SuspendMain main, List<SaleInfo> saleList, List<JXC_Trd_MonCode> monList)
+        {
+            List<object[]> list = new List<object[]>();
+            list.Add(new object[] { "insert into JXC_Trd_SuspendMain(SpdSeqNo,HandUpTime,GoodQty,TotalAmt,State,SpdCashNo,SpdRsn,OSaleNo,RmvSpdSaleNo,SellerID,MemberID,SpdOperID) "
+                + "values(?SpdSeqNo,?HandUpTime,?GoodQty,?TotalAmt,?State,?SpdCashNo,?SpdRsn,?OSaleNo,?RmvSpdSaleNo,?SellerID,?MemberID,?SpdOperID)", CommandType.Text,
+                new DbParameter[] {
+                    DBFactory.CreateParameter("?SpdSeqNo", main.SpdSeqNo), DBFactory.CreateParameter("?HandUpTime", main.HandUpTime),
+                    DBFactory.CreateParameter("?GoodQty", main.GoodQty), DBFactory.CreateParameter("?TotalAmt", main.TotalAmt),
+                    DBFactory.CreateParameter("?State", main.State), DBFactory.CreateParameter("?SpdCashNo", main.SpdCashNo),
+                    DBFactory.CreateParameter("?SpdRsn", main.SpdRsn), DBFactory.CreateParameter("?OSaleNo", main.OSaleNo),
+                    DBFactory.CreateParameter("?RmvSpdSaleNo", main.RmvSpdSaleNo), DBFactory.CreateParameter("?SellerID", main.SellerID),
+                    DBFactory.CreateParameter("?MemberID", main.MemberID), DBFactory.CreateParameter("?SpdOperID", main.SpdOperID) } });
+            foreach (SaleInfo sale in saleList)
+            {
+                int sellerID;
+                int.TryParse(sale.SalerID, out sellerID);
+                list.Add(new object[] { "insert into JXC_Trd_SuspendList(ID,SpdSeqNo,TrdTime,GoodCode,GoodName,Style,BatchNo,IsRetail,Unit,Quantity,Price,Payment,SellerID,MemberID,SaleType,GiftGoodCode,OperTime,OperID,RetailRate,LmtQty,Integral,CommAmt,MonCode,IsYBDrug,SpecialDrgType,ProjectCode) "
+                    + "values(?ID,?SpdSeqNo,?TrdTime,?GoodCode,?GoodName,?Style,?BatchNo,?IsRetail,?Unit,?Quantity,?Price,?Payment,?SellerID,?MemberID,?SaleType,?GiftGoodCode,?OperTime,?OperID,?RetailRate,?LmtQty,?Integral,?CommAmt,?MonCode,?IsYBDrug,?SpecialDrgType,?ProjectCode)", CommandType.Text,
+                    new DbParameter[] {
+                        DBFactory.CreateParameter("?ID", sale.ID), DBFactory.CreateParameter("?SpdSeqNo", main.SpdSeqNo),
+                        DBFactory.CreateParameter("?TrdTime", main.HandUpTime), DBFactory.CreateParameter("?GoodCode", sale.GoodCode),
+                        DBFactory.CreateParameter("?GoodName", sale.GoodName), DBFactory.CreateParameter("?Style", sale.Style),
+                        DBFactory.CreateParameter("?BatchNo", sale.BatchNo), DBFactory.CreateParameter("?IsRetail", sale.SaleRetail),
+                        DBFactory.CreateParameter("?Unit", sale.Unit), DBFactory.CreateParameter("?Quantity", sale.SaleNum),
+                        DBFactory.CreateParameter("?Price", sale.SalePrice), DBFactory.CreateParameter("?Payment", sale.Allprice),
+                        DBFactory.CreateParameter("?SellerID", sellerID), DBFactory.CreateParameter("?MemberID", sale.memberID),
+                        DBFactory.CreateParameter("?SaleType", sale.SaleType), DBFactory.CreateParameter("?GiftGoodCode", sale.GiftsParentCode),
+                        DBFactory.CreateParameter("?OperTime", main.HandUpTime), DBFactory.CreateParameter("?OperID", main.SpdOperID),
+                        DBFactory.CreateParameter("?RetailRate", sale.RetailRate), DBFactory.CreateParameter("?LmtQty", sale.LmtQty),
+                        DBFactory.CreateParameter("?Integral", sale.Integral), DBFactory.CreateParameter("?CommAmt", sale.CommAmt),
+                        DBFactory.CreateParameter("?MonCode", sale.MonCode), DBFactory.CreateParameter("?IsYBDrug", sale.IsYBDrug),
+                        DBFactory.CreateParameter("?SpecialDrgType", sale.SpecialDrgType), DBFactory.CreateParameter("?ProjectCode", sale.ProjectCode) } });
+            }
+            foreach (JXC_Trd_MonCode mon in monList)
+            {
+                list.Add(new object[] { "insert into JXC_Trd_MonCode(ID,TrdNo,TrdID,MonCode,Quantity,MonCodeDrgFlag,GoodCode) values(?ID,?TrdNo,?TrdID,?MonCode,?Quantity,?MonCodeDrgFlag,?GoodCode)", CommandType.Text,
+                    new DbParameter[] {
+                        DBFactory.CreateParameter("?ID", Guid.NewGuid().ToString("N")), DBFactory.CreateParameter("?TrdNo", main.SpdSeqNo),
+                        DBFactory.CreateParameter("?TrdID", mon.TrdID), DBFactory.CreateParameter("?MonCode", mon.MonCode),
+                        DBFactory.CreateParameter("?Quantity", mon.Quantity), DBFactory.CreateParameter("?MonCodeDrgFlag", mon.MonCodeDrgFlag),
+                        DBFactory.CreateParameter("?GoodCode", mon.GoodCode) } });
+            }
+            return DBHelper.ExecuteNonQueryTran(list);
+        }
     }
 }
