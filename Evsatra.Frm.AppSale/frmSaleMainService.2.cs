@@ -335,5 +335,22 @@ namespace Evsatra.Frm.AppSale
             }
             return DBHelper.ExecuteNonQueryTran(list);
         }
+        /// <summary>
+        /// 销售明细按批号拆分的记录 (jxc_s_salebatch by the sale line's ID)
+        /// </summary>
+        public List<JXC_S_SaleBatch> GetRtnBatchNo(string ListID)
+        {
+            return DBHelper.ReaderToList<JXC_S_SaleBatch>("select * from JXC_S_SaleBatch where ListID=?ListID", CommandType.Text,
+                new DbParameter[] { DBFactory.CreateParameter("?ListID", DbType.String, ListID) });
+        }
+
+        /// <summary>
+        /// 该销售单的拆零历史记录
+        /// </summary>
+        public List<jxc_trd_retailhistorysalelist> GetRetailhistorysalelist(JXC_Trd_SaleMain saleMain)
+        {
+            return DBHelper.ReaderToList<jxc_trd_retailhistorysalelist>("select * from jxc_trd_retailhistorysalelist where SaleNo=?SaleNo", CommandType.Text,
+                new DbParameter[] { DBFactory.CreateParameter("?SaleNo", DbType.String, saleMain.SaleNo) });
+        }
     }
 }
