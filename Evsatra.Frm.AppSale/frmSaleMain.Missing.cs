@@ -88,11 +88,27 @@ namespace Evsatra.Frm.AppSale
         }
 
         /// <summary>
-        /// Every 5 minutes (and once on load): the cashier's login record is kept up to date
+        /// Every 5 minutes (and once on load): the cashier is marked online with the time; checkCashRegNo and
+        /// frmLogin count a user as online while that time is under 5 minutes old
         /// </summary>
         private void OnlineTimer_Tick(object sender, EventArgs e)
         {
-            updateLoginInfo();
+            UpdateUserByStaffCode(1);
+        }
+
+        /// <summary>
+        /// 用户在线状态: 1 online (now), 0 logged out
+        /// </summary>
+        private void UpdateUserByStaffCode(int onlineStatus)
+        {
+            try
+            {
+                bll.UpdateUserByStaffCode(casher.StaffCode, onlineStatus);
+            }
+            catch (Exception ex)
+            {
+                Evsatra.Base.Utility.ErrorHandler.LogError("Evsatra.Frm.AppSale", "UpdateUserByStaffCode", ex, false);
+            }
         }
     }
 }

@@ -352,5 +352,14 @@ namespace Evsatra.Frm.AppSale
             return DBHelper.ReaderToList<jxc_trd_retailhistorysalelist>("select * from jxc_trd_retailhistorysalelist where SaleNo=?SaleNo", CommandType.Text,
                 new DbParameter[] { DBFactory.CreateParameter("?SaleNo", DbType.String, saleMain.SaleNo) });
         }
+        /// <summary>
+        /// 用户在线状态与时间
+        /// </summary>
+        public bool UpdateUserByStaffCode(string StaffCode, int OnlineStatus)
+        {
+            return DBHelper.ExecuteNonQuery("update JXC_S_User set OnlineStatus=?OnlineStatus,OnlineTime=now() where StaffCode=?StaffCode", CommandType.Text,
+                new DbParameter[] { DBFactory.CreateParameter("?OnlineStatus", DbType.Int32, OnlineStatus),
+                    DBFactory.CreateParameter("?StaffCode", DbType.String, StaffCode) }) > 0;
+        }
     }
 }
