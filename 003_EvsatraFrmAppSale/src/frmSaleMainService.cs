@@ -1,8 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
-using Evsatra.Busi.Bll;
-using Evsatra.Busi.Busi;
 
 
 
@@ -12,7 +10,7 @@ namespace Evsatra.Frm.AppSale
     /// Thin pass-through to the business layer; each call builds a fresh business object and keeps
     /// no state between calls.
     /// </summary>
-    class frmSaleMainService
+    partial class frmSaleMainService
     {
         /// <summary>
         /// 新增会员
