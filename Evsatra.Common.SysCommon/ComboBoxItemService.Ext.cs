@@ -224,6 +224,32 @@ namespace Evsatra.Common.SysCommon
             DbParameter[] paras = { DBFactory.CreateParameter("?Perm", DbType.String, "%|" + (permissionCode ?? "") + "|%") };
             return DBHelper.ReaderToList<JXC_S_User>(sql, CommandType.Text, paras);
         }
+
+        /// <summary>
+        /// 按角色: 有其中任一角色的在用人员
+        /// </summary>
+        public List<JXC_S_User> GetPerUserList(int[] roles)
+        {
+            roles = roles ?? new int[0];
+            string names = string.Join(",", roles.Select((r, i) => "?R" + i));
+            string sql = "select * from JXC_S_User u where u.State=0 and exists (select 1 from jxc_s_userrole ur where ur.UserID=u.ID and ur.RoleID in ("
+                + (roles.Length == 0 ? "null" : names) + ")) order by u.ID";
+            DbParameter[] paras = roles.Select((r, i) => DBFactory.CreateParameter("?R" + i, DbType.Int32, r)).ToArray();
+            return DBHelper.ReaderToList<JXC_S_User>(sql, CommandType.Text, paras);
+        }
+
+        /// <summary>
+        /// 查询用: 带"全部"
+        /// </summary>
+        public List<ComboBoxItem> GetShelfList()
+        {
+            return GetShelfList(1);
+        }
+
+        public List<ComboBoxItem> GetStorageCondition()
+        {
+            return GetStorageCondition(1);
+        }
         #endregion
 
         #region 地区
