@@ -530,6 +530,32 @@ namespace Evsatra.Common.SysCommon
         {
             return ValidStrPrc(ValidPrc(prc));
         }
+
+        /// <summary>
+        /// 价格显示文本 of a nullable price or a grid cell value (045 frmGiftEdit, UCAdjPrc); empty reads as 0
+        /// </summary>
+        public static string ValidStrPrc(decimal? prc)
+        {
+            return ValidStrPrc(prc ?? 0m);
+        }
+
+        public static string ValidStrPrc(object prc)
+        {
+            return ValidStrPrc(prc == null || prc == DBNull.Value ? 0m : Convert.ToDecimal(prc));
+        }
+
+        /// <summary>
+        /// GetDateStrByAccurate / ValidateGoodDate with the entities' nullable accuracy (045 frmGoodDetail)
+        /// </summary>
+        public static string GetDateStrByAccurate(int? accurate, bool isMftDate, DateTime date)
+        {
+            return GetDateStrByAccurate(accurate ?? 0, isMftDate, date);
+        }
+
+        public static bool ValidateGoodDate(DateTime now, DateTime date, int? accurate, bool isMftDate)
+        {
+            return ValidateGoodDate(now, date, accurate ?? 0, isMftDate);
+        }
     }
 
     /// <summary>
@@ -540,6 +566,14 @@ namespace Evsatra.Common.SysCommon
         public static string GetTirmStr(this object obj)
         {
             return CommonHandle.GetTirmStr(obj);
+        }
+
+        /// <summary>
+        /// x.datetime_to_datestring(): the same as DataTypeConvert.datetime_to_datestring(x) (045 UcGiftInfo)
+        /// </summary>
+        public static string datetime_to_datestring(this DateTime value)
+        {
+            return Evsatra.Base.Utility.DataTypeConvert.datetime_to_datestring(value);
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Evsatra.Base.UserCrl.CommonFrm;
 using Evsatra.Common.SysCommon;
+using Evsatra.Frm.BaseInfoForm.Properties;
 
 namespace Evsatra.Frm.BaseInfoForm.GoodManage
 {
