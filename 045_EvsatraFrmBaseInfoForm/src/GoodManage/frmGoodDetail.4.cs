@@ -218,7 +218,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         /// </summary>
         /// <param name="commType"></param>
         /// <param name="commValue"></param>
-        private void SetRdBtnGp(int commType, decimal commValue)
+        private void SetRdBtnGp(int commType, decimal commValue = -1)
         {
             try
             {
