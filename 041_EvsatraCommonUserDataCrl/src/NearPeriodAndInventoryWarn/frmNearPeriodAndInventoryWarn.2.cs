@@ -615,7 +615,7 @@ namespace Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn
         {
             // The format puts the tab name first and the date second, e.g. the over-stock name
             // followed by today's date string.
-            string fileName = string.Format("{1}{0}", new CommonService().GetNow().datetime_to_datestring(), name);
+            string fileName = string.Format("{1}{0}", DataTypeConvert.datetime_to_datestring(new CommonService().GetNow()), name);
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "Excel 2007(*.xlsx)|*.xlsx|Excel 2003(*.xls)|*.xls|WPS表格(*.et)|*.et|所有文件(*.*)|*.*";
             // FilterIndex is one-based, so the dialog defaults to the Excel 2003 (*.xls) entry.
@@ -652,7 +652,7 @@ namespace Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn
         public void ReportExcel2(string query, DataGridViewEx dataGridViewEx, string name)
         {
 
-            string fileName = name + CommonService.GetInstance().GetNow().datetime_to_datestring();
+            string fileName = name + DataTypeConvert.datetime_to_datestring(CommonService.GetInstance().GetNow());
             SaveFileDialog saveFileDialog = new SaveFileDialog();
 
             saveFileDialog.Filter = "Excel 2007(*.xlsx)|*.xlsx|Excel 2003(*.xls)|*.xls|WPS表格(*.et)|*.et|所有文件(*.*)|*.*";
