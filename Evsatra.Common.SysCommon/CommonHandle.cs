@@ -522,6 +522,39 @@ namespace Evsatra.Common.SysCommon
             }
         }
         #endregion
+
+        /// <summary>
+        /// The precision helpers with the goods' nullable precision (JXC_Trd_ChkList.MftDateAccuracy, 053): none when unset
+        /// </summary>
+        public static DateTime GetDateTimeByAccurate(int? accurate, bool isMftDate, DateTime date)
+        {
+            return GetDateTimeByAccurate(accurate ?? Accurate_None, isMftDate, date);
+        }
+
+        public static bool ValidateGoodDate(DateTime now, DateTime date, int? accurate, bool isMftDate)
+        {
+            return ValidateGoodDate(now, date, accurate ?? Accurate_None, isMftDate);
+        }
+
+        public static string GetDateStrByAccurate(int? accurate, bool isMftDate, DateTime date)
+        {
+            return GetDateStrByAccurate(accurate ?? Accurate_None, isMftDate, date);
+        }
+
+        public static bool GetDateControlEnable(int? accurate)
+        {
+            return GetDateControlEnable(accurate ?? Accurate_None);
+        }
+
+        public static string GetDateControlCustomFormat(int? accurate)
+        {
+            return GetDateControlCustomFormat(accurate ?? Accurate_None);
+        }
+
+        public static bool GetDateControlDropDown(int? accurate)
+        {
+            return GetDateControlDropDown(accurate ?? Accurate_None);
+        }
     }
 
     /// <summary>

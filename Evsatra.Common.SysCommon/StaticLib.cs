@@ -87,6 +87,20 @@ namespace Evsatra.Common.SysCommon
             
         }
 
+        /// <summary>
+        /// A date read from a data row (UcChkMainAudit); null or unparsable text gives DateTime.MinValue.
+        /// </summary>
+        public static System.DateTime ToSafeDateTime(this object obj)
+        {
+            System.DateTime result;
+            if (obj is System.DateTime)
+            {
+                return (System.DateTime)obj;
+            }
+            System.DateTime.TryParse((obj ?? string.Empty).ToString(), out result);
+            return result;
+        }
+
         
     }
 

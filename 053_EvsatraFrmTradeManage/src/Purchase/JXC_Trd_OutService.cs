@@ -1413,7 +1413,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             JXC_Good_BaseInfo info = DBHelper.ReaderToModel<JXC_Good_BaseInfo>(sql, CommandType.Text, parameters);
             Dictionary<string, int> dict = new Dictionary<string, int>();
             if (info != null)
-                dict.Add(info.ConversionUnit, info.ConversionRate);
+                dict.Add(info.ConversionUnit, (int)info.ConversionRate);
             return dict;
         }
         /// <summary>
