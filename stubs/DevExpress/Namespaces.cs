@@ -1,4 +1,5 @@
-// Stand-in for DevExpress: namespaces that the code names in using lines but takes no type from. Each holds
+// Stand-in for DevExpress: namespaces that the code names in using lines but takes no type from (and the one
+// extension method ForEach that 041 calls from DevExpress.XtraPrinting.Native). Each holds
 // an internal marker so that the namespace exists; nothing outside this assembly can see or use it.
 namespace DevExpress.Skins
 {
@@ -65,7 +66,15 @@ namespace DevExpress.XtraGrid.Views.Layout.ViewInfo
 
 namespace DevExpress.XtraPrinting.Native
 {
-    internal static class NamespaceMarker
+    /// <summary>
+    /// seq.ForEach(action): runs the action on each item in order (041 SafeCodeServices).
+    /// </summary>
+    public static class EnumerableExtensions
     {
+        public static void ForEach<T>(this System.Collections.Generic.IEnumerable<T> source, System.Action<T> action)
+        {
+            foreach (T item in source)
+                action(item);
+        }
     }
 }

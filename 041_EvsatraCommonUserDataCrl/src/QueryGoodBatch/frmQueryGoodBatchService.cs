@@ -29,7 +29,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGoodBatch
             {
                 strSql.Append(" where " + query);
             }
-            object obj = Evsatra.Base.DBUtility.DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text, (DbParameter[])null, (string)null);
+            object obj = Evsatra.Base.DBUtility.DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text, (DbParameter[])null);
             return Convert.ToInt32(obj);
         }
         #endregion

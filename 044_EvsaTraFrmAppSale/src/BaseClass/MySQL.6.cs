@@ -9,6 +9,7 @@ using Evsatra.Frm.Base;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using jxc_gsp_safecode = Evsatra.Busi.Entity.jxc_gsp_safecode;
 namespace Evsatra.Frm.AppSale.BaseClass
 {
     /// <summary>

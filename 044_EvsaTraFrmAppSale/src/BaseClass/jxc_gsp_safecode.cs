@@ -1,6 +1,6 @@
 using System;
 
-namespace Evsatra.Frm.AppSale.BaseClass
+namespace Evsatra.Busi.Entity
 {
     /// <summary>
     /// Every value-type property is nullable, so null means not set rather than zero or false.
