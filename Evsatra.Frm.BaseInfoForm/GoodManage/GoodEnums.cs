@@ -23,4 +23,17 @@ namespace Evsatra.Frm.BaseInfoForm
     /// 商品状态，同 Global.GoodsState_*
     /// </summary>
     public enum UsedStateEnum { 未启用 = Global.GoodsState_New, 启用 = Global.GoodsState_Using, 限制使用 = Global.GoodsState_ForbidUse, 停用 = Global.GoodsState_StopUse }
+
+    /// <summary>
+    /// 批量设置提成方式写入 JXC_GOOD_BASEINFO.CommMethod，同 EnumCommMethod
+    /// </summary>
+    public enum EnumGoodCommMethod { CommissionRatio = EnumCommMethod.ByProportion, FixedAmount = EnumCommMethod.ByFixed }
+
+    /// <summary>
+    /// 编辑窗体操作类型，同 frmPresentEdit.OperType: 1 新增, 2 修改, 3 查看
+    /// </summary>
+    public static class StyleEnum
+    {
+        public enum btnStyle { btnCreat = 1, btnUpdate = 2, btnDetail = 3 }
+    }
 }

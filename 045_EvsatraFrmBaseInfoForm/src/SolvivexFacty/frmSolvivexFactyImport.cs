@@ -44,8 +44,8 @@ namespace Evsatra.Frm.BaseInfoForm.SolvivexFacty
             //初始化省市区下拉框          
             this.ucAreaS.lx = 0;
             this.ucAreaS.BindProvince();
-            this.ucAreaS.BindCity();
-            this.ucAreaS.BindArea();
+            this.ucAreaS.BindCity(null);
+            this.ucAreaS.BindArea(null);
 
             //初始化机构类型
             this.cmbBEntType.DataSource = BllCmb.GetXJEntType(1);
