@@ -19,7 +19,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
 	/// <summary>
 	/// 药品基础资料 服务;
 	/// </summary>
-	public class JXC_Good_BaseInfoService
+	public partial class JXC_Good_BaseInfoService
 	{
         #region JXC_Good_BaseInfo
          public JXC_Good_BaseInfo GetModel(string GoodCode)
