@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
 using Evsatra.Base.DBUtility;
 
 namespace Evsatra.Frm.BaseInfoForm.GoodManage
@@ -10,6 +13,29 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         public bool BatchUpdate(string strSql)
         {
             return DBHelper.ExecuteNonQuery(strSql) > 0;
+        }
+    
+
+        /// <summary>
+        /// 货品资料中是否已有此商品 (frmImportFormApi): same name, factory address, approval number and standard
+        /// code, and the same spec when one is given (null leaves the spec out)
+        /// </summary>
+        public bool IsExist(string goodName, string factoryAddr, string apvNo, string stdCode, string style)
+        {
+            string sql = "select count(1) from jxc_good_baseinfo where GoodName=?GoodName and ifnull(FactoryAddr,'')=?FactoryAddr and ifnull(ApvNo,'')=?ApvNo and ifnull(GoodStdCode,'')=?GoodStdCode";
+            List<DbParameter> paras = new List<DbParameter>
+            {
+                DBFactory.CreateParameter("?GoodName", goodName),
+                DBFactory.CreateParameter("?FactoryAddr", factoryAddr),
+                DBFactory.CreateParameter("?ApvNo", apvNo),
+                DBFactory.CreateParameter("?GoodStdCode", stdCode)
+            };
+            if (style != null)
+            {
+                sql += " and ifnull(Style,'')=?Style";
+                paras.Add(DBFactory.CreateParameter("?Style", style));
+            }
+            return Convert.ToInt32(DBHelper.ExecuteScalar(sql, System.Data.CommandType.Text, paras.ToArray())) > 0;
         }
     }
 }
