@@ -891,6 +891,13 @@ namespace DevExpress.XtraGrid.Views.Base
                     CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(editorRow, editorColumn, edit.EditValue));
                 }
             };
+            GridControl owner = GridControl;
+            if (owner != null)
+            {
+                editor.KeyDown += owner.OnEditorKeyDown;
+                editor.KeyPress += owner.OnEditorKeyPress;
+                editor.KeyUp += owner.OnEditorKeyUp;
+            }
             editor.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter)

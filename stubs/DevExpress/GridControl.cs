@@ -62,6 +62,28 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>Key events of the in-place editor the view opens over a cell.</summary>
+        public event KeyEventHandler EditorKeyDown;
+
+        public event KeyPressEventHandler EditorKeyPress;
+
+        public event KeyEventHandler EditorKeyUp;
+
+        internal void OnEditorKeyDown(object sender, KeyEventArgs e)
+        {
+            EditorKeyDown?.Invoke(sender, e);
+        }
+
+        internal void OnEditorKeyPress(object sender, KeyPressEventArgs e)
+        {
+            EditorKeyPress?.Invoke(sender, e);
+        }
+
+        internal void OnEditorKeyUp(object sender, KeyEventArgs e)
+        {
+            EditorKeyUp?.Invoke(sender, e);
+        }
+
         public BaseView FocusedView
         {
             get { return mainView; }
