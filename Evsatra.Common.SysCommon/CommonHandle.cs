@@ -587,13 +587,5 @@ namespace Evsatra.Common.SysCommon
         {
             return CommonHandle.GetTirmStr(obj);
         }
-
-        /// <summary>
-        /// x.datetime_to_datestring(): the same as DataTypeConvert.datetime_to_datestring(x) (045 UcGiftInfo)
-        /// </summary>
-        public static string datetime_to_datestring(this DateTime value)
-        {
-            return Evsatra.Base.Utility.DataTypeConvert.datetime_to_datestring(value);
-        }
     }
 }
