@@ -37,5 +37,33 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
             }
             return Convert.ToInt32(DBHelper.ExecuteScalar(sql, System.Data.CommandType.Text, paras.ToArray())) > 0;
         }
+
+        /// <summary>
+        /// 离线商品库 (frmImportFormApi offline): one page of the local copy of the platform catalogue (yun_up_base),
+        /// keyword on barcode/standard code/approval number/mnemonic, name and factory as contained text
+        /// </summary>
+        public List<EvsaTra.Base.Busi.Api.ElralorServer.Entity.DraneNixBase> GetDraneNixBaseDB(string moncode, string goodname, string factory, int pageIndex, int pageSize)
+        {
+            string sql = "select * from yun_up_base where (?Key='' or GoodBarCode like ?KeyLike or GoodStdCode like ?KeyLike or ApprovalNo like ?KeyLike or B_FullLetter like ?KeyLike)"
+                + " and ifnull(GoodName,'') like ?GoodName and ifnull(FactoryName,'') like ?Factory limit ?Start,?Size";
+            DbParameter[] paras =
+            {
+                DBFactory.CreateParameter("?Key", moncode ?? ""),
+                DBFactory.CreateParameter("?KeyLike", "%" + moncode + "%"),
+                DBFactory.CreateParameter("?GoodName", "%" + goodname + "%"),
+                DBFactory.CreateParameter("?Factory", "%" + factory + "%"),
+                DBFactory.CreateParameter("?Start", Math.Max(pageIndex - 1, 0) * pageSize),
+                DBFactory.CreateParameter("?Size", pageSize)
+            };
+            return DBHelper.ReaderToList<EvsaTra.Base.Busi.Api.ElralorServer.Entity.DraneNixBase>(sql, System.Data.CommandType.Text, paras);
+        }
+
+        /// <summary>
+        /// 离线商品库记录数
+        /// </summary>
+        public int GetDraneNixBaseDBCount()
+        {
+            return Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from yun_up_base"));
+        }
     }
 }

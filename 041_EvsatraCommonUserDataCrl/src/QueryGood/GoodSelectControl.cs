@@ -37,6 +37,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                 // and e when it is called from SelectGoodInfo.
                 frmQueryGood goodInfo = new frmQueryGood();
                 goodInfo.filter = this.txtGoodCode.Text.Trim();
+                goodInfo.isHaveStock = this.IsHaveStock;
                 DialogResult result = goodInfo.ShowDialog();
 
                 if (result == System.Windows.Forms.DialogResult.OK)

@@ -54,7 +54,7 @@ namespace Evsatra.Frm.BaseInfoForm.SolvivexFacty
 
             //绑定Client
             string client = ConfigContent.GetClient(null, "client");
-            List<JXC_B_SupplierArea> item = BLLSupplier.GetAreaList(string.Format("AreaCode='{0}'", CommonUtil.InputText(client.TrimEnd())));
+            List<JXC_S_Area> item = BLLSupplier.GetAreaList(string.Format("AreaCode='{0}'", CommonUtil.InputText(client.TrimEnd())));
             if (item.Count > 0)
             {
                 // Selects the province from the first two digits of the client code, e.g. client
