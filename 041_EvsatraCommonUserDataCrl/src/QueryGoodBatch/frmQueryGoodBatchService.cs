@@ -36,7 +36,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGoodBatch
 
         #region 获取专柜库存记录列表
 
-        public DataSet GetGoodBatchsList(string query, int pageIndex, int pageSize, string order)
+        public DataSet GetGoodBatchsList(string query, int pageIndex, int pageSize, string order, DbParameter[] parms = null)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("SELECT bt.ID AS BatchID ,bt.NewRetailsPurcPrice,bt.FirstCreateTime,bt.LastMdfTime,bt.GoodCode,bi.DoCode,bi.GoodBarCode,bi.ApvNo,bi.SalePrice,bi.MemberPrice,bt.GoodStdCode,bt.BatchNo,bt.MftDate,bt.UsefulDate,bt.MftDateEx,bt.UsefulDateEx,bi.Unit,bt.StkQty,bi.RetailUnit,bt.RetailsStkQty,bt.NewPurcPrice,bi.NewRetailPurcPrice,bi.GoodName,bi.Style,bi.DoesType,bi.Factory,bi.CuringWay,bt.STATUS,bi.OnMarketHolder,bl.SupplierName ");
@@ -51,7 +51,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGoodBatch
                 strSql.Append(" order by " + order);
             }
             strSql.Append(Evsatra.Common.SysCommon.ExcuteDataSql.DataPage(pageIndex, pageSize));
-            return Evsatra.Base.DBUtility.DBHelper.GetDataSet(strSql.ToString().Trim(), CommandType.Text, (DbParameter[])null);
+            return Evsatra.Base.DBUtility.DBHelper.GetDataSet(strSql.ToString().Trim(), CommandType.Text, parms);
         }
         #endregion
     }
