@@ -69,7 +69,7 @@ namespace BelleZo.Elralor.Modul.ValidatePort
                             alter.Add(" ALTER table " + QuoteName(table) + " add COLUMN " + QuoteName(column.ColumnName) + " " + columnType + " ;");
                         }
                         StringBuilder sb = new StringBuilder();
-                        string procName = Guid.NewGuid().ToString("N");
+                        string procName = "p" + Guid.NewGuid().ToString("N");
                         sb.Append(" drop PROCEDURE if exists " + procName + "; ");
                         sb.Append(" create PROCEDURE " + procName + "() ");
                         sb.Append(" begin ");
