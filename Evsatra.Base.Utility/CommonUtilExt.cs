@@ -17,6 +17,17 @@ namespace Evsatra.Base.Utility
         }
 
         /// <summary>
+        /// 行号: each row's header shows its number from 1 (051 UcDefinedDesign's parameter and summary grids)
+        /// </summary>
+        public static void AddRowSerialNumber(this DataGridView dgv)
+        {
+            for (int i = 0; i < dgv.Rows.Count; i++)
+            {
+                dgv.Rows[i].HeaderCell.Value = (i + 1).ToString();
+            }
+        }
+
+        /// <summary>
         /// DataTable 转实体列表: 列名与属性名相同的列写入属性(类型转换), 空值跳过
         /// </summary>
         public static List<T> ToList<T>(this DataTable table) where T : new()

@@ -59,4 +59,42 @@ namespace Evsatra.Common.SysCommon
     {
         BeIntegralCredit = 1
     }
+
+    //出入库类型: the "void" code the in/out query (051 InAndOutService) gives each kind of row
+    public enum TrdType
+    {
+        BuyInStock = 0,     //进货
+        BuyRtnStock = 1,    //货品退回
+        Sale = 2,           //零售
+        SaleRtnStock = 3,   //零售退回
+        BaoSun = 4,         //报损 (LoType 0)
+        BaoYi = 5,          //报益
+        CheckStock = 6      //盘点
+    }
+
+    //表格下拉列的类型 (RepositoryItemServiceDev.SetLookUpEditByState), as the other screens pass them for the same columns
+    public static class ItemStateEnum
+    {
+        public const int isRetailUnit = 3;
+        public const int UpLoadState = 7;
+        public const int GoodType = 8;
+    }
+
+    public static class FormEditAdd
+    {
+        //查询界面的下拉列, as the other query screens pass for their GoodType column
+        public enum State
+        {
+            Query = 8
+        }
+    }
+
+    public static class BillKind
+    {
+        //商品选择的数据范围 (frmQueryGood.State): Other lists goods of every state, as the in/out query does
+        public enum QueryDataSource
+        {
+            Other = 4
+        }
+    }
 }

@@ -14,7 +14,6 @@ using Evsatra.Common.UserDataCrl;
 using Evsatra.Common.UserDataService;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Common.UserDataCrl.QueryUser;
-using Evsatra.Common.UserDataCrl.InOut;
 using Evsatra.Common.UserDataCrl.SetCol;
 
 namespace Evsatra.Frm.StatisticQuery.BusiAnalysis

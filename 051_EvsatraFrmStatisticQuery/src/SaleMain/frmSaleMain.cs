@@ -6,7 +6,6 @@ using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Base;
 using Evsatra.Base.UserCrl.BaseCrl;
-using Evsatra.Common.UserDataCrl.Print;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Common.UserDataCrl.SaleDetail;
 using Evsatra.Common.SysCommon;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
 using Evsatra.Base.Utility;
-using Evsatra.Base.Utility.TypeConvert;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.SetCol;
@@ -14,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Printing;
 using DevExpress.XtraPrinting;
-using Evsatra.Base.UserCrl.ControlExternd;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Evsatra.Frm.StatisticQuery.SpecialDrugs

@@ -2,13 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Evsatra.Base.Utility;
-using Evsatra.Common.UserDataCrl.TDataGridViewCtrl;
 using Evsatra.Frm.StatisticQuery.PriceHisData;
 using Evsatra.Frm.StatisticQuery.UpdateHisData;
 using Evsatra.Common.UserDataCrl.MemMonInAndOut;
 using Evsatra.Frm.StatisticQuery.Log;
 using Evsatra.Busi.Entity;
-using Evsatra.Common.SysCommon.BusinessReport;
 using Evsatra.Frm.StatisticQuery.DoctorPriceHis;
 
 namespace Evsatra.Frm.StatisticQuery.SysLog

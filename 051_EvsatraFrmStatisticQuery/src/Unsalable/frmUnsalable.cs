@@ -8,10 +8,8 @@ using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
-using Evsatra.Base.UserCrl.QueryCondition;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl;
-using Evsatra.Common.UserDataCrl.Export;
 using Evsatra.Common.UserDataCrl.SetCol;
 
 namespace Evsatra.Frm.StatisticQuery.Unsalable

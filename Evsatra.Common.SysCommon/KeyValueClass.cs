@@ -1,7 +1,7 @@
-namespace Evsatra.Frm.TradeManage.Coupon
+namespace Evsatra.Common.SysCommon
 {
     /// <summary>
-    /// 下拉选项：代码及其名称
+    /// 下拉选项：代码及其名称 (053 coupon settings, 051 user-defined report parameters)
     /// </summary>
     public class KeyValueClass
     {
