@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace Evsatra.Base.Utility
 {
@@ -23,9 +24,47 @@ namespace Evsatra.Base.Utility
             return DataTypeConvert.datetime_to_datestring(value);
         }
 
+        public static string datetime_to_timestring(this DateTime value)
+        {
+            return DataTypeConvert.datetime_to_timestring(value);
+        }
+
         public static string InputText(this string text)
         {
             return CommonUtil.InputText(text);
+        }
+
+        /// <summary>
+        /// row.GetValue&lt;T&gt;(column, default) (053's pick-order rows): the column's value as T; the default where the
+        /// row has no such column, the value is empty or it does not convert
+        /// </summary>
+        public static T GetValue<T>(this DataRow row, string column, T defaultValue)
+        {
+            if (row == null || !row.Table.Columns.Contains(column) || row.IsNull(column) || row[column].ToString() == "")
+            {
+                return defaultValue;
+            }
+            try
+            {
+                return (T)Convert.ChangeType(row[column], typeof(T));
+            }
+            catch (Exception)
+            {
+                return defaultValue;
+            }
+        }
+    }
+
+    /// <summary>
+    /// DateTimeExt.ToSafeDateTime(value) (053's chain return bills): the value as a date; DateTime.MinValue where it is
+    /// empty or no date
+    /// </summary>
+    public static class DateTimeExt
+    {
+        public static DateTime ToSafeDateTime(object value)
+        {
+            DateTime result;
+            return value != null && DateTime.TryParse(value.ToString(), out result) ? result : DateTime.MinValue;
         }
     }
 }

@@ -97,4 +97,50 @@ namespace Evsatra.Common.SysCommon
             Other = 4
         }
     }
+
+    //日期精度 (MftDateAccuracy/ValidPeriodAccuracy), the codes of CommonHandle.Accurate_*
+    public enum DATE_ACCURACY_TYPE
+    {
+        到月 = CommonHandle.Accurate_Month,
+        到日 = CommonHandle.Accurate_Day
+    }
+
+    public static class EnumUse
+    {
+        //下拉列表的表头 (ComboBoxItemService lx): 1 "全部"
+        public enum ComboBoxDataType
+        {
+            所有 = 1
+        }
+    }
+
+    public static class CommonData
+    {
+        //单据状态: 1 已审核
+        public enum EntityState
+        {
+            CheckYes = 1
+        }
+    }
+
+    //药单(JXC_Good_StoreMain.State): 0 未审核, 1 已审核, 2 已审核且禁用 (InverseAudit writes 0)
+    public enum StoreMainState
+    {
+        UAudit = 0,
+        Audit = 1,
+        Disable = 2
+    }
+
+    //药单启用/禁用: the State written by JXC_Good_StoreMainService.StoreEnableState
+    public enum StoreEnableState
+    {
+        Enable = StoreMainState.Audit,
+        Disable = StoreMainState.Disable
+    }
+
+    //字典下拉 (ComboBoxItemService.GetKeyList): the member's name is the JXC_B_DataLib DataType, its value the header (0 请选择)
+    public enum EnumKeyType
+    {
+        Dept = 0
+    }
 }

@@ -13,5 +13,13 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
         /// 连锁平台选中的商品 (set by the forms' designers)
         /// </summary>
         public ChainApiSelectProductInfoReturn ModelRemote { get; set; }
+
+        /// <summary>
+        /// 选择界面 (State) of the bill screens (053 UcDrugDispEdit): goods in use
+        /// </summary>
+        public static class PageState
+        {
+            public const int Bill = 1;
+        }
     }
 }

@@ -476,5 +476,20 @@ namespace Evsatra.Common.UserDataCrl.DrugApv
         }
         Report report1 = new Report();
         #endregion
+
+        /// <summary>
+        /// 新增首营审批记录 (053 UcCarGoodsItem: a goods record taken from the purchase platform gets its
+        /// first-approval row)
+        /// </summary>
+        public bool InsertInfoFirstApvTable(JXC_Good_FirstApvTable model)
+        {
+            string sql = "insert into JXC_Good_FirstApvTable(GoodCode,GoodName,ProductName,CreateTime) values (?GoodCode,?GoodName,?ProductName,?CreateTime)";
+            DbParameter[] parameters = {
+                    DBFactory.CreateParameter("?GoodCode",DbType.String,model.GoodCode),
+                    DBFactory.CreateParameter("?GoodName",DbType.String,model.GoodName),
+                    DBFactory.CreateParameter("?ProductName",DbType.String,model.ProductName),
+                    DBFactory.CreateParameter("?CreateTime",DbType.DateTime,model.CreateTime == DateTime.MinValue ? DateTime.Now : model.CreateTime)};
+            return DBHelper.ExecuteNonQuery(sql, CommandType.Text, parameters) > 0;
+        }
     }
 }
