@@ -72,6 +72,12 @@ namespace Evsatra.Common.SysCommon
                 "select Name Value,Name Text from JXC_B_CalculateUnit" + Where(conditionAry) + " order by SeqNo", CommandType.Text, null));
         }
 
+        //计量单位, package units (BaseChooseType.Unit) or retail units
+        public List<ComboBoxItem> GetUnitList(int storeType, BaseChooseType chooseType)
+        {
+            return GetUnitList(storeType, (int)chooseType);
+        }
+
         //往来单位类别
         public List<ComboBoxItem> GetCambistList(int lx, params string[][] conditionAry)
         {

@@ -12,7 +12,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
     /// <summary>
 	/// 数据访问类:JXC_Good_BaseInfo
 	/// </summary>
-    public class JXC_Good_BaseInfoService
+    public partial class JXC_Good_BaseInfoService
 	{
 		public JXC_Good_BaseInfo GetModel(string GoodCode)
 		{
