@@ -10,7 +10,9 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
+using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.AutPwd;
+using Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn;
 using Evsatra.Common.UserDataCrl.Purchase;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Xunit;
@@ -143,6 +145,38 @@ namespace UserDataCrl.Tests
                 List<JXC_Trd_BuyList> buyLines = service.GetPurListList("CG001");
                 Assert.Equal(new[] { "G1", "G2" }, buyLines.Select(l => l.GoodCode).OrderBy(c => c).ToArray());
                 Assert.Equal(30m, buyLines.Single(l => l.GoodCode == "G1").TotalAmt);
+            }
+        }
+
+        [Fact]
+        public void WarnForm_FindsStockedBatchesNearOrPastExpiry()
+        {
+            using (new ScratchDb(
+                "create table JXC_S_DataParam(ID int auto_increment primary key, Comment varchar(64), ColumnName varchar(32), ColumnValue varchar(128), ColumnType varchar(16))",
+                "create table jxc_good_baseinfo(GoodCode varchar(20) primary key, GoodName varchar(100), State int)",
+                "create table jxc_good_batch(GoodCode varchar(20), BatchNo varchar(30), UsefulDate datetime, StkQty decimal(18,4), RetailsStkQty decimal(18,4), Status int)",
+                "insert into jxc_good_baseinfo values ('G1','阿莫西林',1)",
+                // far off, and near but sold out: neither warns
+                "insert into jxc_good_batch values ('G1','B-FAR',date_add(now(), interval 12 month),5,0,1),('G1','B-EMPTY',date_add(now(), interval 1 month),0,0,1)"))
+            {
+                // the form writes its dates into the SQL as the Chinese Windows it runs on formats them
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("zh-CN");
+                Global.GetInstance().DrgCloseUsefulTime = 3;
+                try
+                {
+                    frmNearPeriodAndInventoryWarn frm = new frmNearPeriodAndInventoryWarn();
+                    Assert.False(frm.IsVisible());
+                    Assert.False(frm.IsExpired());
+                    DBHelper.ExecuteNonQuery("insert into jxc_good_batch values ('G1','B-NEAR',date_add(now(), interval 2 month),0,3,1),('G1','B-OLD',date_add(now(), interval -1 month),2,0,1)");
+                    Assert.True(frm.IsVisible());
+                    Assert.True(frm.IsExpired());
+                    frm.Dispose();
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
         }
     }
