@@ -248,6 +248,42 @@ namespace Evsatra.TelService
 
 
 
+        /// <summary>
+        /// 已注册企业信息: the registration under this company name or mobile; blank fields when there is none or
+        /// the service cannot be reached
+        /// </summary>
+        public Evsatra.Busi.Entity.JXC_S_CorpInfo GetCorpInfo(string CorpName, string Mobile)
+        {
+            Evsatra.Busi.Entity.JXC_S_CorpInfo corpInfo = new Evsatra.Busi.Entity.JXC_S_CorpInfo();
+            try
+            {
+                elralor_service.JXC_S_CorpInfo crp = elralor.GetCorpInfo(CorpName, Mobile);
+                foreach (System.Reflection.PropertyInfo p in typeof(Evsatra.Busi.Entity.JXC_S_CorpInfo).GetProperties())
+                {
+                    System.Reflection.PropertyInfo from = typeof(elralor_service.JXC_S_CorpInfo).GetProperty(p.Name);
+                    if (crp != null && from != null && p.CanWrite && from.PropertyType == p.PropertyType)
+                        p.SetValue(corpInfo, from.GetValue(crp, null), null);
+                }
+            }
+            catch (Exception) { }
+            return corpInfo;
+        }
+
+        /// <summary>
+        /// 手机号是否已注册 (false when the service cannot be reached)
+        /// </summary>
+        public bool CheckMobileExists(string Mobile)
+        {
+            try
+            {
+                return elralor.CheckMobileExists(Mobile);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public static byte[] SerializeDataTableToBytes(DataTable dt, Boolean iscompress)
         {
             dt.RemotingFormat = SerializationFormat.Binary;

@@ -10,7 +10,7 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
     {
         public UcCorpInfoAllEdit ucCorpInfoAllEdit1;
 
-        public frmCorpInfoT1()
+        public frmCorpInfoT1(bool showOnly = false)
         {
             this.ucCorpInfoAllEdit1 = new UcCorpInfoAllEdit();
             this.ucCorpInfoAllEdit1.Dock = DockStyle.Fill;
@@ -19,7 +19,18 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
             this.Controls.Add(this.ucCorpInfoAllEdit1);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "企业信息";
-            this.Load += (s, e) => this.ucCorpInfoAllEdit1.UcCorpInfoAllEditLoad();
+            this.Load += (s, e) => this.ucCorpInfoAllEdit1.UcCorpInfoAllEditLoad(showOnly);
+        }
+    }
+
+    /// <summary>
+    /// 企业信息: the window 002 opens, at first start to register the company (OK when saved) or, showOnly, to show
+    /// the registered record: step one above.
+    /// </summary>
+    public class frmCorpInfo : frmCorpInfoT1
+    {
+        public frmCorpInfo(bool showOnly = false) : base(showOnly)
+        {
         }
     }
 

@@ -14,6 +14,8 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.AutPwd;
 using Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn;
 using Evsatra.Common.UserDataCrl.Purchase;
+using Evsatra.Common.UserDataCrl.QueryGood;
+using EvsaTra.Base.Busi.Api.ElralorServer.Entity;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Xunit;
 
@@ -177,6 +179,41 @@ namespace UserDataCrl.Tests
                 {
                     System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 }
+            }
+        }
+
+        [Fact]
+        public void PlatformGood_IsTakenInUnderTheNextCodeWithAFirstApprovalRequest()
+        {
+            // against the database db/load.sh loads (its goods and units), as the program runs; what is written is removed
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            DbConst.GetInstance().DbName = "JXC";
+            Global.GetInstance().UserInfo = DBHelper.ReaderToModel<JXC_S_User>("select * from JXC_S_User where LoginName='admin'", System.Data.CommandType.Text, null);
+            string name = "云商品" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string code = null;
+            try
+            {
+                int next = Convert.ToInt32(DBHelper.ExecuteScalar("select max(cast(GoodCode as signed)) from JXC_Good_BaseInfo")) + 1;
+                FrmQueryPlatformGoodInfo frm = new FrmQueryPlatformGoodInfo();
+                DraneNixBase cloud = new DraneNixBase { GoodName = name, GoodType = "0", GoodUnit = "盒", PackingQty = 10, SpecialDrgType = "含麻复方", StorageCdtion = "阴凉区", FactoryName = "测试药厂" };
+                // what choosing a row of the platform list does
+                JXC_Good_BaseInfo good = (JXC_Good_BaseInfo)typeof(FrmQueryPlatformGoodInfo).GetMethod("GetSelectBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(DraneNixBase) }, null).Invoke(frm, new object[] { cloud });
+                frm.Dispose();
+                code = good.GoodCode;
+
+                Assert.Equal(next.ToString().PadLeft(6, '0'), code);
+                JXC_Good_BaseInfo saved = new JXC_Good_BaseInfoService().GetModel(code);
+                Assert.Equal(name, saved.GoodName);
+                Assert.Equal(0, saved.SpecialDrgType);
+                Assert.Equal(1, saved.StorageCdtion);
+                Assert.Equal(10, saved.ConvertRate);
+                Assert.Equal(1, Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from JXC_Good_FirstApvTable where GoodCode='" + code + "'")));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_FirstApvTable where GoodName='" + name + "'");
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_BaseInfo where GoodName='" + name + "'");
+                DbConst.GetInstance().DbName = "mysql";
             }
         }
     }

@@ -70,6 +70,12 @@ namespace Evsatra.Common.WCF.LoadService
         JXC_S_CorpInfo reg_CorpInfo(JXC_S_CorpInfo list);
 
         [OperationContract]
+        JXC_S_CorpInfo GetCorpInfo(string CorpName, string Mobile);
+
+        [OperationContract]
+        bool CheckMobileExists(string Mobile);
+
+        [OperationContract]
         string Upload(string RegCore, string TableName, byte[] b, List<ELRALORType> list);
 
         [OperationContract]

@@ -828,6 +828,31 @@ namespace Evsatra.Common.WCF.LoadService
             return list;
         }
         /// <summary>
+        /// 已注册企业信息: the registration whose company name or mobile is the one given (blank when none)
+        /// </summary>
+        public JXC_S_CorpInfo GetCorpInfo(string CorpName, string Mobile)
+        {
+            writesql(CorpName, "GetCorpInfo(string CorpName, string Mobile)");
+            string sql = "select top 1 * from CorpInfo where CorpName=@CorpName or Mobile=@Mobile";
+            SqlParameter[] Parameters = {
+                                    new SqlParameter("@CorpName", SqlDbType.VarChar) { Value = CorpName ?? "" },
+                                    new SqlParameter("@Mobile", SqlDbType.VarChar) { Value = Mobile ?? "" }
+                                  };
+            List<JXC_S_CorpInfo> list = Evsatra.Base.Utility.CommonUtilExt.ToList<JXC_S_CorpInfo>(dbOperate.GetDataTable(sql, CommandType.Text, Parameters));
+            return list.Count > 0 ? list[0] : new JXC_S_CorpInfo();
+        }
+
+        /// <summary>
+        /// 手机号是否已注册
+        /// </summary>
+        public bool CheckMobileExists(string Mobile)
+        {
+            writesql(Mobile, "CheckMobileExists(string Mobile)");
+            SqlParameter[] Parameters = { new SqlParameter("@Mobile", SqlDbType.VarChar) { Value = Mobile ?? "" } };
+            return Convert.ToInt32(dbOperate.ExecuteScalar("select count(1) from CorpInfo where Mobile=@Mobile", CommandType.Text, Parameters)) > 0;
+        }
+
+        /// <summary>
         /// 返回数据
         /// </summary>
         /// <param name="jXC_S_CorpInfo"></param>

@@ -5,6 +5,7 @@ using Evsatra.Busi.Entity;
 using EvsaTra.Base.Busi.Api;
 using EvsaTra.Base.Busi.Api.PurchasePlan;
 using EvsaTra.Base.Busi.Api.Sms;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 using Evsatra.Common.SysCommon;
 using System;
 using System.Collections.Generic;
@@ -34,6 +35,10 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
         /// overwrites it each time.
         /// </summary>
         public static JXC_S_CorpInfo Model;
+        /// <summary>
+        /// 远程注册验证码, taken in place of the SMS code (FrmDownLoadInfoN)
+        /// </summary>
+        protected string GeneralRegQCode = string.Empty;
         #endregion
 
         #region 构造函数
@@ -153,6 +158,10 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
             {
                 CommonUtil.ShowWarning("请输入验证码！");
                 return false;
+            }
+            if (!string.IsNullOrWhiteSpace(GeneralRegQCode) && txtQCode.Text.Trim() == GeneralRegQCode)
+            {
+                return true;
             }
 
             string urlStr = ApiBase.NoteSmsUrl + "/api/Phone/ValidateAliyunSms";

@@ -48,6 +48,26 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
             return DBHelper.ExecuteNonQuery("update jxc_s_corpinfo set Products=?Products where CorpCode=?CorpCode", CommandType.Text, parameters) > 0;
         }
         /// <summary>
+        /// 定点药店的贯标信息 (药师编码, 机构名称, 机构编码), kept as system parameters under the company record's names
+        /// </summary>
+        public bool AddYbDataParam(string standDrugCode, string standOrgName, string standOrgCode)
+        {
+            string[,] items = { { "StandDrugCode", standDrugCode, "贯标药师编码" }, { "StandOrgName", standOrgName, "贯标机构名称" }, { "StandOrgCode", standOrgCode, "贯标机构编码" } };
+            for (int i = 0; i < items.GetLength(0); i++)
+            {
+                DbParameter[] parameters = {
+                    DBFactory.CreateParameter("?ColumnName", DbType.String, items[i, 0]),
+                    DBFactory.CreateParameter("?ColumnValue", DbType.String, items[i, 1] ?? ""),
+                    DBFactory.CreateParameter("?Comment", DbType.String, items[i, 2]) };
+                if (DBHelper.ExecuteNonQuery("update jxc_s_dataparam set ColumnValue=?ColumnValue where ColumnName=?ColumnName", CommandType.Text, parameters) == 0
+                    && DBHelper.ExecuteNonQuery("insert into jxc_s_dataparam(Comment,ColumnName,ColumnValue,ColumnType) values (?Comment,?ColumnName,?ColumnValue,'String')", CommandType.Text, parameters) == 0)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+        /// <summary>
         /// 记录条数
         /// </summary>
         public int GetCount(string query)

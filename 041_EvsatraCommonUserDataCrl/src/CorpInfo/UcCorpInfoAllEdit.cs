@@ -24,6 +24,7 @@ using EvsaTra.Base.Busi.Api.PurchasePlan;
 using EvsaTra.Base.Busi.Api.Sms;
 using EvsaTra.Base.Busi.Api.ElralorServer;
 using EvsaTra.Base.Busi.Api;
+using EvsaTra.Elralor.Data.Sync.Client.Utility;
 
 namespace Evsatra.Common.UserDataCrl.CorpInfo
 {

@@ -685,6 +685,12 @@ namespace Evsatra.TelService.elralor_service {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/reg_CorpInfo", ReplyAction="http://tempuri.org/IService/reg_CorpInfoResponse")]
         Evsatra.TelService.elralor_service.JXC_S_CorpInfo reg_CorpInfo(Evsatra.TelService.elralor_service.JXC_S_CorpInfo list);
         
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/GetCorpInfo", ReplyAction="http://tempuri.org/IService/GetCorpInfoResponse")]
+        Evsatra.TelService.elralor_service.JXC_S_CorpInfo GetCorpInfo(string CorpName, string Mobile);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/CheckMobileExists", ReplyAction="http://tempuri.org/IService/CheckMobileExistsResponse")]
+        bool CheckMobileExists(string Mobile);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/Upload", ReplyAction="http://tempuri.org/IService/UploadResponse")]
         string Upload(string RegCore, string TableName, byte[] b, Evsatra.TelService.elralor_service.ELRALORType[] list);
         
@@ -798,6 +804,14 @@ namespace Evsatra.TelService.elralor_service {
         
         public Evsatra.TelService.elralor_service.JXC_S_CorpInfo reg_CorpInfo(Evsatra.TelService.elralor_service.JXC_S_CorpInfo list) {
             return base.Channel.reg_CorpInfo(list);
+        }
+        
+        public Evsatra.TelService.elralor_service.JXC_S_CorpInfo GetCorpInfo(string CorpName, string Mobile) {
+            return base.Channel.GetCorpInfo(CorpName, Mobile);
+        }
+        
+        public bool CheckMobileExists(string Mobile) {
+            return base.Channel.CheckMobileExists(Mobile);
         }
         
         public string Upload(string RegCore, string TableName, byte[] b, Evsatra.TelService.elralor_service.ELRALORType[] list) {
