@@ -7,6 +7,8 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
+using Evsatra.Common.WCF.TSQL;
+using Evsatra.Frm.BaseInfoForm.GoodManage;
 using Evsatra.Frm.CCSystem.CollaborativeCommerceSystem;
 using Evsatra.Frm.GSPManage.DressupBucket;
 using Evsatra.Frm.GSPManage.DrugApv;
@@ -134,6 +136,31 @@ namespace Screens9.Tests
             Assert.Equal("L1", line.BatchNo);
             Assert.Equal(new DateTime(2028, 1, 1), line.UsefulDate);
             Assert.Equal("NOSUCH", unmatched.Single().GoodStdCode);
+        }
+
+        // 045 goods master: a new product takes the next goods code, is saved with its sync row queued (in the
+        // local table FrmMain creates at start) and is read back; the next code moves on past it.
+        [Fact]
+        public void NewGoodsTakeTheNextCodeAndAreReadBack()
+        {
+            DBHelper.ExecuteNonQuery(EvsaTraTSQL.OperaDataLocalTableCreate, CommandType.Text, null);
+            JXC_Good_BaseInfoService service = new JXC_Good_BaseInfoService();
+            string code = service.GetMaxGoodCode(0);
+            DateTime now = DateTime.Now;
+            JXC_Good_BaseInfo good = new JXC_Good_BaseInfo { GoodCode = code, GoodName = "测试片", Unit = "盒", RetailUnit = "盒", RetailRate = 1, RetailPrice = 12.5m, SpcPriceFDate = now, SpcPriceTDate = now, ApvNoValidity = now, CreateTime = now, EditTime = now };
+            try
+            {
+                Assert.True(service.Add(good));
+                JXC_Good_BaseInfo saved = service.GetModel(code);
+                Assert.Equal("测试片", saved.GoodName);
+                Assert.Equal(12.5m, saved.RetailPrice);
+                Assert.Equal((int.Parse(code) + 1).ToString().PadLeft(6, '0'), service.GetMaxGoodCode(0));
+            }
+            finally
+            {
+                service.DeleteByGoodCode(code);
+                DBHelper.ExecuteNonQuery("delete from operadatawcf where GoodCode=?c", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
+            }
         }
     }
 }
