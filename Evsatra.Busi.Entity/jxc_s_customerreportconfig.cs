@@ -10,7 +10,7 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 主键
         /// </summary>
-        public string Id { get; set; }
+        public int Id { get; set; }
 
         /// <summary>
         /// 标题
@@ -45,7 +45,7 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 云端报表ID
         /// </summary>
-        public string DranenixID { get; set; }
+        public int DranenixID { get; set; }
 
         /// <summary>
         /// 云端版本

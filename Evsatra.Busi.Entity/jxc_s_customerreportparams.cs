@@ -15,7 +15,7 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 报表配置ID
         /// </summary>
-        public string ConfigId { get; set; }
+        public int ConfigId { get; set; }
 
         /// <summary>
         /// 说明

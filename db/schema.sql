@@ -1740,14 +1740,14 @@ CREATE TABLE `jxc_s_customerreportconfig` (
   `Index` INT DEFAULT 0,
   `SummaryColumns` TEXT,
   `CreateTime` DATETIME NULL,
-  `DranenixID` VARCHAR(100),
+  `DranenixID` INT DEFAULT 0,
   `DranenixVersion` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
 
 CREATE TABLE `jxc_s_customerreportparams` (
   `ID` INT NOT NULL AUTO_INCREMENT,
-  `ConfigId` VARCHAR(100),
+  `ConfigId` INT DEFAULT 0,
   `Specition` VARCHAR(100),
   `ParamName` VARCHAR(100),
   `ParamType` VARCHAR(100),

@@ -126,11 +126,11 @@ namespace Evsatra.Frm.StatisticQuery.Gift {
         /// <summary>
         /// 转义SQL字符串中的单引号
         /// </summary>
-        private static string EscapeSql(string value)
+        private static string EscapeSql(object value)
         {
             // Doubles each single quote so text stays inside its SQL literal, e.g. O'Neil becomes
-            // O''Neil. Null is returned unchanged.
-            return value == null ? value : value.Replace("'", "''");
+            // O''Neil. Null is returned unchanged; a combo item's Text (an object) is taken as its text.
+            return value == null ? null : value.ToString().Replace("'", "''");
         }
 
         public FrmGiftStatistics() {

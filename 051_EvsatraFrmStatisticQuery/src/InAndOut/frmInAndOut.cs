@@ -265,7 +265,7 @@ namespace Evsatra.Frm.StatisticQuery.InAndOut
         private void BandingLookUpEdit()
         {
             gridViewData.OptionsView.ShowAutoFilterRow = true;
-            List<BaseCrl.ComboBoxItem> ls = BLLCmbItem.GetvoidDev();
+            List<Evsatra.Base.UserCrl.BaseCrl.ComboBoxItem> ls = BLLCmbItem.GetvoidDev();
             RepositoryItemLookUpEdit cmb = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             RepositoryItemServiceDev.SetLookUpEditByState(gridViewData, cmb, "void", 8, ls);
         }

@@ -19,7 +19,7 @@ namespace Evsatra.Frm.StatisticQuery.PriceHisData
             {
                 strSql.Append(" where " + query);
             }
-            object obj = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text, (DbParameter[])null, (string)null);
+            object obj = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text, (DbParameter[])null);
             return Convert.ToInt32(obj);
         }
                

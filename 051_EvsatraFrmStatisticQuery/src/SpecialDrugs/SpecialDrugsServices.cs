@@ -37,5 +37,38 @@ namespace Evsatra.Frm.StatisticQuery.SpecialDrugs
             strSql.Append(ExcuteDataSql.DataPage(pageIndex, pageSize));
             return DBHelper.GetDataSet(strSql.ToString().Trim(), CommandType.Text);
         }
+
+        /// <summary>
+        /// 特殊药品的商品数 (SpecialDrgType -1 is no special drug)
+        /// </summary>
+        public int GetSpecialProductCount(string query)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select count(1) from JXC_Good_BaseInfo where SpecialDrgType > -1 ");
+            if (query != null && !string.IsNullOrEmpty(query.Trim()))
+            {
+                strSql.Append(" and " + query);
+            }
+            return Convert.ToInt32(DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text));
+        }
+
+        /// <summary>
+        /// 特殊药品的商品资料 (one page)
+        /// </summary>
+        public DataTable SpecialProduct(string query, int pageIndex, int pageSize, string order)
+        {
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("select * from JXC_Good_BaseInfo where SpecialDrgType > -1 ");
+            if (query != null && !string.IsNullOrEmpty(query.Trim()))
+            {
+                strSql.Append(" and " + query);
+            }
+            if (order != null && !string.IsNullOrEmpty(order.Trim()))
+            {
+                strSql.Append(" order by " + order);
+            }
+            strSql.Append(ExcuteDataSql.DataPage(pageIndex, pageSize));
+            return DBHelper.GetDataSet(strSql.ToString().Trim(), CommandType.Text).Tables[0];
+        }
     }
 }

@@ -39,7 +39,7 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                 summarizing.AddRange(s);
             }
             dgvSelectCondition.DataSource = new BindingList<jxc_s_customerreportparams>(Customerreportparams);
-            dgvSummarizing.DataSource = summarizing.Select(d => new i<string>(d)).ToList();
+            dgvSummarizing.DataSource = summarizing.Select(d => new { str = d }).ToList();
             SetSummarizeButton();
         }
 
@@ -207,7 +207,7 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                 this.summarizing = frm.Summarizing;
                 //更新报表
                 Customerreportconfig.SummaryColumns = string.Join(";", summarizing.ToArray());
-                dgvSummarizing.DataSource = summarizing.Select(d => new i<string>(d)).ToList();
+                dgvSummarizing.DataSource = summarizing.Select(d => new { str = d }).ToList();
             }
         }
 
@@ -254,7 +254,7 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                 }
                 summarizing.Add(frm.Field);
                 Customerreportconfig.SummaryColumns = string.Join(";", this.summarizing.ToArray());
-                dgvSummarizing.DataSource = summarizing.Select(d => new i<string>(d)).ToList();
+                dgvSummarizing.DataSource = summarizing.Select(d => new { str = d }).ToList();
             }
         }
 
@@ -270,7 +270,7 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
             }
             summarizing.Remove(str);
             Customerreportconfig.SummaryColumns = string.Join(";", summarizing.ToArray());
-            dgvSummarizing.DataSource = summarizing.Select(d => new i<string>(d)).ToList();
+            dgvSummarizing.DataSource = summarizing.Select(d => new { str = d }).ToList();
         }   
     }
 }
