@@ -1,0 +1,113 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Windows.Forms;
+using Evsatra.Base.DBUtility;
+using Evsatra.Base.Utility;
+using Evsatra.Busi.Entity;
+using Evsatra.Common.SysCommon;
+using Evsatra.Frm.StatisticQuery;
+using Evsatra.Frm.StatisticQuery.Log;
+using Evsatra.Frm.StatisticQuery.Profits;
+using Evsatra.Frm.StatisticQuery.Stock;
+using Xunit;
+
+namespace Stats.Tests
+{
+    /// <summary>
+    /// The statistics queries (051) against the database db/load.sh loads; each test adds its own
+    /// good, sale or log row under a fresh code and removes it again.
+    /// </summary>
+    public class StatsTests : IDisposable
+    {
+        private readonly string code = "st" + DateTime.Now.Ticks % 10000000000;
+
+        public StatsTests()
+        {
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            DbConst.GetInstance().Port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? DbConst.GetInstance().Port;
+        }
+
+        public void Dispose()
+        {
+            foreach (string table in new[] { "jxc_good_baseinfo", "jxc_good_batch", "jxc_trd_salelist", "jxc_trd_rtninlist" })
+            {
+                DBHelper.ExecuteNonQuery("delete from " + table + " where GoodCode=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+            }
+        }
+
+        /// <summary>A good (cost 2 / retail cost 0.1, price 5 / retail price 0.5) with one batch of 3 and 4 loose.</summary>
+        private void AddGoodWithBatch()
+        {
+            DBHelper.ExecuteNonQuery("insert into jxc_good_baseinfo (GoodCode,GoodName,Cost,RetailCost,SalePrice,RetailPrice,StkQty,RetailStkQty) values (?code,'统计测试药',2,0.1,5,0.5,3,4)",
+                CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+            DBHelper.ExecuteNonQuery("insert into jxc_good_batch (GoodCode,BatchNo,StkQty,RetailsStkQty,Status) values (?code,'B1',3,4,1)",
+                CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+        }
+
+        [Fact]
+        public void StockQueryListsAndValuesTheBatchInStock()
+        {
+            AddGoodWithBatch();
+            StockService service = new StockService();
+            // frmStock's conditions: batches with stock (or at zero), narrowed to the good
+            string good = " and JXC_Good_BaseInfo.GoodCode like '" + code + "%'";
+            string inStock = "(JXC_Good_Batch.StkQty<>0 or JXC_Good_Batch.RetailsStkQty<>0)" + good;
+
+            Assert.Equal(1, service.GetCountStock(inStock));
+            DataRow row = service.GetListStock(inStock, 1, 15, "GoodCode asc").Tables[0].Rows[0];
+            Assert.Equal("统计测试药", row["GoodName"]);
+            Assert.Equal(3m, Convert.ToDecimal(row["StkQty"]));
+            DataRow sum = service.GetStockSum(inStock).Tables[0].Rows[0];
+            Assert.Equal(6.4m, Convert.ToDecimal(sum["sumPayIn"]));
+            Assert.Equal(17m, Convert.ToDecimal(sum["sumPayment"]));
+            Assert.Equal(0, service.GetCountStockZero("JXC_Good_Batch.StkQty=0 and JXC_Good_Batch.RetailsStkQty=0" + good));
+        }
+
+        [Fact]
+        public void ProfitIsTheSalesLessTheCheckedReturns()
+        {
+            AddGoodWithBatch();
+            DateTime now = DateTime.Now;
+            DBHelper.ExecuteNonQuery("insert into jxc_trd_salelist (ID,SaleNo,GoodCode,GoodName,BatchNo,Quantity,Price,Payment,Cost,IsRetail,TrdTime,SellerID) values (?no,?no,?code,'统计测试药','B1',2,5,10,3,0,?t,1)",
+                CommandType.Text, new[] { DBFactory.CreateParameter("?no", "S" + code), DBFactory.CreateParameter("?code", code), DBFactory.CreateParameter("?t", now) });
+            // one returned and checked in, one returned and not yet checked (it does not count)
+            foreach (int chk in new[] { 1, 0 })
+            {
+                DBHelper.ExecuteNonQuery("insert into jxc_trd_rtninlist (ID,RtnNo,GoodCode,GoodName,BatchNo,Quantity,Price,TotalAmt,Cost,IsRetailUnit,RtnTime,SellerID,ChkState) values (?no,?no,?code,'统计测试药','B1',1,5,5,3,0,?t,1,?chk)",
+                    CommandType.Text, new[] { DBFactory.CreateParameter("?no", "R" + chk + code), DBFactory.CreateParameter("?code", code), DBFactory.CreateParameter("?t", now), DBFactory.CreateParameter("?chk", chk) });
+            }
+
+            DataRow sum = new ProfitsService().GetSum("GoodCode='" + code + "'", now.AddMinutes(-1), now.AddMinutes(1)).Tables[0].Rows[0];
+            Assert.Equal(5m, Convert.ToDecimal(sum["Payment"]));
+            Assert.Equal(3m, Convert.ToDecimal(sum["BuyInSum"]));
+        }
+
+        [Fact]
+        public void LoginLogRowIsWrittenReadAndDeleted()
+        {
+            // frmLogin: the offline login is logged as Remark YQLogin and read back by operator name
+            LogService service = new LogService();
+            DateTime now = DateTime.Now;
+            service.AddLog(new JXC_S_Log { ID = Guid.NewGuid().ToString("N"), OperID = 1, OperName = code, OperTime = now, OperType = "登录", RecordID = "", Remark = "YQLogin" });
+
+            var list = service.GetLogzList("OperName='" + code + "' and Remark='YQLogin'", 1, 10, "OperTime desc");
+            Assert.Single(list);
+            Assert.True(Math.Abs((list[0].OperTime - now).TotalSeconds) < 2);
+
+            service.DelLog(code, "YQLogin");
+            Assert.Equal(0, service.GetLogListCount("OperName='" + code + "'", null));
+        }
+
+        [Fact]
+        public void PortalNamesOpenTheirQueryScreens()
+        {
+            // the statistics page and the main window ask under their own names
+            Assert.IsType<Evsatra.Frm.StatisticQuery.Stock.frmStock>(ModulProtal.GetTargetForm(EnumFrm.frmStockQuery));
+            Assert.IsType<Evsatra.Frm.StatisticQuery.SaleMain.frmSale>(ModulProtal.GetTargetForm(EnumFrm.frmStatisticQuerySale));
+            Assert.IsType<Evsatra.Frm.StatisticQuery.TapMenu.frmSaleMainTapMenu>(ModulProtal.GetTargetForm(EnumFrm.frm查询统计销售出库主表));
+            Assert.IsType<Evsatra.Frm.StatisticQuery.Balance.frmBalance>(ModulProtal.GetTargetForm(EnumFrm.frmSettlementStatement));
+            Assert.IsType<Form>(ModulProtal.GetTargetForm(EnumFrm.frmGoods));
+        }
+    }
+}
