@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Evsatra.Busi.Entity;
+using Evsatra.Common.SysCommon;
 
 namespace Evsatra.Frm.StatisticQuery.UserDefined
 {
     /// <summary>
     /// 查询条件设置：adds (Flag 0) or edits in place (Flag 1) one condition of a user-defined report. Its default
     /// value is stored as FrmDefinedSelectShow reads it: the text itself (Text), a TimeAdjustValue as JSON (Date),
-    /// or a JSON list of Key/Value options (Drop).
+    /// or a JSON list of KeyValueClass options (Drop).
     /// </summary>
     public partial class FrmDefinedControlAdd : Form
     {
@@ -48,9 +49,9 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                 }
                 else if (Model.ParamType == "Drop" && !string.IsNullOrEmpty(Model.DefaultValue))
                 {
-                    foreach (Dictionary<string, string> item in JsonConvert.DeserializeObject<List<Dictionary<string, string>>>(Model.DefaultValue))
+                    foreach (KeyValueClass item in JsonConvert.DeserializeObject<List<KeyValueClass>>(Model.DefaultValue))
                     {
-                        dgvOptions.Rows.Add(item["Key"], item["Value"]);
+                        dgvOptions.Rows.Add(item.Key, item.Value);
                     }
                 }
                 else
@@ -88,12 +89,12 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
             }
             else if (type == "Drop")
             {
-                List<object> options = new List<object>();
+                List<KeyValueClass> options = new List<KeyValueClass>();
                 foreach (DataGridViewRow row in dgvOptions.Rows)
                 {
                     if (!row.IsNewRow && row.Cells[0].Value != null)
                     {
-                        options.Add(new { Key = row.Cells[0].Value.ToString(), Value = Convert.ToString(row.Cells[1].Value) });
+                        options.Add(new KeyValueClass() { Key = row.Cells[0].Value.ToString(), Value = Convert.ToString(row.Cells[1].Value) });
                     }
                 }
                 defaultValue = JsonConvert.SerializeObject(options);
