@@ -143,4 +143,15 @@ namespace Evsatra.Common.SysCommon
     {
         Dept = 0
     }
+
+    public static class EnumList
+    {
+        //处方单的操作 (053 UcRcpEdit): List is the Flag of a bill opened from the list (2), Drawback the flag
+        //whose batch and stock changes go the other way (6, a line taken out of an adjusted bill)
+        public static class FormBillsType
+        {
+            public const int List = 2;
+            public const int Drawback = 6;
+        }
+    }
 }

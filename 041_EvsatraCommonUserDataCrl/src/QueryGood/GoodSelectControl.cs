@@ -31,6 +31,11 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
         /// <param name="e">发送事件</param>
         public void btnSelectGood_Click(object sender, EventArgs e)
         {
+            if (IsPurchasePlan)
+            {
+                SelectPurchasePlanGood();
+                return;
+            }
             try
             {
                 // Opens the picker seeded with the trimmed box text. Nulls are passed for sender
@@ -121,6 +126,10 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
 		private bool SelectGoodInfo(string goodCode)
 		{
             bool bl;
+            if (IsPurchasePlan)
+            {
+                return SelectPurchasePlanGood();
+            }
 
             if (!string.IsNullOrEmpty(goodCode))
             {
@@ -191,6 +200,10 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
 
         private void txtGoodCode_Leave(object sender, EventArgs e)
         {
+            if (IsPurchasePlan)
+            {
+                return;
+            }
             // Only an exact GoodCode is accepted on leave. Then the State rules apply: 4 accepts
             // any product, 5 rejects product state 0, and other values must be equal.
             JXC_Good_BaseInfo model = baseInfoBLL.GetModel(txtGoodCode.Text);
