@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 
 namespace Evsatra.Base.Utility
 {
@@ -24,34 +23,9 @@ namespace Evsatra.Base.Utility
             return DataTypeConvert.datetime_to_datestring(value);
         }
 
-        public static string datetime_to_timestring(this DateTime value)
-        {
-            return DataTypeConvert.datetime_to_timestring(value);
-        }
-
         public static string InputText(this string text)
         {
             return CommonUtil.InputText(text);
-        }
-
-        /// <summary>
-        /// row.GetValue&lt;T&gt;(column, default) (053's pick-order rows): the column's value as T; the default where the
-        /// row has no such column, the value is empty or it does not convert
-        /// </summary>
-        public static T GetValue<T>(this DataRow row, string column, T defaultValue)
-        {
-            if (row == null || !row.Table.Columns.Contains(column) || row.IsNull(column) || row[column].ToString() == "")
-            {
-                return defaultValue;
-            }
-            try
-            {
-                return (T)Convert.ChangeType(row[column], typeof(T));
-            }
-            catch (Exception)
-            {
-                return defaultValue;
-            }
         }
     }
 

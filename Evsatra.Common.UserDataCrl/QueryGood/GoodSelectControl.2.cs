@@ -21,14 +21,6 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
         public ChainApiSelectProductInfoReturn ModelRemote { get; set; }
 
         /// <summary>
-        /// 选择界面 (State) of the bill screens (053 UcDrugDispEdit): goods in use
-        /// </summary>
-        public static class PageState
-        {
-            public const int Bill = 1;
-        }
-
-        /// <summary>
         /// 采购计划选品 (053 UcPurchasePlanEdit): the typed code is looked up among the chain head office's goods
         /// (ChainApiElralorService.SelectGoodInfo) instead of the local ones; the pick goes to ModelRemote and
         /// AfterPurchasePlanSelect runs.
