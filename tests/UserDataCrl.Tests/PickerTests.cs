@@ -1,3 +1,8 @@
+using System;
+using System.Data;
+using System.Linq;
+using Evsatra.Common.SysCommon;
+using Evsatra.Common.UserDataCrl.ChangeShifts;
 using Evsatra.Common.UserDataCrl.QueryUser;
 using Xunit;
 
@@ -25,6 +30,29 @@ namespace UserDataCrl.Tests
                 picker.txtUserName.Text = "";
                 Assert.True(picker.SelectUserInfo());
                 Assert.Null(picker.Model);
+            }
+        }
+
+        [Fact]
+        public void ChangeShiftRecords_AreThoseBegunInThePeriod()
+        {
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            string yesterday = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
+            using (new ScratchDb(
+                "create table JXC_S_User(ID int, UserName varchar(32))",
+                "insert into JXC_S_User values (1,'张三'),(2,'李四')",
+                "create table JXC_Trd_ShiftDuty(ID int auto_increment primary key, RecordDate datetime, OperID int, CashID int, LoginID int, TotalCard decimal(18,4), "
+                + "TotalCash decimal(18,4), TotalAmt decimal(18,4), BeginDate datetime, EndDate datetime, ChangeShiftsType bit, TotalRtnIn decimal(18,4), "
+                + "ShiftAmount decimal(18,4), ChangeAmount decimal(18,4), DifReason text)",
+                "insert into JXC_Trd_ShiftDuty(OperID,CashID,BeginDate,EndDate,TotalAmt) values "
+                + "(1,1,'" + yesterday + " 08:00','" + yesterday + " 18:00',10),(1,1,'" + today + " 08:00','" + today + " 12:00',20),(2,2,'" + today + " 12:00',null,30)"))
+            using (frmQueryChangeShifts frm = new frmQueryChangeShifts())
+            {
+                new StyleSet(); // the main window sets the styles up before any screen opens
+                frm.Show();
+                DataTable shown = (DataTable)frm.dgvShift.DataSource;
+                Assert.Equal(new[] { "李四", "张三" }, shown.Rows.Cast<DataRow>().Select(r => r["OpreationName"].ToString()).ToArray());
+                Assert.Equal(new[] { 30m, 20m }, shown.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["TotalAmt"])).ToArray());
             }
         }
     }
