@@ -24,6 +24,19 @@ namespace Evsatra.Frm.TradeManage.Destroy
         }
 
         /// <summary>
+        /// 不合格品去销毁 (frmDisQualityDetails)：新开一张销毁单，审核后以 OK 返回
+        /// </summary>
+        public frmDestroyEdit(jxc_trd_disquality disQuality) : this()
+        {
+            DisQuality = disQuality;
+        }
+
+        /// <summary>
+        /// 转来销毁的不合格记录（无则为普通编辑）
+        /// </summary>
+        public jxc_trd_disquality DisQuality { get; set; }
+
+        /// <summary>
         /// 当前数据实体类对象。
         /// </summary>
         public JXC_Trd_LOMain Model { get; set; }
@@ -55,6 +68,7 @@ namespace Evsatra.Frm.TradeManage.Destroy
             // panel.
             ucLOEdit1.Model = Model;
             ucLOEdit1.Flag = this.Flag;
+            ucLOEdit1.DisQuality = DisQuality;
 
             // Must follow the two assignments above so the panel loads with this record and mode.
             ucLOEdit1.LoadEdit();
@@ -65,6 +79,11 @@ namespace Evsatra.Frm.TradeManage.Destroy
             // Runs on every close, whatever the dialog result, so callers read the edited record
             // back from Model.
             Model = ucLOEdit1.Model ;
+            // A destruction started from an unqualified record counts as done once its bill is audited.
+            if (DisQuality != null && Model != null && Model.ChkState)
+            {
+                DialogResult = DialogResult.OK;
+            }
 
         }
 

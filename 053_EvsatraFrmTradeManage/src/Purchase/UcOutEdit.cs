@@ -23,6 +23,7 @@ using Evsatra.Frm.TradeManage.PurhcasePlan.Purchase;
 using DevExpress.XtraGrid.Views.Base;
 using AppBaseForm;
 using DevExpress.XtraEditors;
+using JXC_Good_BaseInfoService = Evsatra.Frm.BaseInfoForm.GoodManage.JXC_Good_BaseInfoService;
 
 #endregion
 

@@ -30,6 +30,7 @@ using DevExpress.Utils;
 using System.Diagnostics.Eventing.Reader;
 
 using JXC_Trd_PurchaseService = Evsatra.Frm.TradeManage.Purchase.JXC_Trd_PurchaseService;
+using JXC_Good_BaseInfoService = Evsatra.Frm.BaseInfoForm.GoodManage.JXC_Good_BaseInfoService;
 
 namespace Evsatra.Frm.TradeManage.Purchase
 {

@@ -30,6 +30,7 @@ using Evsatra.Frm.GSPManage.DrugApv;
 using Evsatra.Frm.MemberManage;
 using Evsatra.Frm.StatisticQuery;
 using Evsatra.Frm.TradeManage.PurhcasePlan.Purchase;
+using JXC_Good_BaseInfoService = Evsatra.Frm.BaseInfoForm.GoodManage.JXC_Good_BaseInfoService;
 
 namespace Evsatra.Frm.TradeManage.Purchase
 {

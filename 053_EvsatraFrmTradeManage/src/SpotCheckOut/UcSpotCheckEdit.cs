@@ -1838,15 +1838,20 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
         #endregion
 
         /// <summary>
+        /// 单据类型（单号前缀及库存调整类型）：抽检出库 CJ；销毁单 (UcDestroyEdit) 为 XH
+        /// </summary>
+        protected virtual string BillType { get { return "CJ"; } }
+
+        /// <summary>
         /// 获取编号
         /// </summary>
-        public string GetNo()
+        public virtual string GetNo()
         {
-            // The prefix is "CJ" plus the register number in two digits, so register 3 gives
+            // The prefix is BillType ("CJ") plus the register number in two digits, so register 3 gives
             // "CJ03". The service returns the highest stored number with that prefix, and
             // GetBillNo forms the number from the prefix and that value.
-            object no = commonService.GetMaxBillNo("CJ" + Global.GetInstance().RegisterNo.ToString("D2"), "JXC_Trd_LOMain", "LoNo");
-            return CommonHandle.GetBillNo("CJ" + Global.GetInstance().RegisterNo.ToString("D2"), no.ToString());
+            object no = commonService.GetMaxBillNo(BillType + Global.GetInstance().RegisterNo.ToString("D2"), "JXC_Trd_LOMain", "LoNo");
+            return CommonHandle.GetBillNo(BillType + Global.GetInstance().RegisterNo.ToString("D2"), no.ToString());
         }
 
         /// <summary>
@@ -2069,9 +2074,9 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
             entity.TrdMainID = model.LoNo;
             entity.TrdListID = model.ID;
             entity.AdjTime = commonService.GetNow();
-            entity.Trdype = "CJ";
+            entity.Trdype = BillType;
             // Sign rule as in GetBatchModel. The adjustment points to the check by number and to
-            // the line by ID, and is tagged "CJ".
+            // the line by ID, and is tagged with BillType.
             int quatity = -1 * model.Quantity;
             entity.IsRetailUnit = model.IsRetailUnit;
             if (model.IsRetailUnit)

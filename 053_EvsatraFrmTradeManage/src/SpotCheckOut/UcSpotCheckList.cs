@@ -20,6 +20,11 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
         bool firstEnter;
         Hashtable htLoReason = new Hashtable(); 
 
+        /// <summary>
+        /// 单号前缀：抽检出库 CJ；销毁明细 (UcDestroyList) 为 XH
+        /// </summary>
+        protected virtual string BillType { get { return "CJ"; } }
+
         public UcSpotCheckList()
         {
             firstEnter = true;  
@@ -153,7 +158,7 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
         {
             try
             {
-                query = " LoNo Like 'CJ%' And ";
+                query = " LoNo Like '" + BillType + "%' And ";
                 query += String.Format(" EnterTime >= '{0}' and EnterTime <= '{1}' ",
                           DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),
                           DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
@@ -365,9 +370,9 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
                 timeSpan1.dtpEndDate.Value = now.AddDays(1);
                 timeSpan1.dtpStartDate.Value = now.AddMonths(-1);
 
-                query = String.Format(" EnterTime >= '{0}' and EnterTime < '{1}' And LoNo Like 'CJ%' ",
+                query = String.Format(" EnterTime >= '{0}' and EnterTime < '{1}' And LoNo Like '{2}%' ",
                     DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),
-                    DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                    DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate), BillType);
 
                 page.RecordCount = loService.GetLOListCount(query);
                 page.PageIndex = 1;

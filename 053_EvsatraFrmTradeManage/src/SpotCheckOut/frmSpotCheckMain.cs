@@ -33,6 +33,11 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
 
         #endregion
 
+        /// <summary>
+        /// 库存调整类型：抽检出库 CJ；销毁单 (frmDestroyMain) 为 XH
+        /// </summary>
+        protected virtual string BillType { get { return "CJ"; } }
+
         public frmSpotCheckMain()
         {
             MaximizeBox = true;
@@ -444,7 +449,7 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
             adjustModel.TrdMainID = model.LoNo;
             adjustModel.TrdListID = model.ID;
             adjustModel.AdjTime = commonService.GetNow();
-            adjustModel.Trdype = "CJ";
+            adjustModel.Trdype = BillType;
             // Same sign rule as the batch model: a Quantity of 4 becomes an adjustment of -4 in
             // either the retail or the whole-unit field.
             int minChgQty = -model.Quantity;
