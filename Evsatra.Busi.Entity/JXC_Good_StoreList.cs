@@ -40,7 +40,7 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 商品类型
         /// </summary>
-        public int GoodType { get; set; }
+        public int? GoodType { get; set; }
 
         /// <summary>
         /// 商品名称
@@ -90,12 +90,12 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 药品类型
         /// </summary>
-        public int DrgType { get; set; }
+        public int? DrgType { get; set; }
 
         /// <summary>
         /// 特殊药品类型
         /// </summary>
-        public int SpecialDrgType { get; set; }
+        public int? SpecialDrgType { get; set; }
 
         /// <summary>
         /// 处方药类型
@@ -115,17 +115,17 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 拆零数量
         /// </summary>
-        public int MinUnitCount { get; set; }
+        public int? MinUnitCount { get; set; }
 
         /// <summary>
         /// 拆零比
         /// </summary>
-        public int RetailRate { get; set; }
+        public int? RetailRate { get; set; }
 
         /// <summary>
         /// 换算比
         /// </summary>
-        public int ConvertRate { get; set; }
+        public int? ConvertRate { get; set; }
 
         /// <summary>
         /// 是否进口
@@ -140,7 +140,7 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 数量
         /// </summary>
-        public int Quantity { get; set; }
+        public int? Quantity { get; set; }
 
         /// <summary>
         /// 备注
@@ -165,11 +165,11 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 审核时间
         /// </summary>
-        public DateTime ChkTime { get; set; }
+        public DateTime? ChkTime { get; set; }
 
         /// <summary>
         /// 修改时间
         /// </summary>
-        public DateTime ModifyTime { get; set; }
+        public DateTime? ModifyTime { get; set; }
     }
 }

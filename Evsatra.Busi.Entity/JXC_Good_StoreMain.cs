@@ -75,7 +75,7 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 审核时间
         /// </summary>
-        public DateTime ChkTime { get; set; }
+        public DateTime? ChkTime { get; set; }
 
         /// <summary>
         /// 修改人ID
@@ -90,6 +90,6 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 修改时间
         /// </summary>
-        public DateTime ModifyTime { get; set; }
+        public DateTime? ModifyTime { get; set; }
     }
 }
