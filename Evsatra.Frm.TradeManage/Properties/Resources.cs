@@ -22,6 +22,10 @@ namespace Evsatra.Frm.TradeManage.Properties
             return img;
         }
 
+        internal static Bitmap 没有数据 { get { return Blank("没有数据", 200, 120); } }
+
+        internal static Bitmap 问号 { get { return Blank("问号", 16, 16); } }
+
         internal static Bitmap A1 { get { return Blank("A1", 32, 32); } }
 
         internal static Bitmap A2 { get { return Blank("A2", 32, 32); } }
