@@ -67,6 +67,15 @@ namespace Evsatra.Frm.TradeManage
     /// </summary>
     public enum TrdTypeEnum { TR }
 
+    /// <summary>
+    /// 业务枚举
+    /// </summary>
+    public static class BusiEnum
+    {
+        /// <summary>选商品的范围 (frmQueryGood.State: 5 为除停用外的所有商品)</summary>
+        public enum GoodState { SelectGood = 5 }
+    }
+
     /// <summary>JXC_Trd_LOMain 的字段名</summary>
     public enum LOMainFieldEnum { LoNo }
 

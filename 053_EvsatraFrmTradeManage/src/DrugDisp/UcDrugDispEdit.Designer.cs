@@ -393,7 +393,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             this.goodSelectControl1.Model = null;
             this.goodSelectControl1.Name = "goodSelectControl1";
             this.goodSelectControl1.Size = new System.Drawing.Size(188, 23);
-            this.goodSelectControl1.State = Evsatra.Common.UserDataCrl.QueryGood.GoodSelectControl.PageState.Bill;
+            this.goodSelectControl1.State = 1;
             this.goodSelectControl1.TabIndex = 1;
             this.goodSelectControl1.Leave += new System.EventHandler(this.goodSelectControl1_Leave);
             // 

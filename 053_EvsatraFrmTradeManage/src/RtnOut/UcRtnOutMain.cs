@@ -501,7 +501,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             mainModel.InCorpOrderID = "";
             mainModel.ReturnType = model.ReturnType.ToString();
             mainModel.ReturnCase = "";
-            mainModel.CorpOrderID = model.RtnTime.datetime_to_timestring();
+            mainModel.CorpOrderID = DataTypeConvert.datetime_to_timestring(model.RtnTime);
 
             if (!string.IsNullOrEmpty(Global.GetInstance().Actor))
             {

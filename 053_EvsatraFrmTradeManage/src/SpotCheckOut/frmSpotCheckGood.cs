@@ -72,7 +72,7 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
         {
             try
             {
-                goodSelectControl1.State = GoodSelectState.OnlyUsingGood;
+                goodSelectControl1.State = 1;
                 this.txtPrice.DecimalPlaces = Global.GetInstance().PrcDcPlaceDigit;
                 this.txtTotalAmt_list.DecimalPlaces = Global.GetInstance().PrcDcPlaceDigit;
                 StyleSet.SetfrmEdit(this);
