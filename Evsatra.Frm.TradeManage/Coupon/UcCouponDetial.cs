@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Evsatra.Busi.Entity;
+using Evsatra.Common.SysCommon;
 
 namespace Evsatra.Frm.TradeManage.Coupon
 {
