@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Evsatra.Base.Utility;
 using Evsatra.Base.UserCrl;
+using BaseCrl = Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.DBUtility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;

@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl;
+using BaseCrl = Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.UserCrl.CommonFrm;
 using Evsatra.Base.Utility;
