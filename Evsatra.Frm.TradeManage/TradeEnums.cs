@@ -76,6 +76,19 @@ namespace Evsatra.Frm.TradeManage
         public enum GoodState { SelectGood = 5 }
     }
 
+    /// <summary>
+    /// 单据列表常量
+    /// </summary>
+    public static class EnumList
+    {
+        /// <summary>单据编辑方式 (Flag)：2 仅查看；6 冲回（库存反向，同 GetBatchModel 的 6）</summary>
+        public static class FormBillsType
+        {
+            public const int List = 2;
+            public const int Drawback = 6;
+        }
+    }
+
     /// <summary>JXC_Trd_LOMain 的字段名</summary>
     public enum LOMainFieldEnum { LoNo }
 

@@ -9,6 +9,7 @@ using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl;
+using SetCol = Evsatra.Common.UserDataCrl.SetCol;
 using System.Linq;
 using FastReport;
 using System.IO;
