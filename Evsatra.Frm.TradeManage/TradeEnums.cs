@@ -89,6 +89,16 @@ namespace Evsatra.Frm.TradeManage
         }
     }
 
+    /// <summary>
+    /// 字典类型 (ComboBoxItemService.GetKeyList 的 lx 及 DataType：科室以"请选择"开头，同各处的 GetKeyList(0, "Dept"))
+    /// </summary>
+    public enum EnumKeyType { Dept = 0 }
+
+    /// <summary>
+    /// 商品查询范围 (frmQueryGood.State：入库查询为除停用外的所有商品，同 GoodSelectControl 的 5)
+    /// </summary>
+    public enum QueryGoodState { 入库查询 = 5 }
+
     /// <summary>JXC_Trd_LOMain 的字段名</summary>
     public enum LOMainFieldEnum { LoNo }
 
@@ -124,4 +134,12 @@ namespace Evsatra.Frm.TradeManage
             }
         }
     }
+}
+
+namespace Evsatra.Frm.TradeManage.Rcp
+{
+    /// <summary>
+    /// 处方类单据生成的销售单交易类型 (JXC_Trd_SaleMain.DealType：开方售药 4，同 DealTypeEnum.CashOrderSell)
+    /// </summary>
+    public enum DealType { 售药 = Evsatra.Busi.Entity.DealTypeEnum.CashOrderSell }
 }
