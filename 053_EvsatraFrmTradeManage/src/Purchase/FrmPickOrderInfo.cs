@@ -137,7 +137,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             }
             else if (OrderFrom == 2)//手机端
             {
-                var bR = ApiElralorServer.GetOrderDetailInfo(this.orderNo, ref orderResult);
+                var bR = ApiElralorServer.GetOrderDetailInfo(this.orderNo, out orderResult);
                 if (!bR)
                 {
                     waitDialog.Close();

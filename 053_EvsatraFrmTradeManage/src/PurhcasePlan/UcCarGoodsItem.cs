@@ -238,7 +238,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
 			if (!base.DesignMode)
 			{
 				LoadInfo();
-				IsLimit = PlaceOrderServer.IsLimitQuality(GoodsInfo.price, ref quality);
+				IsLimit = PlaceOrderServer.IsLimitQuality(GoodsInfo.price, out quality);
 				switch (GoodsInfo.act_type)
 				{
 				case 0:

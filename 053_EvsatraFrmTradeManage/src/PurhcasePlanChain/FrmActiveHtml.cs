@@ -158,9 +158,9 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 var strInputNewProduct = "data={\"ResultCode\":\"200\",\"Status\":\"OK\",\"Remarks\":\"\",\"RegCode\":\"REG_CODE_PLACEHOLDER\",\"Data\":[]}";
                 // Both results come back through ref parameters into the fields that the
                 // DocumentCompleted handlers read later.
-                ChainApiElralorService.GetNewProduct(strInputNewProduct, ref newProduct);
+                ChainApiElralorService.GetNewProduct(strInputNewProduct, out newProduct);
                 var strInputActive = "data={\"ResultCode\":\"200\",\"Status\":\"OK\",\"Remarks\":\"\",\"RegCode\":\"REG_CODE_PLACEHOLDER\",\"Data\":[]}";
-                ChainApiElralorService.GetActiveProduct(strInputActive, ref activeProduct);
+                ChainApiElralorService.GetActiveProduct(strInputActive, out activeProduct);
                 // Binds right away in case the pages already finished loading, as on a reset;
                 // otherwise grouplist may not exist yet.
                 BindDataToHtml();

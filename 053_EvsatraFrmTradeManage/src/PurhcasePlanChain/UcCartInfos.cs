@@ -157,7 +157,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 //获取商品满赠信息列表
                 EvsaTra.Base.Busi.Api.Chain.ChainApiActivityProduct activityProduct = null;
                 if (EvsaTra.Base.Busi.Api.Chain.ChainApiElralorService.GetApiBusinessActivities(Evsatra.Common.SysCommon.Global.CorpCode,
-                    utmp.GoodCode, ref result))
+                    utmp.GoodCode, out result))
                 {
                     if (result.ResultCode == "200")
                     {

@@ -325,7 +325,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain.BusinessActivities
             if (img != null) this.picImg.Image = img;
             else this.picImg.Image = Resources.NoPicture;
             //活动信息
-            bool isOK = ChainApiElralorService.GetApiBusinessActivities(Evsatra.Common.SysCommon.Global.CorpCode, productInfo.spid, ref output);
+            bool isOK = ChainApiElralorService.GetApiBusinessActivities(Evsatra.Common.SysCommon.Global.CorpCode, productInfo.spid, out output);
             if (isOK && this.output != null && this.output.ResultCode == "200" && this.output.Data != null)
             {
                 //商品信息
@@ -457,7 +457,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain.BusinessActivities
                         else
                         { //对赠品进行加入购物车处理
                             BackResult<ChainApiActivityProduct> zpOutput = null;
-                            var zpBact = ChainApiElralorService.GetApiBusinessActivities(Evsatra.Common.SysCommon.Global.CorpCode, output.Data.zpid, ref zpOutput);
+                            var zpBact = ChainApiElralorService.GetApiBusinessActivities(Evsatra.Common.SysCommon.Global.CorpCode, output.Data.zpid, out zpOutput);
                             if (zpBact && zpOutput.ResultCode == "200" && zpOutput.Data != null)
                             {
                                 string sqlzp = string.Format("insert into jxc_trd_purchaseplanCart(GoodCode,ImgUrl,GoodName,Supplier,Factory,Style,Zbz,DBZ,BatchNo,Contacts,ContactsTel,Price,SalePrice,LocalStock,Uint,Ysq,Count,CreateTime,Lb,Stock,act_type,special)" +

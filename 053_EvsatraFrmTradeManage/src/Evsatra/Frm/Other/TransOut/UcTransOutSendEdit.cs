@@ -688,7 +688,7 @@ namespace Evsatra.Frm.Other.TransOut
                         TransList = sendList
                     };
                     BackResult backResult = null;
-                    var serverSuccess = ApiTranOutServer.TransOutSendAdd(transOut, ref backResult);
+                    var serverSuccess = ApiTranOutServer.TransOutSendAdd(transOut, out backResult);
                     // Upload failure: the audit message still reports success, but the generated
                     // sale is deleted locally so the stock deduction is not left without a
                     // server-side transfer.
