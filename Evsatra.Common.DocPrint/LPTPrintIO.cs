@@ -23,7 +23,8 @@ namespace Evsatra.Common.DocPrint
             Center,
             Right,
             LEFT = Left,
-            HOR_CENTER = Center
+            HOR_CENTER = Center,
+            左 = Left, 中 = Center, 右 = Right
         }
 
         /// <summary>

@@ -605,7 +605,7 @@ namespace Evsatra.Frm.AppSale
                     if (model.GoodType == (int)GoodsState.revenueProducts
                         || model.GoodType == (int)GoodsState.efficacyProducts)
                     {
-                        JXC_B_GoodsType GoodsType = CommonGoodsType.GetGoodsType(Convert.ToInt32(e.Value));
+                        JXC_B_GoodsType GoodsType = CommonHandle.GetGoodsType(Convert.ToInt32(e.Value));
                         if (GoodsType != null)
                         {
                             e.Value = GoodsType.Name;

@@ -6,6 +6,7 @@ using System.Data;
 using Evsatra.Base.DBUtility;
 using System.Data.Common;
 using Evsatra.Busi.Entity;
+using Evsatra.Common.SysCommon;
 
 namespace Evsatra.Frm.AppSale.RcpForSale
 {
@@ -104,7 +105,7 @@ namespace Evsatra.Frm.AppSale.RcpForSale
         private string getRcpForSaleListSql(jxc_trd_rcpforsale rs, SaleInfo sale, bool isBatch)
         {
             string strSql;
-            JXC_B_GoodsType model = CommonGoodsType.GetGoodsType(sale.DrugType);
+            JXC_B_GoodsType model = CommonHandle.GetGoodsType(sale.DrugType);
             if (model != null && model.IsPrescriptionHandle && isBatch)
             {
                 strSql = "update JXC_Trd_SaleList set RxSaleName = '" + EscapeSql(rs.ClientName) + "' , IdentityCard = '" + EscapeSql(rs.IDNum) + "' where SaleNo = '" + EscapeSql(rs.SaleNo) + "' and GoodCode = '" + EscapeSql(sale.GoodCode) + "' and BatchNo = '" + EscapeSql(sale.BatchNo) + "' and Price = " + sale.SalePrice + " ";

@@ -128,7 +128,7 @@ namespace Evsatra.Frm.AppSale.RcpForSale
                             // appended to what the box already holds.
                             if (sale.GoodType == 0)
                             {
-                                JXC_B_GoodsType goodsType = CommonGoodsType.GetGoodsType(sale.DrugType);
+                                JXC_B_GoodsType goodsType = CommonHandle.GetGoodsType(sale.DrugType);
                                 if(goodsType!=null && goodsType.IsPrescriptionHandle)
                                 {
                                     txtRcpContent.Text += sale.GoodName + "\r\n";

@@ -554,7 +554,7 @@ namespace Evsatra.Frm.AppSale.TempPrice
                     txtAllPrice.CustomMaxDecimalLength = txtAllPrice.CustomMinDecimalLength = DrugCoefDecimalNum;
                 }
                 this.changeControlLocation();
-                JXC_B_GoodsType goodType = CommonGoodsType.GetGoodsType(this.model.DrugType);//根据药品分类判断是否处方药和特殊药品
+                JXC_B_GoodsType goodType = CommonHandle.GetGoodsType(this.model.DrugType);//根据药品分类判断是否处方药和特殊药品
                 if (goodType != null)
                 {
                     if (!goodType.IsPrescriptionHandle)
@@ -653,7 +653,7 @@ namespace Evsatra.Frm.AppSale.TempPrice
 
         private void Prompt()
         {
-            JXC_B_GoodsType goodType = CommonGoodsType.GetGoodsType(this.model.DrugType);//根据药品分类判断是否处方药和特殊药品
+            JXC_B_GoodsType goodType = CommonHandle.GetGoodsType(this.model.DrugType);//根据药品分类判断是否处方药和特殊药品
             // With IsEnablePrompt off, the notice appears only in label1; with it on, a warning
             // box is shown as well.
             if (!GlobalSale.GetInstance().IsEnablePrompt)
@@ -850,7 +850,7 @@ namespace Evsatra.Frm.AppSale.TempPrice
         /// <returns></returns>
         private bool rxGoods()
         {
-            JXC_B_GoodsType goodType = CommonGoodsType.GetGoodsType(this.model.DrugType);//根据药品分类判断是否处方药和特殊药品
+            JXC_B_GoodsType goodType = CommonHandle.GetGoodsType(this.model.DrugType);//根据药品分类判断是否处方药和特殊药品
             if (goodType != null)
             {
                 if (goodType.IsPrescriptionHandle)
@@ -879,7 +879,7 @@ namespace Evsatra.Frm.AppSale.TempPrice
         }
         private void setPriceEnable()
         {
-            JXC_B_GoodsType goodType = CommonGoodsType.GetGoodsType(this.model.DrugType);//根据药品分类判断是否处方药和特殊药品
+            JXC_B_GoodsType goodType = CommonHandle.GetGoodsType(this.model.DrugType);//根据药品分类判断是否处方药和特殊药品
             if (model.IsFavourable)
             {
                 txtNewPrice.Enabled = GlobalSale.GetInstance().IsFavourable;
