@@ -361,5 +361,51 @@ namespace Evsatra.Frm.AppSale
                 new DbParameter[] { DBFactory.CreateParameter("?OnlineStatus", DbType.Int32, OnlineStatus),
                     DBFactory.CreateParameter("?StaffCode", DbType.String, StaffCode) }) > 0;
         }
+        /// <summary>
+        /// 一条参数化的插入 (the columns named, each from the model's property of that name)
+        /// </summary>
+        private static object[] InsertOf(string table, object model, string columns)
+        {
+            string[] cols = columns.Split(',');
+            DbParameter[] parameters = new DbParameter[cols.Length];
+            for (int i = 0; i < cols.Length; i++)
+                parameters[i] = DBFactory.CreateParameter("?" + cols[i], model.GetType().GetProperty(cols[i]).GetValue(model, null) ?? DBNull.Value);
+            return new object[] { "insert into " + table + "(" + columns + ") values (?" + string.Join(",?", cols) + ")", CommandType.Text, parameters };
+        }
+
+        /// <summary>
+        /// 销售退入, in one transaction: the return bill and its lines, the stock given back to each batch and goods record,
+        /// the copied monitoring codes, and the split-pack history the sale used given back
+        /// </summary>
+        public bool RtnInSale(JXC_Trd_RtnInMain main, List<JXC_Trd_RtnInList> rtnList, List<JXC_Good_Batch> batchList, List<JXC_Trd_MonCode> monList,
+            string SaleNo, List<jxc_trd_retailhistorysalelist> retailList)
+        {
+            List<object[]> list = new List<object[]>();
+            list.Add(InsertOf("JXC_Trd_RtnInMain", main, "RtnNo,RtnTime,InvoiceNo,BillFileNo,TotalAmt,SManID,SManName,OperID,OperName,InspectorID,InspectorName,ChkState,Remark,"
+                + "MakerID,MakerName,MakeTime,AuditorID,AuditorName,FirstChkTime,AdjSubmitTime,MemberID,MemberName,TotalIntegral,IDType,IDNum"));
+            foreach (JXC_Trd_RtnInList item in rtnList)
+                list.Add(InsertOf("JXC_Trd_RtnInList", item, "ID,RtnNo,RtnTime,GoodCode,GoodStdCode,GoodType,DrugName,GoodName,Factory,BatchNo,MftDate,UsefulDate,MftDateEx,UsefulDateEx,"
+                    + "Quantity,Unit,Price,IsRetailUnit,TotalAmt,RtnRsn,MonCode,PackLevel,PackRate,ChkState,FirstChkTime,AdjSubmitTime,RptStatus,GbCode,MinUnit,MinUnitCount,"
+                    + "ConvertRate,RptBeforeStatus,Style,RetailRate,Integral,Cost,CommAmt,SellerID"));
+            foreach (JXC_Good_Batch batch in batchList)
+            {
+                string field = batch.IsRetailUnit ? "RetailsStkQty" : "StkQty";
+                int qty = batch.IsRetailUnit ? batch.RetailsStkQty : batch.StkQty;
+                list.Add(new object[] { "update JXC_Good_Batch set " + field + "=" + field + "+?Qty,LastMdfTime=?LastMdfTime where GoodCode=?GoodCode and BatchNo=?BatchNo", CommandType.Text,
+                    new DbParameter[] { DBFactory.CreateParameter("?Qty", qty), DBFactory.CreateParameter("?LastMdfTime", batch.LastMdfTime),
+                        DBFactory.CreateParameter("?GoodCode", batch.GoodCode), DBFactory.CreateParameter("?BatchNo", batch.BatchNo) } });
+                if (!batch.IsRetailUnit)
+                    list.Add(new object[] { "update JXC_Good_BaseInfo set StkQty=StkQty+?Qty where GoodCode=?GoodCode", CommandType.Text,
+                        new DbParameter[] { DBFactory.CreateParameter("?Qty", qty), DBFactory.CreateParameter("?GoodCode", batch.GoodCode) } });
+            }
+            foreach (JXC_Trd_MonCode mon in monList)
+                list.Add(InsertOf("JXC_Trd_MonCode", mon, "ID,TrdNo,TrdID,MonCode,Quantity,MonCodeDrgFlag,GoodCode"));
+            foreach (jxc_trd_retailhistorysalelist item in retailList)
+                list.Add(new object[] { "update JXC_Good_RetailHistory set RetailSum=RetailSum+?Num,IsOperEnd=0 where ID=?ID", CommandType.Text,
+                    new DbParameter[] { DBFactory.CreateParameter("?Num", item.RetailSaleNum), DBFactory.CreateParameter("?ID", item.RetailId) } });
+            list.Add(new object[] { "delete from jxc_trd_retailhistorysalelist where SaleNo=?SaleNo", CommandType.Text,
+                new DbParameter[] { DBFactory.CreateParameter("?SaleNo", SaleNo) } });
+            return DBHelper.ExecuteNonQueryTran(list);
+        }
     }
 }

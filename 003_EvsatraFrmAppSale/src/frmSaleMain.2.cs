@@ -106,9 +106,7 @@ namespace Evsatra.Frm.AppSale
         private void AddLoginInfo()
         {
             JXC_S_Login model = Global.GetInstance().LoginInfo;
-            // A null till number is concatenated below as an empty literal, giving CashID=''.
-            // Doubling the quote keeps a quote inside the till number from ending the SQL literal.
-            string cashNo = GlobalSale.GetInstance().CashRegisterNO == null ? null : GlobalSale.GetInstance().CashRegisterNO.Replace("'", "''");
+            string cashNo = GlobalSale.GetInstance().CashRegisterNO.ToString();
             List<JXC_S_Login> list = bll.GetListLogin("LoginType='1' and CashID='" + cashNo + "'", "ID DESC");
             if (list != null && list.Count > 0)
             {

@@ -1566,7 +1566,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
                     decimal ssAmount = 0;
                     try
                     {
-                        ssAmount = YBUtility.SGetInstance().CalcSaleDrugAmount(Global.GetInstance().UserInfo.UserName, this.saleNo, this.businessNo, this.CostDetailList, out printYBBill, name, sex, age, ssNumber,ref retInfo, ref personCategory,personIdentity);
+                        ssAmount = YBUtility.SGetInstance().CalcSaleDrugAmount(Global.GetInstance().UserInfo.UserName, this.saleNo, this.businessNo, this.CostDetailList, ref printYBBill, name, sex, age, ssNumber,ref retInfo, ref personCategory,personIdentity);
                         Global.GetInstance().HospitalNumber = retInfo;
                         saleMain.HospitalNumber = retInfo;
                         this.busiNumber = businessNo;
@@ -2096,8 +2096,8 @@ namespace Evsatra.Frm.AppSale.CheckOut
                         sex = "";
                         age = "";
                         nation = "";
-                        decimal ssAmount = YBUtility.SGetInstance().GetRemainAmount(Evsatra.Common.SysCommon.Global.GetInstance().UserInfo.UserName, saleNo, businessNo, out ssNumber, out identyNo, out name, 
-                            out sex, out age, out nation,out personIdentity);
+                        decimal ssAmount = YBUtility.SGetInstance().GetRemainAmount(Evsatra.Common.SysCommon.Global.GetInstance().UserInfo.UserName, saleNo, businessNo, ref ssNumber, ref identyNo, ref name, 
+                            ref sex, ref age, ref nation, ref personIdentity);
                         lbYBRemainAmt.Text = ssAmount.ToString("f2");
                         lblYBPerson.Visible = true;
                         lblYBCard.Visible = true;
@@ -2267,7 +2267,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
                             }
                             try
                             {
-                                var money = YBUtility.SGetInstance().CalcSaleDrugAmountY(Evsatra.Common.SysCommon.Global.GetInstance().UserInfo.UserName, this.saleNo, this.businessNo, out sbPay, out  perPay,
+                                var money = YBUtility.SGetInstance().CalcSaleDrugAmountY(Evsatra.Common.SysCommon.Global.GetInstance().UserInfo.UserName, this.saleNo, this.businessNo, ref sbPay, ref perPay,
                                        this.CostDetailList);
                                 #region 计算个人支付部分
                                 lblYBZF.Visible = true;
