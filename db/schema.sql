@@ -1,10 +1,10 @@
 -- Tables the code reads and writes, with the columns its entity classes and SQL name. Loaded by db/load.sh.
 
 CREATE TABLE `jxc_b_billno` (
-  `BillType` INT DEFAULT 0,
-  `BillDate` DATETIME NULL,
+  `BillType` VARCHAR(20),
+  `BillDate` VARCHAR(6),
   `ID` VARCHAR(50) NOT NULL,
-  `BillNumber` VARCHAR(100),
+  `BillNumber` INT DEFAULT 0,
   `CreateTime` DATETIME NULL,
   PRIMARY KEY (`ID`)
 );
@@ -4766,3 +4766,24 @@ CREATE TABLE `jxc_ybrtn_setlinfo` (
   `acct_mulaid_pay` VARCHAR(100),
   `medins_setl_id` VARCHAR(100)
 );
+
+-- 单据号 (CommonService.GetBillNo/GetNewSaleNo, 044's ExecCreateBillNo creates the same): one counter row per bill
+-- type and day; the number is type + cash id + yymmdd + the counter padded to in_NumberLen digits
+DELIMITER $$
+CREATE PROCEDURE `getBillNo`(IN `in_billType` varchar(8),IN `in_cashId` varchar(8),IN `in_IsIncludeDate` bit,IN `in_NumberLen` INT,OUT `NewBillNo` varchar(30))
+BEGIN
+  DECLARE tmp_date_now varchar(6) DEFAULT DATE_FORMAT(NOW(),'%y%m%d');
+  DECLARE tmp_number int DEFAULT 1;
+  IF NOT EXISTS(select * from jxc_b_billno where BillType=in_billType and BillDate=tmp_date_now) THEN
+    INSERT INTO jxc_b_billno (ID,BillType,BillDate,BillNumber,CreateTime) VALUES(replace(uuid(),'-',''),in_billType,tmp_date_now,tmp_number,now());
+  ELSE
+    update jxc_b_billno set BillNumber=@tmp_no := BillNumber+1 where BillType=in_billType and BillDate=tmp_date_now LIMIT 1;
+    set tmp_number=@tmp_no;
+  END IF;
+  IF in_IsIncludeDate=1 THEN
+    SET NewBillNo=CONCAT(in_billType,in_cashId,tmp_date_now,LPAD(tmp_number,in_NumberLen,0));
+  ELSE
+    SET NewBillNo=CONCAT(in_billType,in_cashId,LPAD(tmp_number,6+in_NumberLen,0));
+  END IF;
+END $$
+DELIMITER ;

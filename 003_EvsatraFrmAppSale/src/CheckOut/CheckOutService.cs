@@ -793,7 +793,11 @@ namespace Evsatra.Frm.AppSale.CheckOut
                     }
                 }
 
-                DBHelper.ExecuteNonQueryTran(sqlList);
+                if (!DBHelper.ExecuteNonQueryTran(sqlList))
+                {
+                    ErrorMsg = "保存失败！";
+                    return false;
+                }
 
                 #endregion
 

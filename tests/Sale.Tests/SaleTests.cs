@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using Evsatra.Base.DBUtility;
+using Evsatra.Base.Utility;
+using Evsatra.Busi.Entity;
+using Evsatra.Common.SysCommon;
+using Evsatra.Frm.AppSale;
+using Evsatra.Frm.AppSale.CheckOut;
+using Evsatra.Frm.AppSale.PendingOrder;
+using Xunit;
+
+namespace Sale.Tests
+{
+    /// <summary>
+    /// The WinForms till's jobs (003) through its own services, against the database db/load.sh loads:
+    /// checkout (CheckOutService.PostBill, as frmCheckout calls it), held orders (frmSaleMainService.InsertSuspend,
+    /// frmPendingOrder's PendingOrderService), and the price and pay rules they rest on.
+    /// Each test puts back the stock and removes the rows it wrote.
+    /// </summary>
+    public class SaleTests : IDisposable
+    {
+        private readonly List<string> sql = new List<string>();
+
+        public SaleTests()
+        {
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            GlobalSale.GetInstance().CashRegisterNO = 1;
+        }
+
+        public void Dispose()
+        {
+            DBHelper.ExecuteNonQueryTran(sql);
+        }
+
+        private static int Stock(string goodCode, string batchNo)
+        {
+            return Convert.ToInt32(DBHelper.ExecuteScalar(string.Format("select StkQty from JXC_Good_Batch where GoodCode='{0}' and BatchNo='{1}'", goodCode, batchNo)));
+        }
+
+        private static int Count(string table, string where)
+        {
+            return Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from " + table + " where " + where));
+        }
+
+        /// <summary>A line as the sale screen puts it in the grid.</summary>
+        private static SaleInfo Line(string goodCode, string batchNo, int qty)
+        {
+            JXC_Good_BaseInfo good = new CheckOutService().GetModelGood(goodCode);
+            return new SaleInfo
+            {
+                GoodCode = good.GoodCode, GoodStdCode = good.GoodStdCode, GoodName = good.GoodName, Unit = good.Unit,
+                BatchNo = batchNo, SaleNum = qty, SalePrice = good.SalePrice, Allprice = good.SalePrice * qty, SaleType = "1H", SalerID = "1"
+            };
+        }
+
+        private static JXC_Trd_SalePay Pay(string saleNo, string code, decimal amt, bool isCard)
+        {
+            return new JXC_Trd_SalePay { SaleNo = saleNo, PayCode = code, PayAmt = amt, ExcRate = 1, PayTime = DateTime.Now, OperID = 1, CashID = "1", IsCard = isCard };
+        }
+
+        private bool Post(string saleNo, List<SaleInfo> lines, List<JXC_Trd_SalePay> pays, JXC_B_Member member, out string error)
+        {
+            sql.Add("delete from JXC_Trd_SaleMain where SaleNo='" + saleNo + "'");
+            sql.Add("delete from JXC_Trd_SaleList where SaleNo='" + saleNo + "'");
+            sql.Add("delete from JXC_Trd_SalePay where SaleNo='" + saleNo + "'");
+            decimal due = lines.Sum(x => x.Allprice);
+            JXC_Trd_SaleMain main = new JXC_Trd_SaleMain
+            {
+                SaleNo = saleNo, OperID = 1, OperName = "系统管理员", OperTime = DateTime.Now, TrdTime = DateTime.Now, DueAmt = due, Payment = pays.Sum(x => x.PayAmt),
+                PerPayAmt = due, MemberID = member == null ? 0 : member.ID, PayType = pays.Count > 1 ? (int)PayType.Card : (int)PayType.Cash
+            };
+            return new CheckOutService().PostBill(main, lines, pays, new List<JXC_Trd_MonCode>(), false, member ?? new JXC_B_Member(), out error, null, null);
+        }
+
+        [Fact]
+        public void CheckoutWritesTheBillAndLowersStock()
+        {
+            string saleNo = "XSTEST" + DateTime.Now.Ticks;
+            int stock1 = Stock("000001", "A20250101"), stock2 = Stock("000002", "B20250301");
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock1 + " where GoodCode='000001' and BatchNo='A20250101'");
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock2 + " where GoodCode='000002' and BatchNo='B20250301'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+2 where GoodCode='000001'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+1 where GoodCode='000002'");
+
+            var lines = new List<SaleInfo> { Line("000001", "A20250101", 2), Line("000002", "B20250301", 1) };
+            var pays = new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 40, false), Pay(saleNo, "CARD", 8, true) };
+            string error;
+            Assert.True(Post(saleNo, lines, pays, null, out error), error);
+
+            Assert.Equal(stock1 - 2, Stock("000001", "A20250101"));
+            Assert.Equal(stock2 - 1, Stock("000002", "B20250301"));
+            // what the reprint (F8) reads back
+            frmSaleMainService bll = new frmSaleMainService();
+            Assert.Equal(48m, bll.GetListSaleMain("SaleNo='" + saleNo + "'", "").Single().Payment);
+            Assert.Equal(2, bll.GetListSaleList("SaleNo='" + saleNo + "'", "").Count);
+            Assert.Equal(48m, bll.GetListPay("SaleNo='" + saleNo + "'", "").Sum(x => x.PayAmt));
+        }
+
+        [Fact]
+        public void HeldOrderIsSavedAndRecalled()
+        {
+            string spdNo = GlobalSale.GetInstance().MaxSuspendNO;
+            sql.Add("delete from JXC_Trd_SuspendMain where SpdSeqNo='" + spdNo + "'");
+            sql.Add("delete from JXC_Trd_SuspendList where SpdSeqNo='" + spdNo + "'");
+            var lines = new List<SaleInfo> { Line("000001", "A20250101", 3) };
+            lines[0].ID = Guid.NewGuid().ToString("N");
+            var main = new JXC_Trd_SuspendMain { SpdSeqNo = spdNo, HandUpTime = DateTime.Now, GoodQty = 3, TotalAmt = 45, State = false, SpdRsn = "", SpdCashNo = 1, SpdOperID = 1 };
+            Assert.True(new frmSaleMainService().InsertSuspend(main, lines, new List<JXC_Trd_MonCode>()));
+
+            // frmPendingOrder lists the orders not yet taken back, and its lines become the sale's
+            PendingOrderService pending = new PendingOrderService();
+            JXC_Trd_SuspendMain held = pending.GetList("state = false", null).Single(x => x.SpdSeqNo == spdNo);
+            Assert.Equal(45m, held.TotalAmt);
+            JXC_Trd_SuspendList line = pending.GetListDetail("SpdSeqNo='" + spdNo + "'", null).Single();
+            Assert.Equal("000001", line.GoodCode);
+            Assert.Equal(3, line.Quantity);
+
+            held.State = true;
+            held.RmvSpdTime = DateTime.Now;
+            held.RmvSpdSaleNo = "XSTEST";
+            Assert.True(new frmSaleMainService().UpdateSuspendMain(held));
+            Assert.DoesNotContain(pending.GetList("state = false", null), x => x.SpdSeqNo == spdNo);
+        }
+
+        /// <summary>The price the product-sale form proposes: the member's discount when it is lower, the list price otherwise.</summary>
+        [Fact]
+        public void MemberDiscountGivesTheLowerPrice()
+        {
+            JXC_Good_BaseInfo good = new CheckOutService().GetModelGood("000002");
+            good.MemberPrice = 0;
+            string tips = "", saleType = "";
+            Assert.Equal(16.2m, CommonHandle.getTempPrice(good, new JXC_B_Member { ID = 9, DiscountRate = 90 }, ref tips, 1, DateTime.Now, ref saleType, false));
+            Assert.Equal("1G", saleType);
+            Assert.Equal(18m, CommonHandle.getTempPrice(good, null, ref tips, 1, DateTime.Now, ref saleType, false));
+            Assert.Equal("1H", saleType);
+        }
+
+        /// <summary>Paying part with the member card takes that part off the card's balance; the rest stays on the other pay rows.</summary>
+        [Fact]
+        public void MemberCardPartOfAMultiPayLowersTheBalance()
+        {
+            string saleNo = "XSTEST" + DateTime.Now.Ticks;
+            sql.Add("delete from JXC_Trd_MemMonHistory where SaleNo='" + saleNo + "'");
+            DBHelper.ExecuteNonQuery("insert into JXC_B_Member(Name,CardNo,State,DiscountRate,MonBalance,CreateTime) values ('测试','MTEST',0,100,100,now())");
+            int id = Convert.ToInt32(DBHelper.ExecuteScalar("select max(ID) from JXC_B_Member where CardNo='MTEST'"));
+            sql.Add("delete from JXC_B_Member where ID=" + id);
+            int stock = Stock("000003", "C20250501");
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock + " where GoodCode='000003' and BatchNo='C20250501'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+2 where GoodCode='000003'");
+
+            var pays = new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 5, false), Pay(saleNo, "HYK", 7, true) };
+            pays[1].CardNo = "MTEST";
+            JXC_B_Member member = new frmSaleMainService().GetModelMember(id);
+            string error;
+            Assert.True(Post(saleNo, new List<SaleInfo> { Line("000003", "C20250501", 2) }, pays, member, out error), error);
+            Assert.Equal(93m, Convert.ToDecimal(DBHelper.ExecuteScalar("select MonBalance from JXC_B_Member where ID=" + id)));
+            Assert.Equal(2, Count("JXC_Trd_SalePay", "SaleNo='" + saleNo + "'"));
+        }
+
+        /// <summary>Without negative stock a line over the stock stops the checkout and nothing is written.</summary>
+        [Fact]
+        public void CheckoutOverStockIsRefused()
+        {
+            string saleNo = "XSTEST" + DateTime.Now.Ticks;
+            int stock = Stock("000001", "A20250101");
+            string error;
+            Assert.False(Post(saleNo, new List<SaleInfo> { Line("000001", "A20250101", stock + 1) }, new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 1, false) }, null, out error));
+            Assert.Contains("库存不足", error);
+            Assert.Equal(stock, Stock("000001", "A20250101"));
+            Assert.Equal(0, Count("JXC_Trd_SaleMain", "SaleNo='" + saleNo + "'"));
+        }
+    }
+}
