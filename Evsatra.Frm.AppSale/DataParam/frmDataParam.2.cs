@@ -26,22 +26,27 @@ namespace Evsatra.Frm.AppSale.DataParam
         }
 
         /// <summary>
-        /// 控件可用状态: integral rates by the integral way, the port and cut rows by the print style
+        /// 控件可用状态 on load: the integral rate box by its saved value, then the dependent controls
         /// </summary>
         private void ControlEnable()
         {
-            cbGradeRate.Checked = cbGradeRate.Checked || ntxtGradeRate.Value != 0;
-            ntxtGradeRate.Enabled = cbGradeRate.Checked;
-            ntxtYuan.Enabled = rdYuan.Checked;
-            ntxtFen.Enabled = rdYuan.Checked;
+            cbGradeRate.Checked = ntxtGradeRate.Value != 0;
+            cbGradeRate_CheckedChanged(null, null);
+            rdYuan_CheckedChanged(null, null);
+            cmbPrintStyle_SelectedIndexChanged(null, null);
+        }
+
+        //按销售单积分: 满多少元积多少分
+        private void rdYuan_CheckedChanged(object sender, EventArgs e) { ntxtYuan.Enabled = ntxtFen.Enabled = rdYuan.Checked; }
+        private void rdGoodGrad_CheckedChanged(object sender, EventArgs e) { rdYuan_CheckedChanged(sender, e); }
+        private void cbGradeRate_CheckedChanged(object sender, EventArgs e) { ntxtGradeRate.Enabled = cbGradeRate.Checked; }
+
+        //串口打印 takes the port, 并口打印 the cut rows
+        private void cmbPrintStyle_SelectedIndexChanged(object sender, EventArgs e)
+        {
             cmbCom.Enabled = cmbPrintStyle.SelectedIndex == 3;
             numBRows.Enabled = cmbPrintStyle.SelectedIndex == 1 || cmbPrintStyle.SelectedIndex == 2;
         }
-
-        private void rdYuan_CheckedChanged(object sender, EventArgs e) { ControlEnable(); }
-        private void rdGoodGrad_CheckedChanged(object sender, EventArgs e) { ControlEnable(); }
-        private void cbGradeRate_CheckedChanged(object sender, EventArgs e) { ntxtGradeRate.Enabled = cbGradeRate.Checked; }
-        private void cmbPrintStyle_SelectedIndexChanged(object sender, EventArgs e) { ControlEnable(); }
 
         /// <summary>
         /// 销售端先进先出: the first-level monitoring code follows FIFO only while FIFO is on
@@ -237,15 +242,35 @@ namespace Evsatra.Frm.AppSale.DataParam
 
         #region 医保对账
         /// <summary>
+        /// A reconciliation call under the insurance login; the interface's refusals are shown
+        /// </summary>
+        private void YBCall(Action<string> call)
+        {
+            try
+            {
+                string user = Global.GetInstance().UserInfo.UserName;
+                if (string.IsNullOrEmpty(businessNo))
+                    businessNo = YBUtility.SGetInstance().Login(user, "", true);
+                call(user);
+            }
+            catch (Exception ex)
+            {
+                CommonUtil.ShowWarning(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// 主单对账: the center's total of today's insurance pay against the local one
         /// </summary>
         private void btDZ_Click(object sender, EventArgs e)
         {
-            string errortp = "";
-            string user = Global.GetInstance().UserInfo.UserName;
-            decimal center = YBUtility.SGetInstance().GetReconciliationPrice(user, "", businessNo, startTimeYB, endTimeYB, ref errortp);
-            decimal local = serviceDParam.GetSaleYBPrice(string.Format("TrdTime >= '{0}'", DateTime.Now.ToString("yyyy-MM-dd")), "");
-            CommonUtil.ShowInformation(string.Format("中心医保金额：{0:f2}\r\n本地医保金额：{1:f2}\r\n{2}", center, local, center == local ? "对账一致" : "对账不一致 " + errortp));
+            YBCall(user =>
+            {
+                string errortp = "";
+                decimal center = YBUtility.SGetInstance().GetReconciliationPrice(user, "", businessNo, startTimeYB, endTimeYB, ref errortp);
+                decimal local = serviceDParam.GetSaleYBPrice(string.Format("TrdTime >= '{0}'", DateTime.Now.ToString("yyyy-MM-dd")), "");
+                CommonUtil.ShowInformation(string.Format("中心医保金额：{0:f2}\r\n本地医保金额：{1:f2}\r\n{2}", center, local, center == local ? "对账一致" : "对账不一致 " + errortp));
+            });
         }
 
         /// <summary>
@@ -253,18 +278,26 @@ namespace Evsatra.Frm.AppSale.DataParam
         /// </summary>
         private void btDZDetail_Click(object sender, EventArgs e)
         {
-            string route = "";
-            YBUtility.SGetInstance().GetDetailItem(Global.GetInstance().UserInfo.UserName, "", businessNo, startTimeYB, endTimeYB, ref route);
-            CommonUtil.ShowInformation("明细对账文件：" + route);
+            YBCall(user =>
+            {
+                string route = "";
+                YBUtility.SGetInstance().GetDetailItem(user, "", businessNo, startTimeYB, endTimeYB, ref route);
+                CommonUtil.ShowInformation("明细对账文件：" + route);
+            });
         }
 
         /// <summary>
-        /// 冲正 the last insurance transaction of this business number
+        /// 冲正 the insurance transaction whose number is typed in txtNumber
         /// </summary>
         private void btCZ_Click(object sender, EventArgs e)
         {
-            if (CommonUtil.ShowQuestion("确定冲正最后一笔医保交易吗？"))
-                YBUtility.SGetInstance().ReversalTransaction(Global.GetInstance().UserInfo.UserName, "", businessNo, "", "");
+            if (string.IsNullOrEmpty(txtNumber.Text.Trim()))
+            {
+                CommonUtil.ShowInformation("请输入要冲正的交易流水号！");
+                return;
+            }
+            if (CommonUtil.ShowQuestion("确定冲正交易 " + txtNumber.Text.Trim() + " 吗？"))
+                YBCall(user => YBUtility.SGetInstance().ReversalTransaction(user, "", businessNo, "", txtNumber.Text.Trim()));
         }
         #endregion
     }
