@@ -872,7 +872,7 @@ CREATE TABLE `jxc_good_baseinfo` (
   `MonType` VARCHAR(100),
   `ChkNo` VARCHAR(100),
   `IsDiscount` TINYINT(1) DEFAULT 0,
-  `SpecialDrgType` INT DEFAULT 0,
+  `SpecialDrgType` INT DEFAULT -1,
   `SpecialOfferList` VARCHAR(100),
   `SpecialOfferValue` DECIMAL(18,4) DEFAULT 0,
   `IsUpDate_BMS` TINYINT(1) DEFAULT 0,
@@ -1740,14 +1740,14 @@ CREATE TABLE `jxc_s_customerreportconfig` (
   `Index` INT DEFAULT 0,
   `SummaryColumns` TEXT,
   `CreateTime` DATETIME NULL,
-  `DranenixID` VARCHAR(100),
+  `DranenixID` INT DEFAULT 0,
   `DranenixVersion` VARCHAR(100),
   PRIMARY KEY (`ID`)
 );
 
 CREATE TABLE `jxc_s_customerreportparams` (
   `ID` INT NOT NULL AUTO_INCREMENT,
-  `ConfigId` VARCHAR(100),
+  `ConfigId` INT DEFAULT 0,
   `Specition` VARCHAR(100),
   `ParamName` VARCHAR(100),
   `ParamType` VARCHAR(100),
@@ -3845,7 +3845,6 @@ CREATE TABLE `jxc_trd_salelist` (
   `PriceTax` VARCHAR(100),
   `ProvinceSBNo` VARCHAR(100),
   `OperName` VARCHAR(100),
-  `Name` VARCHAR(100),
   `MemberName` VARCHAR(100),
   `Telphone` VARCHAR(100),
   `RxSex` VARCHAR(100),
