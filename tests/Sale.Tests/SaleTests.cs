@@ -91,11 +91,32 @@ namespace Sale.Tests
 
             Assert.Equal(stock1 - 2, Stock("000001", "A20250101"));
             Assert.Equal(stock2 - 1, Stock("000002", "B20250301"));
-            // what the reprint (F8) reads back
+            // what viewing a stored bill (ViewSaleBySaleNo) and the sale return read back
             frmSaleMainService bll = new frmSaleMainService();
             Assert.Equal(48m, bll.GetListSaleMain("SaleNo='" + saleNo + "'", "").Single().Payment);
             Assert.Equal(2, bll.GetListSaleList("SaleNo='" + saleNo + "'", "").Count);
             Assert.Equal(48m, bll.GetListPay("SaleNo='" + saleNo + "'", "").Sum(x => x.PayAmt));
+        }
+
+        /// <summary>A sale returned at the till (RtnInSale): the return bill is written and the stock comes back.</summary>
+        [Fact]
+        public void ReturnedSaleGivesTheStockBack()
+        {
+            string saleNo = "XSTEST" + DateTime.Now.Ticks, rtnNo = "TRTEST" + DateTime.Now.Ticks;
+            int stock = Stock("000002", "B20250301");
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock + " where GoodCode='000002' and BatchNo='B20250301'");
+            sql.Add("delete from JXC_Trd_RtnInMain where RtnNo='" + rtnNo + "'");
+            sql.Add("delete from JXC_Trd_RtnInList where RtnNo='" + rtnNo + "'");
+            string error;
+            Assert.True(Post(saleNo, new List<SaleInfo> { Line("000002", "B20250301", 3) }, new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 54, false) }, null, out error), error);
+
+            var main = new JXC_Trd_RtnInMain { RtnNo = rtnNo, RtnTime = DateTime.Now, BillFileNo = saleNo, TotalAmt = 54, ChkState = true };
+            var line = new JXC_Trd_RtnInList { ID = Guid.NewGuid().ToString("N"), RtnNo = rtnNo, GoodCode = "000002", BatchNo = "B20250301", Quantity = 3, Price = 18, TotalAmt = 54 };
+            var batch = new JXC_Good_Batch { GoodCode = "000002", BatchNo = "B20250301", StkQty = 3, LastMdfTime = DateTime.Now };
+            Assert.True(new frmSaleMainService().RtnInSale(main, new List<JXC_Trd_RtnInList> { line }, new List<JXC_Good_Batch> { batch },
+                new List<JXC_Trd_MonCode>(), saleNo, new List<jxc_trd_retailhistorysalelist>()));
+            Assert.Equal(stock, Stock("000002", "B20250301"));
+            Assert.Equal(1, Count("JXC_Trd_RtnInList", "RtnNo='" + rtnNo + "'"));
         }
 
         [Fact]
