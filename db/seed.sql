@@ -227,10 +227,10 @@ INSERT INTO `jxc_good_baseinfo` (`GoodCode`,`GoodStdCode`,`GoodType`,`GoodName`,
 ('000001','000001',1,'阿莫西林胶囊','阿莫西林胶囊','AMXLJN','胶囊剂','0.25g*24粒','盒','粒',24,'示例药业有限公司','国药准字H00000001',8.5,15,0.7,14,100,1,0,NOW()),
 ('000002','000002',2,'板蓝根颗粒','板蓝根颗粒','BLGKL','颗粒剂','10g*20袋','盒','袋',20,'示例药业有限公司','国药准字Z00000002',9,18,1,17,80,1,0,NOW()),
 ('000003','000003',4,'医用口罩','医用口罩','YYKZ','','10只','袋','',1,'示例药业有限公司','械注准00000003',3,6,0,5.5,200,0,0,NOW());
-INSERT INTO `jxc_good_batch` (`GoodCode`,`GoodStdCode`,`BatchNo`,`MftDate`,`UsefulDate`,`MftDateEx`,`UsefulDateEx`,`StkQty`,`RetailsStkQty`,`NewPurcPrice`,`Cost`,`FirstCreateTime`,`LastMdfTime`) VALUES
-('000001','000001','A20250101','2025-01-01','2027-12-31','2025-01-01','2027-12-31',100,0,8.5,850,NOW(),NOW()),
-('000002','000002','B20250301','2025-03-01','2027-02-28','2025-03-01','2027-02-28',80,0,9,720,NOW(),NOW()),
-('000003','000003','C20250501','2025-05-01','2028-04-30','2025-05-01','2028-04-30',200,0,3,600,NOW(),NOW());
+INSERT INTO `jxc_good_batch` (`GoodCode`,`GoodStdCode`,`BatchNo`,`MftDate`,`UsefulDate`,`MftDateEx`,`UsefulDateEx`,`StkQty`,`RetailsStkQty`,`NewPurcPrice`,`Cost`,`FirstCreateTime`,`LastMdfTime`,`Status`) VALUES
+('000001','000001','A20250101','2025-01-01','2027-12-31','2025-01-01','2027-12-31',100,0,8.5,850,NOW(),NOW(),1),
+('000002','000002','B20250301','2025-03-01','2027-02-28','2025-03-01','2027-02-28',80,0,9,720,NOW(),NOW(),1),
+('000003','000003','C20250501','2025-05-01','2028-04-30','2025-05-01','2028-04-30',200,0,3,600,NOW(),NOW(),1);
 INSERT INTO `jxc_b_member` (`Name`,`Code`,`CardNo`,`MobileNo`,`sex`,`State`,`DiscountRate`,`InitialIntegral`,`TotalIntegral`,`CurrIntegral`,`CreateTime`) VALUES
-('王五','M0001','M0001','13900000001',1,0,1,0,0,0,NOW()),
-('赵六','M0002','M0002','13900000002',0,0,0.95,0,100,100,NOW());
+('王五','M0001','M0001','13900000001',1,0,100,0,0,0,NOW()),
+('赵六','M0002','M0002','13900000002',0,0,95,0,100,100,NOW());

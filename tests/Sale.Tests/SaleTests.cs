@@ -62,6 +62,7 @@ namespace Sale.Tests
 
         private bool Post(string saleNo, List<SaleInfo> lines, List<JXC_Trd_SalePay> pays, JXC_B_Member member, out string error)
         {
+            sql.Add("delete from JXC_S_SaleBatch where ListID in (select ID from JXC_Trd_SaleList where SaleNo='" + saleNo + "')");
             sql.Add("delete from JXC_Trd_SaleMain where SaleNo='" + saleNo + "'");
             sql.Add("delete from JXC_Trd_SaleList where SaleNo='" + saleNo + "'");
             sql.Add("delete from JXC_Trd_SalePay where SaleNo='" + saleNo + "'");
@@ -84,7 +85,8 @@ namespace Sale.Tests
             sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+2 where GoodCode='000001'");
             sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+1 where GoodCode='000002'");
 
-            var lines = new List<SaleInfo> { Line("000001", "A20250101", 2), Line("000002", "B20250301", 1) };
+            // the first line as the till sells without batch choice: the batch is taken first-expiring-first
+            var lines = new List<SaleInfo> { Line("000001", "", 2), Line("000002", "B20250301", 1) };
             var pays = new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 40, false), Pay(saleNo, "CARD", 8, true) };
             string error;
             Assert.True(Post(saleNo, lines, pays, null, out error), error);
