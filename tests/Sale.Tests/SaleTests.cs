@@ -27,6 +27,8 @@ namespace Sale.Tests
         {
             DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
             GlobalSale.GetInstance().CashRegisterNO = 1;
+            // the local upload table checkout queues into, which the management client (002) creates on start
+            DBHelper.ExecuteNonQuery(Evsatra.Common.WCF.TSQL.EvsaTraTSQL.OperaDataLocalTableCreate);
         }
 
         public void Dispose()
@@ -66,6 +68,7 @@ namespace Sale.Tests
             sql.Add("delete from JXC_Trd_SaleMain where SaleNo='" + saleNo + "'");
             sql.Add("delete from JXC_Trd_SaleList where SaleNo='" + saleNo + "'");
             sql.Add("delete from JXC_Trd_SalePay where SaleNo='" + saleNo + "'");
+            sql.Add("delete from operadatawcf where OrderNo='" + saleNo + "'");
             decimal due = lines.Sum(x => x.Allprice);
             JXC_Trd_SaleMain main = new JXC_Trd_SaleMain
             {
