@@ -51,7 +51,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             new Evsatra.Frm.TradeManage.PurhcasePlan.Purchase.PurchasePlanService();
 
         readonly Evsatra.Frm.BaseInfoForm.GoodManage.JXC_Good_BaseInfoService goodService =
-            new JXC_Good_BaseInfoService();
+            new Evsatra.Frm.BaseInfoForm.GoodManage.JXC_Good_BaseInfoService();
 
         readonly Evsatra.Frm.GSPManage.DrugApv.DrugApvService bllDAS = new DrugApvService();
         readonly TradeService trdService = new TradeService();

@@ -13,6 +13,7 @@ using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Common.UserDataCrl.QuerySeller;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
+using JXC_Good_BaseInfoService = Evsatra.Frm.BaseInfoForm.GoodManage.JXC_Good_BaseInfoService;
 using EvsaTra.Base.Busi.Api.Chain;
 using Evsatra.Frm.TradeManage.PurhcasePlan.Purchase;
 
