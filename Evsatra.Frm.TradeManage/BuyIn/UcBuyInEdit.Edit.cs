@@ -520,25 +520,38 @@ namespace Evsatra.Frm.TradeManage.BuyIn
         }
 
         /// <summary>
-        /// 从采购订单取明细
+        /// 所选采购订单的供应商（frmSelectPurMain 选单时写入）
+        /// </summary>
+        public static string txtSupplierTag;
+        public static string txtSupplierText;
+
+        /// <summary>
+        /// 从采购订单取明细：收货单随订单的供应商
         /// </summary>
         private void btnSelectPur_Click(object sender, EventArgs e)
         {
             try
             {
-                if (!SaveMain())
+                txtSupplierTag = null;
+                txtSupplierText = null;
+                frmSelectPurMain frm = new frmSelectPurMain
+                {
+                    SupplierID = txtSupplier.Tag == null ? null : txtSupplier.Tag.ToString(),
+                    SupplierName = txtSupplier.Text.Trim(),
+                    InStkNo = txtInStkNo.Text.Trim()
+                };
+                if (frm.ShowDialog() != DialogResult.OK || frm.ListModelList == null)
                 {
                     return;
                 }
-                frmSelectPurMain frm = new frmSelectPurMain
+                if (!string.IsNullOrEmpty(txtSupplierTag))
                 {
-                    SupplierID = Model.SupplierID,
-                    SupplierName = Model.SupplierName,
-                    InStkNo = Model.InStkNo
-                };
-                if (frm.ShowDialog() == DialogResult.OK && frm.ListModelList != null)
+                    txtSupplier.Tag = txtSupplierTag;
+                    txtSupplier.Text = txtSupplierText;
+                }
+                txtOrdNo.Text = frm.SelectedPurNo;
+                if (SaveMain())
                 {
-                    txtOrdNo.Text = frm.SelectedPurNo;
                     AddLines(frm.ListModelList, frm.ListMonCode ?? new List<JXC_Trd_MonCode>());
                 }
             }

@@ -11,7 +11,7 @@ using Evsatra.Base.Utility;
 using Evsatra.Common.SysCommon;
 namespace Evsatra.Frm.TradeManage.Purchase
 {
-    public class JXC_Trd_PurchaseService
+    public partial class JXC_Trd_PurchaseService
     {
         CommonService commonService = new CommonService();
         #region 采购主表
