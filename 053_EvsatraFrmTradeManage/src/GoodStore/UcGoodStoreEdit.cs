@@ -846,7 +846,7 @@ namespace Evsatra.Frm.TradeManage.GoodStore
             // Loads the current record from the database rather than using the grid row's copied
             // fields.
             JXC_Good_BaseInfo baseInfo = trdService.GetBaseInfoModel(tempList.GoodCode);
-            frmGoodDetail frmgoodinfo = new frmGoodDetail(null)
+            frmGoodDetail frmgoodinfo = new frmGoodDetail()
             {
                 OperType = 1,
                 IsCanContinue = false,
@@ -861,7 +861,7 @@ namespace Evsatra.Frm.TradeManage.GoodStore
         private void btnGoodManage_Click(object sender, EventArgs e)
         {
             frmGoodInfo frm = new frmGoodInfo();
-            frm.frmWinState = FormWindowState.Maximized;
+            frm.WindowState = FormWindowState.Maximized;
             frm.ShowDialog();
         }
         /// <summary>

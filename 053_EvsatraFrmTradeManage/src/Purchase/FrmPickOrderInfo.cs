@@ -1276,7 +1276,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             if (dgvLocal.DataSource == null || dgvLocal.Rows.Count == 0 || dgvRemote.DataSource == null || dgvRemote.Rows.Count == 0) return;
 
             frmGoodInfo frm = new frmGoodInfo();
-            frm.frmWinState = FormWindowState.Maximized;
+            frm.WindowState = FormWindowState.Maximized;
             frm.ShowDialog();
         }
 

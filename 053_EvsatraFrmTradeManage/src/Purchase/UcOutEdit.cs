@@ -1317,7 +1317,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             }
             //资料管理-商品修改
             var goodInfo = trdService.GetBaseInfoModel(mod.GoodCode);
-            frmGoodDetail frm = new frmGoodDetail(null)
+            frmGoodDetail frm = new frmGoodDetail()
             {
                 OperType = 1,
                 IsCanContinue = false,
@@ -1344,7 +1344,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             frmGoodInfo frm = new frmGoodInfo
             {
-                frmWinState = FormWindowState.Maximized
+                WindowState = FormWindowState.Maximized
             };
             frm.ShowDialog();
         }

@@ -701,7 +701,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             {
                 var listModel = dgvPurList.GetModelByRow<JXC_Trd_OutList>(dgvPurList.CurrentRow);
                 var info = trdService.GetBaseInfoModel(listModel.GoodCode);
-                frmGoodDetail frm = new frmGoodDetail(null) { OperType = 1, IsCanContinue = false, EntityGoodInfo = info };
+                frmGoodDetail frm = new frmGoodDetail() { OperType = 1, IsCanContinue = false, EntityGoodInfo = info };
                 DialogResult dr = frm.ShowDialog();
                 // The product is read again after the dialog closes, whatever its result, so the
                 // row colour follows the stored data.
@@ -733,7 +733,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         /// </summary>
         private void btnGoodManage_Click(object sender, EventArgs e)
         {
-            frmGoodInfo frm = new frmGoodInfo() { frmWinState = System.Windows.Forms.FormWindowState.Maximized };
+            frmGoodInfo frm = new frmGoodInfo() { WindowState = System.Windows.Forms.FormWindowState.Maximized };
             frm.ShowDialog();
         }
 

@@ -129,7 +129,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 				return;
 			}
 			JXC_Good_BaseInfo jXC_Good_BaseInfo = trdService.GetBaseInfoModel(jXC_Trd_PurchaseList.GoodCode);
-			DialogResult dialogResult = new frmGoodDetail(null)
+			DialogResult dialogResult = new frmGoodDetail()
 			{
 				OperType = 1,
 				IsCanContinue = false,
@@ -155,7 +155,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 		{
 			new frmGoodInfo
 			{
-				frmWinState = FormWindowState.Maximized
+				WindowState = FormWindowState.Maximized
 			}.ShowDialog();
 		}
 
