@@ -330,16 +330,16 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             this.MaximumSize = new Size(Screen.PrimaryScreen.WorkingArea.Width, Screen.PrimaryScreen.WorkingArea.Height);
             StyleSet.SetfrmEditHide(this, 2);
-            ucPurchaseEdit1.Model = Model;
+            ucPurchaseEdit1.PurchaseMainModel = Model;
             ucPurchaseEdit1.Flag = Flag;
             ucPurchaseEdit1.IsLoadUse = false;
-            ucPurchaseEdit1.LoadEdit(false);
+            ucPurchaseEdit1.LoadEdit();
         }
 
         private void FrmPurchaseEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Returns the possibly edited model to the caller, whatever way the dialog was closed.
-            Model = ucPurchaseEdit1.Model;
+            Model = ucPurchaseEdit1.PurchaseMainModel;
         }
 
         private void ucPurchaseEdit1_Load(object sender, EventArgs e)
@@ -348,7 +348,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         }
 
         #region Windows 窗体设计器生成的代码
-        private UcOutEditO ucPurchaseEdit1;
+        private UcOutEdit ucPurchaseEdit1;
         private IContainer components = null;
 
         protected override void Dispose(bool disposing)
@@ -362,7 +362,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
         private void InitializeComponent()
         {
-            this.ucPurchaseEdit1 = new UcOutEditO();
+            this.ucPurchaseEdit1 = new UcOutEdit();
             this.panelData.SuspendLayout();
             this.panelBottom_Base.SuspendLayout();
             this.panelTop_Base.SuspendLayout();
@@ -394,11 +394,10 @@ namespace Evsatra.Frm.TradeManage.Purchase
             // 
             this.ucPurchaseEdit1.Dock = DockStyle.Fill;
             this.ucPurchaseEdit1.Flag = 0;
-            this.ucPurchaseEdit1.IsDel = false;
             this.ucPurchaseEdit1.IsLoadUse = true;
             this.ucPurchaseEdit1.Location = new Point(0, 0);
             this.ucPurchaseEdit1.Margin = new Padding(4, 4, 4, 4);
-            this.ucPurchaseEdit1.Model = null;
+            this.ucPurchaseEdit1.PurchaseMainModel = null;
             this.ucPurchaseEdit1.Name = "ucPurchaseEdit1";
             this.ucPurchaseEdit1.Size = new Size(956, 439);
             this.ucPurchaseEdit1.TabIndex = 0;
