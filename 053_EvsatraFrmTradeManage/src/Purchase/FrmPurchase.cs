@@ -27,6 +27,11 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
         private int currentPageIndex = 0;
 
+        /// <summary>
+        /// 编辑页的当前订单（提交后由 UcPurchaseEditN 清空，同 FrmOut.PurchaseMainModel）
+        /// </summary>
+        public static JXC_Trd_PurchaseMain PurchaseMainModel;
+
         JXC_Trd_PurchaseService service = new JXC_Trd_PurchaseService();
 
         private System.ComponentModel.IContainer components = null;

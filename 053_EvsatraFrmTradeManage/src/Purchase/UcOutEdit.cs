@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Common.UserDataCrl.QuerySeller;
+using Evsatra.Common.UserDataCrl.QueryGoodBatch;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
@@ -983,9 +984,9 @@ namespace Evsatra.Frm.TradeManage.Purchase
             txtSupplier.ReadOnly = false;
             txtSupplier.Text = "";
             txtSupplier.Tag = null;
-            // Also clears the static main record held on FrmPurchase, so that form does not reopen
+            // Also clears the static main record held on FrmOut, so that form does not reopen
             // the document that was just submitted.
-            FrmPurchase.PurchaseMainModel = null;
+            FrmOut.PurchaseMainModel = null;
             selectedGoodsInfos = new List<JXC_Good_BaseInfo>();
         }
         #endregion

@@ -1,5 +1,6 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
