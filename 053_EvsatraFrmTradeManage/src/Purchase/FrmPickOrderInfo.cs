@@ -51,7 +51,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             new Evsatra.Frm.TradeManage.PurhcasePlan.Purchase.PurchasePlanService();
 
         readonly Evsatra.Frm.BaseInfoForm.GoodManage.JXC_Good_BaseInfoService goodService =
-            new JXC_Good_BaseInfoService();
+            new Evsatra.Frm.BaseInfoForm.GoodManage.JXC_Good_BaseInfoService();
 
         readonly Evsatra.Frm.GSPManage.DrugApv.DrugApvService bllDAS = new DrugApvService();
         readonly TradeService trdService = new TradeService();
@@ -137,7 +137,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             }
             else if (OrderFrom == 2)//手机端
             {
-                var bR = ApiElralorServer.GetOrderDetailInfo(this.orderNo, ref orderResult);
+                var bR = ApiElralorServer.GetOrderDetailInfo(this.orderNo, out orderResult);
                 if (!bR)
                 {
                     waitDialog.Close();
@@ -1276,7 +1276,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             if (dgvLocal.DataSource == null || dgvLocal.Rows.Count == 0 || dgvRemote.DataSource == null || dgvRemote.Rows.Count == 0) return;
 
             frmGoodInfo frm = new frmGoodInfo();
-            frm.frmWinState = FormWindowState.Maximized;
+            frm.WindowState = FormWindowState.Maximized;
             frm.ShowDialog();
         }
 

@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.UserDataCrl.QueryGood;
 using Evsatra.Common.UserDataCrl.QuerySeller;
+using Evsatra.Common.UserDataCrl.QueryGoodBatch;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
@@ -23,6 +24,7 @@ using Evsatra.Frm.TradeManage.PurhcasePlan.Purchase;
 using DevExpress.XtraGrid.Views.Base;
 using AppBaseForm;
 using DevExpress.XtraEditors;
+using JXC_Good_BaseInfoService = Evsatra.Frm.BaseInfoForm.GoodManage.JXC_Good_BaseInfoService;
 
 #endregion
 
@@ -982,9 +984,9 @@ namespace Evsatra.Frm.TradeManage.Purchase
             txtSupplier.ReadOnly = false;
             txtSupplier.Text = "";
             txtSupplier.Tag = null;
-            // Also clears the static main record held on FrmPurchase, so that form does not reopen
+            // Also clears the static main record held on FrmOut, so that form does not reopen
             // the document that was just submitted.
-            FrmPurchase.PurchaseMainModel = null;
+            FrmOut.PurchaseMainModel = null;
             selectedGoodsInfos = new List<JXC_Good_BaseInfo>();
         }
         #endregion
@@ -1316,7 +1318,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             }
             //资料管理-商品修改
             var goodInfo = trdService.GetBaseInfoModel(mod.GoodCode);
-            frmGoodDetail frm = new frmGoodDetail(null)
+            frmGoodDetail frm = new frmGoodDetail()
             {
                 OperType = 1,
                 IsCanContinue = false,
@@ -1343,7 +1345,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             frmGoodInfo frm = new frmGoodInfo
             {
-                frmWinState = FormWindowState.Maximized
+                WindowState = FormWindowState.Maximized
             };
             frm.ShowDialog();
         }
