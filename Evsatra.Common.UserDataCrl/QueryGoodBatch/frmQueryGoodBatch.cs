@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Base.Utility;
+using Evsatra.Busi.Entity;
 using Evsatra.Busi.Entity.BusinessMM;
 using Evsatra.Common.SysCommon;
 
@@ -40,6 +41,11 @@ namespace Evsatra.Common.UserDataCrl.QueryGoodBatch
         /// 选中的批次
         /// </summary>
         public List<QueryGoodBatchList> list = new List<QueryGoodBatchList>();
+
+        /// <summary>
+        /// 选中批次的商品 (053 UcOutEdit): the goods record of the first batch chosen
+        /// </summary>
+        public JXC_Good_BaseInfo Model { get; private set; }
 
         public frmQueryGoodBatch()
         {
@@ -180,6 +186,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGoodBatch
                 CommonUtil.ShowWarning("请选择商品批次!");
                 return;
             }
+            Model = new QueryGood.JXC_Good_BaseInfoService().GetModel(list[0].GoodCode);
             this.DialogResult = DialogResult.OK;
         }
     }
