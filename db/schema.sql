@@ -1389,6 +1389,12 @@ CREATE TABLE `jxc_gsp_clearupbucket` (
   `OperName` VARCHAR(100),
   `RePsnName` VARCHAR(100),
   `QualityStatus` INT DEFAULT 0,
+  `GoodCode` VARCHAR(100),
+  `BeforeQuantity` INT DEFAULT 0,
+  `CleanQuantity` INT DEFAULT 0,
+  `LastQuantity` INT DEFAULT 0,
+  `CleanReason` VARCHAR(200),
+  `ClearNo` VARCHAR(50),
   PRIMARY KEY (`ID`)
 );
 

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Text;
 using System.Collections.Generic;
 using System.Data;
@@ -144,6 +144,57 @@ namespace Evsatra.Frm.GSPManage.ClearupBucket
                 strSql.Append(" order by " + order);
             }
             return DBHelper.GetDataSet(strSql.ToString().Trim(), CommandType.Text, null);
+        }
+	        /// <summary>
+        /// 斗内现有数量: the drawer's count, kept on its latest fill record (装斗复核, lowered by each sale)
+        /// </summary>
+        public int GetLastBucketCount(string goodCode, string batchNo)
+        {
+            string sql = "select DressupQuantity from JXC_Gsp_DressupBucket where GoodCode=?GoodCode and BatchNo=?BatchNo order by ID desc limit 1";
+            DbParameter[] parameters = {
+                    DBFactory.CreateParameter("?GoodCode", DbType.String, goodCode),
+                    DBFactory.CreateParameter("?BatchNo", DbType.String, batchNo)};
+            object obj = DBHelper.ExecuteScalar(sql, CommandType.Text, parameters);
+            return obj == null || obj == DBNull.Value ? 0 : Convert.ToInt32(obj);
+        }
+
+        /// <summary>
+        /// 保存一张清斗单 (one ClearNo) and leave each drawer's count at what remains after clearing, in one transaction;
+        /// returns the number of records saved
+        /// </summary>
+        public int AddListAndLogFlow(List<JXC_Gsp_ClearupBucket> list)
+        {
+            List<SqlPara> sqls = new List<SqlPara>();
+            foreach (JXC_Gsp_ClearupBucket model in list)
+            {
+                SqlPara add = new SqlPara();
+                add.sql = "insert into JXC_Gsp_ClearupBucket(DBData,GoodCode,GoodName,Style,FactoryAddr,Factory,BatchNo,Quantity,OperName,RePsnName,BeforeQuantity,CleanQuantity,LastQuantity,CleanReason,ClearNo) values (?DBData,?GoodCode,?GoodName,?Style,?FactoryAddr,?Factory,?BatchNo,?Quantity,?OperName,?RePsnName,?BeforeQuantity,?CleanQuantity,?LastQuantity,?CleanReason,?ClearNo)";
+                add.paras = new DbParameter[] {
+                        DBFactory.CreateParameter("?DBData", DbType.DateTime, model.DBData),
+                        DBFactory.CreateParameter("?GoodCode", DbType.String, model.GoodCode),
+                        DBFactory.CreateParameter("?GoodName", DbType.String, model.GoodName),
+                        DBFactory.CreateParameter("?Style", DbType.String, model.Style),
+                        DBFactory.CreateParameter("?FactoryAddr", DbType.String, model.FactoryAddr),
+                        DBFactory.CreateParameter("?Factory", DbType.String, model.Factory),
+                        DBFactory.CreateParameter("?BatchNo", DbType.String, model.BatchNo),
+                        DBFactory.CreateParameter("?Quantity", DbType.Int32, model.CleanQuantity),
+                        DBFactory.CreateParameter("?OperName", DbType.String, model.OperName),
+                        DBFactory.CreateParameter("?RePsnName", DbType.String, model.RePsnName),
+                        DBFactory.CreateParameter("?BeforeQuantity", DbType.Int32, model.BeforeQuantity),
+                        DBFactory.CreateParameter("?CleanQuantity", DbType.Int32, model.CleanQuantity),
+                        DBFactory.CreateParameter("?LastQuantity", DbType.Int32, model.LastQuantity),
+                        DBFactory.CreateParameter("?CleanReason", DbType.String, model.CleanReason),
+                        DBFactory.CreateParameter("?ClearNo", DbType.String, model.ClearNo)};
+                sqls.Add(add);
+                SqlPara flow = new SqlPara();
+                flow.sql = "update JXC_Gsp_DressupBucket set DressupQuantity=?LastQuantity where GoodCode=?GoodCode and BatchNo=?BatchNo";
+                flow.paras = new DbParameter[] {
+                        DBFactory.CreateParameter("?LastQuantity", DbType.Int32, model.LastQuantity),
+                        DBFactory.CreateParameter("?GoodCode", DbType.String, model.GoodCode),
+                        DBFactory.CreateParameter("?BatchNo", DbType.String, model.BatchNoOld)};
+                sqls.Add(flow);
+            }
+            return DBHelper.ExecuteNonQueryTran(sqls) ? list.Count : 0;
         }
 	}
 }
