@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 
 namespace Evsatra.Common.SysCommon
@@ -86,6 +87,14 @@ namespace Evsatra.Common.SysCommon
         public static bool ImportMonCode(string fileName)
         {
             return Restore(fileName, DbConst.GetInstance().HostName, DbConst.GetInstance().DbName);
+        }
+
+        /// <summary>
+        /// 新疆(65)监管码: after the import, maps with no conversion ratio take 1, as goods there start with ConvertRate 1
+        /// </summary>
+        public static void XJMonCode()
+        {
+            DBHelper.ExecuteNonQuery("update jxc_b_moncodemap set TurnRatio='1' where TurnRatio is null or TurnRatio=''");
         }
 
         private static string Args(string host)

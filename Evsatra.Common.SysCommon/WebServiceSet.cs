@@ -279,6 +279,20 @@ namespace Evsatra.Common.SysCommon
             return result as byte[];
         }
 
+        //指纹打卡: 004's time-clock window over the service at appSettings FingerPrintUrl (FingerPrintName/FingerPrintPsw
+        //sign in), or null when no service is set
+        public com.his.dll.AppFingerPrint.frmMain GetUcPunchCard()
+        {
+            string url = ConfigContent.AppSettingsGet("FingerPrintUrl");
+            if (string.IsNullOrEmpty(url))
+            {
+                return null;
+            }
+            new com.his.dll.AppFingerPrint.FingerInitializtion(url, ConfigContent.AppSettingsGet("FingerPrintName"),
+                ConfigContent.AppSettingsGet("FingerPrintPsw"), new com.his.dll.fingerPrint.FingerprintRecord());
+            return new com.his.dll.AppFingerPrint.frmMain();
+        }
+
         private class FtpConfig
         {
             public string Address { get; set; }

@@ -858,8 +858,11 @@ namespace Evsatra.Frm.AppForm
 
                     // The header and detail lines are built from the trade number itself,
                     // independent of the models loaded above.
-                    mon = ConvertToMainMonModel(TrdNo);
-                    lstMon = ConvToMonCodeInfo(TrdNo);
+                    using (Evsatra.Frm.MonCodeManage.MonCodeReport.frmMonCodeReportInfo info = new Evsatra.Frm.MonCodeManage.MonCodeReport.frmMonCodeReportInfo())
+                    {
+                        mon = info.ConvertToMainMonModel(TrdNo);
+                        lstMon = info.ConvToMonCodeInfo(TrdNo);
+                    }
                     // No file is written when the document has no supervision-code lines or no
                     // header.
                     if (lstMon != null && lstMon.Count > 0)
