@@ -37,19 +37,19 @@ namespace Evsatra.Frm.AppForm
             {
                 if (frm.strSF.Equals("处方登记查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmPrescMedicineReportQuery);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.RcpForSale);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
                 else if (frm.strSF.Equals("交班记录查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmShiftSummary_Query);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.ChangeShifts);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
                 else if (frm.strSF.Equals("访问流通"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmVisitLiuTong);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.WebBrowser);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
@@ -67,25 +67,25 @@ namespace Evsatra.Frm.AppForm
                 }
                 else if (frm.strSF.Equals("修改记录查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmCommonUpdateRecordQuery);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.UpdateHisData);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
                 else if (frm.strSF.Equals("操作日志查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmCommonOperLogQuery);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.Log);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
                 else if (frm.strSF.Equals("特殊药品登记查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmSpecialMedicineReportQuery);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.SpecialDrugs);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
                 else if (frm.strSF.Equals("医保月结单查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.MonthBalanceQuery);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.XJYBMonth);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
@@ -102,7 +102,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_MonCodeQuery_Click(object sender, EventArgs e)
         {
-            Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmMonCodeQuery);
+            Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.MonCode);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -115,7 +115,7 @@ namespace Evsatra.Frm.AppForm
         private void but_DataParamEdit_Click(object sender, EventArgs e)
         {
             BaseForm baseForm = new BaseForm();
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.DataParamEdit);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmDataParam);
             baseForm.LoadFormToPanel(form);
         }
 
@@ -124,7 +124,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_BaseSetting_Click(object sender, EventArgs e)
         {
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmBaseInfoOption);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmBaseSetting);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -134,7 +134,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_GoodAdjPrc_Click(object sender, EventArgs e)
         {
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmGoodsAdjPriceQuery);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmGoodAdjPrc);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -144,7 +144,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_PresentInfo_Click(object sender, EventArgs e)
         {
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.PresentInfo);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmPresentSet);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -155,7 +155,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_GoodInfo_Click(object sender, EventArgs e)
         {
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmGoodsSelect);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmGoodInfo);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -164,7 +164,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_SupplierTapMenu_Click(object sender, EventArgs e)
         {
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmSupplierList);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmSupplier);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -186,7 +186,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_IntegralInfo_Click(object sender, EventArgs e)
         {
-            Form form = MemberManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmIntegralQuery);
+            Form form = MemberManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmIntegralExchangeSet);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -198,7 +198,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_User_Click(object sender, EventArgs e)
         {
-            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmUser);
+            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.UserManagementForm);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -208,7 +208,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_RoleInfo_Click(object sender, EventArgs e)
         {
-            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmRole);
+            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.RolePermissionForm);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -317,7 +317,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_CommodityInitialization_Click(object sender, EventArgs e)
         {
-            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmCommodityInitialization);
+            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.BatchDrgInitial);
             // Shown modally and disposed as soon as it closes.
             form.ShowDialog();
             form.Dispose();
@@ -591,7 +591,7 @@ namespace Evsatra.Frm.AppForm
         #endregion
         private void skinButton7_Click(object sender, EventArgs e)
         {
-            Form form = TradeManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmPosSale);
+            Form form = TradeManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.SaleDrug);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }

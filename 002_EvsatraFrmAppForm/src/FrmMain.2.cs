@@ -404,28 +404,28 @@ namespace Evsatra.Frm.AppForm
         {
             // Each menu handler gets its form from the module portal of its area and hosts it
             // through a new BaseForm's LoadFormToPanel.
-            Form frmplanbuy = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.frm采购管理计划单);
+            Form frmplanbuy = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.Purchase);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmplanbuy);
         }
         //采购验收单
         private void but_BuyIn_Click(object sender, EventArgs e)
         {
-            Form frmBuyIn = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.frm采购管理验收单);
+            Form frmBuyIn = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.BuyIn);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmBuyIn);
         }
         //采购退货单
         private void but_RtnOut_Click(object sender, EventArgs e)
         {
-            Form frmRtnOut = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.frm采购管理退货单);
+            Form frmRtnOut = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.RtnOut);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmRtnOut);
         }
         //采购拒收单
         private void but_RtnIn_Click(object sender, EventArgs e)
         {
-            Form frmRtnIn = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.frm采购管理拒收单);
+            Form frmRtnIn = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.RtnIn);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmRtnIn);
         }
@@ -434,21 +434,21 @@ namespace Evsatra.Frm.AppForm
         //盘点单
         private void but_Chk_Click(object sender, EventArgs e)
         {
-            Form frmChk = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.frm库存管理盘点单);
+            Form frmChk = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.Chk);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmChk);
         }
         //报溢报损单
         private void but_LO_Click(object sender, EventArgs e)
         {
-            Form frmLO = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.frm库存管理报溢报损单);
+            Form frmLO = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.LO);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmLO);
         }
         //物理销毁
         private void but_Destroy_Click(object sender, EventArgs e)
         {
-            Form frmDestroy = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.frm库存管理物理销毁单);
+            Form frmDestroy = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.DrugDestroy);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmDestroy);
         }
@@ -457,7 +457,7 @@ namespace Evsatra.Frm.AppForm
         //销售及出库
         private void but_SpotCheck_Click(object sender, EventArgs e)
         {
-            Form frmSpotCheck = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.frm销售管理POS销售);
+            Form frmSpotCheck = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.SpotCheckOut);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmSpotCheck);
         }
@@ -466,14 +466,14 @@ namespace Evsatra.Frm.AppForm
         //冲积分单
         private void but_Integral_Click(object sender, EventArgs e)
         {
-            Form frmIntegral = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.frm营业管理冲积分单);
+            Form frmIntegral = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.Integral);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmIntegral);
         }
         //出款单
         private void but_RetailManage_Click(object sender, EventArgs e)
         {
-            Form frmRetailManage = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.frm营业管理出款单);
+            Form frmRetailManage = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.Retail);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmRetailManage);
         }
@@ -482,42 +482,42 @@ namespace Evsatra.Frm.AppForm
         //药品养护计划
         private void but_MaintPlan_Click(object sender, EventArgs e)
         {
-            Form frmMaintPlan = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm药品养护计划);
+            Form frmMaintPlan = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmMaintPlan);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmMaintPlan);
         }
         //验收养护拆零台账
         private void but_MainTain_Click(object sender, EventArgs e)
         {
-            Form frmMan = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm药品养护验收养护);
+            Form frmMan = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmMainTain);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmMan);
         }
         //药品拆零销售台账
         private void but_ClearupBucket_Click(object sender, EventArgs e)
         {
-            Form frmClBucket = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm药品养护拆零销售台账);
+            Form frmClBucket = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmClearupBucket);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmClBucket);
         }
         //养护完成情况
         private void but_DressupBucket_Click(object sender, EventArgs e)
         {
-            Form frmSeBuck = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm药品养护台账);
+            Form frmSeBuck = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmDressupBucket);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmSeBuck);
         }
         //入库商品养护检查记录
         private void but_BuyInHistory_Click(object sender, EventArgs e)
         {
-            Form frmBuck = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm药品养护入库档案);
+            Form frmBuck = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmBuyInHistory);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmBuck);
         }
         //近效期品种报告跟踪处理
         private void but_CloseUseful_Click(object sender, EventArgs e)
         {
-            Form frnCloseUseful = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm药品养护近效期检查处理);
+            Form frnCloseUseful = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmCloseUseful);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frnCloseUseful);
         }
@@ -531,14 +531,14 @@ namespace Evsatra.Frm.AppForm
         //企业资质验收
         private void but_EnterpriseApv_Click(object sender, EventArgs e)
         {
-            Form frmApv = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm药品首营企业质量档案);
+            Form frmApv = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmEnterpriseApv);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmApv);
         }
         //药品资质验收
         private void but_DrugApv_Click(object sender, EventArgs e)
         {
-            Form frmApv = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm药品首营药品质量档案);
+            Form frmApv = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmDrugApv);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmApv);
         }
@@ -547,7 +547,7 @@ namespace Evsatra.Frm.AppForm
         //资质档案   
         private void but_QualityFiles_Click(object sender, EventArgs e)
         {
-            Form frmQua = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm药品质量管理档案);
+            Form frmQua = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmQualityFiles);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmQua);
         }
@@ -558,7 +558,7 @@ namespace Evsatra.Frm.AppForm
         //温湿记录   
         private void but_DrugHumiture_Click(object sender, EventArgs e)
         {
-            Form frmHumiture = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm药品质量管理温湿度);
+            Form frmHumiture = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmDrugHumiture);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmHumiture);
         }
@@ -567,14 +567,14 @@ namespace Evsatra.Frm.AppForm
         //仓库设施设备登记
         private void but_RegisterDevice_Click(object sender, EventArgs e)
         {
-            Form frmRegister = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm设备管理设备登记);
+            Form frmRegister = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmRegisterDevice);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmRegister);
         }
         //设施设备维修维护档案
         private void but_MaintainDevice_Click(object sender, EventArgs e)
         {
-            Form frmMaintain = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm设备维护档案);
+            Form frmMaintain = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmMaintainDevice);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmMaintain);
         }
@@ -583,28 +583,28 @@ namespace Evsatra.Frm.AppForm
         //定期培训考核记录
         private void but_Training_Click(object sender, EventArgs e)
         {
-            Form frmTraining = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm培训考核定期培训考核记录);
+            Form frmTraining = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmTraining);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmTraining);
         }
         //年度培训计划及完成情况记录
         private void but_AnnualTraining_Click(object sender, EventArgs e)
         {
-            Form frmAnTrain = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm培训考核年度培训);
+            Form frmAnTrain = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmAnnualTraining);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmAnTrain);
         }
         //质量管理团队人员健康体检管理
         private void but_BodyCheck_Click(object sender, EventArgs e)
         {
-            Form frmBdyChk = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm质量管理体检);
+            Form frmBdyChk = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmBodyCheck);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmBdyChk);
         }
         //卫生管理记录
         private void but_CleanRecord_Click(object sender, EventArgs e)
         {
-            Form frmClerecd = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frm质量管理卫生);
+            Form frmClerecd = Evsatra.Frm.GSPManage.ModulProtal.GetTargetForm(EnumFrm.frmCleanRecord);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmClerecd);
         }
@@ -614,77 +614,77 @@ namespace Evsatra.Frm.AppForm
         //进货单主表
         private void but_BuyInMainList_Click(object sender, EventArgs e)
         {
-            Form frmBuyIn = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计进货单主表);
+            Form frmBuyIn = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.BuyIn);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmBuyIn);
         }
         //进货单子表
         private void but_BuyInDetailList_Click(object sender, EventArgs e)
         {
-            Form frmBuyInD = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计进货单明细表);
+            Form frmBuyInD = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.BuyInDetail);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmBuyInD);
         }
         //销售单主表
         private void but_SaleMain_Click(object sender, EventArgs e)
         {
-            Form frmSal = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计销售出库主表);
+            Form frmSal = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.Sale);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmSal);
         }
         //销售单子表
         private void but_Sale_Click(object sender, EventArgs e)
         {
-            Form frmSal = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计销售明细表);
+            Form frmSal = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.SaleSum);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmSal);
         }
         //毛利率报
         private void but_ProfitTapMenu_Click(object sender, EventArgs e)
         {
-            Form frmPro = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计毛利表);
+            Form frmPro = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.Profit);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmPro);
         }
         //来往单位往来查询
         private void but_HisSearch_Click(object sender, EventArgs e)
         {
-            Form frmHisSch = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计重哪往来单位查询);
+            Form frmHisSch = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.HisSearch);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmHisSch);
         }
         //收发存月结报表
         private void but_MonthBalance_Click(object sender, EventArgs e)
         {
-            Form frmMonth = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计收发存月结报表);
+            Form frmMonth = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.MonthBalance);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmMonth);
         }
         //库存进销存明细
         private void but_Stock_Click(object sender, EventArgs e)
         {
-            Form frmStock = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计进销存明细);
+            Form frmStock = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.Stock);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmStock);
         }
         //收银报表
         private void but_Cashier_Click(object sender, EventArgs e)
         {
-            Form frmCash = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计收银报表);
+            Form frmCash = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.Cashier);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmCash);
         }
         //企业经营状况情况分析度量表
         private void but_BusiAnalysis_Click(object sender, EventArgs e)
         {
-            Form frmBusiAnam = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计企业相关情况分析度量表);
+            Form frmBusiAnam = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.BusiAnalysis);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmBusiAnam);
         }
         //进销存汇总表
         private void but_GoodInAndOutTapMenu_Click(object sender, EventArgs e)
         {
-            Form frmInOut = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计药品进销存汇总表);
+            Form frmInOut = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.TapGoodInAndOut);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmInOut);
         }

@@ -166,7 +166,7 @@ namespace Evsatra.Frm.AppForm
 
         private void skinButton2_Click_2(object sender, EventArgs e)
         {
-            var frm = ModulProtal.GetTargetForm(EnumFrm.FRM_HisSaleReport);
+            var frm = TradeManage.ModulProtal.GetTargetForm(EnumFrm.DisDrug);
             BaseForm f = new BaseForm();
             f.LoadFormToPanel(frm);
         }
@@ -180,7 +180,7 @@ namespace Evsatra.Frm.AppForm
 
         private void DrugDisp_Click(object sender, EventArgs e)
         {
-            var frm = ModulProtal.GetTargetForm(EnumFrm.FRM_WELNELIASaleWrite);
+            var frm = TradeManage.ModulProtal.GetTargetForm(EnumFrm.DrugDisp);
             BaseForm f = new BaseForm();
             f.LoadFormToPanel(frm);
         }
