@@ -234,3 +234,5 @@ INSERT INTO `jxc_good_batch` (`GoodCode`,`GoodStdCode`,`BatchNo`,`MftDate`,`Usef
 INSERT INTO `jxc_b_member` (`Name`,`Code`,`CardNo`,`MobileNo`,`sex`,`State`,`DiscountRate`,`InitialIntegral`,`TotalIntegral`,`CurrIntegral`,`CreateTime`) VALUES
 ('王五','M0001','M0001','13900000001',1,0,1,0,0,0,NOW()),
 ('赵六','M0002','M0002','13900000002',0,0,0.95,0,100,100,NOW());
+-- the data version the program's schema is at (TelService.GetVersion): an older one makes the login back up and quit for an upgrade
+INSERT INTO `jxc_s_sysinfo` (`IsDistinctGood`,`DataVersion`) VALUES (0,'136');

@@ -19,8 +19,6 @@ namespace Evsatra.Frm.AppForm
         [STAThread]
         static void Main()
         {
-            // This runs before the single-instance check, so a second launch still executes it.
-            DBHelper.ExecuteNonQuery(EvsaTra.Base.TSQL.TableTSQL.KeyValueTableCreate, System.Data.CommandType.Text, null);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
           
@@ -46,6 +44,8 @@ namespace Evsatra.Frm.AppForm
                     System.Diagnostics.Process.GetCurrentProcess().Kill();
                 }
                 DbConst.GetInstance().InitDbConst(b.ConnectionString);
+                // the key/value table, once the connection is known
+                DBHelper.ExecuteNonQuery(EvsaTra.Base.TSQL.TableTSQL.KeyValueTableCreate, System.Data.CommandType.Text, null);
 
                 //这一行是为后文，所有ConnectionString，指代系统配置的统一连接串。
 
