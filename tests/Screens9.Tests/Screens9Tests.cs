@@ -10,6 +10,7 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Common.WCF.TSQL;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
 using Evsatra.Frm.CCSystem.CollaborativeCommerceSystem;
+using Evsatra.Frm.GSPManage.ClearupBucket;
 using Evsatra.Frm.GSPManage.DressupBucket;
 using Evsatra.Frm.GSPManage.DrugApv;
 using Evsatra.Frm.GSPManage.EnterpriseApv;
@@ -51,6 +52,29 @@ namespace Screens9.Tests
             finally
             {
                 DBHelper.ExecuteNonQuery("delete from JXC_Gsp_DressupBucket where GoodName=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, name) });
+            }
+        }
+
+        [Fact]
+        public void AClearingSlipIsSavedAndLeavesTheDrawerAtWhatRemains()
+        {
+            ClearupBucketService service = new ClearupBucketService();
+            string code = "QD" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DBHelper.ExecuteNonQuery("insert into JXC_Gsp_DressupBucket(GoodCode,GoodName,BatchNo,Quantity,DressupQuantity) values (?c,'当归','B1',10,10)", CommandType.Text,
+                new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
+            try
+            {
+                // FrmClearupBucketNN: the drawer's count before clearing, then 审核 with 4 left
+                Assert.Equal(10, service.GetLastBucketCount(code, "B1"));
+                var slip = new JXC_Gsp_ClearupBucket { DBData = DateTime.Today, GoodCode = code, GoodName = "当归", BatchNo = "B1", BeforeQuantity = 10, LastQuantity = 4, CleanQuantity = 6, CleanReason = "霉变", OperName = "admin", RePsnName = "admin", ClearNo = code };
+                Assert.Equal(1, service.AddListAndLogFlow(new List<JXC_Gsp_ClearupBucket> { slip }));
+                Assert.Equal(4, service.GetLastBucketCount(code, "B1"));
+                Assert.Equal(6, service.GetList("ClearNo = '" + code + "'", "").Single().CleanQuantity);
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_Gsp_DressupBucket where GoodCode=?c", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
+                DBHelper.ExecuteNonQuery("delete from JXC_Gsp_ClearupBucket where GoodCode=?c", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
             }
         }
 
