@@ -10,8 +10,12 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
+using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.AutPwd;
+using Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn;
 using Evsatra.Common.UserDataCrl.Purchase;
+using Evsatra.Common.UserDataCrl.QueryGood;
+using EvsaTra.Base.Busi.Api.ElralorServer.Entity;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Xunit;
 
@@ -143,6 +147,73 @@ namespace UserDataCrl.Tests
                 List<JXC_Trd_BuyList> buyLines = service.GetPurListList("CG001");
                 Assert.Equal(new[] { "G1", "G2" }, buyLines.Select(l => l.GoodCode).OrderBy(c => c).ToArray());
                 Assert.Equal(30m, buyLines.Single(l => l.GoodCode == "G1").TotalAmt);
+            }
+        }
+
+        [Fact]
+        public void WarnForm_FindsStockedBatchesNearOrPastExpiry()
+        {
+            using (new ScratchDb(
+                "create table JXC_S_DataParam(ID int auto_increment primary key, Comment varchar(64), ColumnName varchar(32), ColumnValue varchar(128), ColumnType varchar(16))",
+                "create table jxc_good_baseinfo(GoodCode varchar(20) primary key, GoodName varchar(100), State int)",
+                "create table jxc_good_batch(GoodCode varchar(20), BatchNo varchar(30), UsefulDate datetime, StkQty decimal(18,4), RetailsStkQty decimal(18,4), Status int)",
+                "insert into jxc_good_baseinfo values ('G1','阿莫西林',1)",
+                // far off, and near but sold out: neither warns
+                "insert into jxc_good_batch values ('G1','B-FAR',date_add(now(), interval 12 month),5,0,1),('G1','B-EMPTY',date_add(now(), interval 1 month),0,0,1)"))
+            {
+                // the form writes its dates into the SQL as the Chinese Windows it runs on formats them
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("zh-CN");
+                Global.GetInstance().DrgCloseUsefulTime = 3;
+                try
+                {
+                    frmNearPeriodAndInventoryWarn frm = new frmNearPeriodAndInventoryWarn();
+                    Assert.False(frm.IsVisible());
+                    Assert.False(frm.IsExpired());
+                    DBHelper.ExecuteNonQuery("insert into jxc_good_batch values ('G1','B-NEAR',date_add(now(), interval 2 month),0,3,1),('G1','B-OLD',date_add(now(), interval -1 month),2,0,1)");
+                    Assert.True(frm.IsVisible());
+                    Assert.True(frm.IsExpired());
+                    frm.Dispose();
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
+            }
+        }
+
+        [Fact]
+        public void PlatformGood_IsTakenInUnderTheNextCodeWithAFirstApprovalRequest()
+        {
+            // against the database db/load.sh loads (its goods and units), as the program runs; what is written is removed
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            DbConst.GetInstance().DbName = "JXC";
+            Global.GetInstance().UserInfo = DBHelper.ReaderToModel<JXC_S_User>("select * from JXC_S_User where LoginName='admin'", System.Data.CommandType.Text, null);
+            string name = "云商品" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string code = null;
+            try
+            {
+                int next = Convert.ToInt32(DBHelper.ExecuteScalar("select max(cast(GoodCode as signed)) from JXC_Good_BaseInfo")) + 1;
+                FrmQueryPlatformGoodInfo frm = new FrmQueryPlatformGoodInfo();
+                DraneNixBase cloud = new DraneNixBase { GoodName = name, GoodType = "0", GoodUnit = "盒", PackingQty = 10, SpecialDrgType = "含麻复方", StorageCdtion = "阴凉区", FactoryName = "测试药厂" };
+                // what choosing a row of the platform list does
+                JXC_Good_BaseInfo good = (JXC_Good_BaseInfo)typeof(FrmQueryPlatformGoodInfo).GetMethod("GetSelectBaseInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(DraneNixBase) }, null).Invoke(frm, new object[] { cloud });
+                frm.Dispose();
+                code = good.GoodCode;
+
+                Assert.Equal(next.ToString().PadLeft(6, '0'), code);
+                JXC_Good_BaseInfo saved = new JXC_Good_BaseInfoService().GetModel(code);
+                Assert.Equal(name, saved.GoodName);
+                Assert.Equal(0, saved.SpecialDrgType);
+                Assert.Equal(1, saved.StorageCdtion);
+                Assert.Equal(10, saved.ConvertRate);
+                Assert.Equal(1, Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from JXC_Good_FirstApvTable where GoodCode='" + code + "'")));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_FirstApvTable where GoodName='" + name + "'");
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_BaseInfo where GoodName='" + name + "'");
+                DbConst.GetInstance().DbName = "mysql";
             }
         }
     }
