@@ -41,7 +41,7 @@ namespace AppForm.Tests
             }
         }
 
-        private static frmLogin Typed(string user, string password)
+        internal static frmLogin Typed(string user, string password)
         {
             frmLogin login = new frmLogin();
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
