@@ -37,19 +37,19 @@ namespace Evsatra.Frm.AppForm
             {
                 if (frm.strSF.Equals("处方登记查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.RcpForSale);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmPrescMedicineReportQuery);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
                 else if (frm.strSF.Equals("交班记录查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.ChangeShifts);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmShiftSummary_Query);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
                 else if (frm.strSF.Equals("访问流通"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.WebBrowser);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmVisitLiuTong);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
@@ -67,25 +67,25 @@ namespace Evsatra.Frm.AppForm
                 }
                 else if (frm.strSF.Equals("修改记录查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.UpdateHisData);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmCommonUpdateRecordQuery);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
                 else if (frm.strSF.Equals("操作日志查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.Log);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmCommonOperLogQuery);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
                 else if (frm.strSF.Equals("特殊药品登记查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.SpecialDrugs);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmSpecialMedicineReportQuery);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
                 else if (frm.strSF.Equals("医保月结单查询"))
                 {
-                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.XJYBMonth);
+                    Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.MonthBalanceQuery);
                     BaseForm baseForm = new BaseForm();
                     baseForm.LoadFormToPanel(form);
                 }
@@ -102,7 +102,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_MonCodeQuery_Click(object sender, EventArgs e)
         {
-            Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.MonCode);
+            Form form = StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frmMonCodeQuery);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }

@@ -614,77 +614,77 @@ namespace Evsatra.Frm.AppForm
         //进货单主表
         private void but_BuyInMainList_Click(object sender, EventArgs e)
         {
-            Form frmBuyIn = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.BuyIn);
+            Form frmBuyIn = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计进货单主表);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmBuyIn);
         }
         //进货单子表
         private void but_BuyInDetailList_Click(object sender, EventArgs e)
         {
-            Form frmBuyInD = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.BuyInDetail);
+            Form frmBuyInD = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计进货单明细表);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmBuyInD);
         }
         //销售单主表
         private void but_SaleMain_Click(object sender, EventArgs e)
         {
-            Form frmSal = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.Sale);
+            Form frmSal = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计销售出库主表);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmSal);
         }
         //销售单子表
         private void but_Sale_Click(object sender, EventArgs e)
         {
-            Form frmSal = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.SaleSum);
+            Form frmSal = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计销售明细表);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmSal);
         }
         //毛利率报
         private void but_ProfitTapMenu_Click(object sender, EventArgs e)
         {
-            Form frmPro = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.Profit);
+            Form frmPro = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计毛利表);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmPro);
         }
         //来往单位往来查询
         private void but_HisSearch_Click(object sender, EventArgs e)
         {
-            Form frmHisSch = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.HisSearch);
+            Form frmHisSch = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计重哪往来单位查询);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmHisSch);
         }
         //收发存月结报表
         private void but_MonthBalance_Click(object sender, EventArgs e)
         {
-            Form frmMonth = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.MonthBalance);
+            Form frmMonth = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计收发存月结报表);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmMonth);
         }
         //库存进销存明细
         private void but_Stock_Click(object sender, EventArgs e)
         {
-            Form frmStock = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.Stock);
+            Form frmStock = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计进销存明细);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmStock);
         }
         //收银报表
         private void but_Cashier_Click(object sender, EventArgs e)
         {
-            Form frmCash = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.Cashier);
+            Form frmCash = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计收银报表);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmCash);
         }
         //企业经营状况情况分析度量表
         private void but_BusiAnalysis_Click(object sender, EventArgs e)
         {
-            Form frmBusiAnam = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.BusiAnalysis);
+            Form frmBusiAnam = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计企业相关情况分析度量表);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmBusiAnam);
         }
         //进销存汇总表
         private void but_GoodInAndOutTapMenu_Click(object sender, EventArgs e)
         {
-            Form frmInOut = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.TapGoodInAndOut);
+            Form frmInOut = Evsatra.Frm.StatisticQuery.ModulProtal.GetTargetForm(EnumFrm.frm查询统计药品进销存汇总表);
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmInOut);
         }
