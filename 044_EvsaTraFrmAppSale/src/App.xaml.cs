@@ -3,14 +3,9 @@ using System.Windows;
 using System.Windows.Threading;
 using System.Runtime.InteropServices;
 using System.Reflection;
-using EvsaTra.Utility;
 using EvsaTra.AppSale.TSQL;
 using System.Security.Cryptography;
-using HandyControl.Themes;
-using HandyControl.Tools;
 using Utility.Tool;
-using HandyControl.Data;
-using EvsaTra.Base.Utils;
 using System.Windows.Controls;
 using Utility.Tool.Controls;
 

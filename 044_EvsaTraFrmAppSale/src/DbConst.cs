@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Data.Common;
-using Model.DataSync;
 using Evsatra.Frm.AppSale.BaseClass;
 
 namespace Evsatra.Frm.AppSale

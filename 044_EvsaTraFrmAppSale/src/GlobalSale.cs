@@ -4,7 +4,6 @@ using System.Linq;
 using Evsatra.Frm.AppSale.BaseClass;
 using System.IO;
 using System.Windows;
-using Evsatra.Frm.AppSale.Service;
 using System.Reflection;
 using EvsaTra.Frm.Utility;
 using System.Web.Script.Serialization;

@@ -1,9 +1,4 @@
-using AForge.Video.DirectShow;
 using HandyControl.Controls;
-using HandyControl.Data;
-using HandyControl.Interactivity;
-using IDCardInfo;
-using PictureManager;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -19,8 +14,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.AppSale.Pay;
-using Evsatra.Frm.AppSale.SaleBLL;
 using Control = System.Windows.Controls.Control;
 
 namespace Evsatra.Frm.AppSale

@@ -24,12 +24,7 @@ namespace Evsatra.Frm.AppSale
     using EvsaTra.AppSale.TSQL;
     using Evsatra.Frm.AppSale.BaseClass;
     using Evsatra.Frm.AppSale.Print;
-    using EvsaTra.Api.ElralorDataDown.Client.Lib;
-    using EvsaTra.Api.ElralorDataDown.Client.Lib.DataParam;
-    using Evsatra.Frm.AppSale.CommonStatic;
     using Newtonsoft.Json.Linq;
-    using AForge.Video;
-    using Evsatra.Speech;
     /// <summary>
     /// MainWindow.xaml 的交互逻辑
     /// </summary>

@@ -13,7 +13,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.Utility;
 
 namespace Evsatra.Frm.AppSale
 {

@@ -15,19 +15,11 @@ using Evsatra.Frm.AppSale.BaseClass;
 using System.Data;
 using Utility.Tool.Controls;
 using EvsaTra.Frm.Utility;  
-using EvsaTra.Frm.DocPrint;
 using Evsatra.Frm.Pay;
 using EvsaTra.Elralor.Data.Sync.Client;
 using System.Runtime.Serialization.Json;
-using Evsatra.YbStd.BJYb.BLL;
 using EvsaTra.Elralor.YiBao.Bjyb;
 using EvsaTra.Elralor.YiBao.Std;
-using EvsaTra.Api.Elralor.Base.Secure;
-using EvsaTra.Base.Core.Utility;
-using EvsaTra.Api.YbBjStd.Partner.Client;
-using Evsatra.Frm.AppSale.Helper_Print;
-using EvsaTra.Frm.AppSale.BLL;
-using EvsaTra.DataBase;
 
 namespace Evsatra.Frm.AppSale
 {

@@ -1,9 +1,7 @@
 namespace Evsatra.Frm.AppSale
 {
-    using DocZhResume;
     using FastReport;
     using HandyControl.Controls;
-    using HtmlRenderer.Core.Entities;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;
@@ -27,19 +25,11 @@ namespace Evsatra.Frm.AppSale
     using System.Windows.Media.Imaging;
     using System.Windows.Threading;
     using Evsatra.Frm.AppSale.BaseClass;
-    using EvsaTra.Frm.Biz.BaseClass;
-    using Evsatra.Frm.AppSale.Widget;
     using EvsaTra.Elralor.Data.Sync.Client;
-    using EvsaTra.NetDrug;
     using EvsaTra.Frm.Utility;
     using EvsaTra.Elralor.YiBao.Std;
     using Evsatra.GlobalHotKey;
-    using ThoughtWorks.QRCode.Codec;
-    using ThoughtWorks.QRCode.Codec.Data;
-    using ThoughtWorks.QRCode.Codec.Util;
     using Thread = System.Threading.Thread;
-    using Evsatra.Frm.AppSale.ELRALORYiBao;
-    using EvsaTra.Elralor.Modul.Yb.Std;
     using System.Diagnostics.CodeAnalysis;
     using System.Windows.Shapes;
 

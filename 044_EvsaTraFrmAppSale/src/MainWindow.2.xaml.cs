@@ -15,15 +15,12 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Xml;
 using EvsaTra.Frm.Utility;
-using EvsaTra.Frm.AutoDB;
 using EvsaTra.Elralor.Data.Sync.Client;
 using EvsaTra.Elralor.Manager.Main;
 using EvsaTra.AppSale.TSQL;
-using EvsaTra.AppSale.TSQL.Main;
 using Evsatra.Frm.AppSale.BaseClass;
 using Evsatra.Frm.AppSale.BaseClass.Entity;
 using Evsatra.Frm.AppSale.BaseClass.Rcp;
-using Evsatra.Frm.AppSale.BaseClass.Funs;
 using Window = System.Windows.Window;
 
 namespace Evsatra.Frm.AppSale

@@ -7,12 +7,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using EvsaTra.NetDrug.Common;
-using EvsaTra.NetDrug.Common.ApiModel;
 using Microsoft.Win32;
 using System.Reflection;
 using System.Management;
-using SimpleUpdater;
 
 namespace Evsatra.Frm.AppSale
 {

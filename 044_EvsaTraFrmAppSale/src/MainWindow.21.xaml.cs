@@ -1,16 +1,4 @@
 using HandyControl.Controls;
-using HandyControl.Data;
-using HandyControl.Expression.Media;
-using HandyControl.Expression.Shapes;
-using HandyControl.Interactivity;
-using HandyControl.Properties.Langs;
-using HandyControl.Tools;
-using HandyControl.Tools.Converter;
-using HandyControl.Tools.Extension;
-using HandyControl.Tools.Interop;
-using HandyControl.Tools.Win32;
-using HandyControl.Tools.WindowNative;
-using HandyControl.Tools.WPF;
 using System;
 using System.Diagnostics;
 using System.Windows;
@@ -26,17 +14,11 @@ using System.Windows.Media.Media3D;
 using System.Windows.Media.TextFormatting;
 using System.Windows.Shapes;
 using System.Windows.Shell;
-using Utility.Control;
-using VirtualizationExtensions;
 using WMControl;
 using WMControl.CountDown;
 using WMControl.SelectDate;
 using WMControl.Util;
 using WpfCustomControlLibrary.SplitPage;
-using WpfUtilityLibrary.DataGridColumn;
-using Xceed.Wpf.AvalonDock;
-using Xceed.Wpf.AvalonDock.Controls;
-using Xceed.Wpf.AvalonDock.Layout;
 
 
 namespace Evsatra.Frm.AppSale {

@@ -9,35 +9,19 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Markup;
-using Evsatra.EvsaTraServices.Model;
-using Evsatra.Frm.Utility;
 using System.Data;
 using Evsatra.Frm.AppSale.BaseClass;
 using Evsatra.Frm.AppSale.BaseClass.Rcp;
-using Evsatra.Frm.AppSale.BaseClass.DB;
 using Evsatra.Frm.AppSale.BaseClass.Entity;
-using Evsatra.Data.Entity;
 using System.Security.Cryptography;
-using SmartService.ClientConfig;
-using LegendFrameWork.Common;
 using HandyControl.Controls;
 using WpfMessageBox = HandyControl.Controls.MessageBox;
 using ComboBox = System.Windows.Controls.ComboBox;
 using ListBoxItem = System.Windows.Controls.ListBoxItem;
 using CheckBox = System.Windows.Controls.CheckBox;
 using System.Web;
-using Evsatra.EvsaTraServices;
-using LegendFrameWork.Entity;
-using AppSale.Properties;
-using Evsatra.Frm.AppSale.BaseClass.Upload;
-using Evsatra.EvsaTraServices.Interface;
 using Utility.Tool.Controls;
-using SimpleUpdater;
-using JxcService.Controller;
-using AppSale.Controller;
 using EvsaTra.Elralor.YiBao.Bjyb;
-using newJxc.Controller;
-using YjxcService.Controller;
 
 namespace Evsatra.Frm.AppSale
 {

@@ -11,13 +11,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
-using Tools.Wpf;
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.AppSale.BLL;
-using EvsaTra.Frm.DocPrint;
-using EvsaTra.Elralor.YiBao.Backup.Model.YiBao;
-using EvsaTra.Elralor.YiBao.Util;
-using EvsaTraFrmUtility;
 
 namespace Evsatra.Frm.AppSale
 {

@@ -12,19 +12,8 @@ using EvsaTra.Elralor.Manager;
 using Evsatra.Frm.AppSale.BaseClass;
 using Evsatra.Frm.AppSale.BaseClass.Rcp;
 using Evsatra.Frm.Pay;
-using EvsaTra.Base.Wcf.DataSync.Proxy;
-using EvsaTra.Base.Win.FrequentlyUse.Serial;
-using DataSync.Client;
-using SimpleUpdater;
 using HandyControl.Controls;
-using Evsatra.Frm.Common;
-using EvsaTra.AppSale.AutoDB;
-using Peony.Data;
 using Newtonsoft.Json;
-using EvsaTra.Edi.Parser;
-using EvsaTra.Frm.AppSale.WebAPI;
-using EvsaTra.Edi.Parser.Common;
-using EvsaTra.Api.ElralorDataDown.Client;
 using EvsaTra.Elralor.Data.Sync;
 
 namespace Evsatra.Frm.AppSale

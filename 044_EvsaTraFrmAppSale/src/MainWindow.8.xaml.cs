@@ -5,28 +5,15 @@ using System.Collections.Generic;
 using Evsatra.Frm.AppSale.BaseClass;
 using System.Data;
 using System.Windows.Threading;
-using Evsatra.Frm.AppSale.DataLib;
 using System.Windows.Media.Animation;
 using System.Reflection;
-using Evsatra.Service.TSQL;
 using System.Collections.ObjectModel;
 using System.ServiceModel;
 using System.Linq;
-using Evsatra.Frm.AppSale.SerialServices;
-using Evsatra.Frm.AppSale.Card;
-using EvsaTra.Speech;
 using Microsoft.Win32;
 using System.Web.Script.Serialization;
 using System.Windows.Documents;
-using Evsatra.Frm.AppSale.BaseClass.DGServices;
-using Evsatra.Frm.AppSale.Forms;
-using Evsatra.Frm.AppSale.Controls;
 using System.Windows.Interop;
-using HandyControl.Themes;
-using Evsatra.Frm.AppSale.BaseClass.GoldDragonServices;
-using Utility.Tool.Interfaces;
-using Utility.Tool.Attaches;
-using HandyControl.Data;
 
 namespace Evsatra.Frm.AppSale
 {

@@ -10,8 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Tools.StringExt;
-using Tools.Wpf;
 using Utility.Tool.Controls;
 using MessageBox = HandyControl.Controls.MessageBox;
 

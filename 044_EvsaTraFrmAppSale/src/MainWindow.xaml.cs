@@ -16,29 +16,13 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using Utility.Tool.Controls.Message;
 using WMControl;
-using Evsatra.Base.Wcf.DataSync;
-using Evsatra.Drug.Web.Query;
 using Evsatra.Frm.AppSale.BaseClass;
 using Evsatra.Frm.AppSale.BaseClass.Entity;
-using Evsatra.Frm.AppSale.BaseClass.Log;
 using Evsatra.Frm.AppSale.BaseClass.Rcp;
-using Evsatra.Frm.AppSale.BaseClass.Result;
-using Evsatra.Frm.AppSale.BaseClass.Server;
-using Evsatra.Frm.AppSale.HardwareLayer.Print;
 using Evsatra.Frm.AppSale.NotifyTip;
-using Evsatra.Frm.AutoDB;
-using Evsatra.Frm.AutoDB.DbManage;
-using EvsaTra.Api.ElralorDataDown.Client.Lib;
 using EvsaTra.AppSale.TSQL;
-using EvsaTra.Encrypt;
-using EvsaTra.freeAnquan.Lib.Base;
-using EvsaTra.Frm.Utility.Entity;
 using EvsaTra.Elralor.Data.Sync.Client;
-using EvsaTra.Elralor.Manager.Upgrade;
-using EvsaTra.Elralor.YiBao.Legacy;
-using EvsaTra.Elralor.YiBao.Std.Interface;
 
 namespace Evsatra.Frm.AppSale {
 public partial class MainWindow {

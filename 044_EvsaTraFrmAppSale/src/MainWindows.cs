@@ -26,18 +26,12 @@ namespace Evsatra.Frm.AppSale
     using System.Collections.ObjectModel;
     using System.Timers;
     using ICSharpCode.SharpZipLib.Zip;
-    using Evsatra.Elralor.YiBao;
     using System.Linq;
     using System.Windows.Threading;
     using System.Windows.Shapes;
     using System.Media;
-    using Evsatra.NetDrug.News;
     using Evsatra.Frm.AppSale.BaseClass.Entity;
-    using Evsatra.Frm.AppSale.Receipt;
     using Newtonsoft.Json;
-    using Evsatra.Elralor.Data.Sync.Client;
-    using ELRALOR.DH.Entity;
-    using Evsatra.Elralor.YiBao.Std.Entity.JSY;
     using static Evsatra.Frm.AppSale.BaseClass.BSetting;
     /// <summary>
     /// MainWindow.xaml 的互動邏輯

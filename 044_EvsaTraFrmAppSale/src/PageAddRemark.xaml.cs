@@ -1,9 +1,5 @@
-using Evsatra.Frm.AppSale.PageOther;
-using EvsaTra.Base.Wcf.BaseClass;
 using System.Windows;
 using System.Windows.Controls;
-using EvsaTra.AppSale.TSQL.BasicClass.Model;
-using EvsaTra.AppSale.TSQL.SaleClass;
 
 namespace Evsatra.Frm.AppSale
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.AppSale.DataBase;
 
 namespace Evsatra.Frm.AppSale
 {

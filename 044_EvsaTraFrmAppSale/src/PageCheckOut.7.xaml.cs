@@ -4,7 +4,6 @@ using Evsatra.Frm.AppSale.BaseClass;
 using System.Collections.Generic;
 using System.Windows.Media.TextFormatting;
 using System.Windows;
-using CommonLib;
 using System.ComponentModel;
 using EvsaTra.Elralor.YiBao.Std;
 using Tools.Wpf.Dialogs;
@@ -22,9 +21,6 @@ using EvsaTra.Elralor.YiBao.Std.Entity;
 using System.Diagnostics;
 using EvsaTra.Elralor.YiBao.Std.Entity.SiChuanResponse;
 using System.Configuration;
-using EvsaTra.Api.ElralorDataDown.Entity;
-using Evsatra.Frm.AppSale.BaseClass.Pay;
-using Evsatra.Speech;
 using EvsaTra.Elralor.YiBao.Bjyb;
 using System.Windows.Threading;
 

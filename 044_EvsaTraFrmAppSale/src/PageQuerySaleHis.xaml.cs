@@ -13,7 +13,6 @@ using System.Windows.Input;
 using Evsatra.Frm.AppSale.BaseClass;
 using Evsatra.Frm.AppSale.BaseClass.Pay.TLPay;
 using Evsatra.Frm.AppSale.Print;
-using EvsaTra.Elralor.Data.Sync.Client.Hts.Model;
 using EvsaTra.Elralor.YiBao.Std;
 using EvsaTra.Elralor.YiBao.Std.Entity;
 using EvsaTra.Elralor.YiBao.Std.Entity.SiChuanResponse;

@@ -11,17 +11,12 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Threading;
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.AppSale.BaseClass.WPF;
 using Evsatra.Frm.AppSale.Print;
 using System.Printing;
 using System.Data.SQLite;
 using Evsatra.GlobalHotKey;
-using Evsatra.Frm.AppSale.BaseClass.UIHelper;
 using System.IO;
-using EvsaTra.Elralor.YiBao.Std.Model;
 using EvsaTra.Frm.Utility;
-using EvsaTra.Frm.AppSale.BaseClass.WPF.UserControls;
-using EvsaTra.Elralor.YiBao.Std.Model.Enums;
 
 namespace Evsatra.Frm.AppSale
 {

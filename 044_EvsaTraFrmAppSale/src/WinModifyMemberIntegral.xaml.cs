@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.NetDrug.DataModel;
 
 namespace Evsatra.Frm.AppSale
 {

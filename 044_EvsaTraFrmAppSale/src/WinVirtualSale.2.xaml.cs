@@ -4,17 +4,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Evsatra.Base.Solution;
 using Evsatra.Frm.AppSale.BaseClass;
 using System.Web.Script.Serialization;
 using System.Collections.ObjectModel;
 using System.Windows.Controls.Primitives;
-using Evsatra.Frm.AppSale.Register;
 using System.Reflection;
 using System.Linq;
 using Newtonsoft.Json;
-using Evsatra.OutInterface;
-using BarcodeDisplay;
 using System.Windows.Input.Manipulations;
 
 

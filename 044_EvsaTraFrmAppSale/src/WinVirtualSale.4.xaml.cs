@@ -11,23 +11,12 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Threading;
 using System.Net.NetworkInformation;
-using Evsatra.Speech;
 using EvsaTra.AppSale.TSQL;
-using EvsaTra.Frm.AutoCommon;
 using Evsatra.Frm.AppSale.BaseClass;
-using EvsaTra.AppSale.All.BLL;
-using EvsaTra.AppSale.All.Model;
-using EvsaTra.Report.All.Model;
-using EvsaTra.YNetData.All.BLL;
-using EvsaTra.AppSale.All.Common;
-using EvsaTra.YNetData.All.Common;
 
 using System.Printing;
-using HtmlRenderer.WPF;
-using EvsaTra.Frm.DocPrint;
 using Evsatra.NetDrug;
 using BelleZo.Elralor.Modul.ValidatePort;
-using EvsaTra.Elralor.Manager.Upgrade;
 
 using WMControl;
 using EvsaTra.Frm.Utility;
@@ -41,20 +30,12 @@ using Window = Utility.Tool.Controls.Window;
 using ClickEventArgs = Utility.Tool.Controls.ClickEventArgs;
 using EvsaTra.Elralor.Data.Sync.Client;
 using System.Management;
-using EvsaTra.Api.ElralorDataDown.Client.Lib;
 using EvsaTra.Elralor.YiBao.Std;
-using EvsaTra.Frm.Common;
-using EvsaTra.Elralor.YiBao.Common;
 using Control = System.Windows.Controls.Control;
-using EvsaTra.Elralor.YiBao.Common.Model.MediInsure;
-using ValidatePort.Common;
 using System.Web.UI;
 
 using Evsatra.Frm.Pay;
-using Evsatra.Frm.Pay.Cls;
-using Evsatra.Frm.Pay.cmm;
 
-using EvsaTra.Elralor.Manager.Common;
 
 namespace Evsatra.Frm.AppSale
 {

@@ -5,15 +5,10 @@ using System.Windows;
 using System.Windows.Controls;
 using Evsatra.Frm.AppSale.BaseClass;
 using System.Windows.Input;
-using Evsatra.Frm.DocPrint.WpfPrint;
 using System.Windows.Media.Animation;
 using System.Windows.Interop;
 using Evsatra.Frm.Pay;
-using EvsaTra.Utility;
-using AForge.Video.DirectShow;
 using System.Data;
-using Evsatra.Frm.DocPrint;
-using Evsatra.Elralor.Data.Sync.Client;
 using System.Windows.Threading;
 using System.Reflection;
 using static Evsatra.Frm.AppSale.BaseClass.GlobalDefine;
@@ -21,8 +16,6 @@ using EvsaTra.Elralor.YiBao.Std;
 using System.Collections.ObjectModel;
 using Newtonsoft.Json;
 using System.Drawing.Imaging;
-using Evsatra.Frm.AppSale.CommonWindow;
-using Utility.Tool.Controls.Pagination;
 using Utility.Tool.Controls;
 
 namespace Evsatra.Frm.AppSale

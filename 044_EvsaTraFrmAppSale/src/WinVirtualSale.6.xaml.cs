@@ -8,12 +8,9 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Threading;
 using System.Collections.ObjectModel;
-using EvsaTra.Elralor.Manager.Upgrade;
 using EvsaTra.Frm.Utility;
 using EvsaTra.Elralor.Data.Sync.Client;
 using Evsatra.Frm.Pay;
-using EvsaTra.Model;
-using ThoughtWorks.QRCode.Geom;
 using System.Configuration;
 using System.Reflection;
 

@@ -1,8 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Data;
 using System.IO;
-using HandyControl.Data;
-using HandyControl.Properties.Langs;
 using Newtonsoft.Json;
 using System;
 using System.Net.NetworkInformation;
@@ -20,9 +18,7 @@ using System.Text;
 using FastReport;
 using System.Data.SQLite;
 using System.Runtime;
-using JXCBusiness;
 using MessageBox = System.Windows.MessageBox;
-using Evsatra.Frm.AppSale.Orders;
 namespace Evsatra.Frm.AppSale
 {
     public partial class WinVirtualSale : System.Windows.Window

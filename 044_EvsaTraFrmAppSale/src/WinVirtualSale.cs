@@ -1,7 +1,5 @@
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.AppSale.Modal;
 using Evsatra.GlobalHotKey;
-using Evsatra.GlobalHotKey.EventArgs;
 using System;
 using System.Data;
 using System.Windows;
@@ -9,8 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Linq;
-using Evsatra.OperModule.Platform.Client;
-using WPFEx.Controls;
 using System.Collections.Generic;
 using System.Management;
 using System.Collections.ObjectModel;

@@ -1,4 +1,3 @@
-using HtmlRenderer.Example.WPF;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -11,8 +10,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.AppSale.BaseClass.TheDownLoad;
-using EvsaTra.DataSync.JsonCs;
 using static Evsatra.Frm.AppSale.WinMemberMgt;
 using MessageBox = System.Windows.MessageBox;
 using Point = System.Windows.Point;

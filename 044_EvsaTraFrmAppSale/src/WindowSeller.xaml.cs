@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.AppSale.Module;
 using Utility.Tool.Controls;
 
 namespace Evsatra.Frm.AppSale

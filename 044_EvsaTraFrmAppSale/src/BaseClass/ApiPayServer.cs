@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Evsatra.Frm.AppSale.BaseClass.Pay;
 using Evsatra.Frm.AppSale.BaseClass.Pay.TLPay;
 using EvsaTra.Frm.Utility;
-using EvsaTra.Elralor.DataSteward.Wcf;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

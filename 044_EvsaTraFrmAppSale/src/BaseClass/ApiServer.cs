@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Windows.Forms;
 using Evsatra.Frm.AppSale.BaseClass.Entity;
-using Evsatra.Frm.AppSale.BaseClass.Pay;
 using Evsatra.Frm.AppSale.BaseClass.Rcp;
 using EvsaTra.Frm.Utility;
-using EvsaTra.Elralor.DataSteward.Wcf;
 
 
 namespace Evsatra.Frm.AppSale.BaseClass

@@ -1,4 +1,3 @@
-using EvsaTra.Elralor.Data.Sync.Wcf;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

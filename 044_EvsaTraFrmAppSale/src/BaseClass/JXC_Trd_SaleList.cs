@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using EvsaTra.Elralor.Common;
-using Evsatra.Frm.AppSale.LogHelper;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

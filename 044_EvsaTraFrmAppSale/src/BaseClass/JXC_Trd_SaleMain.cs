@@ -1,5 +1,4 @@
 using System;
-using Evsatra.Frm.AppSale.LogHelper;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using Evsatra.Frm.AppSale.Report_Class;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

@@ -6,10 +6,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
-using EvsaTra.Elralor.Data.Sync.Server;
 using System.Data.Common;
 using System.Text;
-using Evsatra.Frm.AppSale.Model;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Evsatra.Frm.AppSale.Model;
 using System.Data.Common;
 using System.Data;
 using Evsatra.Frm.Pay;

@@ -7,8 +7,6 @@ using System.Data.Common;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using Evsatra.Frm.AppSale.common;
-using Evsatra.Elralor.Data.Sync.Client;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

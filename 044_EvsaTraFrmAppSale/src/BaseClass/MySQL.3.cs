@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
-using Evsatra.Frm.AppSale.Dialogs;
 using EvsaTra.Elralor.Data.Sync.Client;
 using EvsaTra.Frm.Utility;
 namespace Evsatra.Frm.AppSale.BaseClass

@@ -9,8 +9,6 @@ using Evsatra.Frm.AppSale.BaseClass;
 using Newtonsoft.Json;
 using EvsaTra.Frm.Utility;
 using Evsatra.Frm.AppSale.BaseClass.Entity;
-using Evsatra.NetDrug.BaseClass.Entity;
-using ThoughtWorks.QRCode.Codec;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

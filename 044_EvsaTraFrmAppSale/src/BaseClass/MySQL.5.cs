@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.Common;
-using EvsaTra.Frm.AutoDB;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

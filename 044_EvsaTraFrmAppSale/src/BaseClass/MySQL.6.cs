@@ -5,7 +5,6 @@ using System.Text;
 using Evsatra.Frm.AppSale;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using Evsatra.Frm.Base;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;

@@ -8,10 +8,6 @@ using System.Data.Common;
 using System.Configuration;
 using System.Reflection;
 using EvsaTra.Frm.Utility;
-using EvsaTra.Frm.Utility.Model;
-using EvsaTra.Api.ElralorDataDown.Client.Lib;
-using EvsaTra.Api.ElralorDataDown.Client.Common;
-using Evsatra.Frm.AppSale.Service.Yibao;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

@@ -4,8 +4,6 @@ using System.Data.Common;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Text;
-using Evsatra.Frm.AppSale.Order;
-using Evsatra.Frm.AppSale.BaseInfo.YBMedicare;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

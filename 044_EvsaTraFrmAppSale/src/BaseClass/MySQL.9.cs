@@ -8,13 +8,7 @@ using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using System.Text;
-using Evsatra.Frm.Model;
-using Evsatra.Frm.Model.Jchl;
-using Evsatra.Frm.Module.AppSale;
-using Evsatra.Frm.Utility;
 using EvsaTra.Elralor.Data.Sync.Client;
-using Evsatra.Frm.AppSale.Frm.AppMargin;
-using EvsaTra.Frm.Utility.Api;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

@@ -4,7 +4,6 @@ using System.Text;
 using System.Data.Common;
 using System.Data;
 using System.Collections.ObjectModel;
-using Evsatra.Frm.AppSale.ViewModel;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

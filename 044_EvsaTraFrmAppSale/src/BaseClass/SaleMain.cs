@@ -1,6 +1,5 @@
 using System;
 using Evsatra.Frm.AppSale.BaseClass.DataBase;
-using tsqlEntityClass;
 using EvsaTra.Elralor.YiBao.Std.Entity;
 using System.Collections.Concurrent;
 using System.Windows;

@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using System;
-using Evsatra.Frm.Communication;
 using System.Reflection;
 using System.Text;
 using System.Data.Common;
 using System.Data;
-using EvsaTra.Elralor.Data.Server.WcfService;
-using Evsatra.Frm.AppSale.YJLAPI;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {

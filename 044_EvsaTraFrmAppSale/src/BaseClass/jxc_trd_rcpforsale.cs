@@ -1,5 +1,4 @@
 using System;
-using EvsaTra.Elralor.Data.MYSQL;
 namespace Evsatra.Frm.AppSale.BaseClass
 {
 	/// <summary>

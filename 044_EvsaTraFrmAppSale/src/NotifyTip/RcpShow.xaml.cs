@@ -1,11 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Evsatra.Frm.AppSale.BaseClass.DTO;
 using Evsatra.Frm.AppSale.BaseClass.Entity;
 using Evsatra.Frm.AppSale.BaseClass.Rcp;
-using Evsatra.Frm.AppSale.BaseClass.VO;
-using Evsatra.Frm.Utility.Extensions;
 
 namespace Evsatra.Frm.AppSale.NotifyTip
 {

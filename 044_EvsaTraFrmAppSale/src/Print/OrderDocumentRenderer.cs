@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using Evsatra.Frm.AppSale.BaseClass.Entity;
 using Newtonsoft.Json;
-using Evsatra.Frm.AppSale.BaseClass.QrCode;
 using System.Windows.Controls;
 
 namespace Evsatra.Frm.AppSale.Print

@@ -10,7 +10,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using FastReport;
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.AppSale.Bll;
 using EvsaTra.Frm.Utility;
 using EvsaTra.Elralor.YiBao.Std.Entity;
 

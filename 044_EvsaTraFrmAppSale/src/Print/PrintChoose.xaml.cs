@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using EvsaTra.NetDrug;
 using Evsatra.Frm.AppSale.BaseClass;
 using System.Printing;
 using PrintQueue = System.Printing.PrintQueue;

@@ -1,9 +1,6 @@
 using System;
 using Evsatra.Frm.AppSale.BaseClass;
-using EvsaTra.AppSale.TSQLBuild;
 using EvsaTra.Base;
-using EvsaTra.Elralor.Data.DbExtension;
-using EvsaTra.Elralor.Manager.BaseClass;
 
 namespace Evsatra.Frm.AppSale.Print
 {

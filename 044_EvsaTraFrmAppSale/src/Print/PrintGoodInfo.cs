@@ -1,8 +1,6 @@
 using System;
-using EvsaTra.Elralor.Data.DbExtension;
 using System.ComponentModel;
 using System.Windows;
-using EvsaTra.Elralor.Manager.BaseClass;
 
 namespace Evsatra.Frm.AppSale.Print
 {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Packaging;
 using System.Reflection;
-using System.Reports;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Markup;

@@ -1,5 +1,3 @@
-using EvsaTra.Elralor.Manager.BaseClass;
-using EvsaTra.Elralor.Data.Client.DbExtension;
 
 namespace Evsatra.Frm.AppSale.Print
 {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using EvsaTra.Elralor.Manager.BaseClass;
-using EvsaTra.Elralor.Data.Client.DbExtension;
 
 namespace Evsatra.Frm.AppSale.Print
 {

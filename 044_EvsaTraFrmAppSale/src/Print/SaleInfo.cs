@@ -1,18 +1,7 @@
 using System;
-using Evsatra.DataChange;
 using System;
 using EvsaTra.Frm.Utility;
-using EvsaTra.Model.Tb_Basic;
-using EvsaTra.BLL;
-using EvsatraBLL.Common;
-using EvsaTra.Model.Common;
-using EvsaTra.Common;
 using System.Windows;
-using EvsaTra.Model.Member;
-using EvsaTra.BLL.Common ;
-using EvsaTra.BLL.Basic;
-using EvsaTra.BLL.Member ;
-using NetDrugReport;
 
 namespace Evsatra.Frm.AppSale.Print
 {
