@@ -37,7 +37,6 @@ using Timer = System.Windows.Forms.Timer;
 using System.Windows.Documents.Serialization;
 using Org.BouncyCastle.Utilities;
 using static Evsatra.Frm.AppSale.MainWindow;
-using Status = Evsatra.Frm.TuntuKeeperSDK.Model.DTO.Status;
 using System.Runtime.Serialization.Json;
 
 namespace Evsatra.Frm.AppSale

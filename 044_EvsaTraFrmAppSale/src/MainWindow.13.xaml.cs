@@ -20,7 +20,6 @@ using System.Data.SQLite;
 using WMControl;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Diagnostics.CodeAnalysis;
-using Evsatra.Frm.AppSale.BaseClass.PushMessage;
 using WinForms = System.Windows.Forms;
 using System.Windows.Media.Animation;
 using EvsaTra.Elralor.Data.Sync.Client;
@@ -35,8 +34,6 @@ using System.Drawing.Printing;
 using System.Printing.IndexedProperties;
 using SqlSugar;
 using Formatting = Newtonsoft.Json.Formatting;
-using QueryState = Evsatra.Frm.AppSale.BaseClass.PushMessage.VipIsMain.Request.QueryState;
-using ElralorMemberStatu = Evsatra.Frm.AppSale.BaseClass.PushMessage.VipIsMain.Request.ElralorMemberStatu;
 namespace Evsatra.Frm.AppSale {
     /// <summary>
     /// MainWindow.xaml 的交互逻辑

@@ -9,7 +9,6 @@ using EvsaTra.Frm.Utility;
 using System.Data;
 using Utility.Tool.Controls;
 using System.Reflection;
-using Evsatra.Frm.AppSale.App.BaseClass;
 using System.Windows.Threading;
 using System.Windows.Controls.Primitives;
 using System.Windows.Markup;

@@ -32,7 +32,6 @@ namespace Evsatra.Frm.AppSale
     using System.Media;
     using Evsatra.Frm.AppSale.BaseClass.Entity;
     using Newtonsoft.Json;
-    using static Evsatra.Frm.AppSale.BaseClass.BSetting;
     /// <summary>
     /// MainWindow.xaml 的互動邏輯
     /// </summary>

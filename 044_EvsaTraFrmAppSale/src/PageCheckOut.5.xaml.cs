@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using EvsaTra.Elralor.YiBao.Bjyb.Entity.General;
 using EvsaTra.Elralor.YiBao.Std.Entity;
+using jxc_yb_goodsinfo = EvsaTra.Elralor.YiBao.Std.Entity.jxc_yb_goodsinfo;
 namespace Evsatra.Frm.AppSale
 {
     public partial class PageCheckOut : Page

@@ -29,7 +29,6 @@ using HandyControl.Controls;
 using EvsaTra.Elralor.YiBao.Std.Entity;
 using System.Runtime.CompilerServices;
 using EvsaTra.Elralor.Data.Sync.Client;
-using static HandyControl.Tools.Extension.ExecutionExtension;
 using System.Reflection;
 using Image = System.Drawing.Image;
 using Binding = System.Windows.Data.Binding;

@@ -14,7 +14,6 @@ using System.Reflection;
 using EvsaTra.Elralor.YiBao.Std;
 using EvsaTra.Elralor.YiBao.Std.Entity;
 using EvsaTra.Elralor.YiBao.Std.Entity.SiChuanResponse;
-using static Evsatra.Frm.AppSale.BaseClass.Global;
 using Evsatra.Frm.AppSale.BaseClass.Pay.TLPay;
 
 namespace Evsatra.Frm.AppSale

@@ -24,10 +24,6 @@ using Utility.Tool.Controls;
 
 using HandyControl.Controls;
 
-using Dialog = Utility.Tool.Controls.Dialog;
-using MessageBox = Utility.Tool.Controls.MessageBox;
-using Window = Utility.Tool.Controls.Window;
-using ClickEventArgs = Utility.Tool.Controls.ClickEventArgs;
 using EvsaTra.Elralor.Data.Sync.Client;
 using System.Management;
 using EvsaTra.Elralor.YiBao.Std;

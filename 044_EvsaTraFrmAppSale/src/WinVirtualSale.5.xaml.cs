@@ -11,7 +11,6 @@ using Evsatra.Frm.Pay;
 using System.Data;
 using System.Windows.Threading;
 using System.Reflection;
-using static Evsatra.Frm.AppSale.BaseClass.GlobalDefine;
 using EvsaTra.Elralor.YiBao.Std;
 using System.Collections.ObjectModel;
 using Newtonsoft.Json;

@@ -284,16 +284,6 @@ namespace Evsatra.Frm.AppSale
 		}
 
 		/// <summary>
-		/// Closing the seller panel sends focus back to the barcode box for the next scan.
-		/// </summary>
-		private void SaleGood_Cancel_Click(object sender, RoutedEventArgs e)
-		{
-			this.masklayer.Visibility = Visibility.Collapsed;
-			this.SaleGood_panl.Visibility = Visibility.Collapsed;
-			this.txtGoodBarCode.Focus();
-			this.txtGoodBarCode.SelectAll();
-		}
-		/// <summary>
 		/// Enter works in two steps. The first Enter resolves the typed name to a seller and sets
 		/// sellorSelectStatus to 1. The next Enter, with no typing in between, confirms via
 		/// SaleGoodOK_Click.

@@ -10,7 +10,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using Evsatra.Frm.AppSale.BaseClass;
-using static Evsatra.Frm.AppSale.WinMemberMgt;
 using MessageBox = System.Windows.MessageBox;
 using Point = System.Windows.Point;
 

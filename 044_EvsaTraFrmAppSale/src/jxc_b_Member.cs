@@ -430,7 +430,7 @@ namespace Evsatra.Frm.AppSale
         /// This is typed as jxc_b_Member from the BaseClass namespace, a separate type from this
         /// JXC_B_Member. The full name keeps the two apart.
         /// </summary>
-        public Evsatra.Frm.AppSale.BaseClass.jxc_b_Member Ybm { get; set; }
+        public jxc_b_Member Ybm { get; set; }
         public string Pwb { get; set; }
     }
 }

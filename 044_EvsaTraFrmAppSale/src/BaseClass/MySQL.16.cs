@@ -603,15 +603,6 @@ namespace Evsatra.Frm.AppSale.BaseClass
             return DBHelper.ExecuteNonQueryTran(lstSql);
         }
 
-        /// <summary>
-        /// This makes a value fit inside a single-quoted MySQL literal by doubling backslashes and
-        /// single quotes. For example, O'Neil becomes O''Neil and a\b becomes a\\b. A null value
-        /// becomes an empty string.
-        /// </summary>
-        private static string EscapeSqlText(object value)
-        {
-            return Convert.ToString(value).Replace("\\", "\\\\").Replace("'", "''");
-        }
 
         /// <summary>
         /// 挂单

@@ -200,14 +200,6 @@ namespace Evsatra.Frm.AppSale.BaseClass
             return strSql.ToString();
         }
 
-        /// <summary>
-        /// 转义SQL字符串字面量中的反斜杠和单引号
-        /// </summary>
-        private static string EscapeSqlText(object value)
-        {
-            if (value == null) return string.Empty;
-            return value.ToString().Replace("\\", "\\\\").Replace("'", "''");
-        }
 
         #region 挂单和提取挂单 
         public ObservableCollection<JXC_Trd_SuspendMain> GetSuspendMain(String sellerId, Int32 memberId = -1, String searchText = "", bool IsVirtualSale = false)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using Evsatra.Frm.AppSale.BaseClass.DataBase;
 using Evsatra.Frm.AppSale.BaseClass.Entity;
 namespace Evsatra.Frm.AppSale.BaseClass {
    /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Evsatra.Frm.AppSale.BaseClass.DataBase;
 using EvsaTra.Elralor.YiBao.Std.Entity;
 using System.Collections.Concurrent;
 using System.Windows;

@@ -58,7 +58,7 @@ namespace Evsatra.Frm.AppSale.Print
         /// query is appended after " where " and order after " order by ", so pass the bare clause
         /// without the keyword. Null, empty or whitespace-only input skips the clause entirely.
         /// </summary>
-        public List<Evsatra.Frm.AppSale.BaseClass.jxc_b_templatepart> GetListTemplatePart(string query, string order)
+        public List<jxc_b_templatepart> GetListTemplatePart(string query, string order)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(@"select ID, TName, TPName, TPContent, Words, Line, LinePosition, TPStyle  ");
@@ -71,7 +71,7 @@ namespace Evsatra.Frm.AppSale.Print
             {
                 strSql.Append(" order by " + order);
             }
-            return DBHelper.ReaderToList<Evsatra.Frm.AppSale.BaseClass.jxc_b_templatepart>(strSql.ToString().Trim(), 
+            return DBHelper.ReaderToList<jxc_b_templatepart>(strSql.ToString().Trim(), 
                 null);
         }
 
@@ -218,7 +218,7 @@ namespace Evsatra.Frm.AppSale.Print
         /// <summary>
         /// Loads the template whose IsInitial flag equals the argument.
         /// </summary>
-        public Evsatra.Frm.AppSale.BaseClass.jxc_b_template GetModelByBoolean(bool IsInitial)
+        public jxc_b_template GetModelByBoolean(bool IsInitial)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(@"select ID, TName, Width, TWidth, LeftRight, Words, IsInitial,IsMultiLabel  ");
@@ -227,7 +227,7 @@ namespace Evsatra.Frm.AppSale.Print
             DbParameter[] param = new DbParameter[] {
 				DBFactory.CreateParameter("?IsInitial", DbType.Boolean, IsInitial)
 			};
-            return DBHelper.ReaderToModel<Evsatra.Frm.AppSale.BaseClass.jxc_b_template>(strSql.ToString().Trim(), 
+            return DBHelper.ReaderToModel<jxc_b_template>(strSql.ToString().Trim(), 
                 System.Data.CommandType.Text, param);
         }
 

@@ -322,7 +322,7 @@ namespace Evsatra.Frm.AppSale.Print
         /// <summary>
         /// 身份证信息
         /// </summary>
-        public Evsatra.Frm.AppSale.BaseClass.Entity.IDCard IDCardInfo { get; set; }
+        public IDCard IDCardInfo { get; set; }
 
         /// <summary>
         /// 医保结算信息

@@ -1,0 +1,7 @@
+namespace Evsatra.Frm.AppSale
+{
+    /// <summary>Application-wide values kept on App.AppProperties.</summary>
+    public class AppProperties
+    {
+    }
+}

@@ -1,0 +1,304 @@
+using System;
+using System.Collections.Generic;
+
+namespace Evsatra.Frm.AppSale.BaseClass.Entity
+{
+    /// <summary>
+    /// Stock held by one basket line (goods and batch): the stock read, what the basket takes in
+    /// whole and split units, and what is left.
+    /// </summary>
+    public class SaleStkQty
+    {
+        public int ID { get; set; }
+        public JXC_Good_BaseInfo Info { get; set; }
+        public string GoodCode { get; set; }
+        public string BatchNo { get; set; }
+        public bool IsCanRetail { get; set; }
+        public decimal StkQty { get; set; }
+        public decimal RetailStkQty { get; set; }
+        public decimal SaleSStkQty { get; set; }
+        public decimal SaleRetailStkQty { get; set; }
+        public decimal SurplusStkQty { get; set; }
+        public decimal SurplusRetailStkQty { get; set; }
+        public decimal SplitRetailStkQty { get; set; }
+        public decimal NoSaleQty { get; set; }
+        public decimal NoSaleRetailQty { get; set; }
+    }
+
+    /// <summary>One price tier of a basket line: quantity sold at a price, and why.</summary>
+    public class SalePriceNum
+    {
+        public decimal SalePrice { get; set; }
+        public decimal SaleNum { get; set; }
+        public string Remark { get; set; }
+    }
+
+    /// <summary>A payment method chosen at checkout with the amount it takes.</summary>
+    public class JXC_B_Cambist_Ext
+    {
+        public JXC_B_Cambist Cambist { get; set; }
+        public decimal PayAmt { get; set; }
+        public bool IsReadOnly { get; set; }
+    }
+
+    /// <summary>A payment method with the amount paid through it in a shift (jxc_trd_salepay summed).</summary>
+    public class JXC_B_Cambist_Amt : JXC_B_Cambist
+    {
+        public decimal PayAmt { get; set; }
+    }
+    /// <summary>A row of jxc_trd_outordermain.</summary>
+    public class jxc_trd_outordermain
+    {
+        public int Status { get; set; }
+        public string OrderFrom { get; set; }
+        public string ShopName { get; set; }
+        public string ShopId { get; set; }
+        public string ShopSite { get; set; }
+        public int ShopOrderStatus { get; set; }
+        public string ShopBuyerId { get; set; }
+        public string CompanyId { get; set; }
+        public string DistributorsId { get; set; }
+        public string SupplierId { get; set; }
+        public string OutOrderNo { get; set; }
+        public string OnlineOrderNo { get; set; }
+        public string OutOrderFrom { get; set; }
+        public string OutOrderType { get; set; }
+        public DateTime? OutOrderDate { get; set; }
+        public DateTime? OutOrderModifyTime { get; set; }
+        public int OutOrderStatus { get; set; }
+        public decimal OutOrderDueAmt { get; set; }
+        public decimal OutOrderPayment { get; set; }
+        public decimal OutOrderFreeAmount { get; set; }
+        public string OutOrderLabels { get; set; }
+        public string OutOrderRemark { get; set; }
+        public string OutOrderSeller { get; set; }
+        public string OutOrderreferrerId { get; set; }
+        public string OutOrderReferrerName { get; set; }
+        public DateTime? OutOrderCreateTime { get; set; }
+        public DateTime? OutPayDate { get; set; }
+        public string OutPayId { get; set; }
+        public string OutPayCurrency { get; set; }
+        public string BuyerMsg { get; set; }
+        public string ReceiverCountry { get; set; }
+        public int ReceiverState { get; set; }
+        public string ReceiverCity { get; set; }
+        public string ReceiverDistrict { get; set; }
+        public string ReceiverTown { get; set; }
+        public string ReceiverAddress { get; set; }
+        public string ReceiverZip { get; set; }
+        public string ReceiverName { get; set; }
+        public string ReceiverMobile { get; set; }
+        public string ReceiverEmail { get; set; }
+        public DateTime? RecieveTime { get; set; }
+        public string LogisticsCompanyId { get; set; }
+        public string LogisticsCompany { get; set; }
+        public string LogisticsId { get; set; }
+        public string Freight { get; set; }
+        public string WmsId { get; set; }
+        public DateTime? PlanSendDate { get; set; }
+        public DateTime? SendDate { get; set; }
+        public int IsPayOnDelivery { get; set; }
+        public string InvoiceTitle { get; set; }
+        public string InvoiceType { get; set; }
+        public string InvoiceTaxNo { get; set; }
+        public string DataObj { get; set; }
+        public int Id { get; set; }
+    }
+
+    /// <summary>A row of jxc_trd_outorderlist.</summary>
+    public class jxc_trd_outorderlist
+    {
+        public string MainId { get; set; }
+        public string GoodCode { get; set; }
+        public string OutGoodCode { get; set; }
+        public string GoodName { get; set; }
+        public decimal Price { get; set; }
+        public decimal Quantity { get; set; }
+        public decimal PayAmt { get; set; }
+        public int IsGift { get; set; }
+        public string SubOrderId { get; set; }
+        public string RawOrderId { get; set; }
+        public decimal SalePrice { get; set; }
+    }
+
+    /// <summary>A row of jxc_b_iffygoods.</summary>
+    public class IffyGood
+    {
+        public string ID { get; set; }
+        public string GoodStdCode { get; set; }
+        public string DealType { get; set; }
+        public DateTime? StartTime { get; set; }
+        public DateTime? EndTime { get; set; }
+        public long DealNO { get; set; }
+        public string DealMemo { get; set; }
+        public string DealOrgName { get; set; }
+        public DateTime? ModifyTime { get; set; }
+        public string BatchNo { get; set; }
+        public string ProductName { get; set; }
+        public int State { get; set; }
+    }
+
+    /// <summary>A gift activity (jxc_s_giftmain) that applies to a basket line, with the price it totals.</summary>
+    public class jxc_s_giftsale : Evsatra.Busi.Entity.jxc_s_giftmain
+    {
+        public decimal TotalPrice { get; set; }
+    }
+
+    /// <summary>A usage/direction (jxc_s_rcpuseage) offered in the prescription usage dialog.</summary>
+    public class jxc_s_rcpuseage_extend
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    /// <summary>A value/text pair for combo boxes (users, doctors, data-library keys).</summary>
+    public class ComboItem
+    {
+        public string Value { get; set; }
+        public string Code { get; set; }
+        public string Text { get; set; }
+    }
+
+    /// <summary>A local change record (table syncdata) that is uploaded to the chain server.</summary>
+    public class Jxc_S_SyncData
+    {
+        public long Id { get; set; }
+        public string TableName { get; set; }
+        public string ColumnValues { get; set; }
+        public int Type { get; set; }
+        public DateTime CreateTime { get; set; }
+        public string Condition { get; set; }
+    }
+
+    /// <summary>The change record as the chain server's SyncLocalDataToServer takes it.</summary>
+    public class SyncData
+    {
+        public long Id { get; set; }
+        public string TableName { get; set; }
+        public string ColumnValues { get; set; }
+        public int Type { get; set; }
+        public DateTime CreateTime { get; set; }
+        public string Condition { get; set; }
+    }
+
+    /// <summary>Member key fields sent with each chain member call.</summary>
+    public class BaseMemberParam
+    {
+        public long ElralorId { get; set; }
+        public int LocalId { get; set; }
+        public string Code { get; set; }
+        public string Operator { get; set; }
+        public DateTime OperaTime { get; set; }
+    }
+
+    /// <summary>A stored-value change of a member (chain Member/UpdateMemMon).</summary>
+    public class UpdateMemMonParam : BaseMemberParam
+    {
+        public MemberMoneyHis MemMonHis { get; set; }
+    }
+
+    /// <summary>A points redemption of a member (chain Member/AddIntegralPrize).</summary>
+    public class IntegralPrizeParam : BaseMemberParam
+    {
+        public MemberPrizeHis MemPriHis { get; set; }
+    }
+
+    /// <summary>A scan-code payment sent to the CCB pay API.</summary>
+    public class PayMember
+    {
+        public string SupplierId { get; set; }
+        public string PayOrderNo { get; set; }
+        public string PayScanfCode { get; set; }
+        public decimal PayAmount { get; set; }
+        public string CustomerName { get; set; }
+        public string ClientIP { get; set; }
+        public string Remark { get; set; }
+    }
+
+    /// <summary>An order for which the CCB pay API gives a QR code.</summary>
+    public class OrderPay
+    {
+        public string SupplierId { get; set; }
+        public string PayOrderNo { get; set; }
+        public decimal PayAmount { get; set; }
+        public string Remark { get; set; }
+    }
+
+    /// <summary>Reply of the local ID-card reader service.</summary>
+    public class KaerIDCardInfo
+    {
+        public string ResultCode { get; set; }
+        public string errorCode { get; set; }
+        public IDCard Data { get; set; }
+        public IDCard rows { get; set; }
+    }
+
+    /// <summary>An advert of the customer display (ElralorMainApi GetViceScreenAD).</summary>
+    public class ElralorViceScreenAD
+    {
+        public int ID { get; set; }
+        public string FileName { get; set; }
+        public string FileUrl { get; set; }
+        public int FileType { get; set; }
+        public int SeqNo { get; set; }
+    }
+
+    /// <summary>A WeChat notice sent through the OA API.</summary>
+    public class OaWxNoticeSendParam
+    {
+        public string CorpCode { get; set; }
+        public string Title { get; set; }
+        public string Content { get; set; }
+    }
+
+    /// <summary>Goods fields shown beside the basket that JXC_Good_BaseInfo's query leaves out.</summary>
+    public class GoodInfoExtend
+    {
+        public string GoodStdCode { get; set; }
+        public string GBCode { get; set; }
+        public string ProductName { get; set; }
+        public string DoCode { get; set; }
+        public int GoodType { get; set; }
+        public string Factory { get; set; }
+        public string FactoryAddr { get; set; }
+        public string Style { get; set; }
+        public string DoesType { get; set; }
+        public string CommMethod { get; set; }
+        public string CommQty { get; set; }
+    }
+
+    /// <summary>The figures of one shift handover: sales by pay method, returns, member top-ups, cash.</summary>
+    public class ShiftDuty
+    {
+        public int ShiftDutyID { get; set; }
+        public int MachineNo { get; set; }
+        public string Login { get; set; }
+        public string UserName { get; set; }
+        public string SaleUser { get; set; }
+        public DateTime BeginTime { get; set; }
+        public DateTime EndTime { get; set; }
+        public string StrBeginTime { get; set; }
+        public string StrEndTime { get; set; }
+        public decimal SaleCountNum { get; set; }
+        public decimal SumAmt { get; set; }
+        public decimal TotalPayment { get; set; }
+        public decimal SaleRMB { get; set; }
+        public decimal SalePreCard { get; set; }
+        public decimal SaleUnionpayCard { get; set; }
+        public List<JXC_B_Cambist_Amt> SalePay { get; set; }
+        public decimal RtnInCountNum { get; set; }
+        public decimal RtnInTotalAmt { get; set; }
+        public decimal MemberPreAmt { get; set; }
+        public decimal MemberRecharAmt { get; set; }
+        public decimal MemberRecharAmtRMB { get; set; }
+        public decimal MemberRecharJF { get; set; }
+        public decimal MemberRecharUnionpayCard { get; set; }
+        public decimal MemberRecharWX { get; set; }
+        public decimal MemberRecharYBK { get; set; }
+        public decimal MemberRecharZFB { get; set; }
+        public decimal ShiftAmount { get; set; }
+        public decimal ChangeAmount { get; set; }
+        public string PettyCash { get; set; }
+        public string DifReason { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+
+namespace Evsatra.Frm.AppSale
+{
+    /// <summary>GetMonitorInfo's MONITORINFO (passed by reference as a class).</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public class MONITORINFO
+    {
+        public int cbSize = Marshal.SizeOf(typeof(MONITORINFO));
+        public RECT rcMonitor = new RECT();
+        public RECT rcWork = new RECT();
+        public int dwFlags = 0;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct RECT
+    {
+        public int left;
+        public int top;
+        public int right;
+        public int bottom;
+    }
+}
