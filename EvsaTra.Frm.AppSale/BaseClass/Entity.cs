@@ -23,6 +23,8 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public decimal SplitRetailStkQty { get; set; }
         public decimal NoSaleQty { get; set; }
         public decimal NoSaleRetailQty { get; set; }
+        public int RID { get; set; }
+        public DateTime? UsefulDate { get; set; }
     }
 
     /// <summary>One price tier of a basket line: quantity sold at a price, and why.</summary>
@@ -142,6 +144,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
     public class jxc_s_giftsale : Evsatra.Busi.Entity.jxc_s_giftmain
     {
         public decimal TotalPrice { get; set; }
+        public decimal DiscountAmt { get; set; }
     }
 
     /// <summary>A usage/direction (jxc_s_rcpuseage) offered in the prescription usage dialog.</summary>
@@ -224,13 +227,13 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public string Remark { get; set; }
     }
 
-    /// <summary>Reply of the local ID-card reader service.</summary>
+    /// <summary>An ID card as the local card-reader service (localhost:6045) returns it.</summary>
     public class KaerIDCardInfo
     {
-        public string ResultCode { get; set; }
-        public string errorCode { get; set; }
-        public IDCard Data { get; set; }
-        public IDCard rows { get; set; }
+        public string UserName { get; set; }
+        public string Certificate { get; set; }
+        public string Address { get; set; }
+        public string NationDesc { get; set; }
     }
 
     /// <summary>An advert of the customer display (ElralorMainApi GetViceScreenAD).</summary>
@@ -265,6 +268,13 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public string DoesType { get; set; }
         public string CommMethod { get; set; }
         public string CommQty { get; set; }
+        public string GoodBarCode { get; set; }
+        public bool IsImport { get; set; }
+        public int DrugType { get; set; }
+        public int? RcpDrgType { get; set; }
+        public string SBNo { get; set; }
+        public int? YBDrgType { get; set; }
+        public string RxType { get; set; }
     }
 
     /// <summary>The figures of one shift handover: sales by pay method, returns, member top-ups, cash.</summary>
@@ -300,5 +310,89 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public decimal ChangeAmount { get; set; }
         public string PettyCash { get; set; }
         public string DifReason { get; set; }
+    }
+
+    /// <summary>
+    /// 038's goods row with the columns the sale front's queries add: stock place names, stock held by
+    /// suspended orders, promotion and member-price limits, commission levels.
+    /// </summary>
+    public class JXC_Good_BaseInfo : Evsatra.Busi.Entity.JXC_Good_BaseInfo
+    {
+        public string StkName { get; set; }
+        public string ShelfName { get; set; }
+        public string YBDrgTypeText { get; set; }
+        public decimal NoSaleQty { get; set; }
+        public decimal NoSaleRetailQty { get; set; }
+        public int SaleNum { get; set; }
+        public int MinStcQty { get; set; }
+        public bool IsCheck { get; set; }
+        public int IsChainPurchase { get; set; }
+        public string EpidemicManageType { get; set; }
+        public bool IsMultiplyIntegral { get; set; }
+        public bool IsUploadSafeCode { get; set; }
+        public string CommLevel { get; set; }
+        public int CommLevelMethod { get; set; }
+        public decimal CommLevelQty { get; set; }
+        public int DaySpcType { get; set; }
+        public int TimeSpcType { get; set; }
+        public decimal hdxgshl { get; set; }
+        public decimal MemberCount { get; set; }
+        public int MemberPriceLimitType { get; set; }
+        public DateTime? MemberPriceLimitStartTime { get; set; }
+        public DateTime? MemberPriceLimitEndTime { get; set; }
+        public decimal MemberPriceLimitCount { get; set; }
+    }
+
+    /// <summary>038's user row with the cashier limits (jxc_s_user) and the seller chosen for the sale.</summary>
+    public class JXC_S_User : Evsatra.Busi.Entity.JXC_S_User
+    {
+        public string OrderMaxFavMethod { get; set; }
+        public decimal OrderMaxFav { get; set; }
+        public string GoodMaxFavMethod { get; set; }
+        public decimal GoodMaxFav { get; set; }
+        public int SaleID { get; set; }
+        public string SaleName { get; set; }
+        public bool IsLED { get; set; }
+    }
+
+    /// <summary>038's server configuration with the pay-merchant fields the pay calls read.</summary>
+    public class CorpConfig : Evsatra.Busi.Entity.CorpConfig
+    {
+        public string PayCustomerId { get; set; }
+        public int JoinPayType { get; set; }
+    }
+
+    /// <summary>038's points rule with the caption of its prize mode.</summary>
+    public class JXC_B_IntegralSet : Evsatra.Busi.Entity.JXC_B_IntegralSet
+    {
+        public string PrizeMode2 { get; set; }
+    }
+
+    /// <summary>038's points record with the caption of its prize mode.</summary>
+    public class JXC_B_IntegralListBase : Evsatra.Busi.Entity.JXC_B_IntegralListBase
+    {
+        public string PrizeMode2 { get; set; }
+    }
+
+    /// <summary>038's batch special price with the quantity already sold at it.</summary>
+    public class jxc_good_bargainprice_list : Evsatra.Busi.Entity.BusinessMM.jxc_good_bargainprice_list
+    {
+        public decimal MaxCurrentQty { get; set; }
+    }
+
+    /// <summary>038's purchase-request row with its grid row number.</summary>
+    public class jxc_good_ShortSupply : Evsatra.Busi.Entity.jxc_good_shortsupply
+    {
+        public int RowNum { get; set; }
+        public string GbCode { get; set; }
+    }
+
+    /// <summary>A gift of an activity as given with a sale: quantity, price, cost and amount.</summary>
+    public class jxc_s_giftgoods : Evsatra.Busi.Entity.jxc_s_giftgoods
+    {
+        public decimal SaleQty { get; set; }
+        public decimal SalePrice { get; set; }
+        public decimal Cost { get; set; }
+        public decimal TotalAmt { get; set; }
     }
 }

@@ -1,0 +1,15 @@
+namespace Evsatra.Frm.AppSale
+{
+    public partial class PageCheckOut
+    {
+        /// <summary>
+        /// The page whose pay state RestoreCheckedPays (PageCheckOut.6) rebuilds, and the flag it sets
+        /// when a restored pay is one of the first eight pay buttons.
+        /// </summary>
+        private sealed partial class PayRestoreContext
+        {
+            public PageCheckOut awa;
+            public bool more_ischked;
+        }
+    }
+}
