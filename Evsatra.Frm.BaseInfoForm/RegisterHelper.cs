@@ -3,7 +3,7 @@ using Microsoft.Win32;
 namespace Evsatra.Frm.BaseInfoForm
 {
     /// <summary>
-    /// 本机设置: string values kept under HKEY_CURRENT_USER\Software\Jalratra (frmImportFormApi's online/offline choice)
+    /// 本机设置: string values kept under HKEY_CURRENT_USER\Software\Jalratra (frmImportFormApi's online/offline choice; 044's print templates and special-drug text)
     /// </summary>
     public static class RegisterHelper
     {
@@ -18,6 +18,17 @@ namespace Evsatra.Frm.BaseInfoForm
             {
                 object value = key?.GetValue(name);
                 return value == null ? string.Empty : value.ToString();
+            }
+        }
+
+        /// <summary>
+        /// 键值是否存在
+        /// </summary>
+        public static bool IsExists(string name)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(SubKey))
+            {
+                return key?.GetValue(name) != null;
             }
         }
 

@@ -230,7 +230,7 @@ namespace Evsatra.Frm.AppSale {
                     txtDoctor.Tag = my.GetUserById(model.DoctorId.GetValueOrDefault());
                 }
                 //遍历并设置商品信息
-                ObservableCollection<Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo> infos = null;
+                ObservableCollection<JXC_Good_BaseInfo> infos = null;
                 if (details.Any())
                 {
                     // Single quotes are doubled so a code stays inside its SQL literal, e.g. A'1

@@ -204,7 +204,7 @@ namespace Evsatra.Frm.AppSale
                     return;
                 }
 
-                Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo baseInfo = this.QueryGood.SelectedItem as Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo;
+                JXC_Good_BaseInfo baseInfo = this.QueryGood.SelectedItem as JXC_Good_BaseInfo;
                 if (baseInfo == null)
                 {
                     return;

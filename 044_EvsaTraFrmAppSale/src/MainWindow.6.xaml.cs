@@ -26,7 +26,7 @@ namespace Evsatra.Frm.AppSale
             {
                 // The warning and expiry checks below run on the detail grid's selection. When the
                 // list view is visible, its selection is taken afterwards and replaces it.
-                Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo SelectGood = null;
+                JXC_Good_BaseInfo SelectGood = null;
                 //选中商品添加
                 if (QueryGood_Detail.Visibility == Visibility.Visible)
                 {
@@ -35,7 +35,7 @@ namespace Evsatra.Frm.AppSale
                         return;
                     }
                     SelectGood =
-                        QueryGood.SelectedItem as Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo;
+                        QueryGood.SelectedItem as JXC_Good_BaseInfo;
                 }
                 
                 if (SelectGood != null)
@@ -74,7 +74,7 @@ namespace Evsatra.Frm.AppSale
                         return;
                     }
                     SelectGood =
-                        QueryGoodList.SelectedItem as Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo;
+                        QueryGoodList.SelectedItem as JXC_Good_BaseInfo;
                 }
 
                 if (SelectGood == null)
@@ -297,8 +297,8 @@ namespace Evsatra.Frm.AppSale
             {
                 bool blnNotRetail = false;
                 blnNotRetail = Convert.ToBoolean(NotRetail.IsChecked);
-                ObservableCollection<Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo> obs =
-                     new ObservableCollection<Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo>();
+                ObservableCollection<JXC_Good_BaseInfo> obs =
+                     new ObservableCollection<JXC_Good_BaseInfo>();
                 if (blnNotRetail)
                 {
                     // The search text is wrapped in % on both sides so it matches anywhere in the

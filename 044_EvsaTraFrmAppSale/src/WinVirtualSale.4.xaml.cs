@@ -783,7 +783,7 @@ namespace Evsatra.Frm.AppSale
                 DataTable dt = my.GetBatchNoStkQty(current.GoodCode, current.BatchNo, IsBatchNo);
 
                 //获取药品拆零等信息
-                Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo info = my.GetModelGood(current.GoodCode);
+                JXC_Good_BaseInfo info = my.GetModelGood(current.GoodCode);
 
                 decimal totalSaleNum = current.SaleNum; //药品数量
 

@@ -104,7 +104,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public string InvoiceType { get; set; }
         public string InvoiceTaxNo { get; set; }
         public string DataObj { get; set; }
-        public int Id { get; set; }
+        public int? Id { get; set; }
     }
 
     /// <summary>A row of jxc_trd_outorderlist.</summary>
@@ -157,7 +157,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
     /// <summary>A value/text pair for combo boxes (users, doctors, data-library keys).</summary>
     public class ComboItem
     {
-        public string Value { get; set; }
+        public int Value { get; set; }
         public string Code { get; set; }
         public string Text { get; set; }
     }
@@ -266,8 +266,8 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public string FactoryAddr { get; set; }
         public string Style { get; set; }
         public string DoesType { get; set; }
-        public string CommMethod { get; set; }
-        public string CommQty { get; set; }
+        public int CommMethod { get; set; }
+        public decimal CommQty { get; set; }
         public string GoodBarCode { get; set; }
         public bool IsImport { get; set; }
         public int DrugType { get; set; }
@@ -338,8 +338,9 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public decimal hdxgshl { get; set; }
         public decimal MemberCount { get; set; }
         public int MemberPriceLimitType { get; set; }
-        public DateTime? MemberPriceLimitStartTime { get; set; }
-        public DateTime? MemberPriceLimitEndTime { get; set; }
+        public string MemberPriceLimitStartTime { get; set; }
+        public string MemberPriceLimitEndTime { get; set; }
+        public string UsefulDate { get; set; }
         public decimal MemberPriceLimitCount { get; set; }
     }
 
@@ -350,7 +351,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public decimal OrderMaxFav { get; set; }
         public string GoodMaxFavMethod { get; set; }
         public decimal GoodMaxFav { get; set; }
-        public int SaleID { get; set; }
+        public int? SaleID { get; set; }
         public string SaleName { get; set; }
         public bool IsLED { get; set; }
     }

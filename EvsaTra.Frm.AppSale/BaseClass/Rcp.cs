@@ -8,7 +8,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Rcp
     /// </summary>
     public class RemoteRcpModel
     {
-        public int Id { get; set; }
+        public int? Id { get; set; }
         public string Guid { get; set; }
         public string RecipeNo { get; set; }
         public DateTime? RecipeDate { get; set; }
@@ -21,12 +21,18 @@ namespace Evsatra.Frm.AppSale.BaseClass.Rcp
         public string DeloyName { get; set; }
         public string DrugName { get; set; }
         public string TotalAmt { get; set; }
+        public string UsageDesc { get; set; }
+        public int Rate { get; set; }
+        public string Url { get; set; }
+        public string RcpRealUrl { get; set; }
+        public string DoctAdvice { get; set; }
         public List<RcpHisDetails> Details { get; set; } = new List<RcpHisDetails>();
     }
 
     /// <summary>One drug line of a remote prescription.</summary>
     public class RcpHisDetails
     {
+        public string Guid { get; set; }
         public string DrugCode { get; set; }
         public string DrugName { get; set; }
         public decimal Quantity { get; set; }
@@ -41,7 +47,9 @@ namespace Evsatra.Frm.AppSale.BaseClass.Rcp
         public int? DrugAuditState { get; set; }
         public DateTime? StartTime { get; set; }
         public DateTime? EndTime { get; set; }
-        public int PageIndex { get; set; }
-        public int PageSize { get; set; }
+        public int? PageIndex { get; set; }
+        public int? PageSize { get; set; }
+        public bool IsPicked { get; set; }
+        public bool IsPrinted { get; set; }
     }
 }
