@@ -282,7 +282,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
     {
         public int ShiftDutyID { get; set; }
         public int MachineNo { get; set; }
-        public string Login { get; set; }
+        public JXC_S_User Login { get; set; }
         public string UserName { get; set; }
         public string SaleUser { get; set; }
         public DateTime BeginTime { get; set; }
@@ -295,7 +295,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public decimal SaleRMB { get; set; }
         public decimal SalePreCard { get; set; }
         public decimal SaleUnionpayCard { get; set; }
-        public List<JXC_B_Cambist_Amt> SalePay { get; set; }
+        public decimal SalePay { get; set; }
         public decimal RtnInCountNum { get; set; }
         public decimal RtnInTotalAmt { get; set; }
         public decimal MemberPreAmt { get; set; }

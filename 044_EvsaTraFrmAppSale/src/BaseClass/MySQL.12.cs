@@ -174,7 +174,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         /// </summary>
         public string GetAllCambistSql(string salePayAlias,bool isRtn=false)
         {
-           ObservableCollection<JXC_B_Cambist> cambists= DBHelper.ReaderToList<JXC_B_Cambist>("select * from jxc_b_cambist order by SeqNo ");
+           ObservableCollection<JXC_B_Cambist> cambists= new ObservableCollection<JXC_B_Cambist>(DBHelper.ReaderToList<JXC_B_Cambist>("select * from jxc_b_cambist order by SeqNo "));
            StringBuilder sbSql = new StringBuilder();
            string minus = "";
            if (isRtn)

@@ -593,7 +593,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 DBFactory.CreateParameter("?GoodName",DbType.String, GoodName),
                 DBFactory.CreateParameter("?IntegralQty",DbType.Decimal, IntegralQty),
             };
-            return DBHelper.ReaderToList<JXC_B_IntegralSet>(sbSql.ToString().Trim(), CommandType.Text, dbParameterSet);
+            return new ObservableCollection<JXC_B_IntegralSet>(DBHelper.ReaderToList<JXC_B_IntegralSet>(sbSql.ToString().Trim(), CommandType.Text, dbParameterSet));
             
 
         }
@@ -673,7 +673,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
             };
             
-            return DBHelper.ReaderToList<JXC_B_IntegralListBase>(sbSql.ToString().Trim(), CommandType.Text, dbParameterSet);
+            return new ObservableCollection<JXC_B_IntegralListBase>(DBHelper.ReaderToList<JXC_B_IntegralListBase>(sbSql.ToString().Trim(), CommandType.Text, dbParameterSet));
 
         }
 

@@ -62,7 +62,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                               };
 
 
-            return DBHelper.ReaderToList<JXC_B_IntegralSet>(sb.ToString().Trim(), CommandType.Text, parms);
+            return new ObservableCollection<JXC_B_IntegralSet>(DBHelper.ReaderToList<JXC_B_IntegralSet>(sb.ToString().Trim(), CommandType.Text, parms));
             #endregion
         }
         /// <summary>
@@ -234,7 +234,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 str.Append(" order by " + order);
             }
-            return DBHelper.ReaderToList<BatchPrize>(str.ToString().Trim(), CommandType.Text, null);
+            return new ObservableCollection<BatchPrize>(DBHelper.ReaderToList<BatchPrize>(str.ToString().Trim(), CommandType.Text, null));
         }
         #endregion
         /// <summary>

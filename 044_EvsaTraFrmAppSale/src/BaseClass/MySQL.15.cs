@@ -312,7 +312,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 DBFactory.CreateParameter("?UserID",DbType.Int16,UserID),
             };
 
-            ObservableCollection<RestingOrder> list = DBHelper.ReaderToList<RestingOrder>(SQL.ToString(), CommandType.Text, paras);
+            ObservableCollection<RestingOrder> list = new ObservableCollection<RestingOrder>(DBHelper.ReaderToList<RestingOrder>(SQL.ToString(), CommandType.Text, paras));
             // Loads the headers, then fetches members, item lines and stock lines with one query
             // each using IN lists, and attaches them to their headers in memory.
             if (list != null && list.Count > 0)
@@ -619,7 +619,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 DBFactory.CreateParameter("?CouponNo",DbType.String,"%"+couponNo+"%")
             };
 
-            ObservableCollection<jxc_trd_CouponMain> list = DBHelper.ReaderToList<jxc_trd_CouponMain>(SQL.ToString(), CommandType.Text, paras);
+            ObservableCollection<jxc_trd_CouponMain> list = new ObservableCollection<jxc_trd_CouponMain>(DBHelper.ReaderToList<jxc_trd_CouponMain>(SQL.ToString(), CommandType.Text, paras));
             if (list == null)
             {
                 list = new ObservableCollection<jxc_trd_CouponMain>();
@@ -659,7 +659,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                      DBFactory.CreateParameter("?PermitPerson",DbType.String,permitPerson)
                 };
             }
-            ObservableCollection<jxc_trd_CouponMain> list = DBHelper.ReaderToList<jxc_trd_CouponMain>(SQL.ToString(), CommandType.Text, paras);
+            ObservableCollection<jxc_trd_CouponMain> list = new ObservableCollection<jxc_trd_CouponMain>(DBHelper.ReaderToList<jxc_trd_CouponMain>(SQL.ToString(), CommandType.Text, paras));
             if (list == null)
             {
                 list = new ObservableCollection<jxc_trd_CouponMain>();

@@ -429,7 +429,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             // must not exceed the total. For example, a total of 120 matches a threshold of 100
             // but not 150. Unlike the code lookup, the limit here is checked against CreatedCount.
             var strSql = $"select * from jxc_trd_couponmain where IsStop=0 and CouSendType='MZ' and IFNULL(CreatedCount,0) < IFNULL(MaxCreateCount,0) and CouSendTypeValue <={totalAmt} and StartTime<=now() and EndTime >= now()";
-            return DBHelper.ReaderToList<jxc_trd_CouponMain>(strSql, CommandType.Text, null);
+            return new ObservableCollection<jxc_trd_CouponMain>(DBHelper.ReaderToList<jxc_trd_CouponMain>(strSql, CommandType.Text, null));
         }
 
         /// <summary>

@@ -232,7 +232,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 sql.Append(")");
                 parameters.Add(DBFactory.CreateParameter("?searchText", DbType.String, "%" + searchText + "%"));
             }
-            return DBHelper.ReaderToList<JXC_Trd_SuspendMain>(sql.ToString(), CommandType.Text, parameters.ToArray());
+            return new ObservableCollection<JXC_Trd_SuspendMain>(DBHelper.ReaderToList<JXC_Trd_SuspendMain>(sql.ToString(), CommandType.Text, parameters.ToArray()));
         }
 
         public DataTable GetJXC_Trd_SuspendMain(String query, bool IsVirtualSale = false)
@@ -254,7 +254,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             StringBuilder sql2 = new StringBuilder();
             if (IsVirtualSale) sql2.Append("select * from jxc_trd_virtualsuspendlist where spdSeqNo=?spdSeqNo order by PID asc ");
             else sql2.Append("select * from JXC_Trd_SuspendList where spdSeqNo=?spdSeqNo order by PID asc ");
-            return DBHelper.ReaderToList<JXC_Trd_SuspendList>(sql2.ToString(), CommandType.Text, new DbParameter[] { DBFactory.CreateParameter("?spdSeqNo", DbType.String, spdSeqNo) });
+            return new ObservableCollection<JXC_Trd_SuspendList>(DBHelper.ReaderToList<JXC_Trd_SuspendList>(sql2.ToString(), CommandType.Text, new DbParameter[] { DBFactory.CreateParameter("?spdSeqNo", DbType.String, spdSeqNo) }));
         }
 
         public ObservableCollection<JXC_Good_BaseInfo> GetGoodBaseInfos(string condition)
@@ -264,7 +264,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 sql += " where " + condition;
             }
-            return DBHelper.ReaderToList<JXC_Good_BaseInfo>(sql, CommandType.Text, null);
+            return new ObservableCollection<JXC_Good_BaseInfo>(DBHelper.ReaderToList<JXC_Good_BaseInfo>(sql, CommandType.Text, null));
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         {
             string sql = " select * from jxc_trd_salelist where GoodCode =?goodcode order by TrdTime desc";
             DbParameter[] parameters = new DbParameter[] { DBFactory.CreateParameter("?goodcode", DbType.String, goodcode) };
-            return DBHelper.ReaderToList<JXC_Trd_SaleList>(sql, CommandType.Text, parameters);
+            return new ObservableCollection<JXC_Trd_SaleList>(DBHelper.ReaderToList<JXC_Trd_SaleList>(sql, CommandType.Text, parameters));
         }
 
         public List<jxc_trd_promotion> GetPromotions(string condition)
@@ -472,7 +472,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             #endregion
 
             DbParameter[] parameters = new DbParameter[] { DBFactory.CreateParameter("?goodCode", DbType.String, goodCode) };
-            return DBHelper.ReaderToList<jxc_s_giftsale>(sql, CommandType.Text, parameters);
+            return new ObservableCollection<jxc_s_giftsale>(DBHelper.ReaderToList<jxc_s_giftsale>(sql, CommandType.Text, parameters));
         }
 
         public List<jxc_s_giftgoods> GetActiveGift(string ID)

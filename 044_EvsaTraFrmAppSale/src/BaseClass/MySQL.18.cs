@@ -217,7 +217,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         public ObservableCollection<JXC_Trd_SaleMain> GetMemberSaleMainRecord(int memberId, DateTime BeginTime, DateTime EndTime)
         {
             string strSql = string.Format("select * from jxc_trd_saleMain where MemberId = {0} and TrdTime BETWEEN '{1}' AND '{2}'", memberId, BeginTime, EndTime);
-            return DBHelper.ReaderToList<JXC_Trd_SaleMain>(strSql, CommandType.Text, (DbParameter[])null);
+            return new ObservableCollection<JXC_Trd_SaleMain>(DBHelper.ReaderToList<JXC_Trd_SaleMain>(strSql, CommandType.Text, (DbParameter[])null));
         }
         #endregion
 
@@ -231,7 +231,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         {
             var strSql = "select a.ID,a.SaleNo,a.TrdTime,a.goodcode,a.GoodStdCode,a.GBCode,a.GoodType,a.GoodBarCode,a.GoodName,a.ProductName,a.Factory,a.DoCode,a.DoesType,a.Style,a.BatchNo,a.MftDate,a.UsefulDate,a.IsImport,a.FactoryAddr,a.DrgType,a.ApvNo,a.IsRetail,a.Unit,a.Quantity,a.Price,a.Payment,a.CommAmt,a.Integral,a.RcpDrgType,a.SBNo,a.YBDrgType,a.RxType,a.SellerID,a.MemberID,a.DealType,a.SaleType,a.GiftGoodCode,a.OperID,a.OperTime,a.RptStatus,a.RptFileName,a.RcpID,a.RptBeforeStatus,a.MonCode,a.MinUnit,a.MinUnitCount,a.ConvertRate,a.MftDateEx,a.UsefulDateEx,a.MonType,a.RxSaleName,a.IdentityCard,a.RetailRate,a.Cost,a.IsYBDrug,a.DiscountIntegralState,a.IsUpload,a.OldPrice,a.dj_sn,a.FPrice,a.FPayment,a.CommAmtABC,a.SaleRemark,a.IsFavorable,a.StmType,a.ABCState,a.PriceTax,a.CommLevel,a.CommLevelMethod,a.CommLevelQty,a.CommLevelMoney,a.CommLevelAmt,a.ProvinceSBNo,a.EpidemicManageType,Telphone,u1.UserName as SellerName,u2.UserName as OperName from jxc_trd_salelist a left join jxc_s_user u1 on a.SellerID=u1.ID left join jxc_s_user u2 on a.OperID=u2.ID where SaleNo = '" + EscapeSqlValue(saleNo) + "'";
 
-            return DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql, CommandType.Text, (DbParameter[])null);
+            return new ObservableCollection<JXC_Trd_SaleList>(DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql, CommandType.Text, (DbParameter[])null));
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 strSql = "select a.ID,a.RtnNo as SaleNo,a.RtnTime as TrdTime,a.goodcode,a.GoodStdCode,a.GoodType,a.GoodName,a.DrugName as ProductName,a.Factory,a.DoesType,a.Style,a.BatchNo,a.MftDate,a.UsefulDate,a.IsRetailUnit as IsRetail,a.Unit,a.Quantity,a.Price,a.TotalAmt as Payment,a.CommAmt,a.Integral,a.SellerID,a.ClientID as MemberID,a.RetailRate,a.Cost,a.ABCState,a.CommLevel,a.CommLevelMethod,a.CommLevelQty,a.CommLevelMoney,a.CommLevelAmt,a.EpidemicManageType,u1.UserName as SellerName,u2.OperID,u2.OperName from jxc_trd_rtninlist a left join jxc_s_user u1 on a.SellerID=u1.ID left join jxc_trd_rtninmain u2 on a.RtnNo=u2.RtnNo where a.RtnNo = '" + EscapeSqlValue(saleNo) + "'";
             }
-            return DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql, CommandType.Text, (DbParameter[])null);
+            return new ObservableCollection<JXC_Trd_SaleList>(DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql, CommandType.Text, (DbParameter[])null));
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 strSql = "select a.ID,a.RtnNo as SaleNo,a.RtnTime as TrdTime,a.goodcode,a.GoodStdCode,a.GoodType,a.GoodName,a.DrugName as ProductName,a.Factory,a.DoesType,a.Style,a.BatchNo,a.MftDate,a.UsefulDate,a.IsRetailUnit as IsRetail,a.Unit,a.Quantity,a.Price,a.TotalAmt as Payment,a.CommAmt,a.Integral,a.SellerID,a.ClientID as MemberID,a.RetailRate,a.Cost,a.ABCState,a.CommLevel,a.CommLevelMethod,a.CommLevelQty,a.CommLevelMoney,a.CommLevelAmt,a.EpidemicManageType,u1.UserName as SellerName,u2.OperID,u2.OperName from jxc_trd_rtninlist a left join jxc_s_user u1 on a.SellerID=u1.ID left join jxc_trd_rtninmain u2 on a.RtnNo=u2.RtnNo where a.RtnNo = '" + EscapeSqlValue(saleNo) + "'";
             }
-            return DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql, CommandType.Text, (DbParameter[])null);
+            return new ObservableCollection<JXC_Trd_SaleList>(DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql, CommandType.Text, (DbParameter[])null));
         }
         #endregion
 
@@ -281,7 +281,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         public ObservableCollection<JXC_Trd_SaleList> GetMemberSaleRecord(int memberId, DateTime BeginTime, DateTime EndTime)
         {
             string strSql = string.Format("select * from jxc_trd_salelist where MemberId = {0} and TrdTime BETWEEN '{1}' AND '{2}'", memberId, BeginTime, EndTime);
-            return DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql, CommandType.Text, (DbParameter[])null);
+            return new ObservableCollection<JXC_Trd_SaleList>(DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql, CommandType.Text, (DbParameter[])null));
         }
         /// <summary>
         /// 获取会员指定商品在指定时间的销售记录
@@ -293,7 +293,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         public ObservableCollection<JXC_Trd_SaleList> GetMemberSaleRecord(int memberId, string goodcode, DateTime BeginTime, DateTime EndTime)
         {
             string strSql = string.Format("select * from jxc_trd_salelist where MemberId = {0} and GoodCode='{1}' and TrdTime BETWEEN '{2}' AND '{3}'", memberId, EscapeSqlValue(goodcode), BeginTime, EndTime);
-            return DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql, CommandType.Text, (DbParameter[])null);
+            return new ObservableCollection<JXC_Trd_SaleList>(DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql, CommandType.Text, (DbParameter[])null));
         }
         #endregion
         #region 获取本地参数配置
@@ -385,7 +385,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             string strPageSql = DataPage(pageIndex, pageSize);
 
             totalCount = StringExt.ToSafeInt(DBHelper.ExecuteScalar("select count(1) from jxc_trd_salelist a " + strJoinSql + strWhereSql, CommandType.Text, null));
-            return DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql + strJoinSql + strWhereSql + strOrder + " " + strPageSql, CommandType.Text, (DbParameter[])null);
+            return new ObservableCollection<JXC_Trd_SaleList>(DBHelper.ReaderToList<JXC_Trd_SaleList>(strSql + strJoinSql + strWhereSql + strOrder + " " + strPageSql, CommandType.Text, (DbParameter[])null));
         }
 
         /// <summary>
@@ -498,7 +498,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
             totalCount = StringExt.ToSafeInt(DBHelper.ExecuteScalar("select count(1) " + orderSql.ToString(), CommandType.Text, null));
 
-            return DBHelper.ReaderToList<JXC_Trd_SaleMain>(strSql + orderSql.ToString() + " " + strPageSql, CommandType.Text, (DbParameter[])null);
+            return new ObservableCollection<JXC_Trd_SaleMain>(DBHelper.ReaderToList<JXC_Trd_SaleMain>(strSql + orderSql.ToString() + " " + strPageSql, CommandType.Text, (DbParameter[])null));
         }
 
 
@@ -556,7 +556,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
             totalCount = StringExt.ToSafeInt(DBHelper.ExecuteScalar("select count(1) from (" + strSql + orderSql.ToString() + ") v", CommandType.Text, null));
 
-            return DBHelper.ReaderToList<JXC_Trd_SaleMain>(strSql + orderSql.ToString() + " " + strPageSql, CommandType.Text, (DbParameter[])null);
+            return new ObservableCollection<JXC_Trd_SaleMain>(DBHelper.ReaderToList<JXC_Trd_SaleMain>(strSql + orderSql.ToString() + " " + strPageSql, CommandType.Text, (DbParameter[])null));
         }
 
         /// <summary>
@@ -606,7 +606,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
             totalCount = StringExt.ToSafeInt(DBHelper.ExecuteScalar("select count(1) " + orderSql.ToString(), CommandType.Text, null));
 
-            return DBHelper.ReaderToList<JXC_Trd_SaleMain>(strSql + orderSql.ToString() + " " + strPageSql, CommandType.Text, (DbParameter[])null);
+            return new ObservableCollection<JXC_Trd_SaleMain>(DBHelper.ReaderToList<JXC_Trd_SaleMain>(strSql + orderSql.ToString() + " " + strPageSql, CommandType.Text, (DbParameter[])null));
         }
 
         #endregion

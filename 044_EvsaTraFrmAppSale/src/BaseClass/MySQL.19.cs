@@ -168,7 +168,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         {
             string sql = "select * from jxc_good_batch where goodcode=?GoodCode and (StkQty-NoSaleQty>0 or RetailsStkQty-NoSaleRetailQty>0) ORDER BY UsefulDateEx DESC ";
             DbParameter[] parameters = { DBFactory.CreateParameter("?GoodCode", DbType.String, goodCode) };
-            return DBHelper.ReaderToList<JXC_Good_BatchBase>(sql, CommandType.Text, parameters);
+            return new ObservableCollection<JXC_Good_BatchBase>(DBHelper.ReaderToList<JXC_Good_BatchBase>(sql, CommandType.Text, parameters));
         }
         /// <summary>
         /// 根据编号获取商品批次
@@ -178,7 +178,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         {
             string sql = @"SELECT b.*,(SELECT a.RetailRate FROM jxc_good_baseinfo a WHERE a.goodcode=b.goodcode) RetailRate FROM jxc_good_batch b WHERE b.goodcode=?GoodCode AND (b.StkQty-IFNULL(b.NoSaleQty,0)> 0 OR b.RetailsStkQty-IFNULL(b.NoSaleRetailQty,0)> 0) ORDER BY b.UsefulDateEx DESC";
             DbParameter[] parameters = { DBFactory.CreateParameter("?GoodCode", DbType.String, goodCode) };
-            return DBHelper.ReaderToList<JXC_Good_BatchBase>(sql, CommandType.Text, parameters);
+            return new ObservableCollection<JXC_Good_BatchBase>(DBHelper.ReaderToList<JXC_Good_BatchBase>(sql, CommandType.Text, parameters));
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         public ObservableCollection<jxc_s_area> GetAreas()
         {
             string sql = "select * from jxc_s_area ";
-            return DBHelper.ReaderToList<jxc_s_area>(sql, CommandType.Text);
+            return new ObservableCollection<jxc_s_area>(DBHelper.ReaderToList<jxc_s_area>(sql, CommandType.Text));
         }
         /// <summary>
         /// 获取医保区域名称
@@ -233,7 +233,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         {
             string sql = "select * from JXC_Trd_SaleList where SaleNo=?SaleNo and SBNo is not null and SBNo != '' ";
             DbParameter[] parameters = { DBFactory.CreateParameter("?SaleNo", DbType.String, saleNo) };
-            return DBHelper.ReaderToList<JXC_Trd_SaleList>(sql, CommandType.Text, parameters);
+            return new ObservableCollection<JXC_Trd_SaleList>(DBHelper.ReaderToList<JXC_Trd_SaleList>(sql, CommandType.Text, parameters));
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         {
             string sql = "select * from JXC_Trd_BuyList where goodcode=?GoodCode order by GoodArrTime desc";
             DbParameter[] parameters = { DBFactory.CreateParameter("?GoodCode", DbType.String, goodcode) };
-            return DBHelper.ReaderToList<JXC_Trd_BuyList>(sql, CommandType.Text, parameters);
+            return new ObservableCollection<JXC_Trd_BuyList>(DBHelper.ReaderToList<JXC_Trd_BuyList>(sql, CommandType.Text, parameters));
         }
 
         public ObservableCollection<jxc_trd_outordermain> GetOutOrderMain(string query, int pageSize = -1, int PageIndex = -1)
@@ -269,7 +269,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 sql += string.Format(" limit {0},{1}", pageSize * (PageIndex - 1), pageSize);
             }
-            return DBHelper.ReaderToList<jxc_trd_outordermain>(sql, CommandType.Text);
+            return new ObservableCollection<jxc_trd_outordermain>(DBHelper.ReaderToList<jxc_trd_outordermain>(sql, CommandType.Text));
         }
         public int GetOutOrderMainCount(string query)
         {
@@ -282,7 +282,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         public ObservableCollection<jxc_trd_outorderlist> GetOutOrderList(int MainId)
         {
             string sql = string.Format("select * from jxc_trd_outorderlist where MainId={0}", MainId);
-            return DBHelper.ReaderToList<jxc_trd_outorderlist>(sql, CommandType.Text);
+            return new ObservableCollection<jxc_trd_outorderlist>(DBHelper.ReaderToList<jxc_trd_outorderlist>(sql, CommandType.Text));
         }
 
         public bool SetOutOrderMainStatus(int MainId,int status)
@@ -320,7 +320,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 DBFactory.CreateParameter("?Start", DbType.DateTime, start),
                 DBFactory.CreateParameter("?End", DbType.DateTime, end)
             };
-            return DBHelper.ReaderToList<JXC_Trd_SaleList>(sql, CommandType.Text, parameters);
+            return new ObservableCollection<JXC_Trd_SaleList>(DBHelper.ReaderToList<JXC_Trd_SaleList>(sql, CommandType.Text, parameters));
         }
            
         #endregion
@@ -390,7 +390,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         {
             string sql = "SELECT goodcode,SaleRemark  from jxc_trd_salelist where SaleNo=?SaleNo";
             DbParameter[] parameters = { DBFactory.CreateParameter("?SaleNo", DbType.String, saleno) };
-            return DBHelper.ReaderToList<JXC_Trd_SaleList>(sql, CommandType.Text, parameters);
+            return new ObservableCollection<JXC_Trd_SaleList>(DBHelper.ReaderToList<JXC_Trd_SaleList>(sql, CommandType.Text, parameters));
         }
         /// <summary>
         /// 更新备注单
@@ -468,7 +468,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 DBFactory.CreateParameter("?Factory", DbType.String, factory)
             };
             totalCount = DBHelper.ExecuteScalar("select count(1) from (" + sql + condition.ToString() + ") v", CommandType.Text, createParameters()).ToSafeInt();
-            return DBHelper.ReaderToList<JXC_Good_BaseInfo>(sql + condition.ToString() + " " + sqlPage, CommandType.Text, createParameters());
+            return new ObservableCollection<JXC_Good_BaseInfo>(DBHelper.ReaderToList<JXC_Good_BaseInfo>(sql + condition.ToString() + " " + sqlPage, CommandType.Text, createParameters()));
         }
 
         public int InsertShortSupplyInfo(jxc_good_ShortSupply Shortsupplies, int shortsupplycount, string remark)
@@ -613,7 +613,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 DBFactory.CreateParameter("?ApvNo", DbType.String, apvno)
             };
             totalCount = DBHelper.ExecuteScalar("select count(1) from (" + sql + condition.ToString() + ") v", CommandType.Text, createParameters()).ToSafeInt();
-            return DBHelper.ReaderToList<jxc_good_ShortSupply>(sql + condition.ToString() + " " + sqlPage, CommandType.Text, createParameters());
+            return new ObservableCollection<jxc_good_ShortSupply>(DBHelper.ReaderToList<jxc_good_ShortSupply>(sql + condition.ToString() + " " + sqlPage, CommandType.Text, createParameters()));
         }
         /// <summary>
         /// /根据商品编号删除登记好的商品

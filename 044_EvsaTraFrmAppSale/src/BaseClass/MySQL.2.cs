@@ -54,7 +54,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DbParameter[] parameters = new DbParameter[] {
             DBFactory.CreateParameter("?GoodCode", DbType.String, GoodCode),
             };
-            ObservableCollection<JXC_Good_BaseInfo> obc = DBHelper.ReaderToList<JXC_Good_BaseInfo>(sb.ToString(), CommandType.Text, parameters);
+            ObservableCollection<JXC_Good_BaseInfo> obc = new ObservableCollection<JXC_Good_BaseInfo>(DBHelper.ReaderToList<JXC_Good_BaseInfo>(sb.ToString(), CommandType.Text, parameters));
             return obc;
         }
 
@@ -231,7 +231,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DBFactory.CreateParameter("?UsefulDate", DbType.String, DateTime.Now.ToString("yyyy-MM-dd"))
             };
             parameters.AddRange(batchParameters);
-            return DBHelper.ReaderToList<JXC_Good_BaseInfo>(sb.ToString(), CommandType.Text, parameters.ToArray());
+            return new ObservableCollection<JXC_Good_BaseInfo>(DBHelper.ReaderToList<JXC_Good_BaseInfo>(sb.ToString(), CommandType.Text, parameters.ToArray()));
         }
 
         /// <summary>
@@ -432,7 +432,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DBFactory.CreateParameter("?Factory", DbType.String, "%"+factory+"%"),
             };
 
-            ObservableCollection<JXC_Good_BaseInfo> modelJXC_Good_BaseInfos = DBHelper.ReaderToList<JXC_Good_BaseInfo>(sb.ToString(), CommandType.Text, parameters);
+            ObservableCollection<JXC_Good_BaseInfo> modelJXC_Good_BaseInfos = new ObservableCollection<JXC_Good_BaseInfo>(DBHelper.ReaderToList<JXC_Good_BaseInfo>(sb.ToString(), CommandType.Text, parameters));
 
             return modelJXC_Good_BaseInfos;
 
@@ -496,7 +496,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DBFactory.CreateParameter("?GoodCode", DbType.String, "%"+GoodCode+"%"),
             };
 
-            ObservableCollection<IffyGood> modelIffyGoods = DBHelper.ReaderToList<IffyGood>(sb.ToString(), CommandType.Text, parameters);
+            ObservableCollection<IffyGood> modelIffyGoods = new ObservableCollection<IffyGood>(DBHelper.ReaderToList<IffyGood>(sb.ToString(), CommandType.Text, parameters));
 
             return modelIffyGoods;
 

@@ -38,8 +38,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                       };
             
             
-            ObservableCollection<JXC_Good_BaseInfo> rtnList = DBHelper.ReaderToList<JXC_Good_BaseInfo>(strSql.ToString(),
-                CommandType.Text, parameters);
+            ObservableCollection<JXC_Good_BaseInfo> rtnList = new ObservableCollection<JXC_Good_BaseInfo>(DBHelper.ReaderToList<JXC_Good_BaseInfo>(strSql.ToString(),
+                CommandType.Text, parameters));
             return rtnList;
         }
 
@@ -72,8 +72,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                       };
 
 
-            ObservableCollection<JXC_Good_BaseInfo> rtnList = DBHelper.ReaderToList<JXC_Good_BaseInfo>(strSql.ToString(),
-                CommandType.Text, parameters);
+            ObservableCollection<JXC_Good_BaseInfo> rtnList = new ObservableCollection<JXC_Good_BaseInfo>(DBHelper.ReaderToList<JXC_Good_BaseInfo>(strSql.ToString(),
+                CommandType.Text, parameters));
             return rtnList;
         }
         public int GetGoodCount(string GoodCode = "", string style = "", string factory = "",bool IsZero=true,int GoodType=-1)
@@ -229,8 +229,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DbParameter[] parameters ={
                                           DBFactory.CreateParameter("?CardNo", DbType.String,CardNo)
                                       };
-            ObservableCollection<JXC_B_Member> BadList = DBHelper.ReaderToList<JXC_B_Member>(strSql.ToString(),
-                CommandType.Text, parameters);
+            ObservableCollection<JXC_B_Member> BadList = new ObservableCollection<JXC_B_Member>(DBHelper.ReaderToList<JXC_B_Member>(strSql.ToString(),
+                CommandType.Text, parameters));
             return BadList;
         }
 
@@ -260,8 +260,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
             }
             strSql.Append(condition);
             strSql.Append(DataPage(pageIndex, pageSize));
-            ObservableCollection<JXC_B_Member> BadList = DBHelper.ReaderToList<JXC_B_Member>(strSql.ToString(),
-                CommandType.Text, parameters);
+            ObservableCollection<JXC_B_Member> BadList = new ObservableCollection<JXC_B_Member>(DBHelper.ReaderToList<JXC_B_Member>(strSql.ToString(),
+                CommandType.Text, parameters));
             return BadList;
         }
         //获取会员通过接口

@@ -92,7 +92,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             // Only codes already tied to a sale are returned, meaning rows whose saleno is
             // non-null and non-empty.
             var sql = "select * from jxc_gsp_safecode where saleno is not null and length(saleno)>0 and safecode in(" + string.Join(",", safeCodes.Select((x, i) => "?SafeCode" + i)) + ")";
-            return DBHelper.ReaderToList<jxc_gsp_safecode>(sql, CommandType.Text, paras);
+            return new ObservableCollection<jxc_gsp_safecode>(DBHelper.ReaderToList<jxc_gsp_safecode>(sql, CommandType.Text, paras));
         }
 
         /// <summary>

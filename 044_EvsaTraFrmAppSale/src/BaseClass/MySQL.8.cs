@@ -276,7 +276,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                       DBFactory.CreateParameter("?BeginTime",DbType.DateTime,BeginTime),
                                       DBFactory.CreateParameter("?EndTime",DbType.DateTime,EndTime),
                                   };
-            return DBHelper.ReaderToList<SaleMain>(sbSql.ToString(), CommandType.Text, parms);
+            return new ObservableCollection<SaleMain>(DBHelper.ReaderToList<SaleMain>(sbSql.ToString(), CommandType.Text, parms));
         }
         /// <summary>
         /// 销售明细
@@ -340,7 +340,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DbParameter[] parms = {
                                       DBFactory.CreateParameter("?SaleNo",DbType.String,SaleNo),
                                   };
-            return DBHelper.ReaderToList<SaleBatchNo>(sbSql.ToString(), CommandType.Text, parms);
+            return new ObservableCollection<SaleBatchNo>(DBHelper.ReaderToList<SaleBatchNo>(sbSql.ToString(), CommandType.Text, parms));
         }
 
         /// <summary>
@@ -365,7 +365,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DbParameter[] parms = {
                                       DBFactory.CreateParameter("?SaleNo",DbType.String,SaleNo),
                                   };
-            return DBHelper.ReaderToList<JXC_Good_Sale>(sbSql.ToString(), CommandType.Text, parms);
+            return new ObservableCollection<JXC_Good_Sale>(DBHelper.ReaderToList<JXC_Good_Sale>(sbSql.ToString(), CommandType.Text, parms));
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DbParameter[] parms = {
                                      DBFactory.CreateParameter("?SaleNo",DbType.String,"%"+@SaleNo+"%"),
                                   };
-            return DBHelper.ReaderToList<SaleMain>(sbSql.ToString(), CommandType.Text, parms);
+            return new ObservableCollection<SaleMain>(DBHelper.ReaderToList<SaleMain>(sbSql.ToString(), CommandType.Text, parms));
         }
 
         public ObservableCollection<SaleMain> GetSaleMainRtnIn_bak(string SaleNo)
@@ -413,7 +413,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                      DBFactory.CreateParameter("?SDate",DbType.String,DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd")+" 00:00:00"),
                                      DBFactory.CreateParameter("?EDate",DbType.String,DateTime.Now.ToString("yyyy-MM-dd")+" 23:59:59"),
                                   };
-            return DBHelper.ReaderToList<SaleMain>(sbSql.ToString(), CommandType.Text, parms);
+            return new ObservableCollection<SaleMain>(DBHelper.ReaderToList<SaleMain>(sbSql.ToString(), CommandType.Text, parms));
         }
 
         public JXC_B_Member GetSaleMainMember(string SaleNo)
@@ -495,7 +495,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DbParameter[] parms = {
                                       DBFactory.CreateParameter("?MemberID",DbType.Int32,MemberID),
                                   };
-            return DBHelper.ReaderToList<SaleMain>(sbSql.ToString(), CommandType.Text, parms);
+            return new ObservableCollection<SaleMain>(DBHelper.ReaderToList<SaleMain>(sbSql.ToString(), CommandType.Text, parms));
         }
 
         /// <summary>

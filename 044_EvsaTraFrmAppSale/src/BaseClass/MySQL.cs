@@ -47,7 +47,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 			{
 				DBFactory.CreateParameter("?IsSaler", DbType.Boolean, true)
 			};
-            return DBHelper.ReaderToList<JXC_S_User>(sbSql.ToString(), System.Data.CommandType.Text, dbParams);
+            return new ObservableCollection<JXC_S_User>(DBHelper.ReaderToList<JXC_S_User>(sbSql.ToString(), System.Data.CommandType.Text, dbParams));
         }
 
         public JXC_S_User GetLogin(string name, string pwb)
@@ -144,7 +144,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 			{
 				DBFactory.CreateParameter("?UserName", DbType.String,"%"+ name + "%")
 			};
-            return DBHelper.ReaderToList<JXC_S_User>(sbSql.ToString(), CommandType.Text, dbParams);
+            return new ObservableCollection<JXC_S_User>(DBHelper.ReaderToList<JXC_S_User>(sbSql.ToString(), CommandType.Text, dbParams));
         }
 
         public ObservableCollection<JXC_S_User> GetDoctor(string name)
@@ -165,7 +165,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 			{
 				DBFactory.CreateParameter("?UserName", DbType.String,"%"+ name + "%")
 			};
-            return DBHelper.ReaderToList<JXC_S_User>(sbSql.ToString(), CommandType.Text, dbParams);
+            return new ObservableCollection<JXC_S_User>(DBHelper.ReaderToList<JXC_S_User>(sbSql.ToString(), CommandType.Text, dbParams));
         }
 
         public DataTable GetDoctor(int ID)
@@ -419,7 +419,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 				DBFactory.CreateParameter("?GoodCode", DbType.String,GoodCode),
                 DBFactory.CreateParameter("?UsefulDate", DbType.String,DateTime.Now.ToString("yyyy-MM-dd"))
             };
-            ObservableCollection<JXC_Good_BaseInfo> ModelGood = DBHelper.ReaderToList<JXC_Good_BaseInfo>(sbSql.ToString(), CommandType.Text, dbParams);
+            ObservableCollection<JXC_Good_BaseInfo> ModelGood = new ObservableCollection<JXC_Good_BaseInfo>(DBHelper.ReaderToList<JXC_Good_BaseInfo>(sbSql.ToString(), CommandType.Text, dbParams));
             return ModelGood;
         }
 

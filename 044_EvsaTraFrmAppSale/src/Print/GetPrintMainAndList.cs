@@ -327,7 +327,7 @@ namespace Evsatra.Frm.AppSale.Print
             builder.Append(" from( SELECT ");
             // Every pay method in jxc_b_cambist gets one nested CASE. The index suffix keeps each
             // parameter name unique.
-            ObservableCollection<JXC_B_Cambist> cambists = DBHelper.ReaderToList<JXC_B_Cambist>("select * from jxc_b_cambist order by SeqNo ", CommandType.Text, null);
+            ObservableCollection<JXC_B_Cambist> cambists = new ObservableCollection<JXC_B_Cambist>(DBHelper.ReaderToList<JXC_B_Cambist>("select * from jxc_b_cambist order by SeqNo ", CommandType.Text, null));
             List<DbParameter> allParams = new List<DbParameter>(p);
             int payIndex = 0;
             string sTemp = "";
