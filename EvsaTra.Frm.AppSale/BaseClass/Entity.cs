@@ -396,4 +396,24 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public decimal Cost { get; set; }
         public decimal TotalAmt { get; set; }
     }
+
+    /// <summary>A chosen seller kept in a control's Tag: the user ID and name.</summary>
+    public class KeyValue
+    {
+        public int? KeyInt { get; set; }
+        public string Value { get; set; }
+    }
+
+    /// <summary>A combo-box entry: "key" is the selected value, "Value" the text shown.</summary>
+    public class KeyValueMod<TKey, TValue>
+    {
+        public KeyValueMod(TKey key, TValue value)
+        {
+            this.key = key;
+            Value = value;
+        }
+
+        public TKey key { get; set; }
+        public TValue Value { get; set; }
+    }
 }

@@ -1,0 +1,44 @@
+namespace Evsatra.Frm.AppSale.BaseClass.Entity
+{
+    /// <summary>
+    /// The values of the ShiftDutyType parameter (交班类型: 0 till and cashier, 10 till only,
+    /// 20 cashier only, 30 the store), as the shift and shift-report queries test it.
+    /// </summary>
+    public enum ShiftDutyTypeStatus
+    {
+        按机器人员统一交班 = 0,
+        按机器统一交班 = 10,
+        按人员统一交班 = 20,
+        按店交班 = 30
+    }
+
+    /// <summary>The range a shift report covers, by the same ShiftDutyType values.</summary>
+    public enum ShiftDutyRangeEnum
+    {
+        收银机和员工 = 0,
+        收银机 = 10,
+        员工 = 20
+    }
+
+    /// <summary>
+    /// ShiftDutyType values as the sale statistics test them: the till (10) restricts to this till's
+    /// bills; the cashier (20) and the whole store (30) see every till's; below ShiftDutyTypeStore
+    /// (0, till and cashier) and for the cashier the figures are also the logged-in user's.
+    /// </summary>
+    public static class DCParam
+    {
+        public const int ShiftDutyTypeStore = 10;
+        public const int ShiftDutyTypeMachine = 10;
+        public const int ShiftDutyTypePharacist = 20;
+        public const int ShiftDutyTypeWholeStore = 30;
+    }
+
+    /// <summary>Where the line-edit panel puts the focus (DefaultSaleEditFocuse: 1 seller, 2 quantity, 3 price, 4 discount).</summary>
+    public enum EnumSaleEditFocuse
+    {
+        SaleMan = 1,
+        Num = 2,
+        Price = 3,
+        Discount = 4
+    }
+}
