@@ -175,7 +175,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
             return bret;
         }
@@ -202,7 +202,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
 
             }
             return IsNum;
@@ -255,7 +255,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
         }
 
@@ -314,7 +314,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "计算价格", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "计算价格", e);
             }
 
             return GetSaleListPrice;
@@ -512,7 +512,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
 
             return ListSale;
@@ -600,7 +600,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
             return dectmp;
         }
@@ -663,7 +663,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
             // Returns the discount as a fraction (0.9 for 90), or 1 when no percentage discount
             // applies.
@@ -713,7 +713,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
         }
     }

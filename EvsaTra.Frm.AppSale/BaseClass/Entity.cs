@@ -154,6 +154,13 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public string Name { get; set; }
     }
 
+    /// <summary>A text value and its caption for combo boxes (coupon numbers).</summary>
+    public class ComboItemStr
+    {
+        public string Value { get; set; }
+        public string Text { get; set; }
+    }
+
     /// <summary>A value/text pair for combo boxes (users, doctors, data-library keys).</summary>
     public class ComboItem
     {

@@ -52,3 +52,13 @@ namespace EvsaTra.Frm.Utility
         public string Msg { get; set; }
     }
 }
+
+namespace EvsaTra.Frm.Utility
+{
+    /// <summary>Reply of the settlement (payUtilWeb) API.</summary>
+    public class SettledBackResult
+    {
+        public string resultCode { get; set; }
+        public string resultMessage { get; set; }
+    }
+}
