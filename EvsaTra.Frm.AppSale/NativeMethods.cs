@@ -20,4 +20,22 @@ namespace Evsatra.Frm.AppSale
         public int right;
         public int bottom;
     }
+
+    /// <summary>WM_GETMINMAXINFO's MINMAXINFO, which MainWindow sets to the monitor's work area.</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct MINMAXINFO
+    {
+        public POINT ptReserved;
+        public POINT ptMaxSize;
+        public POINT ptMaxPosition;
+        public POINT ptMinTrackSize;
+        public POINT ptMaxTrackSize;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct POINT
+    {
+        public int x;
+        public int y;
+    }
 }

@@ -335,7 +335,6 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public bool IsCheck { get; set; }
         public int IsChainPurchase { get; set; }
         public string EpidemicManageType { get; set; }
-        public bool IsMultiplyIntegral { get; set; }
         public bool IsUploadSafeCode { get; set; }
         public string CommLevel { get; set; }
         public int CommLevelMethod { get; set; }

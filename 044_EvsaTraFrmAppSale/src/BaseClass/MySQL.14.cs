@@ -494,7 +494,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 catch (Exception ex)
                 {
                     isSuccess = false;
-                    EvsaTra.Frm.Utility.ErrorHandler.LogError("MySQL_MemberShared_CheckMemberPwb", "校验共享会员密码错误", ex, false);
+                    ErrorHandler.LogError("MySQL_MemberShared_CheckMemberPwb", "校验共享会员密码错误", ex, false);
                 }
             }
             else

@@ -34,7 +34,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                 + "\"customerid\": \"" + GlobalSale.GetInstance().ServerCorpConfig.PayCustomerId + "\""
                                 + "}";
             ResponseModel<string> model;
-            EvsaTra.Frm.Utility.WebHelper.Instrance.RequestPostDataShaderJson<ResponseModel<string>>(uri, postData, out model, "utf-8", null, "application/json");
+            WebHelper.Instrance.RequestPostDataShaderJson<ResponseModel<string>>(uri, postData, out model, "utf-8", null, "application/json");
 
             if (model?.rows != null)
             {

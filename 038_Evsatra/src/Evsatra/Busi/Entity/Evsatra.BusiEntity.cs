@@ -1106,6 +1106,10 @@ namespace Evsatra.Busi.Entity
         /// 云端商品ID
         /// </summary>
         public string YunUPID { get; set; }
+        /// <summary>
+        /// 是否参与积分倍增（会员日多倍积分）
+        /// </summary>
+        public bool IsMultiplyIntegral { get; set; }
     }
 
     #region JXC_Good_BaseInfoEx
