@@ -133,7 +133,7 @@ namespace Evsatra.Frm.AppSale
         /// </summary>
         /// <param name="sMess"></param>
         /// <param name="ex"></param>
-        public static void LogError(string moduleName, string sMess, Exception ex, bool isAlert = false)
+        public static void LogError(string moduleName, string sMess, Exception ex = null, bool isAlert = false)
         {
             StreamWriter swLog = InitLog("Error");
             // Entries in Error.log start with the assembly and file versions.

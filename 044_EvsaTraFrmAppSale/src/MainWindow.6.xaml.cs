@@ -229,13 +229,13 @@ namespace Evsatra.Frm.AppSale
                             {
                                 if (GlobalSale.GetInstance().IsSellor)
                                 {
-                                    cboSeller.Tag = new Evsatra.Frm.AppSale.BaseClass.KeyValue()
+                                    cboSeller.Tag = new KeyValue()
                                     { KeyInt = Login.ID, Value = Login.UserName ?? "" };
                                     cboSeller.Text = Login.UserName ?? "";
                                 }
                                 else
                                 {
-                                    cboSeller.Tag = new Evsatra.Frm.AppSale.BaseClass.KeyValue()
+                                    cboSeller.Tag = new KeyValue()
                                     { KeyInt = Login.SaleID, Value = Login.SaleName ?? "" };
                                     cboSeller.Text = Login.SaleName ?? "";
                                 }

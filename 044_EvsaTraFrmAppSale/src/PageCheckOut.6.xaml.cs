@@ -40,7 +40,7 @@ namespace Evsatra.Frm.AppSale
                         {
                             awa.listChkedPays.Add(chkpay);
                             awa.AddPayInput(chkpay);
-                            awa.SetPayButtonCheckState(item, isCheck: true);
+                            awa.SetPayButtonCheckState(item, isChecked: true);
                             // Sets more_ischked only when this restored pay is among the first
                             // eight entries of cambistAll; it is never set back to false here.
                             JXC_B_Cambist topPay = awa.cambistAll.Take(8).FirstOrDefault((JXC_B_Cambist a) => a.Code == chkpay.Cambist.Code);
@@ -53,7 +53,7 @@ namespace Evsatra.Frm.AppSale
                             continue;
                         }
                         awa.listNoChkedPays.Add(item);
-                        awa.SetPayButtonCheckState(item, isCheck: false);
+                        awa.SetPayButtonCheckState(item, isChecked: false);
                     }
                 }
                 // A null or empty coupon list leaves the existing favourableInfoCollection

@@ -334,7 +334,6 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public int MinStcQty { get; set; }
         public bool IsCheck { get; set; }
         public int IsChainPurchase { get; set; }
-        public string EpidemicManageType { get; set; }
         public bool IsUploadSafeCode { get; set; }
         public string CommLevel { get; set; }
         public int CommLevelMethod { get; set; }

@@ -347,7 +347,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         {
             string strSql = string.Format(@"select ID Value,UserName Text from JXC_S_User where DoctorType='02' and UserName=?UserName and State=0 order by ID ");
             DbParameter[] dbp = { DBFactory.CreateParameter("?UserName", DbType.String, DoctName) };
-            ComboItem Model = DBHelper.ReaderToModel<ComboItem>(strSql, dbp: dbp);
+            ComboItem Model = DBHelper.ReaderToModel<ComboItem>(strSql, paras: dbp);
             return Model;
         }
 
@@ -408,7 +408,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DbParameter[] parameters ={
                                           DBFactory.CreateParameter("?Name", DbType.String,name ?? "")
                                       };
-            return DBHelper.ReaderToModel<JXC_S_User>(strSql, CommandType.Text,dbp:parameters);
+            return DBHelper.ReaderToModel<JXC_S_User>(strSql, CommandType.Text,paras:parameters);
         }
 
         /// <summary>
@@ -418,7 +418,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         public JXC_S_User GetUserById(int Id)
         {
             string strSql = string.Format(@" select * from JXC_S_User where ID={0} ",Id);
-            return DBHelper.ReaderToModel<JXC_S_User>(strSql, CommandType.Text, dbp: null);
+            return DBHelper.ReaderToModel<JXC_S_User>(strSql, CommandType.Text, paras: null);
         }
 
 
@@ -435,7 +435,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 strSql += @" and " + query;
             }
             strSql += @" order by ID ";
-            ComboItem model = DBHelper.ReaderToModel<ComboItem>(strSql, CommandType.Text,dbp:null);
+            ComboItem model = DBHelper.ReaderToModel<ComboItem>(strSql, CommandType.Text,paras:null);
             return model;
         }
 
@@ -508,7 +508,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 strSql.Append(" where " + query);
             }
-            object obj = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text,dbp:null);
+            object obj = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text,paras:null);
             return Convert.ToInt32(obj);
         }
 

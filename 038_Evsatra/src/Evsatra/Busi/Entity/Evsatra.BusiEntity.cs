@@ -1110,6 +1110,10 @@ namespace Evsatra.Busi.Entity
         /// 是否参与积分倍增（会员日多倍积分）
         /// </summary>
         public bool IsMultiplyIntegral { get; set; }
+        /// <summary>
+        /// 疫情管控类别（实名登记）
+        /// </summary>
+        public string EpidemicManageType { get; set; }
     }
 
     #region JXC_Good_BaseInfoEx
