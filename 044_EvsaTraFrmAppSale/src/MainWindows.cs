@@ -1,4 +1,5 @@
 using System;
+using Evsatra.NetDrug.Models;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
