@@ -253,12 +253,18 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public int SeqNo { get; set; }
     }
 
-    /// <summary>A WeChat notice sent through the OA API.</summary>
+    /// <summary>A member's purchase notice (WeChat) sent through the OA API after a member sale.</summary>
     public class OaWxNoticeSendParam
     {
         public string CorpCode { get; set; }
-        public string Title { get; set; }
-        public string Content { get; set; }
+        public string MemberName { get; set; }
+        public string MemberCard { get; set; }
+        public string Mobile { get; set; }
+        public decimal TotalAmt { get; set; }
+        public decimal IntegralChange { get; set; }
+        public decimal IntegralTotal { get; set; }
+        public string TrdTime { get; set; }
+        public string Remark { get; set; }
     }
 
     /// <summary>Goods fields shown beside the basket that JXC_Good_BaseInfo's query leaves out.</summary>
