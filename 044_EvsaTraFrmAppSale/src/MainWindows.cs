@@ -979,7 +979,7 @@ namespace Evsatra.Frm.AppSale
                     #endregion
                     else
                     {
-                        GoodsQuery(IsReplenish: false, finished: false);
+                        GoodsQuery(false, false);
                     }
                     giftActiveGoodList.Clear();
                 }
