@@ -284,6 +284,76 @@ namespace Evsatra.Base.DBUtility
         }//执行带事务的sql(ado.net)
 
         /// <summary>
+        /// The checkout's writes (sale main, lines, payments) in one transaction that is committed only
+        /// when every sold batch (packages, GoodType 7, aside) still has the stock sold. Returns an empty
+        /// string on success, else the failure message or the exception text. A null saleList skips the
+        /// stock check.
+        /// </summary>
+        public static string ExecuteNonQueryTranSaleList(List<SqlPara> list, List<Evsatra.Frm.AppSale.BaseClass.SaleBatchNo> saleList = null)
+        {
+            string result = string.Empty;
+            using (DbConnection connection = DBFactory.CreateConnection())
+            {
+                connection.Open();
+                string errSql = "";
+                using (DbTransaction transaction = connection.BeginTransaction())
+                {
+                    try
+                    {
+                        foreach (SqlPara sqlPara in list)
+                        {
+                            errSql = sqlPara.sql;
+                            DbCommand cmd = DBFactory.CreateCommand(connection, sqlPara.sql, CommandType.Text, sqlPara.paras, transaction);
+                            cmd.ExecuteNonQuery();
+                        }
+
+                        //检测批次库存是否够用
+                        foreach (var batch in saleList ?? new List<Evsatra.Frm.AppSale.BaseClass.SaleBatchNo>())
+                        {
+                            if (batch.info != null && batch.info.GoodType == 7)
+                                continue; //如果是套餐，不检测
+                            string checkSql = " select sum(StkQty) as StkQty,sum(RetailsStkQty) as RetailsStkQty,goodcode,BatchNo from jxc_good_batch where goodcode=@GoodCode and BatchNo=@BatchNo GROUP BY goodcode,BatchNo";
+                            DbParameter[] checkParas = new DbParameter[]
+                            {
+                                DBFactory.CreateParameter("@GoodCode", DbType.String, batch.GoodCode),
+                                DBFactory.CreateParameter("@BatchNo", DbType.String, batch.BatchNo)
+                            };
+                            Evsatra.Busi.Entity.JXC_Good_Batch model = ReaderToModel<Evsatra.Busi.Entity.JXC_Good_Batch>(checkSql, CommandType.Text, checkParas);
+                            if (!batch.IsCanRetail && (model?.StkQty ?? 0) < batch.SaleNum
+                                || batch.IsCanRetail && (model?.RetailsStkQty ?? 0) < batch.SaleNum)
+                            {
+                                result = "结算失败：商品 " + batch.GoodName + "-" + batch.BatchNo + " 批次库存不足!";
+                                transaction.Rollback();
+                                return result;
+                            }
+                        }
+                        transaction.Commit();
+
+                        //同步到另外一个电脑上,所有更新数据库的操作都记录
+                        if (SyncAppData.IsExistHaveNoQuerySql(list))
+                        {
+                            try
+                            {
+                                ExecuteSyncSql(SyncAppData.GetJsonByExecSql("ExecuteNonQueryTran", list));
+                            }
+                            catch (Exception ex)
+                            {
+                                ErrorHandler.LogError(MethodBase.GetCurrentMethod().Name, "", ex);
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        transaction.Rollback();
+                        result = ex.Message;
+                        ErrorHandler.LogError(MethodBase.GetCurrentMethod().Name, "错误sql:" + errSql, ex);
+                    }
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
         /// Runs the same SQL once per parameter set, all in one transaction. No sync record is
         /// written. An empty list returns true.
         /// </summary>
