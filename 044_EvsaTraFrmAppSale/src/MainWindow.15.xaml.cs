@@ -561,7 +561,7 @@ namespace Evsatra.Frm.AppSale
 
         #region "hotket 区打开钱箱"
 
-        private void OpenBox(object sender, object e){
+        internal void OpenBox(object sender, object e){
             // At most one branch runs for a given PrintStyle. Values other than 0 to 3 do nothing.
             if (GlobalSale.GetInstance().PrintStyle == 0){
                 RawPrinterHelper.OpenCashDrawer();

@@ -532,7 +532,7 @@ namespace Evsatra.Frm.AppSale
         /// the LEDCOM and BaudRate appSettings, defaulting to COM1 and 2400. A BaudRate value that
         /// is not an integer throws; the catch shows the message and logs it.
         /// </summary>
-        private void LEDDis(int Falg, decimal Price)
+        internal void LEDDis(int Falg, decimal Price)
         {
             if (Login.IsLED == true)
             {
