@@ -247,10 +247,20 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
     public class ElralorViceScreenAD
     {
         public int ID { get; set; }
+        /// <summary>1 the main area, 2 the bottom banner.</summary>
+        public int ContentLocation { get; set; }
+        /// <summary>1 an image, 2 a video.</summary>
+        public int ContentType { get; set; }
         public string FileName { get; set; }
         public string FileUrl { get; set; }
-        public int FileType { get; set; }
-        public int SeqNo { get; set; }
+        /// <summary>How long each main-area advert stays (TimeSpan text).</summary>
+        public string WheelInterval { get; set; }
+    }
+
+    /// <summary>An advert whose file has been downloaded into Skin/VSFiles.</summary>
+    public class VSFileMember : ElralorViceScreenAD
+    {
+        public string LocalFileName { get; set; }
     }
 
     /// <summary>A member's purchase notice (WeChat) sent through the OA API after a member sale.</summary>
