@@ -25,6 +25,16 @@ namespace EvsaTra.Frm.Utility
     /// </summary>
     public class ResponseModel
     {
+        public ResponseModel()
+        {
+        }
+
+        public ResponseModel(string errcode, string errorMsg)
+        {
+            errorCode = errcode;
+            this.errorMsg = errorMsg;
+        }
+
         public object rows { get; set; }
         public int total { get; set; }
         public string errorMsg { get; set; }
@@ -35,6 +45,16 @@ namespace EvsaTra.Frm.Utility
 
     public class ResponseModel<T>
     {
+        public ResponseModel()
+        {
+        }
+
+        public ResponseModel(string errcode, string errorMsg)
+        {
+            errorCode = errcode;
+            this.errorMsg = errorMsg;
+        }
+
         public T rows { get; set; }
         public int total { get; set; }
         public string errorMsg { get; set; }
