@@ -115,7 +115,7 @@ namespace Evsatra.Frm.AppForm
         private void but_DataParamEdit_Click(object sender, EventArgs e)
         {
             BaseForm baseForm = new BaseForm();
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.DataParamEdit);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmDataParam);
             baseForm.LoadFormToPanel(form);
         }
 
@@ -124,7 +124,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_BaseSetting_Click(object sender, EventArgs e)
         {
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmBaseInfoOption);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmBaseSetting);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -134,7 +134,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_GoodAdjPrc_Click(object sender, EventArgs e)
         {
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmGoodsAdjPriceQuery);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmGoodAdjPrc);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -144,7 +144,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_PresentInfo_Click(object sender, EventArgs e)
         {
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.PresentInfo);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmPresentSet);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -155,7 +155,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_GoodInfo_Click(object sender, EventArgs e)
         {
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmGoodsSelect);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmGoodInfo);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -164,7 +164,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_SupplierTapMenu_Click(object sender, EventArgs e)
         {
-            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmSupplierList);
+            Form form = BaseInfoForm.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmSupplier);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -186,7 +186,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_IntegralInfo_Click(object sender, EventArgs e)
         {
-            Form form = MemberManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmIntegralQuery);
+            Form form = MemberManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmIntegralExchangeSet);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -198,7 +198,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_User_Click(object sender, EventArgs e)
         {
-            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmUser);
+            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.UserManagementForm);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -208,7 +208,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_RoleInfo_Click(object sender, EventArgs e)
         {
-            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmRole);
+            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.RolePermissionForm);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -317,7 +317,7 @@ namespace Evsatra.Frm.AppForm
         /// </summary>
         private void but_CommodityInitialization_Click(object sender, EventArgs e)
         {
-            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmCommodityInitialization);
+            Form form = SysManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.BatchDrgInitial);
             // Shown modally and disposed as soon as it closes.
             form.ShowDialog();
             form.Dispose();
@@ -591,7 +591,7 @@ namespace Evsatra.Frm.AppForm
         #endregion
         private void skinButton7_Click(object sender, EventArgs e)
         {
-            Form form = TradeManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.frmPosSale);
+            Form form = TradeManage.ModulProtal.GetTargetForm(Common.SysCommon.EnumFrm.SaleDrug);
             BaseForm baseForm = new BaseForm();
             baseForm.LoadFormToPanel(form);
         }
@@ -858,8 +858,11 @@ namespace Evsatra.Frm.AppForm
 
                     // The header and detail lines are built from the trade number itself,
                     // independent of the models loaded above.
-                    mon = ConvertToMainMonModel(TrdNo);
-                    lstMon = ConvToMonCodeInfo(TrdNo);
+                    using (Evsatra.Frm.MonCodeManage.MonCodeReport.frmMonCodeReportInfo info = new Evsatra.Frm.MonCodeManage.MonCodeReport.frmMonCodeReportInfo())
+                    {
+                        mon = info.ConvertToMainMonModel(TrdNo);
+                        lstMon = info.ConvToMonCodeInfo(TrdNo);
+                    }
                     // No file is written when the document has no supervision-code lines or no
                     // header.
                     if (lstMon != null && lstMon.Count > 0)

@@ -6,18 +6,8 @@ using System.Linq;
 using System.Management;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Wpf.Util;
-using Evsatra.Api.ElralorDataDown.Client.Lib;
-using Evsatra.Base.DataSyn.Elralor;
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.AppSale.Control;
-using Evsatra.Frm.AppSale.Helper;
-using Evsatra.Frm.AppSale.Member;
-using Evsatra.Frm.AppSale.Utility;
-using Evsatra.Frm.DocPrint;
 using Evsatra.Frm.Pay;
-using Evsatra.Elralor.Data.Sync.Client;
-using Evsatra.Elralor.YiBao.Std;
 using wf = System.Windows.Forms;
 using Newtonsoft.Json;
 using System.Data;
@@ -571,7 +561,7 @@ namespace Evsatra.Frm.AppSale
 
         #region "hotket 区打开钱箱"
 
-        private void OpenBox(object sender, object e){
+        internal void OpenBox(object sender, object e){
             // At most one branch runs for a given PrintStyle. Values other than 0 to 3 do nothing.
             if (GlobalSale.GetInstance().PrintStyle == 0){
                 RawPrinterHelper.OpenCashDrawer();

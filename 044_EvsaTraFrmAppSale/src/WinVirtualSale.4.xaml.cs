@@ -11,23 +11,12 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Threading;
 using System.Net.NetworkInformation;
-using Evsatra.Speech;
 using EvsaTra.AppSale.TSQL;
-using EvsaTra.Frm.AutoCommon;
 using Evsatra.Frm.AppSale.BaseClass;
-using EvsaTra.AppSale.All.BLL;
-using EvsaTra.AppSale.All.Model;
-using EvsaTra.Report.All.Model;
-using EvsaTra.YNetData.All.BLL;
-using EvsaTra.AppSale.All.Common;
-using EvsaTra.YNetData.All.Common;
 
 using System.Printing;
-using HtmlRenderer.WPF;
-using EvsaTra.Frm.DocPrint;
 using Evsatra.NetDrug;
 using BelleZo.Elralor.Modul.ValidatePort;
-using EvsaTra.Elralor.Manager.Upgrade;
 
 using WMControl;
 using EvsaTra.Frm.Utility;
@@ -35,26 +24,14 @@ using Utility.Tool.Controls;
 
 using HandyControl.Controls;
 
-using Dialog = Utility.Tool.Controls.Dialog;
-using MessageBox = Utility.Tool.Controls.MessageBox;
-using Window = Utility.Tool.Controls.Window;
-using ClickEventArgs = Utility.Tool.Controls.ClickEventArgs;
 using EvsaTra.Elralor.Data.Sync.Client;
 using System.Management;
-using EvsaTra.Api.ElralorDataDown.Client.Lib;
 using EvsaTra.Elralor.YiBao.Std;
-using EvsaTra.Frm.Common;
-using EvsaTra.Elralor.YiBao.Common;
 using Control = System.Windows.Controls.Control;
-using EvsaTra.Elralor.YiBao.Common.Model.MediInsure;
-using ValidatePort.Common;
 using System.Web.UI;
 
 using Evsatra.Frm.Pay;
-using Evsatra.Frm.Pay.Cls;
-using Evsatra.Frm.Pay.cmm;
 
-using EvsaTra.Elralor.Manager.Common;
 
 namespace Evsatra.Frm.AppSale
 {
@@ -806,7 +783,7 @@ namespace Evsatra.Frm.AppSale
                 DataTable dt = my.GetBatchNoStkQty(current.GoodCode, current.BatchNo, IsBatchNo);
 
                 //获取药品拆零等信息
-                Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo info = my.GetModelGood(current.GoodCode);
+                JXC_Good_BaseInfo info = my.GetModelGood(current.GoodCode);
 
                 decimal totalSaleNum = current.SaleNum; //药品数量
 

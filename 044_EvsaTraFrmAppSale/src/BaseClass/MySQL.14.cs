@@ -62,7 +62,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                               };
 
 
-            return DBHelper.ReaderToList<JXC_B_IntegralSet>(sb.ToString().Trim(), CommandType.Text, parms);
+            return new ObservableCollection<JXC_B_IntegralSet>(DBHelper.ReaderToList<JXC_B_IntegralSet>(sb.ToString().Trim(), CommandType.Text, parms));
             #endregion
         }
         /// <summary>
@@ -234,7 +234,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 str.Append(" order by " + order);
             }
-            return DBHelper.ReaderToList<BatchPrize>(str.ToString().Trim(), CommandType.Text, null);
+            return new ObservableCollection<BatchPrize>(DBHelper.ReaderToList<BatchPrize>(str.ToString().Trim(), CommandType.Text, null));
         }
         #endregion
         /// <summary>
@@ -494,7 +494,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 catch (Exception ex)
                 {
                     isSuccess = false;
-                    EvsaTra.Frm.Utility.ErrorHandler.LogError("MySQL_MemberShared_CheckMemberPwb", "校验共享会员密码错误", ex, false);
+                    ErrorHandler.LogError("MySQL_MemberShared_CheckMemberPwb", "校验共享会员密码错误", ex, false);
                 }
             }
             else

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
-using Evsatra.Frm.AppSale.Dialogs;
 using EvsaTra.Elralor.Data.Sync.Client;
 using EvsaTra.Frm.Utility;
 namespace Evsatra.Frm.AppSale.BaseClass
@@ -39,8 +38,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                       };
             
             
-            ObservableCollection<JXC_Good_BaseInfo> rtnList = DBHelper.ReaderToList<JXC_Good_BaseInfo>(strSql.ToString(),
-                CommandType.Text, parameters);
+            ObservableCollection<JXC_Good_BaseInfo> rtnList = new ObservableCollection<JXC_Good_BaseInfo>(DBHelper.ReaderToList<JXC_Good_BaseInfo>(strSql.ToString(),
+                CommandType.Text, parameters));
             return rtnList;
         }
 
@@ -73,8 +72,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                       };
 
 
-            ObservableCollection<JXC_Good_BaseInfo> rtnList = DBHelper.ReaderToList<JXC_Good_BaseInfo>(strSql.ToString(),
-                CommandType.Text, parameters);
+            ObservableCollection<JXC_Good_BaseInfo> rtnList = new ObservableCollection<JXC_Good_BaseInfo>(DBHelper.ReaderToList<JXC_Good_BaseInfo>(strSql.ToString(),
+                CommandType.Text, parameters));
             return rtnList;
         }
         public int GetGoodCount(string GoodCode = "", string style = "", string factory = "",bool IsZero=true,int GoodType=-1)
@@ -230,8 +229,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DbParameter[] parameters ={
                                           DBFactory.CreateParameter("?CardNo", DbType.String,CardNo)
                                       };
-            ObservableCollection<JXC_B_Member> BadList = DBHelper.ReaderToList<JXC_B_Member>(strSql.ToString(),
-                CommandType.Text, parameters);
+            ObservableCollection<JXC_B_Member> BadList = new ObservableCollection<JXC_B_Member>(DBHelper.ReaderToList<JXC_B_Member>(strSql.ToString(),
+                CommandType.Text, parameters));
             return BadList;
         }
 
@@ -261,8 +260,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
             }
             strSql.Append(condition);
             strSql.Append(DataPage(pageIndex, pageSize));
-            ObservableCollection<JXC_B_Member> BadList = DBHelper.ReaderToList<JXC_B_Member>(strSql.ToString(),
-                CommandType.Text, parameters);
+            ObservableCollection<JXC_B_Member> BadList = new ObservableCollection<JXC_B_Member>(DBHelper.ReaderToList<JXC_B_Member>(strSql.ToString(),
+                CommandType.Text, parameters));
             return BadList;
         }
         //获取会员通过接口
@@ -348,7 +347,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         {
             string strSql = string.Format(@"select ID Value,UserName Text from JXC_S_User where DoctorType='02' and UserName=?UserName and State=0 order by ID ");
             DbParameter[] dbp = { DBFactory.CreateParameter("?UserName", DbType.String, DoctName) };
-            ComboItem Model = DBHelper.ReaderToModel<ComboItem>(strSql, dbp: dbp);
+            ComboItem Model = DBHelper.ReaderToModel<ComboItem>(strSql, paras: dbp);
             return Model;
         }
 
@@ -409,7 +408,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             DbParameter[] parameters ={
                                           DBFactory.CreateParameter("?Name", DbType.String,name ?? "")
                                       };
-            return DBHelper.ReaderToModel<JXC_S_User>(strSql, CommandType.Text,dbp:parameters);
+            return DBHelper.ReaderToModel<JXC_S_User>(strSql, CommandType.Text,paras:parameters);
         }
 
         /// <summary>
@@ -419,7 +418,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         public JXC_S_User GetUserById(int Id)
         {
             string strSql = string.Format(@" select * from JXC_S_User where ID={0} ",Id);
-            return DBHelper.ReaderToModel<JXC_S_User>(strSql, CommandType.Text, dbp: null);
+            return DBHelper.ReaderToModel<JXC_S_User>(strSql, CommandType.Text, paras: null);
         }
 
 
@@ -436,7 +435,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 strSql += @" and " + query;
             }
             strSql += @" order by ID ";
-            ComboItem model = DBHelper.ReaderToModel<ComboItem>(strSql, CommandType.Text,dbp:null);
+            ComboItem model = DBHelper.ReaderToModel<ComboItem>(strSql, CommandType.Text,paras:null);
             return model;
         }
 
@@ -509,7 +508,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 strSql.Append(" where " + query);
             }
-            object obj = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text,dbp:null);
+            object obj = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text,paras:null);
             return Convert.ToInt32(obj);
         }
 
