@@ -284,6 +284,78 @@ namespace Evsatra.TelService
             }
         }
 
+        /// <summary>
+        /// 提取订货单 (053 purchase editors): the supplier's order lines with this pharmacy's good codes; an empty
+        /// table when there is none or the service cannot be reached
+        /// </summary>
+        public DataTable GetOrder(string CorpReg, string orderNo, string supplierName)
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                dt = elralor.GetOrder(CorpReg, supplierName, orderNo);
+            }
+            catch (Exception) { }
+            return dt;
+        }
+
+        /// <summary>
+        /// 未提取的订单 (053 FrmNoPickOrders) of the supplier between the two dates; an empty table when the service
+        /// cannot be reached
+        /// </summary>
+        public DataTable GetNoPickOrders(string CorpReg, string supplierName, string orderNo, DateTime startTime, DateTime endTime)
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                dt = elralor.GetNoPickOrders(CorpReg, supplierName, orderNo, startTime, endTime);
+            }
+            catch (Exception) { }
+            return dt;
+        }
+
+        /// <summary>
+        /// 订单明细 (053 FrmNoPickOrders) of one customer's order; an empty table when the service cannot be reached
+        /// </summary>
+        public DataTable GetPickOrderList(string CorpReg, string customerGuid, string orderNum)
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                dt = elralor.GetPickOrderList(CorpReg, customerGuid, orderNum);
+            }
+            catch (Exception) { }
+            return dt;
+        }
+
+        /// <summary>
+        /// 订单明细的商品对应变更记录 (053 purchase editors): the order line (spid, pid) of the supplier now matched to
+        /// goodCode instead of goodCodePick
+        /// </summary>
+        public void ElralorOrderDetialPickChangeHisAdd(string CorpReg, string spid, string pid, string supplierName, string goodCode, string goodCodePick)
+        {
+            try
+            {
+                elralor.ElralorOrderDetialPickChangeHisAdd(CorpReg, spid, pid, supplierName, goodCode, goodCodePick);
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>
+        /// 已对应的商品编码 (053 UcPurchaseEditN): the good code stored for the supplier's item key (uplodeGoodCode's
+        /// ksoaid); an empty table when there is none or the service cannot be reached
+        /// </summary>
+        public DataTable GetGoodCode(string CorpReg, string supplierName, string codeMD5)
+        {
+            DataTable dt = new DataTable();
+            try
+            {
+                dt = elralor.GetGoodCode(CorpReg, supplierName, codeMD5);
+            }
+            catch (Exception) { }
+            return dt;
+        }
+
         public static byte[] SerializeDataTableToBytes(DataTable dt, Boolean iscompress)
         {
             dt.RemotingFormat = SerializationFormat.Binary;

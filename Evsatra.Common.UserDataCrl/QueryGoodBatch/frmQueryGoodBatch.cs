@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.UserCrl.BaseForm;
 using Evsatra.Base.Utility;
+using Evsatra.Busi.Entity;
 using Evsatra.Busi.Entity.BusinessMM;
 using Evsatra.Common.SysCommon;
 
@@ -40,6 +41,12 @@ namespace Evsatra.Common.UserDataCrl.QueryGoodBatch
         /// 选中的批次
         /// </summary>
         public List<QueryGoodBatchList> list = new List<QueryGoodBatchList>();
+
+        /// <summary>
+        /// 选中批次的商品 (053 UcOutEdit): the good of the first batch chosen, with that batch's number, dates,
+        /// stock and purchase price
+        /// </summary>
+        public JXC_Good_BaseInfo Model { get; set; }
 
         public frmQueryGoodBatch()
         {
@@ -179,6 +186,16 @@ namespace Evsatra.Common.UserDataCrl.QueryGoodBatch
             {
                 CommonUtil.ShowWarning("请选择商品批次!");
                 return;
+            }
+            QueryGoodBatchList batch = list[0];
+            Model = new QueryGood.JXC_Good_BaseInfoService().GetModel(batch.GoodCode);
+            if (Model != null)
+            {
+                Model.BatchNo = batch.BatchNo;
+                Model.MftDate = batch.MftDate;
+                Model.UsefulDate = batch.UsefulDate;
+                Model.StkQty = batch.MTStkQty;
+                Model.NewPurcPrice = batch.NewPurcPrice ?? Model.NewPurcPrice;
             }
             this.DialogResult = DialogResult.OK;
         }

@@ -39,6 +39,16 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         }
 
         /// <summary>
+        /// 商品编码是否已在货品资料中 (053 UcPurchasePlanEdit: a chain product is added locally only when its code
+        /// is not there), whatever the good's state
+        /// </summary>
+        public bool IsExists(string goodCode)
+        {
+            DbParameter[] paras = { DBFactory.CreateParameter("?GoodCode", goodCode) };
+            return Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from jxc_good_baseinfo where GoodCode=?GoodCode", System.Data.CommandType.Text, paras)) > 0;
+        }
+
+        /// <summary>
         /// 离线商品库 (frmImportFormApi offline): one page of the local copy of the platform catalogue (yun_up_base),
         /// keyword on barcode/standard code/approval number/mnemonic, name and factory as contained text
         /// </summary>

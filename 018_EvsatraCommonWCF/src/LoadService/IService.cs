@@ -76,6 +76,9 @@ namespace Evsatra.Common.WCF.LoadService
         bool CheckMobileExists(string Mobile);
 
         [OperationContract]
+        DataTable GetOrder(string regcode, string supplierName, string orderNum);
+
+        [OperationContract]
         string Upload(string RegCore, string TableName, byte[] b, List<ELRALORType> list);
 
         [OperationContract]

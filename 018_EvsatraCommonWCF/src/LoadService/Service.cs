@@ -1288,7 +1288,7 @@ namespace Evsatra.Common.WCF.LoadService
         /// <param name="supplierName"></param>
         /// <param name="orderNum"></param>
         /// <returns></returns>
-        private DataTable GetOrder(string regcode, string supplierName, string orderNum)
+        public DataTable GetOrder(string regcode, string supplierName, string orderNum)
         {
             #region 获取订单
             SqlParameter[] ParametersGYS = { 

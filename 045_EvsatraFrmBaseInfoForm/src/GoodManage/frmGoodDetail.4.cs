@@ -102,6 +102,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
 
                     // If the product type still matches the list's type, the new row is added in
                     // place; otherwise the whole list is reloaded.
+                    if (fGInfo != null)
                     if (GoodType == EntityGoodInfo.GoodType)
                     {
                         fGInfo.AddRefreshPrtDgv();
@@ -176,6 +177,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                     }
                 }
                 // The reload flag is reset after each save, so it covers one save only.
+                savedGood?.Invoke(EntityGoodInfo);
                 IsReload = false;
                 // Once a product has a non-zero used state, rdBNP can no longer be changed.
                 if (UsedState != 0)

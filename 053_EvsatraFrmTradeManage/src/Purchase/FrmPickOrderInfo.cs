@@ -1337,7 +1337,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
                                 string sql = $" GoodName = '{EscapeSql(spInfo["GoodName"]?.ToString())}' and DoesType = '{EscapeSql(spInfo["DoesType"]?.ToString())}' and Style = '{EscapeSql(spInfo["Style"]?.ToString())}' and Factory = '{EscapeSql(spInfo["Factory"]?.ToString())}' and ApvNo = '{EscapeSql(spInfo["ApvNo"]?.ToString())}' and Unit = '{EscapeSql(spInfo["Unit"]?.ToString())}' and ConvertRate = {convertRate.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
 
-                                List<JXC_Good_BaseInfo> similarGood = goodService.GetModelByCondition(sql);
+                                List<JXC_Good_BaseInfo> similarGood = goodService.GetList(sql, null);
 
                                 JXC_Good_BaseInfo good = null;
                                 if (similarGood != null && similarGood.Count > 0)

@@ -360,7 +360,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             try
             {
                 //加载客商
-                frmQueryCustomer fq = new frmQueryCustomer("", false, false);
+                frmQuerySeller fq = new frmQuerySeller("", false, false);
                 DialogResult result = fq.ShowDialog();
                 if (result == DialogResult.OK)
                 {

@@ -1232,7 +1232,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 }
                 else
                 {
-                    frmQueryCustomer frm = new frmQueryCustomer("", true, true);
+                    frmQuerySeller frm = new frmQuerySeller("", true, true);
                     DialogResult res = frm.ShowDialog();
                     if (res == DialogResult.OK)
                     {

@@ -266,7 +266,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             try
             {
-                frmQueryCustomer frm = new frmQueryCustomer("", false, false);
+                frmQuerySeller frm = new frmQuerySeller("", false, false);
                 DialogResult result = frm.ShowDialog();
                 if (result == DialogResult.OK)
                 {

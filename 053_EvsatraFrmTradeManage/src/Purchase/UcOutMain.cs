@@ -538,7 +538,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             try
             {
-                frmQueryCustomer frm = new frmQueryCustomer("", false, false);
+                frmQuerySeller frm = new frmQuerySeller("", false, false);
                 DialogResult drRes = frm.ShowDialog();
                 if (drRes == DialogResult.OK)
                 {

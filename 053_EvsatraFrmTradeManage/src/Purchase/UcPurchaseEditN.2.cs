@@ -77,7 +77,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                                 // inside values are doubled by EscapeSqlValue.
                                 string condition = $@" GoodName = '{EscapeSqlValue(dr["GoodName"]?.ToString())}' and DoesType = '{EscapeSqlValue(dr["DoesType"]?.ToString())}' and Style = '{EscapeSqlValue(dr["Style"]?.ToString())}' and Factory = '{EscapeSqlValue(dr["Factory"]?.ToString())}' and ApvNo = '{EscapeSqlValue(dr["ApvNo"]?.ToString())}' and Unit = '{EscapeSqlValue(dr["Unit"]?.ToString())}' and ConvertRate = '{EscapeSqlValue(dr["ConvertRate"]?.ToString())}' ";
 
-                                List<JXC_Good_BaseInfo> lst = goodService.GetModelByCondition(condition);
+                                List<JXC_Good_BaseInfo> lst = goodService.GetList(condition, null);
                                 JXC_Good_BaseInfo goodinformation = null;
                                 if (lst != null && lst.Count > 0)
                                 {

@@ -379,7 +379,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                                 // A local drug matches only when all seven fields are equal as
                                 // text, ConvertRate included. Any difference in spelling or
                                 // spacing counts as no match and leads to an import.
-                                var evsatraBaseinfos = goodService.GetModelByCondition(sqlWhere);
+                                var evsatraBaseinfos = goodService.GetList(sqlWhere, null);
                                 JXC_Good_BaseInfo evsatraBaseInfoMatched = null;
                                 if (evsatraBaseinfos != null && evsatraBaseinfos.Count > 0)
                                 {

@@ -691,6 +691,21 @@ namespace Evsatra.TelService.elralor_service {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/CheckMobileExists", ReplyAction="http://tempuri.org/IService/CheckMobileExistsResponse")]
         bool CheckMobileExists(string Mobile);
         
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/GetOrder", ReplyAction="http://tempuri.org/IService/GetOrderResponse")]
+        System.Data.DataTable GetOrder(string regcode, string supplierName, string orderNum);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/GetNoPickOrders", ReplyAction="http://tempuri.org/IService/GetNoPickOrdersResponse")]
+        System.Data.DataTable GetNoPickOrders(string regcode, string supplierName, string orderNum, System.DateTime startTime, System.DateTime endTime);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/GetPickOrderList", ReplyAction="http://tempuri.org/IService/GetPickOrderListResponse")]
+        System.Data.DataTable GetPickOrderList(string regcode, string customerGuid, string orderNum);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/ElralorOrderDetialPickChangeHisAdd", ReplyAction="http://tempuri.org/IService/ElralorOrderDetialPickChangeHisAddResponse")]
+        void ElralorOrderDetialPickChangeHisAdd(string regcode, string spid, string pid, string supplierName, string goodCode, string goodCodePick);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/GetGoodCode", ReplyAction="http://tempuri.org/IService/GetGoodCodeResponse")]
+        System.Data.DataTable GetGoodCode(string regcode, string supplierName, string codeMD5);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IService/Upload", ReplyAction="http://tempuri.org/IService/UploadResponse")]
         string Upload(string RegCore, string TableName, byte[] b, Evsatra.TelService.elralor_service.ELRALORType[] list);
         
@@ -812,6 +827,26 @@ namespace Evsatra.TelService.elralor_service {
         
         public bool CheckMobileExists(string Mobile) {
             return base.Channel.CheckMobileExists(Mobile);
+        }
+        
+        public System.Data.DataTable GetOrder(string regcode, string supplierName, string orderNum) {
+            return base.Channel.GetOrder(regcode, supplierName, orderNum);
+        }
+        
+        public System.Data.DataTable GetNoPickOrders(string regcode, string supplierName, string orderNum, System.DateTime startTime, System.DateTime endTime) {
+            return base.Channel.GetNoPickOrders(regcode, supplierName, orderNum, startTime, endTime);
+        }
+        
+        public System.Data.DataTable GetPickOrderList(string regcode, string customerGuid, string orderNum) {
+            return base.Channel.GetPickOrderList(regcode, customerGuid, orderNum);
+        }
+        
+        public void ElralorOrderDetialPickChangeHisAdd(string regcode, string spid, string pid, string supplierName, string goodCode, string goodCodePick) {
+            base.Channel.ElralorOrderDetialPickChangeHisAdd(regcode, spid, pid, supplierName, goodCode, goodCodePick);
+        }
+        
+        public System.Data.DataTable GetGoodCode(string regcode, string supplierName, string codeMD5) {
+            return base.Channel.GetGoodCode(regcode, supplierName, codeMD5);
         }
         
         public string Upload(string RegCore, string TableName, byte[] b, Evsatra.TelService.elralor_service.ELRALORType[] list) {
