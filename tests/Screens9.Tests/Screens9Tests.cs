@@ -186,5 +186,14 @@ namespace Screens9.Tests
                 DBHelper.ExecuteNonQuery("delete from operadatawcf where GoodCode=?c", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
             }
         }
+
+        // 045 goods master as 053's chain purchase plan asks it: a product is added locally only when its code is not there.
+        [Fact]
+        public void AChainProductIsFoundByItsGoodsCode()
+        {
+            JXC_Good_BaseInfoService service = new JXC_Good_BaseInfoService();
+            Assert.True(service.IsExists("000001"));
+            Assert.False(service.IsExists("NOSUCH"));
+        }
     }
 }
