@@ -43,9 +43,10 @@ namespace Evsatra.Common.UserDataCrl.QueryGoodBatch
         public List<QueryGoodBatchList> list = new List<QueryGoodBatchList>();
 
         /// <summary>
-        /// 选中批次的商品 (053 UcOutEdit): the goods record of the first batch chosen
+        /// 选中批次的商品 (053 UcOutEdit): the good of the first batch chosen, with that batch's number, dates,
+        /// stock and purchase price
         /// </summary>
-        public JXC_Good_BaseInfo Model { get; private set; }
+        public JXC_Good_BaseInfo Model { get; set; }
 
         public frmQueryGoodBatch()
         {
@@ -186,7 +187,16 @@ namespace Evsatra.Common.UserDataCrl.QueryGoodBatch
                 CommonUtil.ShowWarning("请选择商品批次!");
                 return;
             }
-            Model = new QueryGood.JXC_Good_BaseInfoService().GetModel(list[0].GoodCode);
+            QueryGoodBatchList batch = list[0];
+            Model = new QueryGood.JXC_Good_BaseInfoService().GetModel(batch.GoodCode);
+            if (Model != null)
+            {
+                Model.BatchNo = batch.BatchNo;
+                Model.MftDate = batch.MftDate;
+                Model.UsefulDate = batch.UsefulDate;
+                Model.StkQty = batch.MTStkQty;
+                Model.NewPurcPrice = batch.NewPurcPrice ?? Model.NewPurcPrice;
+            }
             this.DialogResult = DialogResult.OK;
         }
     }
