@@ -100,6 +100,35 @@ namespace Evsatra.Frm.TradeManage
             return msg;
         }
         /// <summary>
+        /// 判断减少是否超出现有批次数量 (chain return slips: whole and loose quantities as decimals)
+        /// </summary>
+        public string ValidateWaiteGoodQuanty(Dictionary<string, Evsatra.Frm.TradeManage.RtnOut.BatchStkQty> dic)
+        {
+            string msg = "";
+            foreach (string key in dic.Keys)
+            {
+                string[] codes = key.Split(',');
+                List<JXC_Good_Batch> list = GetBatchListByCode(codes[0], codes[1]);
+                if (list.Count == 0)
+                {
+                    msg += String.Format("商品{0}({1})不存在批次({2})!\r\n", codes[2], codes[0], codes[1]);
+                }
+                else
+                {
+                    var model = list[0];
+                    if (dic[key].StkQty > 0 && dic[key].StkQty > model.StkQty)
+                    {
+                        msg += String.Format("商品{0}({1})将减少数量{2},大于现批次({3})库存数量{4}!\r\n", codes[2], model.GoodCode, dic[key].StkQty, model.BatchNo, model.StkQty);
+                    }
+                    if (dic[key].RetailStkQty > 0 && dic[key].RetailStkQty > model.RetailsStkQty)
+                    {
+                        msg += String.Format("商品{0}({1})将减少数量{2},大于现批次({3})拆零库存数量{4}!\r\n", codes[2], model.GoodCode, dic[key].RetailStkQty, model.BatchNo, model.RetailsStkQty);
+                    }
+                }
+            }
+            return msg;
+        }
+        /// <summary>
         /// 判断减少是否超出现有批次数量
         /// </summary>
         /// <returns></returns>

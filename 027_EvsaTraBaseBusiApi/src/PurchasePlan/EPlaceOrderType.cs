@@ -26,6 +26,16 @@ namespace EvsaTra.Base.Busi.Api.PurchasePlan
         /// </summary>
         GALRONO = 3,
 
+        /// <summary>
+        /// 053's plan screens: the two supplier platforms FrmSupplierList offers (queried as the
+        /// default, remote branch of PlaceOrderServer), and the two ordering rules whose goods are
+        /// ordered in whole packs (UcGoodItem / UcCarGoodsItem GetMulCount).
+        /// </summary>
+        华源采购平台 = 4,
+        Y云购 = 5,
+        计划Max = 6,
+        InventoryPurchase = 7,
+
     }
 
 

@@ -16,7 +16,7 @@ using Evsatra.Frm.CCSystem.CollaborativeCommerceSystem;
 
 namespace Evsatra.Frm.TradeManage.BuyIn
 {
-	public class JXC_Trd_BuyInService
+	public partial class JXC_Trd_BuyInService
 	{
         private CommonService commonService = new CommonService();
         public JXC_Trd_BuyMain GetBuyMainModel(string InStkNo)

@@ -2187,8 +2187,8 @@ namespace Evsatra.Frm.TradeManage.Purchase
             purList.BatchNo = model?.BatchNo;
             purList.BatchNoOld = model?.BatchNo;
             purList.GoodType = model?.GoodType ?? 0;
-            purList.UsefulDate = model?.UsefulDate;
-            purList.MftDate = model?.MftDate;
+            purList.UsefulDate = model?.UsefulDate?.ToString("yyyy-MM-dd");
+            purList.MftDate = model?.MftDate?.ToString("yyyy-MM-dd");
             purList.StkQty = model?.StkQty;
             // Unlike the fields above, this line dereferences model directly, so a null model
             // throws here even though the earlier lines tolerate null.

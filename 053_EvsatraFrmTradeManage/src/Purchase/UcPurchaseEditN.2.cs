@@ -750,8 +750,8 @@ namespace Evsatra.Frm.TradeManage.Purchase
             txtSupplier.Text = model.SupplierName;
             txtSupplier.Tag = model.SupplierID;
 
-            // Only ChkState 1 shows the audited label. Every other value counts as not audited.
-            if (model.ChkState == 1)
+            // Only an audited order (ChkState) shows the audited label.
+            if (model.ChkState)
             {
                 lbChkState.Visible = true;
                 lbChkState.Text = "已审核";

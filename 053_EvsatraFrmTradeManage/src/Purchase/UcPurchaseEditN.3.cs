@@ -113,7 +113,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             }
             mod.PurNo = this.txtPurNo.Text.Trim();
             mod.PurTime = this.datePurTime.Value;
-            mod.ChkState = 1;
+            mod.ChkState = true;
 
             // Maker and purchaser are filled only for a new order or one without them, so
             // re-saving never overwrites who made the order.
@@ -133,9 +133,9 @@ namespace Evsatra.Frm.TradeManage.Purchase
             mod.AuditorID = Global.GetInstance().UserInfo.ID;
             mod.AuditorName = Global.GetInstance().UserInfo.LoginName;
 
-            // ChkState is 1 only when the status label reads the audited text; the earlier
-            // assignment of 1 is overwritten here.
-            mod.ChkState = this.lbChkState.Text.Equals("已审核") ? 1 : 0;
+            // ChkState is set only when the status label reads the audited text; the earlier
+            // assignment of true is overwritten here.
+            mod.ChkState = this.lbChkState.Text.Equals("已审核");
             mod.Remark = this.txtRemark.Text;
 
             mod.TotalAmt = GetSumPrice();
@@ -215,7 +215,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 }
                 else
                 {
-                    if (this.PurchaseMainModel.ChkState == 1)  //已审核
+                    if (this.PurchaseMainModel.ChkState)  //已审核
                     {
                         // An audited order goes through UpdateEx and is then reloaded so later
                         // saves see the stored state.

@@ -251,9 +251,9 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 {
                     PurchaseMainModel = GetMainModelFromFrm();
                     FrmPurchaseList frm = new FrmPurchaseList();
-                    // An order whose ChkState is 1 opens the line editor in mode 2. Any other
+                    // An order that is audited (ChkState) opens the line editor in mode 2. Any other
                     // state opens it in mode 1.
-                    if (PurchaseMainModel.ChkState == 1)
+                    if (PurchaseMainModel.ChkState)
                     {
                         frm.Flag = 2;
                     }

@@ -144,7 +144,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 					JXC_Trd_PurchaseList jXC_Trd_PurchaseList2 = list.FirstOrDefault((JXC_Trd_PurchaseList a) => a.GoodCode == entityGoodInfoColor.GoodCode);
 					// Rebuilds the row from the freshly read good record, so edits made in the
 					// dialog reach the receipt line.
-					jXC_Trd_PurchaseList2 = ConvertEntity(entityGoodInfoColor, jXC_Trd_PurchaseList2, isLoadOrder: false);
+					jXC_Trd_PurchaseList2 = ConvertEntity(entityGoodInfoColor, jXC_Trd_PurchaseList2, isPick: false);
 					purchaseService.AddPurchaseList(jXC_Trd_PurchaseList2);
 					BindGridViewData(list);
 				}
@@ -377,7 +377,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 						jXC_Trd_PurchaseList.TotalAmt = decimal.Zero;
 					}
 					string where = $" GoodCode = '{EscapeSqlLiteral(orderInfo.Rows[i]["GoodCode"].ToString().TrimEnd())}' ";
-					List<JXC_Good_BaseInfo> goodList = trdService.GetGoodList(where);
+					List<JXC_Good_BaseInfo> goodList = trdService.GetGoodList(where, "");
 					// A good found locally takes its descriptive fields from the local record.
 					// Otherwise they are copied from the order row.
 					if (goodList.Count > 0)
@@ -496,7 +496,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 			catch (Exception ex)
 			{
 				but_Query.Enabled = true;
-				ErrorHandler.LogError("JXC.Frm.TradeManage", "提取采购计划出错!" + ex.Message, ex, showDetMsg: true);
+				ErrorHandler.LogError("JXC.Frm.TradeManage", "提取采购计划出错!" + ex.Message, ex, isAlert: true);
 			}
 		}
 

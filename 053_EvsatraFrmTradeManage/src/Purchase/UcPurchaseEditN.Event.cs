@@ -257,7 +257,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                         MakerName = Global.GetInstance().UserInfo.UserName,
                         SupplierID = txtSupplier.Tag?.ToString(),
                         SupplierName = txtSupplier.Text,
-                        ChkState = 0,
+                        ChkState = false,
                         OrderSource = 1
                     };
                     // The header is written before its lines, and both use draftNo as the link.

@@ -717,7 +717,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             entityGood.StmType = false;
             // A code of "-1" or "-2" from GetMaxGoodCode skips the insert, yet the entity is still
             // returned with that code, so callers must check GoodCode.
-            entityGood.GoodCode = bllGood.GetMaxGoodCode();
+            entityGood.GoodCode = bllGood.GetMaxGoodCode(entityGood.GoodType);
             entityGood.CreateTime = CommonService.GetInstance().GetNow();
             entityGood.IsFavourable = true;
             entityGood.GradeRate = Global.Instance.GradeRate;

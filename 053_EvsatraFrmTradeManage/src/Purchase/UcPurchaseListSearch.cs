@@ -153,6 +153,26 @@ namespace Evsatra.Frm.TradeManage.Purchase
             }
         }
 
+        /// <summary>
+        /// 双击查看详细信息 (as the purchase line list does)
+        /// </summary>
+        private void dgvPurList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if (e.RowIndex < 0) return;
+                JXC_Trd_PurchaseList model = dgvPurListSearch.GetModelByRowIndex<JXC_Trd_PurchaseList>(e.RowIndex);
+                if (model != null)
+                {
+                    FrmPurchaseList frm = new FrmPurchaseList { lbTitle = { Text = "详细信息" }, PurList = model, Flag = 0 };
+                    frm.ShowDialog();
+                }
+            }
+            catch (Exception ex)
+            {
+                ErrorHandler.LogError("JXC.Frm.TradeManage", "查看采购详细出错!", ex, true);
+            }
+        }
         private void dgvPurList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             try

@@ -230,7 +230,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             try
             {
                 JXC_Trd_PurchaseMain model = dgvPurMainSearch.GetModelByRow<JXC_Trd_PurchaseMain>(dgvPurMainSearch.CurrentRow);
-                if (model.ChkState == 0)
+                if (!model.ChkState)
                 {
                     FrmPurchaseEdit frm = new FrmPurchaseEdit();
                     frm.Model = model;
@@ -400,22 +400,22 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 JXC_Trd_PurchaseMain model = dgvPurMainSearch.GetModelByRow<JXC_Trd_PurchaseMain>(dgvPurMainSearch.CurrentRow);
                 if (commonHandle.IsPermissionMatch(permissions, "修改"))
                 {
-                    btnOPMain.btnEdit.Enabled = model.ChkState == 0;
+                    btnOPMain.btnEdit.Enabled = !model.ChkState;
                 }
                 if (commonHandle.IsPermissionMatch(permissions, "删除"))
                 {
-                    btnOPMain.btnDel.Enabled = model.ChkState == 0;
+                    btnOPMain.btnDel.Enabled = !model.ChkState;
                 }
                 if (commonHandle.IsPermissionMatch(permissions, "审核"))
                 {
-                    btnOPMain.btnAudit.Enabled = model.ChkState == 0;
+                    btnOPMain.btnAudit.Enabled = !model.ChkState;
                 }
                 if (commonHandle.IsPermissionMatch(permissions, "调整"))
                 {
-                    btnOPMain.btnAdjust.Enabled = model.ChkState == 1 && !model.State;
+                    btnOPMain.btnAdjust.Enabled = model.ChkState && !model.State;
                 }
-                btnInverseAudit.Enabled = model.ChkState == 1;
-                if (model.ChkState == 1)
+                btnInverseAudit.Enabled = model.ChkState;
+                if (model.ChkState)
                 {
                     if (model.FirstChkTime.HasValue && model.FirstChkTime.Value <= monBaDt)
                     {
@@ -447,7 +447,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                     string msg = "反审核失败!";
                     if (purchaseService.InverseAudit(model.PurNo))
                     {
-                        model.ChkState = 0;
+                        model.ChkState = false;
                         msg = "反审核成功！";
                         SetBtnState();
                     }

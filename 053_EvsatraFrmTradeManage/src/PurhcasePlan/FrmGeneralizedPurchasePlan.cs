@@ -150,14 +150,14 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
 
             foreach (var item in ucGoodsList.GoodItems)
             {
-                item?.RefreshSkin();
+                item?.Invalidate();
             }
 
-            ucSelectConditionList.RefreshSkin();
-            ucSelectConditionList.SortCondition.RefrushSkin();
+            ucSelectConditionList.Invalidate();
+            ucSelectConditionList.SortCondition.Invalidate();
             foreach (var item in ucSelectConditionList.selectConditionList)
             {
-                item?.RefreshSkin();
+                item?.Invalidate();
             }
         }
 

@@ -63,7 +63,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
 
             BackResult<DataTable> result = new BackResult<DataTable>();
 
-            var succ = ElralorServer.ApiElralorServer.GetChainRtnMain(queryOrderNo, starttime, endtime, strGoodCode, ref result);
+            var succ = EvsaTra.Base.Busi.Api.ElralorServer.ApiElralorServer.GetChainRtnMain(queryOrderNo, starttime, endtime, strGoodCode, out result);
 
             // On a failed or empty query the previous grids stay as they were, so old orders can
             // remain listed after a new filter finds nothing.
@@ -91,7 +91,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             var orderNo = drMain["djbh"].ToSafeString();
             BackResult<DataTable> result = new BackResult<DataTable>();
 
-            var succ = ElralorServer.ApiElralorServer.GetChainRtnList(orderNo,  ref result);
+            var succ = EvsaTra.Base.Busi.Api.ElralorServer.ApiElralorServer.GetChainRtnList(orderNo,  out result);
 
             if (succ && result != null && result.Data != null && result.Data.Rows.Count > 0)
             {

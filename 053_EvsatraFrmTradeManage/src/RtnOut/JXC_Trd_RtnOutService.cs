@@ -12,7 +12,7 @@ using Evsatra.Common.SysCommon;
 
 namespace Evsatra.Frm.TradeManage.RtnOut
 {
-    public class JXC_Trd_RtnOutService
+    public partial class JXC_Trd_RtnOutService
     {
         CommonService commonService = new CommonService();
 

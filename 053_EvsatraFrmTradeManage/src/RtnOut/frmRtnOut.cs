@@ -25,6 +25,10 @@ namespace Evsatra.Frm.TradeManage.RtnOut
         private UcRtnOutList ucRtnList1;
 
         JXC_Trd_RtnOutService service = new JXC_Trd_RtnOutService();
+        /// <summary>
+        /// The chain return request handed from the waiting list (UcRtnOutWaiteMain) to its editor.
+        /// </summary>
+        public static jxc_trd_rtnoutwaitemain mainModel;
         
 
         public frmRtnOut()

@@ -576,8 +576,8 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
             purList.DrugName = model?.ProductName.ToString();
             purList.Factory = model?.Factory;
             purList.BatchNo = model?.BatchNo;
-            purList.MftDate = model?.MftDate;
-            purList.UsefulDate = model?.UsefulDate;
+            purList.MftDate = model?.MftDate?.ToString("yyyy-MM-dd");
+            purList.UsefulDate = model?.UsefulDate?.ToString("yyyy-MM-dd");
             purList.Quantity = model?.StkQty ?? 0;
             purList.Unit = model?.Unit;
 

@@ -1336,6 +1336,24 @@ namespace Evsatra.Busi.Entity
             get { return _isretailunit; }
             set { _isretailunit = value; }
         }
+        private string _retailunit;
+        /// <summary>
+        /// 零售单位
+        /// </summary>
+        public string RetailUnit
+        {
+            get { return _retailunit; }
+            set { _retailunit = value; }
+        }
+        int _retailrate;
+        /// <summary>
+        /// 零售转换系数
+        /// </summary>
+        public int RetailRate
+        {
+            get { return _retailrate; }
+            set { _retailrate = value; }
+        }
         /// <summary>
         /// 以大单位作为库存标准时，计算成本
         /// </summary>
@@ -1646,15 +1664,6 @@ namespace Evsatra.Busi.Entity
             set { _unit = value; }
         }
 
-        private string _retailunit;
-        /// <summary>
-        /// 零售单位
-        /// </summary>
-        public string RetailUnit
-        {
-            get { return _retailunit; }
-            set { _retailunit = value; }
-        }
 
         private decimal _saleprice;
         public decimal SalePrice
@@ -1723,15 +1732,6 @@ namespace Evsatra.Busi.Entity
             set { _regno = value; }
         }
 
-        int _retailrate;
-        /// <summary>
-        /// 零售转换系数
-        /// </summary>
-        public int RetailRate
-        {
-            get { return _retailrate; }
-            set { _retailrate = value; }
-        }
     }
 
     /// <summary>

@@ -215,11 +215,11 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 生产日期
         /// </summary>
-        private DateTime? _MftDate;
+        private string _MftDate;
         /// <summary>
-        /// Batch dates are nullable, so a purchase line may carry no manufacture or expiry date.
+        /// Batch dates are held as text (yyyy-MM-dd), as the purchase editors write them; a line may carry none.
         /// </summary>
-        public DateTime? MftDate
+        public string MftDate
         {
             get { return _MftDate; }
             set { _MftDate = value; }
@@ -230,8 +230,8 @@ namespace Evsatra.Busi.Entity
         /// <summary>
         /// 有效期至
         /// </summary>
-        private DateTime? _UsefulDate;
-        public DateTime? UsefulDate
+        private string _UsefulDate;
+        public string UsefulDate
         {
             get { return _UsefulDate; }
             set { _UsefulDate = value; }

@@ -126,7 +126,7 @@ namespace Evsatra.Frm.Other.TransOut
             // Requires an approver to be selected, because the bill number is built from its Id.
             model.PurNo = GetPurNum();
             model.PurTime = DateTime.Now;
-            model.ChkState = 1;
+            model.ChkState = true;
             model.MakerName = cmbAudit.Text;
             model.MakerID = Convert.ToInt32(cmbAudit.SelectedValue);
             model.PurManID = Convert.ToInt32(cmbAudit.SelectedValue);
@@ -430,7 +430,7 @@ namespace Evsatra.Frm.Other.TransOut
                 receiveM.PurNo = purMain.PurNo;
 
                 //上传
-                TransOut transOut = new TransOut()
+                EvsaTra.Base.Busi.Api.TransOut transOut = new EvsaTra.Base.Busi.Api.TransOut()
                 {
                     TranNo = receiveM.TranNo,
                     ReceiveTime =
