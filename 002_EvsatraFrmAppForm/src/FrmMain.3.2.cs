@@ -166,21 +166,21 @@ namespace Evsatra.Frm.AppForm
 
         private void skinButton2_Click_2(object sender, EventArgs e)
         {
-            var frm = ModulProtal.GetTargetForm(EnumFrm.FRM_HisSaleReport);
+            var frm = TradeManage.ModulProtal.GetTargetForm(EnumFrm.DisDrug);
             BaseForm f = new BaseForm();
             f.LoadFormToPanel(frm);
         }
 
         private void SolvivexFactyInfo_Click(object sender, EventArgs e)
         {
-            var frm = new frmQuerySolvivexFacty();
+            var frm = new frmSolvivexFactyInfo();
             BaseForm f = new BaseForm();
             f.LoadFormToPanel(frm);
         }
 
         private void DrugDisp_Click(object sender, EventArgs e)
         {
-            var frm = ModulProtal.GetTargetForm(EnumFrm.FRM_WELNELIASaleWrite);
+            var frm = TradeManage.ModulProtal.GetTargetForm(EnumFrm.DrugDisp);
             BaseForm f = new BaseForm();
             f.LoadFormToPanel(frm);
         }

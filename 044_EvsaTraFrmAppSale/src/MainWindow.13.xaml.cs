@@ -1,6 +1,3 @@
-using Hardware;
-using HardwareTwo;
-using HardwareTwo.PinPad;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -12,9 +9,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Evsatra.ElralorPrintAll;
-using Hardware.Scanner;
-using Hardware.MicroServiceApi;
 using System.Xml;
 using System.Management;
 using System.Windows.Markup;
@@ -23,66 +17,23 @@ using Microsoft.Win32;
 using System.Reflection;
 using System.Text;
 using System.Data.SQLite;
-using Evsatra.AppSale.UI;
-using EvsaTra.Elralor.Data.Sync.Client.Service;
-using EvsaTra.BasicData.ws;
 using WMControl;
-using EvsaTra.Elralor.Manager.Upgrade;
-using EvsaTra.Elralor.Manager.Upgrade.Properties;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Diagnostics.CodeAnalysis;
-using EvsaTra.ElralorCommon;
-using Evsatra.Frm.AppSale.BaseClass.PushMessage;
 using WinForms = System.Windows.Forms;
 using System.Windows.Media.Animation;
-using HardwareTwo.Printer;
-using Evsatra.Frm.AppSale.BaseClass.EntitySet;
-using Hardware.MicroServiceApi.Response;
 using EvsaTra.Elralor.Data.Sync.Client;
-using Evsatra.Frm.AppSale.DownDrugLib;
 using System.Windows.Media.Effects;
-using HandyControl.Data;
 using System.Web;
 using System.Windows.Automation.Peers;
 
-using AForge.Video;
-using AForge.Video.DirectShow;
-using AForge.Controls;
-using WebCam_Capture;
-using EvsaTra.ElralorCommon.YbOld;
-using EvsaTra.Elralor.YiBao.YbOld.Biz;
-using hygeia.net;
 using System.Printing;
-using hygeia.unionPay;
-using Elralor.Hygeia.UnionPay;
-using EvsaTra.Elralor.Data.Sync.ClientHalp.Model;
 using System.Windows.Controls.Primitives;
-using Evsatra.AppSale.BaseClass.DataSync;
 using EvsaTra.Elralor.YiBao.Std;
-using EvsaTra.Elralor.YiBao.Std.Model;
-using EvsaTra.Elralor.Base.ClientHalp;
 using System.Drawing.Printing;
 using System.Printing.IndexedProperties;
-using Evsatra.Frm.AppSale.PageFile;
-using Hardware.Scanner.Model;
-using Evsatra.Frm.AppSale.Template.HealthIns;
-using Evsatra.AppSale.BaseClass.DataSync.Vice;
-using Evsatra.AppSale.BaseClass.DataSync.Main;
-using Evsatra.AppSale.BaseClass.PushMessage.VipIsMain;
-using Evsatra.Frm.AppSale.BaseClass.PushMessage.VipIsMain.Entity;
-using Evsatra.Frm.AppSale.BaseClass.EvntArg;
-using Evsatra.Frm.AppSale.BaseClass.PushMessage.VipIsMain.Request;
-using Evsatra.AppSale.BaseClass.DataSync.Modes;
-using EvsaTra.Elralor.Api.CheckUp;
 using SqlSugar;
-using EvsaTra.Elralor.Api.Data.CheckUp;
-using Elralor.YiBao.ApiChannel;
-using EvsaTra.ElralorCommon.ApiChannel;
-using Evsatra.Frm.AppSale.BaseClass.EntitySet.MemberBackInventory;
-using Evsatra.Frm.AppSale.BaseClass.PushMessage.VipIsMain.Model;
 using Formatting = Newtonsoft.Json.Formatting;
-using QueryState = Evsatra.Frm.AppSale.BaseClass.PushMessage.VipIsMain.Request.QueryState;
-using ElralorMemberStatu = Evsatra.Frm.AppSale.BaseClass.PushMessage.VipIsMain.Request.ElralorMemberStatu;
 namespace Evsatra.Frm.AppSale {
     /// <summary>
     /// MainWindow.xaml 的交互逻辑
@@ -279,7 +230,7 @@ namespace Evsatra.Frm.AppSale {
                     txtDoctor.Tag = my.GetUserById(model.DoctorId.GetValueOrDefault());
                 }
                 //遍历并设置商品信息
-                ObservableCollection<Evsatra.Frm.AppSale.BaseClass.JXC_Good_BaseInfo> infos = null;
+                ObservableCollection<JXC_Good_BaseInfo> infos = null;
                 if (details.Any())
                 {
                     // Single quotes are doubled so a code stays inside its SQL literal, e.g. A'1

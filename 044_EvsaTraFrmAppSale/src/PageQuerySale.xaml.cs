@@ -4,20 +4,16 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using FrmManager.MsgBox;
-using FrmManager;
 using System.Data;
 using System.Data.Common;
 using Evsatra.Frm.AppSale.Print;
 using Evsatra.Frm.AppSale.BaseClass;
 using System.Linq;
-using Employed.Lib;
 using System.Windows.Input;
 using System.Reflection;
 using EvsaTra.Elralor.YiBao.Std;
 using EvsaTra.Elralor.YiBao.Std.Entity;
 using EvsaTra.Elralor.YiBao.Std.Entity.SiChuanResponse;
-using static Evsatra.Frm.AppSale.BaseClass.Global;
 using Evsatra.Frm.AppSale.BaseClass.Pay.TLPay;
 
 namespace Evsatra.Frm.AppSale

@@ -1,8 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Data;
 using System.IO;
-using HandyControl.Data;
-using HandyControl.Properties.Langs;
 using Newtonsoft.Json;
 using System;
 using System.Net.NetworkInformation;
@@ -20,9 +18,7 @@ using System.Text;
 using FastReport;
 using System.Data.SQLite;
 using System.Runtime;
-using JXCBusiness;
 using MessageBox = System.Windows.MessageBox;
-using Evsatra.Frm.AppSale.Orders;
 namespace Evsatra.Frm.AppSale
 {
     public partial class WinVirtualSale : System.Windows.Window
@@ -287,16 +283,6 @@ namespace Evsatra.Frm.AppSale
 			}
 		}
 
-		/// <summary>
-		/// Closing the seller panel sends focus back to the barcode box for the next scan.
-		/// </summary>
-		private void SaleGood_Cancel_Click(object sender, RoutedEventArgs e)
-		{
-			this.masklayer.Visibility = Visibility.Collapsed;
-			this.SaleGood_panl.Visibility = Visibility.Collapsed;
-			this.txtGoodBarCode.Focus();
-			this.txtGoodBarCode.SelectAll();
-		}
 		/// <summary>
 		/// Enter works in two steps. The first Enter resolves the typed name to a seller and sets
 		/// sellorSelectStatus to 1. The next Enter, with no typing in between, confirms via

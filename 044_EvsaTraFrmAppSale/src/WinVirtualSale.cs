@@ -1,7 +1,5 @@
 using Evsatra.Frm.AppSale.BaseClass;
-using Evsatra.Frm.AppSale.Modal;
 using Evsatra.GlobalHotKey;
-using Evsatra.GlobalHotKey.EventArgs;
 using System;
 using System.Data;
 using System.Windows;
@@ -9,8 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Linq;
-using Evsatra.OperModule.Platform.Client;
-using WPFEx.Controls;
 using System.Collections.Generic;
 using System.Management;
 using System.Collections.ObjectModel;
@@ -179,7 +175,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
             return bret;
         }
@@ -206,7 +202,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
 
             }
             return IsNum;
@@ -259,7 +255,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
         }
 
@@ -318,7 +314,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "计算价格", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "计算价格", e);
             }
 
             return GetSaleListPrice;
@@ -516,7 +512,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
 
             return ListSale;
@@ -604,7 +600,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
             return dectmp;
         }
@@ -667,7 +663,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
             // Returns the discount as a fraction (0.9 for 90), or 1 when no percentage discount
             // applies.
@@ -717,7 +713,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception e)
             {
-                log.ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
+                ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", e);
             }
         }
     }

@@ -7,8 +7,6 @@ using System.Data.Common;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using Evsatra.Frm.AppSale.common;
-using Evsatra.Elralor.Data.Sync.Client;
 
 namespace Evsatra.Frm.AppSale.BaseClass
 {
@@ -431,7 +429,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             // must not exceed the total. For example, a total of 120 matches a threshold of 100
             // but not 150. Unlike the code lookup, the limit here is checked against CreatedCount.
             var strSql = $"select * from jxc_trd_couponmain where IsStop=0 and CouSendType='MZ' and IFNULL(CreatedCount,0) < IFNULL(MaxCreateCount,0) and CouSendTypeValue <={totalAmt} and StartTime<=now() and EndTime >= now()";
-            return DBHelper.ReaderToList<jxc_trd_CouponMain>(strSql, CommandType.Text, null);
+            return new ObservableCollection<jxc_trd_CouponMain>(DBHelper.ReaderToList<jxc_trd_CouponMain>(strSql, CommandType.Text, null));
         }
 
         /// <summary>
@@ -605,15 +603,6 @@ namespace Evsatra.Frm.AppSale.BaseClass
             return DBHelper.ExecuteNonQueryTran(lstSql);
         }
 
-        /// <summary>
-        /// This makes a value fit inside a single-quoted MySQL literal by doubling backslashes and
-        /// single quotes. For example, O'Neil becomes O''Neil and a\b becomes a\\b. A null value
-        /// becomes an empty string.
-        /// </summary>
-        private static string EscapeSqlText(object value)
-        {
-            return Convert.ToString(value).Replace("\\", "\\\\").Replace("'", "''");
-        }
 
         /// <summary>
         /// 挂单
