@@ -435,7 +435,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                         }
                         else
                         {
-                            BackResult<ChainApiProductInfo> result;
+                            BackResult<ChainApiActivityProduct> result;
                             bool isget = ChainApiElralorService.GetApiBusinessActivities(Global.CorpCode, activity.zpid, out result);
                             if (isget && result.ResultCode == "200" && result.Data!=null)
                             {
