@@ -101,6 +101,37 @@ namespace Evsatra.Common.SysCommon
             return result;
         }
 
+        /// <summary>
+        /// A code field copied into a byte column (044's member upload); text that is no byte gives 0.
+        /// </summary>
+        public static byte ToSafeByte(this object obj)
+        {
+            byte result;
+            byte.TryParse((obj ?? "0").ToString(), out result);
+            return result;
+        }
+
+        /// <summary>
+        /// The first length characters (all of a shorter text); null gives an empty string.
+        /// </summary>
+        public static string SubSafeString(this string str, int length)
+        {
+            return SubSafeString(str, 0, length);
+        }
+
+        /// <summary>
+        /// Substring that never throws: start and length are cut to the text (044's shop-name captions).
+        /// </summary>
+        public static string SubSafeString(this string str, int start, int length)
+        {
+            str = str ?? string.Empty;
+            if (start >= str.Length)
+            {
+                return string.Empty;
+            }
+            return str.Substring(start, System.Math.Min(length, str.Length - start));
+        }
+
         
     }
 

@@ -82,7 +82,7 @@ namespace Evsatra.Frm.AppSale
                         // b.info is the single good object shared by every line, so this write
                         // changes GradeRate for all of them. A GradeRate that cannot be parsed
                         // becomes 0.
-                        b.info.GradeRate = gGradeRate;
+                        b.info.GradeRate = (decimal)gGradeRate;
                         b.Integral = current.Integral;
                         b.SellerID = current.SellerID.HasValue ? current.SellerID.Value : 0;
                         b.SellerName = current.SellerName;
@@ -151,7 +151,7 @@ namespace Evsatra.Frm.AppSale
                     {
                         gGradeRate = 0;
                     }
-                    b.info.GradeRate = gGradeRate;
+                    b.info.GradeRate = (decimal)gGradeRate;
                     b.Integral = current.Integral;
                     b.SellerID = current.SellerID.HasValue ? current.SellerID.Value : 0;
                     b.SellerName = current.SellerName;

@@ -499,8 +499,8 @@ namespace Evsatra.Frm.AppSale
                     DateTime d2 = DateTime.Now;
                     // TryParse sets the value to DateTime.MinValue when it fails. An unreadable
                     // start date therefore always passes, and an unreadable end date never does.
-                    DateTime.TryParse(model.SpcPriceFDate, out d1);
-                    DateTime.TryParse(model.SpcPriceTDate, out d2);
+                    DateTime.TryParse(model.SpcPriceFDate.ToString(), out d1);
+                    DateTime.TryParse(model.SpcPriceTDate.ToString(), out d2);
                     // Comparing the end of today with the start date and the start of today with
                     // the end date counts any day the range touches as a whole day. Example: a
                     // range ending today at 10:00 still applies all of today.

@@ -65,9 +65,9 @@ namespace Evsatra.Frm.AppSale
 
             //从本地数据库获取搜索后药品列表
             if (IsRetail)//先查询拆零的药品          
-                bindingGoods = my.GetModelGood(SearchString, GlobalSale.GetInstance().IsSltBatchNoSale, IsRetail, (Login.Post ?? "").TrimEnd().Equals("收银员"), IsHasDrugQty: true, IsHasOneBatchNo: GlobalSale.GetInstance().NomalZYSale == 2); //搜索拆零药品
+                bindingGoods = my.GetModelGood(SearchString, GlobalSale.GetInstance().IsSltBatchNoSale, IsRetail, (Login.Post ?? "").TrimEnd().Equals("收银员"), IsFirstQuery: true, IsZYSale: GlobalSale.GetInstance().NomalZYSale == 2); //搜索拆零药品
             else
-                bindingGoods = my.GetModelGood(SearchString, GlobalSale.GetInstance().IsSltBatchNoSale, IsRetail, (Login.Post ?? "").TrimEnd().Equals("收银员"), IsHasDrugQty: true, IsHasOneBatchNo: GlobalSale.GetInstance().NomalZYSale == 2);
+                bindingGoods = my.GetModelGood(SearchString, GlobalSale.GetInstance().IsSltBatchNoSale, IsRetail, (Login.Post ?? "").TrimEnd().Equals("收银员"), IsFirstQuery: true, IsZYSale: GlobalSale.GetInstance().NomalZYSale == 2);
             BindSelectGoodsFilter(ref bindingGoods);
             // Prescription and out-order lookups keep only the first match, so the picker never
             // opens for them.

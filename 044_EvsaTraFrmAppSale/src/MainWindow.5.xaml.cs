@@ -164,9 +164,8 @@ namespace Evsatra.Frm.AppSale
                 tendTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, tendTime.Hour, tendTime.Minute, tendTime.Second);
                 DateTime dstartTime = DateTime.Now;//某一天
                 DateTime dendTime = DateTime.Now;//某一天
-                // A missing offer date defaults to today.
-                DateTime.TryParse(CurrStkQty.Info.SpcPriceFDate ?? DateTime.Now.ToString("yyyy-MM-dd"), out DateTime dstarttimenew);
-                DateTime.TryParse(CurrStkQty.Info.SpcPriceTDate ?? DateTime.Now.ToString("yyyy-MM-dd"), out DateTime dendtimenew);
+                DateTime dstarttimenew = CurrStkQty.Info.SpcPriceFDate;
+                DateTime dendtimenew = CurrStkQty.Info.SpcPriceTDate;
                 DateTime.TryParse(dstarttimenew.ToString("yyyy-MM-dd") + " 0:00:00", out dstartTime);
                 DateTime.TryParse(dendtimenew.ToString("yyyy-MM-dd") + " 23:59:59", out dendTime);
                 dstartTime = new DateTime(dstartTime.Year, dstartTime.Month, dstartTime.Day);

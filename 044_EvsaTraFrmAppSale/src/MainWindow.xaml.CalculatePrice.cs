@@ -129,10 +129,10 @@ namespace Evsatra.Frm.AppSale
                     {
                         // Example: MaxQty 100, MaxCurrentQty 95 and LimitOrderQtyBuy 3 give num 3.
                         // A LimitOrderQtyBuy of 0 leaves num at the full 5.
-                        int num = batchPrice.MaxQty - batchPrice.MaxCurrentQty;
+                        int num = (int)(batchPrice.MaxQty - batchPrice.MaxCurrentQty);
                         if (batchPrice.LimitOrderQtyBuy > 0)
                         {
-                            num = batchPrice.LimitOrderQtyBuy > num ? num : batchPrice.LimitOrderQtyBuy;
+                            num = batchPrice.LimitOrderQtyBuy > num ? num : batchPrice.LimitOrderQtyBuy.Value;
                         }
                         //不限购
                         if (num > 0 && (batchPrice.UserType == 0
@@ -142,7 +142,7 @@ namespace Evsatra.Frm.AppSale
                             if (num >= currSPN.SaleNum)
                             {
                                 currSPN.Remark = "批次特价";
-                                currSPN.SalePrice = batchPrice.BatchActivityPrice;
+                                currSPN.SalePrice = (decimal)batchPrice.BatchActivityPrice;
                                 rs.Add(currSPN);
                                 return rs;
                             }
@@ -150,7 +150,7 @@ namespace Evsatra.Frm.AppSale
                             // The batch tier takes num units, and the rest continues to the later
                             // tiers.
                             currSPN.SaleNum -= num;
-                            rs.Add(new SalePriceNum { Remark = "批次特价", SaleNum = num, SalePrice = batchPrice.BatchActivityPrice });
+                            rs.Add(new SalePriceNum { Remark = "批次特价", SaleNum = num, SalePrice = (decimal)batchPrice.BatchActivityPrice });
                         }
                         //会员限购
                         else if (batchPrice.UserType == 10 && num > 0
@@ -163,7 +163,7 @@ namespace Evsatra.Frm.AppSale
                                 // the last day is inside it.
                                 var attlist = my.GetMemberSaleBatchPrice(member.ID, CurrStkQty.GoodCode, CurrStkQty.BatchNo, DateTime.Parse(batchPrice.SDate.ToString("yyyy-MM-dd")), DateTime.Parse(batchPrice.EDate.AddDays(1).ToString("yyyy-MM-dd")));
                                 int qty = attlist.Sum(x => x.Quantity);
-                                num = batchPrice.MaxBuyQty > qty ? (batchPrice.MaxBuyQty - qty) : 0;
+                                num = (int)(batchPrice.MaxBuyQty > qty ? (batchPrice.MaxBuyQty - qty) : 0);
                             }
                             // When both limits are set, the daily limit wins. It overwrites num
                             // rather than capping the total-limit result.
@@ -171,7 +171,7 @@ namespace Evsatra.Frm.AppSale
                             {
                                 var attlist = my.GetMemberSaleBatchPrice(member.ID, CurrStkQty.GoodCode, CurrStkQty.BatchNo, DateTime.Parse(currSysTime.ToString("yyyy-MM-dd")), DateTime.Parse(currSysTime.AddDays(1).ToString("yyyy-MM-dd")));
                                 int qty = attlist.Sum(x => x.Quantity);
-                                num = batchPrice.LimitDayBuy > qty ? (batchPrice.LimitDayBuy - qty) : 0;
+                                num = (int)(batchPrice.LimitDayBuy > qty ? (batchPrice.LimitDayBuy - qty) : 0);
                             }
                             //还可以购买的数量
                             if (num > 0)
@@ -179,13 +179,13 @@ namespace Evsatra.Frm.AppSale
                                 if (num >= currSPN.SaleNum)
                                 {
                                     currSPN.Remark = "批次特价";
-                                    currSPN.SalePrice = batchPrice.BatchActivityPrice;
+                                    currSPN.SalePrice = (decimal)batchPrice.BatchActivityPrice;
                                     rs.Add(currSPN);
                                     return rs;
                                 }
 
                                 currSPN.SaleNum -= num;
-                                rs.Add(new SalePriceNum { Remark = "批次特价", SaleNum = num, SalePrice = batchPrice.BatchActivityPrice });
+                                rs.Add(new SalePriceNum { Remark = "批次特价", SaleNum = num, SalePrice = (decimal)batchPrice.BatchActivityPrice });
                             }
                         }
                     }
@@ -220,15 +220,10 @@ namespace Evsatra.Frm.AppSale
                             // TimeSpcEnd must use the same zero-padded format.
                             var currTimeString = DateTime.Now.ToString("HH:mm:ss");
                             var tempSpcTDate = DateTime.Now;
-                            // A null SpcPriceFDate starts the window today. An unparseable one
-                            // leaves DateTime.MinValue, so the window has no start.
-                            DateTime.TryParse(CurrStkQty.Info.SpcPriceFDate ?? DateTime.Now.ToString("yyyy-MM-dd"), out tempSpcTDate);
+                            tempSpcTDate = CurrStkQty.Info.SpcPriceFDate;
 
                             var tempSpcEDate = DateTime.Now;
-                            // A null SpcPriceTDate ends the window today. An unparseable one
-                            // leaves DateTime.MinValue, which lies before today, so the daily tier
-                            // never applies.
-                            DateTime.TryParse(CurrStkQty.Info.SpcPriceTDate ?? DateTime.Now.ToString("yyyy-MM-dd"), out tempSpcEDate);
+                            tempSpcEDate = CurrStkQty.Info.SpcPriceTDate;
 
                             if (CurrStkQty.Info.TimePrice > 0
                                 && CurrStkQty.Info.TimeSpcStart.CompareTo(currTimeString) <= 0
@@ -528,7 +523,7 @@ namespace Evsatra.Frm.AppSale
                                     }
                                     else
                                     {
-                                        decimal dx = my.GetMemberPurNum(member.ID, CurrStkQty.Info.GoodCode, CurrStkQty.Info.MemberCount);
+                                        decimal dx = my.GetMemberPurNum(member.ID, CurrStkQty.Info.GoodCode, (int)CurrStkQty.Info.MemberCount);
                                         decimal extraHdx = 0;
                                         //已加入计算但未执行的数量
                                         var AttendSStkQty = listStkQty.FindAll(item => CurrStkQty.Info.GoodCode.TrimEnd().ToLower().Equals((item.GoodCode ?? "").TrimEnd().ToLower()));

@@ -810,7 +810,7 @@ namespace Evsatra.Frm.AppSale
                     }
                     // GradeRate is written into the shared info object returned by GetModelGood,
                     // and an unparsable value becomes 0.
-                    SaleBatchNo.info.GradeRate = gradeRate;
+                    SaleBatchNo.info.GradeRate = (decimal)gradeRate;
 
                     SaleBatchNo.Integral = current.Integral;
                     SaleBatchNo.SellerID = current.SellerID.GetValueOrDefault();

@@ -24,7 +24,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public decimal NoSaleQty { get; set; }
         public decimal NoSaleRetailQty { get; set; }
         public int RID { get; set; }
-        public DateTime? UsefulDate { get; set; }
+        public string UsefulDate { get; set; }
     }
 
     /// <summary>One price tier of a basket line: quantity sold at a price, and why.</summary>

@@ -85,8 +85,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
                     DateTime end = new DateTime(2000, 2, 3);
                     // TryParse overwrites these values and gives DateTime.MinValue on failure. A
                     // missing end date therefore counts the line.
-                    DateTime.TryParse(a.info.SpcPriceFDate, out start);
-                    DateTime.TryParse(a.info.SpcPriceTDate, out end);
+                    DateTime.TryParse(a.info.SpcPriceFDate.ToString(), out start);
+                    DateTime.TryParse(a.info.SpcPriceTDate.ToString(), out end);
                     return !(start <= datetime) || !(datetime <= end);
                 }).Where(a => !saleMsg.SaleList.Any(b=>a.GoodCode== b.glGift)).Where(a=>string.IsNullOrWhiteSpace(a.glGift)).Sum(a => a.xj);
             }
