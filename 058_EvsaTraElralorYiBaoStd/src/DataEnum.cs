@@ -107,6 +107,10 @@ namespace EvsaTra.Elralor.YiBao.Std
         /// Zero means success; every nonzero value is a failure or a state needing attention.
         /// </summary>
         成功 = 0,
+        OK = 0,
+        Suc = 0,
+        SUCCESS = 0,
+        Yb_Success = 0,
         销售列表没有医保药 = 1,
         预结算失败 = 2,
         结算失败 = 3,

@@ -12,6 +12,7 @@ using FastReport;
 using Evsatra.Frm.AppSale.BaseClass;
 using EvsaTra.Frm.Utility;
 using EvsaTra.Elralor.YiBao.Std.Entity;
+using SiChuanResponse = EvsaTra.Elralor.YiBao.Std.Entity.SiChuanResponse;
 
 namespace Evsatra.Frm.AppSale.Print
 {
