@@ -391,7 +391,7 @@ namespace Evsatra.Frm.AppSale
                                 ID = Guid.NewGuid().ToString("N"),
                                 IsInnerRcp = false,
                                 ClientName = rcp.Client,
-                                Sex = rcp.ClientSex.HasValue ? rcp.ClientSex.Value : (bool?)true,
+                                Sex = rcp.ClientSex.HasValue ? rcp.ClientSex.Value : true,
                                 Age = rcp.ClientAge.HasValue?(int)rcp.ClientAge.Value:0,
                                 IDNum = rcp.ClientCard,
                                 Contact = rcp.ClientTel,

@@ -83,6 +83,8 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity
         public string Param58 { get; set; }
         public string Param59 { get; set; }
         public string Param60 { get; set; }
+        /// <summary>The insured goods printed on the settlement bill (044's reprint fills it from the sale lines).</summary>
+        public System.Collections.Generic.List<jxc_yb_goodsinfo> YbGoodList { get; set; }
     }
 
     /// <summary>

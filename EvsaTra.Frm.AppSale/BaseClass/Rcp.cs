@@ -13,7 +13,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Rcp
         public string RecipeNo { get; set; }
         public DateTime? RecipeDate { get; set; }
         public string MemberName { get; set; }
-        public string Gender { get; set; }
+        public int Gender { get; set; }
         public string Age { get; set; }
         public string Mobile { get; set; }
         public string Diagnos { get; set; }

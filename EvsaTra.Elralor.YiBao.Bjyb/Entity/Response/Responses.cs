@@ -17,6 +17,9 @@ namespace EvsaTra.Elralor.YiBao.Bjyb.Entity.Response
         public string id_no { get; set; }
         public string personname { get; set; }
         public string fundtype { get; set; }
+        public string sex { get; set; }
+        public string birthday { get; set; }
+        public string card_no { get; set; }
     }
 
     public class PersonNet
@@ -31,8 +34,16 @@ namespace EvsaTra.Elralor.YiBao.Bjyb.Entity.Response
     public class ExRxInfoResponse
     {
         public Exrxdiagnosisinfo rxdiagnosisinfo { get; set; }
+        /// <summary>Every prescription of the card (044's card window lists them to choose from).</summary>
+        public Exrxdiagnosisarray rxdiagnosisarray { get; set; }
         [XmlArrayItem("feeitem")]
         public List<Exfeeitem> feeitemarray { get; set; }
+    }
+
+    public class Exrxdiagnosisarray
+    {
+        [XmlElement("rxdiagnosisinfo")]
+        public List<Exrxdiagnosisinfo> rxdiagnosisinfo { get; set; }
     }
 
     public class Exrxdiagnosisinfo
@@ -57,6 +68,14 @@ namespace EvsaTra.Elralor.YiBao.Bjyb.Entity.Response
     public class Exfeeitem
     {
         public string rxitemno { get; set; }
+        public string rxno { get; set; }
+        public string itemcode { get; set; }
+        public string hisname { get; set; }
+        public string specification { get; set; }
+        public string drugapprovalnumber { get; set; }
+        public string unitprice { get; set; }
+        public string count { get; set; }
+        public string fee { get; set; }
         public string icno { get; set; }
         public string goodcode { get; set; }
         public string itemtype { get; set; }
