@@ -41,4 +41,16 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         Price = 3,
         Discount = 4
     }
+
+    /// <summary>
+    /// 移动支付结算类型 (the SettlementType parameter): 2 法人结算, whose route takes the till's own pay
+    /// setting (GetPaySetting(0)); 3 星辰中信支付, paid against the 中信 order number (ZxPayOrderNo);
+    /// 微施类, the QR code shown on the customer display, takes the next value.
+    /// </summary>
+    public enum SettlementTypeEnum
+    {
+        好医生 = 2,
+        好兴支付 = 3,
+        微施类 = 4
+    }
 }
