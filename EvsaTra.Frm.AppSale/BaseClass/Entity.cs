@@ -225,15 +225,6 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public string Remark { get; set; }
     }
 
-    /// <summary>An order for which the CCB pay API gives a QR code.</summary>
-    public class OrderPay
-    {
-        public string SupplierId { get; set; }
-        public string PayOrderNo { get; set; }
-        public decimal PayAmount { get; set; }
-        public string Remark { get; set; }
-    }
-
     /// <summary>An ID card as the local card-reader service (localhost:6045) returns it.</summary>
     public class KaerIDCardInfo
     {

@@ -35,7 +35,7 @@ namespace EvsaTra.Frm.Utility
             this.errorMsg = errorMsg;
         }
 
-        public object rows { get; set; }
+        public dynamic rows { get; set; }
         public int total { get; set; }
         public string errorMsg { get; set; }
         public string errorCode { get; set; }
