@@ -55,5 +55,29 @@ namespace Evsatra.Frm.AppSale
         {
             player.Close();
         }
+
+        /// <summary>结算: the page's checkout button, and the sale screen's checkout hot key.</summary>
+        internal void butCheckOut_Click(object sender, RoutedEventArgs e)
+        {
+            LocCheckOut();
+        }
+
+        /// <summary>
+        /// The pay split of a finished sale for the Bmob cloud statistics; that cloud service is not
+        /// part of this program, so the split is only written to the debug log.
+        /// </summary>
+        private void UpBmob(string payType1, decimal amt1, string payType2, decimal amt2, string payType3, decimal amt3)
+        {
+            ErrorHandler.Debug($"支付统计：{list?.SM?.SaleNo} {payType1} {amt1} {payType2} {amt2} {payType3} {amt3}");
+        }
+
+        private sealed partial class RcpUploadContext
+        {
+            /// <summary>The prescription upload window, whose pictures come back through SetRcpUpLoadInfo.</summary>
+            private void axf()
+            {
+                new RcpUpload.RcpUpload(SetRcpUpLoadInfo, owner.list.SM.SaleNo) { Owner = owner.mw }.ShowDialog();
+            }
+        }
     }
 }

@@ -1077,6 +1077,15 @@ namespace Evsatra.Frm.AppSale
 
                 ErrorHandler.Debug($"支付时间9：{DateTime.Now.ToString("HH:mm:ss:ffff")} 支付单号：{this.list?.SM?.SaleNo} 金额{AmtPay}");
 
+                // 处方采集: with IsUpLoadRcp the prescription and ID-card pictures are taken before the sale is saved.
+                RcpUploadContext rcpContext = new RcpUploadContext { owner = this };
+                if (GlobalSale.GetInstance().IsUpLoadRcp)
+                {
+                    rcpContext.InvokeOnGrid();
+                    if (rcpContext.rcpUpLoadInfo == null) return;
+                }
+                RcpUpLoadInfo rcpUpLoadInfo = rcpContext.rcpUpLoadInfo;
+
                 this.list.SM.RevAmt = YSAmt;
                 // All statements go into one list and run in a single ExecCheckOut call. An empty
                 // return means the whole sale was stored; any text is the error shown to the

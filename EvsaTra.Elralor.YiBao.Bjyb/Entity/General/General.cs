@@ -94,7 +94,7 @@ namespace EvsaTra.Elralor.YiBao.Bjyb.Entity.General
         public object YbRxInfoDetials { get; set; }
         public object YbRxInfoGoods { get; set; }
         /// <summary>购药方式</summary>
-        public string buymode { get; set; }
+        public int buymode { get; set; }
         public string TradeSaleNO { get; set; }
         public Jxc_yb_setinfo FyfjInfo { get; set; }
     }
