@@ -73,11 +73,11 @@ namespace Evsatra.Frm.AppSale
                 var gboList = my.GetGoodBaseInfos(" goodcode in (" + string.Join(",", listRcp.Select(a => "'" + (a.GoodCode ?? "").Replace("'", "''") + "'")) + ")");
 
                 // 查询售货员
-                EvsaTra.Frm.Biz.BaseClass.JXC_S_User user = null;
+                JXC_S_User user = null;
                 if (winRcp.Main.SellerId != null)
                 {
                     // SellerId is a number, so it goes into the SQL without quotes.
-                    user = DBHelper.ReaderToModel<EvsaTra.Frm.Biz.BaseClass.JXC_S_User>(string.Format("select * from JXC_S_User where id={0}", winRcp.Main.SellerId.Value), System.Data.CommandType.Text, null);
+                    user = DBHelper.ReaderToModel<JXC_S_User>(string.Format("select * from JXC_S_User where id={0}", winRcp.Main.SellerId.Value), System.Data.CommandType.Text, null);
                 }
 
                 List<Evsatra.Frm.AppSale.BaseClass.JXC_Good_Sale> listGoodSale = new List<JXC_Good_Sale>();
@@ -185,7 +185,7 @@ namespace Evsatra.Frm.AppSale
                 SaleGood.ItemsSource = null;
                 SaleGood.ItemsSource = lis;
 
-                Evsatra.Frm.AppSale.BaseClass.JXC_B_Member mem = null;
+                JXC_B_Member mem = null;
                 if (winRcp.Main.MemberId != null)
                 {
                     mem = my.GetMemberBYId(winRcp.Main.MemberId.Value);

@@ -761,7 +761,7 @@ namespace Evsatra.Frm.AppSale
                     if (GlobalSale.GetInstance().IsConnectInternet)
                     {
                         RunSyncData();  //同步数据
-                        LoadAD();     //加载广告          
+                        new ViceScreenFuns().LoadServerAds();     //加载广告          
                     }
                 }
                 catch (Exception ex)
