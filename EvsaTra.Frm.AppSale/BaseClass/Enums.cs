@@ -53,4 +53,13 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         好兴支付 = 3,
         微施类 = 4
     }
+
+    /// <summary>
+    /// Goods types (jxc_good_baseinfo.GoodType) the sale tests by name: 服务项目 (7), the service items that the
+    /// goods queries let through without batch or stock.
+    /// </summary>
+    public static class JXC_Enum_GoodsType
+    {
+        public const int 服务项目 = 7;
+    }
 }
