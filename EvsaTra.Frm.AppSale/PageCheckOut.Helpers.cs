@@ -71,6 +71,63 @@ namespace Evsatra.Frm.AppSale
             ErrorHandler.Debug($"支付统计：{list?.SM?.SaleNo} {payType1} {amt1} {payType2} {amt2} {payType3} {amt3}");
         }
 
+        /// <summary>
+        /// 北京医保结算: commits the Beijing trade split at pay-type time (YbBjYjsRst); the stored
+        /// settlement is that split with the account balance left after the commit. A cancelled or
+        /// unanswered commit fails the checkout.
+        /// </summary>
+        private bool BjybPay()
+        {
+            string error = "";
+            var tradeDto = EvsaTra.Elralor.YiBao.Bjyb.YbHelper.Instance.CommitSaleStates(
+                GlobalSale.GetInstance()._BjYbInfo.TradeSaleNO, list.SM.SaleNo, list.SM.TrdTime, YbBjYjsRst, msg => error = msg);
+            if (tradeDto?.output == null || tradeDto.output.tradestate == "cancel")
+            {
+                ErrorHandler.LogError("BjybPay", "提交失败，请重新提交费用" + error, null, false);
+                IsYbPayed = false;
+                return false;
+            }
+            var setl = Newtonsoft.Json.JsonConvert.DeserializeObject<EvsaTra.Elralor.YiBao.Std.Entity.jxc_yb_setlinfo>(Newtonsoft.Json.JsonConvert.SerializeObject(YbBjYjsRst));
+            setl.AccountAmt = decimal.Parse(tradeDto.output.personcountaftersub);
+            list.YbSetlinfo = setl;
+            IsYbPayed = true;
+            return true;
+        }
+
+        /// <summary>
+        /// 医保结算 through GeneralYbHelper: the sale's lines with the card, mutual-aid and trial
+        /// settlement results and the till's doctor and pharmacist; on success the settlement is
+        /// kept on the sale.
+        /// </summary>
+        private (bool flag, EvsaTra.Elralor.YiBao.Std.Entity.jxc_yb_setlinfo ret) YbPay()
+        {
+            GlobalSale gs = GlobalSale.GetInstance();
+            var yb = new EvsaTra.Elralor.YiBao.Std.Entity.SaleInfo()
+            {
+                YbCardInfo = YbCardInfo,
+                GjResponse = YbGjInfo,
+                SaleList = YbFunsStd.GetYbSalelist(list.SaleList),
+                SaleNo = list.SM.SaleNo,
+                TrdTime = DateTime.Now,
+                PsnNo = gs.YbPharmacistCode,
+                PsnName = gs.YbPharmacistName,
+                prsc_dr_cert_type = gs.YbDoctCardType,
+                prsc_dr_certno = gs.YbDoctCardNo,
+                Prsc_dr_name = gs.YbDoctName,
+                Phar_prac_cert_no = gs.YbPharmacistCardNo,
+                SignNo = gs.YbType == 3 ? StringExt.ToSafeString(YbCardInfo) : null
+            };
+            var ybSl = gs.YbHelper.YbCheckOut(yb);
+            if (ybSl?.errorCode != (int)EvsaTra.Elralor.YiBao.Std.YbReturnCode.成功)
+            {
+                ErrorHandler.LogError("YbPay", string.Format("医保结算失败：{0}-{1}", ybSl?.errorCode, ybSl?.errorMsg), null, false);
+                return (false, null);
+            }
+            list.YbSetlinfo = ybSl.rows;
+            IsYbPayed = true;
+            return (true, ybSl.rows);
+        }
+
         private sealed partial class RcpUploadContext
         {
             /// <summary>The prescription upload window, whose pictures come back through SetRcpUpLoadInfo.</summary>

@@ -23,6 +23,7 @@ using EvsaTra.Elralor.YiBao.Std.Entity.SiChuanResponse;
 using System.Configuration;
 using EvsaTra.Elralor.YiBao.Bjyb;
 using System.Windows.Threading;
+using QRcode = Evsatra.Common.SysCommon.QRcode;
 
 namespace Evsatra.Frm.AppSale
 {
@@ -502,7 +503,7 @@ namespace Evsatra.Frm.AppSale
                     {
                         // Aggregate throws InvalidOperationException when SaleList is empty. The
                         // catch below then shows the message and aborts the payment.
-                        string jsonContent = this.list.SaleList.Select(s => s.GoodsName).Aggregate((x, y) => x + "," + y);
+                        string jsonContent = this.list.SaleList.Select(s => s.GoodName).Aggregate((x, y) => x + "," + y);
 
                         if (jsonContent.Length > 50)
                             jsonContent = jsonContent.Substring(0, 50);
@@ -928,7 +929,7 @@ namespace Evsatra.Frm.AppSale
                                 {
                                     var goods = new GoodsSdk();
                                     goods.receipt_id = Guid.NewGuid().ToString();
-                                    goods.cost_price = (long)this.list.SaleList.Sum(s => s.RevAmt);
+                                    goods.cost_price = (long)this.list.SaleList.Sum(s => s.xj);
                                     foreach (var item in this.list.SaleList)
                                     {
                                         //商品信息ID  商品名字  销售数量  销售价格

@@ -110,7 +110,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
     /// <summary>A row of jxc_trd_outorderlist.</summary>
     public class jxc_trd_outorderlist
     {
-        public string MainId { get; set; }
+        public int? MainId { get; set; }
         public string GoodCode { get; set; }
         public string OutGoodCode { get; set; }
         public string GoodName { get; set; }
