@@ -7,6 +7,10 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity
     /// </summary>
     public class jxc_yb_setlinfo
     {
+        /// <summary>The sale's lines, settlement details and cut-off details, read with the settlement (044's GetSetlinfo).</summary>
+        public System.Collections.Generic.List<General.jxc_trd_salelist> YbSaleList { get; set; }
+        public System.Collections.Generic.List<jxc_yb_setldetail> Setldetails { get; set; }
+        public System.Collections.Generic.List<jxc_yb_detlcutinfo> Detlcutinfos { get; set; }
         public string SaleNo { get; set; }
         public string BillNo { get; set; }
         public string CertNo { get; set; }
@@ -186,5 +190,13 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity
         public string Param10 { get; set; }
         public string Param8 { get; set; }
         public string Param17 { get; set; }
+    }
+
+    /// <summary>
+    /// 医保结算扣减明细 (table jxc_yb_detlcutinfo), kept per sale.
+    /// </summary>
+    public class jxc_yb_detlcutinfo
+    {
+        public string SaleNo { get; set; }
     }
 }
