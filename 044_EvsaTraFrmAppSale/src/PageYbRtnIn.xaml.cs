@@ -346,11 +346,11 @@ namespace Evsatra.Frm.AppSale
                     // discounted amount.
                     if (GlobalSale.GetInstance().IntegraiWay == 1)
                     {
-                        _old.Integral = _old.SaleNum * (decimal)((info == null) ? 1.00 : info.GradeRate);
+                        _old.Integral = _old.SaleNum * (decimal)((info == null) ? 1.00m : info.GradeRate);
                     }
                     else
                     {
-                        _old.Integral = _old.SaleNum * _old.zkdj * (decimal)((info == null) ? 1.00 : info.GradeRate);
+                        _old.Integral = _old.SaleNum * _old.zkdj * (decimal)((info == null) ? 1.00m : info.GradeRate);
                     }
                 }
                 else
@@ -370,7 +370,7 @@ namespace Evsatra.Frm.AppSale
                     _new.RowNum = listsale.Count + 1;
                     // Adds one to whatever quantity the new object starts with.
                     _new.SaleNum = _new.SaleNum + 1;
-                    _new.MftDate = info.MftDate;
+                    _new.MftDate = info.MftDate.ToString();
                     _new.UsefulDate = info.UsefulDate;
                     _new.SBNo = info.SBNo;
                     _new.Factory = info.Factory;
@@ -383,11 +383,11 @@ namespace Evsatra.Frm.AppSale
                         {
                             // Retail points are divided by RetailRate, with 0 treated as 1. For
                             // example, 1 unit at GradeRate 2 with RetailRate 10 gives 0.2.
-                            _new.Integral = (_new.SaleNum * (decimal)((info == null) ? 1.00 : info.GradeRate)) / (decimal)((info.RetailRate == 0) ? 1 : info.RetailRate);
+                            _new.Integral = (_new.SaleNum * (decimal)((info == null) ? 1.00m : info.GradeRate)) / (decimal)((info.RetailRate == 0) ? 1 : info.RetailRate);
                         }
                         else
                         {
-                            _new.Integral = (_new.SaleNum * _new.zkdj * (decimal)((info == null) ? 1.00 : info.GradeRate)) / (decimal)((info.RetailRate == 0) ? 1 : info.RetailRate);
+                            _new.Integral = (_new.SaleNum * _new.zkdj * (decimal)((info == null) ? 1.00m : info.GradeRate)) / (decimal)((info.RetailRate == 0) ? 1 : info.RetailRate);
                         }
                     }
                     else//批发价格
@@ -396,11 +396,11 @@ namespace Evsatra.Frm.AppSale
                         _new.Unit = info.Unit;
                         if (GlobalSale.GetInstance().IntegraiWay == 1)
                         {
-                            _new.Integral = _new.SaleNum * (decimal)((info == null) ? 1.00 : info.GradeRate);
+                            _new.Integral = _new.SaleNum * (decimal)((info == null) ? 1.00m : info.GradeRate);
                         }
                         else
                         {
-                            _new.Integral = _new.SaleNum * _new.zkdj * (decimal)((info == null) ? 1.00 : info.GradeRate);
+                            _new.Integral = _new.SaleNum * _new.zkdj * (decimal)((info == null) ? 1.00m : info.GradeRate);
                         }
                     }
                     // New rows start at full price: discount 100, and discounted price equal to

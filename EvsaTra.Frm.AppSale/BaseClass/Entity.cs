@@ -322,7 +322,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public decimal MemberRecharZFB { get; set; }
         public decimal ShiftAmount { get; set; }
         public decimal ChangeAmount { get; set; }
-        public string PettyCash { get; set; }
+        public decimal PettyCash { get; set; }
         public string DifReason { get; set; }
     }
 
