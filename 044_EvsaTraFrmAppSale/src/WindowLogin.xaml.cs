@@ -457,7 +457,7 @@ namespace Evsatra.Frm.AppSale
             bool result = false;
             try
             {
-                Evsatra.Frm.AppSale.BaseClass.ErrorMsgBox Msg = new ErrorMsgBox("系统提示", Error, "确定", "取消", false);
+                ErrorMsgBox Msg = new ErrorMsgBox("系统提示", Error, "确定", "取消", false);
                 result = Convert.ToBoolean(Msg.ShowDialog());
             }
             catch (Exception ex)
