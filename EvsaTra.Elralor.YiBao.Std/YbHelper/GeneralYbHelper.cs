@@ -10,7 +10,7 @@ namespace EvsaTra.Elralor.YiBao.Std
 {
     /// <summary>
     /// 通用医保接口：the insurance entry point of the sale front (044), built for the organisation's
-    /// settings (OrgInfo) and the database. The insured drugs of a sale are found in jxc_yb_goodsinfo;
+    /// settings (OrgInfo) and the database. The insured drugs of a sale are the goods with an insurance code;
     /// card reading, trial and final settlement, the settlement list and reversal are the province
     /// centre's interfaces, whose per-province clients are not in this assembly: for them every call
     /// answers with the failure code and reason, as when the centre cannot be reached.
@@ -27,7 +27,8 @@ namespace EvsaTra.Elralor.YiBao.Std
         }
 
         /// <summary>
-        /// 医保用药：the jxc_yb_goodsinfo row of each sale line that has one, holding that line in SaleList.
+        /// 医保用药：each sale line whose goods carry an insurance code (jxc_good_baseinfo.SBNo), as a
+        /// jxc_yb_goodsinfo with that code as GoodCode and the line in SaleList.
         /// </summary>
         public YbResponse<List<jxc_yb_goodsinfo>> GetYbDrug(List<SaleBatchNo> saleList)
         {
@@ -37,15 +38,10 @@ namespace EvsaTra.Elralor.YiBao.Std
                 foreach (SaleBatchNo item in saleList ?? new List<SaleBatchNo>())
                 {
                     DbParameter[] parameters = { Db.GetParameter("?GoodCode", item.GoodCode) };
-                    var good = Db.ReaderToList<jxc_yb_goodsinfo>("select * from jxc_yb_goodsinfo where GoodCode=?GoodCode", parameters: parameters).FirstOrDefault();
+                    var good = Db.ReaderToList<jxc_yb_goodsinfo>("select SBNo as GoodCode,GoodName from jxc_good_baseinfo where GoodCode=?GoodCode and SBNo is not null and SBNo != ''", parameters: parameters).FirstOrDefault();
                     if (good == null) continue;
                     good.SaleList = item;
                     rst.rows.Add(good);
-                }
-                if (rst.rows.Count == 0)
-                {
-                    rst.errorCode = (int)YbReturnCode.销售列表没有医保药;
-                    rst.errorMsg = YbReturnCode.销售列表没有医保药.ToString();
                 }
             }
             catch (Exception ex)
