@@ -323,7 +323,7 @@ namespace Evsatra.Frm.AppSale
                         // Coupons chosen earlier are dropped before the coupon dialog opens. On
                         // success the collection is replaced with the dialog's own collection.
                         favourableInfoCollection.Clear();
-                        WinFavourable winFavourable = new WinFavourable(this.list, payItem.Code, this.favourableInfoCollection);
+                        WinFavourable winFavourable = new WinFavourable(this.list, payItem.Code, this.favourableInfoCollection, 0);
                         if (winFavourable.ShowDialog() == true && winFavourable.FavourableAmount > 0)
                         {
                             // The coupon row's amount is the discount returned by the dialog, and
