@@ -24,7 +24,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public decimal NoSaleQty { get; set; }
         public decimal NoSaleRetailQty { get; set; }
         public int RID { get; set; }
-        public DateTime? UsefulDate { get; set; }
+        public string UsefulDate { get; set; }
     }
 
     /// <summary>One price tier of a basket line: quantity sold at a price, and why.</summary>
@@ -110,7 +110,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
     /// <summary>A row of jxc_trd_outorderlist.</summary>
     public class jxc_trd_outorderlist
     {
-        public string MainId { get; set; }
+        public int? MainId { get; set; }
         public string GoodCode { get; set; }
         public string OutGoodCode { get; set; }
         public string GoodName { get; set; }
@@ -225,15 +225,6 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public string Remark { get; set; }
     }
 
-    /// <summary>An order for which the CCB pay API gives a QR code.</summary>
-    public class OrderPay
-    {
-        public string SupplierId { get; set; }
-        public string PayOrderNo { get; set; }
-        public decimal PayAmount { get; set; }
-        public string Remark { get; set; }
-    }
-
     /// <summary>An ID card as the local card-reader service (localhost:6045) returns it.</summary>
     public class KaerIDCardInfo
     {
@@ -331,7 +322,7 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public decimal MemberRecharZFB { get; set; }
         public decimal ShiftAmount { get; set; }
         public decimal ChangeAmount { get; set; }
-        public string PettyCash { get; set; }
+        public decimal PettyCash { get; set; }
         public string DifReason { get; set; }
     }
 
