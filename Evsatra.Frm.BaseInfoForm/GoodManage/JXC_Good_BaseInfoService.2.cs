@@ -49,6 +49,16 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         }
 
         /// <summary>
+        /// 首营标记 (053 FrmPickOrderInfo: a picked line's good already has a first-approval record): the good is
+        /// marked first-approved when that record has passed its check
+        /// </summary>
+        public bool UpdateFirstApv(string goodCode)
+        {
+            DbParameter[] paras = { DBFactory.CreateParameter("?GoodCode", goodCode) };
+            return DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set IsFirstApvTable=1 where GoodCode=?GoodCode and exists (select 1 from jxc_good_firstapvtable where GoodCode=?GoodCode and ChkState=1)", System.Data.CommandType.Text, paras) > 0;
+        }
+
+        /// <summary>
         /// 离线商品库 (frmImportFormApi offline): one page of the local copy of the platform catalogue (yun_up_base),
         /// keyword on barcode/standard code/approval number/mnemonic, name and factory as contained text
         /// </summary>
