@@ -22,6 +22,15 @@ namespace Evsatra.Frm.AppSale
             labRevAmt.SelectAll();
         }
 
+        /// <summary>
+        /// 上传 after the sale is saved, on the checkout's background worker: the sold lines go into operadatawcf
+        /// (MySQL.WriteUpLoad, 上传到VIP平台), whose rows the WCF upload sends on and marks IsUpload.
+        /// </summary>
+        private void BackUpload_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            mysql.WriteUpLoad(list);
+        }
+
         /// <summary>结算后打印: the choice stays the default of the next checkout.</summary>
         private void IsPrtBill_Click(object sender, RoutedEventArgs e)
         {

@@ -685,7 +685,6 @@ namespace Evsatra.Frm.AppSale
 					var idInfo = ApiServer.ReadIDInfo();
 					base.Dispatcher.Invoke(new Action(() =>
 					{
-						card = (idInfo as Card);
 						// The last two characters are masked. For example, an 18-character number
 						// shows its first 16 characters plus "**". A value shorter than two
 						// characters throws here and is reported as a read failure.
@@ -700,7 +699,6 @@ namespace Evsatra.Frm.AppSale
 							this.tbCertificate.Text = idInfo.Certificate;
 							this.tbUserName.Text = idInfo.UserName;
 							this.tbNationDesc.Text = idInfo.NationDesc;
-							WordRelated.RewriteWord();
 						}
 					}));
 				}

@@ -503,8 +503,7 @@ namespace Evsatra.Frm.AppSale
             bool b = false;
             try
             {
-                UpdatManage manage = new UpdatManage(RegCode);
-                if (manage.CheckNewVersion(RegCode))
+                if (EvsaTra.Frm.AutoUpdte.FrmAutoUpdate.CheckNewVersion(RegCode))
                 {
                     Msg = "有新版本\n是否更新，更新将关闭当前程序！";
                     b = true;

@@ -1115,9 +1115,9 @@ namespace Evsatra.Frm.AppSale
                     sqlStr.AddRange(mysql.GetSaleList(this.list, IsVirtualSale));
                     ErrorHandler.Debug($"支付时间10：{DateTime.Now.ToString("HH:mm:ss:ffff")} 支付单号：{this.list?.SM?.SaleNo} 金额{AmtPay}");
                     #region 入库与之前不一样
-                    if (GlobalSale.GetInstance().EnableSafeCode && this.list.SaleList.Any(s => s.ProductiveType == 2 || s.ProductiveType == 4 || s.ProductiveType == 10))
+                    if (GlobalSale.GetInstance().EnableSafeCode && this.list.SaleList.Any(s => s.SafeCodes?.Count > 0))
                     {
-                        sqlStr.AddRange(mysql.GetSafeCodeSql(this.list.SaleList, this.list.SM.SaleNo));
+                        sqlStr.AddRange(mysql.GetSafeCodeSql(this.list.SaleList.Where(s => s.SafeCodes != null).ToList(), this.list.SM.SaleNo));
                     }
                     #endregion
                     ErrorHandler.Debug($"支付时间11：{DateTime.Now.ToString("HH:mm:ss:ffff")} 支付单号：{this.list?.SM?.SaleNo} 金额{AmtPay}");

@@ -55,6 +55,24 @@ namespace Evsatra.Frm.QRCode
             //生成二维码图片
             return ImageBmp;
         }
+
+        /// <summary>
+        /// 二维码图片转为WPF图片 (the sale front's receipt shows it in an Image): the bitmap as PNG, loaded at once
+        /// </summary>
+        public static System.Windows.Media.Imaging.BitmapImage BitmapToBitmapImage(Bitmap bitmap)
+        {
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                bitmap.Save(ms, ImageFormat.Png);
+                ms.Position = 0;
+                System.Windows.Media.Imaging.BitmapImage image = new System.Windows.Media.Imaging.BitmapImage();
+                image.BeginInit();
+                image.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
+                image.StreamSource = ms;
+                image.EndInit();
+                return image;
+            }
+        }
     }
 
     

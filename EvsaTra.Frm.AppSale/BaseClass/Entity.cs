@@ -225,6 +225,15 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public string Remark { get; set; }
     }
 
+    /// <summary>The order as the receipt's QR code (QrCode_OrderInfo) carries it, in JSON.</summary>
+    public class QrCodeOrderInfo
+    {
+        public string OrderNo { get; set; }
+        public int MemberId { get; set; }
+        public string MemberName { get; set; }
+        public string TrdTime { get; set; }
+    }
+
     /// <summary>An ID card as the local card-reader service (localhost:6045) returns it.</summary>
     public class KaerIDCardInfo
     {
@@ -340,7 +349,6 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
         public int SaleNum { get; set; }
         public int MinStcQty { get; set; }
         public bool IsCheck { get; set; }
-        public int IsChainPurchase { get; set; }
         public bool IsUploadSafeCode { get; set; }
         public string CommLevel { get; set; }
         public int CommLevelMethod { get; set; }

@@ -62,4 +62,31 @@ namespace Evsatra.Frm.AppSale.BaseClass.Entity
     {
         public const int 服务项目 = 7;
     }
+
+    /// <summary>药品类型 (GoodType) as the return tests it: fuwu, the service items (JXC_Enum_GoodsType.服务项目).</summary>
+    public enum YpType
+    {
+        fuwu = 7
+    }
+
+    /// <summary>
+    /// ShiftDutyType values the till's heartbeat tests: from POS_Sale (20, 仅按收银员) up, a shift may be taken
+    /// over from another till, so each till keeps LastActiveTime and answers IsShiftDuty (PageShiftDuty's >= 20).
+    /// </summary>
+    public enum ShiftDutyType
+    {
+        POS_Sale = 20
+    }
+
+    /// <summary>集采 (jxc_good_baseinfo.IsChainPurchase): 1, the goods that must be sold against a chain purchase.</summary>
+    public enum EnumChainPurchase
+    {
+        必须进行集采 = 1
+    }
+
+    /// <summary>jxc_trd_rcpforsale.Flag: 新增 (1), the prescription registration that MySQL.GetRCP saves with the sale.</summary>
+    public enum Enum_Flag
+    {
+        新增 = 1
+    }
 }

@@ -26,4 +26,21 @@ namespace Evsatra.Frm.AppSale.BaseClass.Pay.TLPay
     public class CancelResponse : ScanqrpayResponse
     {
     }
+
+    /// <summary>
+    /// The till as the scan-pay call names it (terminfo): this till's number and the machine it runs on.
+    /// </summary>
+    public class Terminfo
+    {
+        public static Terminfo Instance { get; } = new Terminfo();
+
+        public string termno => GlobalSale.GetInstance().CashRegisterNO.ToString("D8");
+
+        public string termsn => System.Environment.MachineName;
+
+        public string ToJson()
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+    }
 }

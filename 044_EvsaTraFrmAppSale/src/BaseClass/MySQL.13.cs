@@ -804,7 +804,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
            {
                // The prefix is "DH" plus the till number padded to two digits: till 3 gives
                // "DH03", while till 123 gives "DH123", since D2 only sets a minimum width.
-               return new EvsaTra.SaleService.CommonService().GetNewSaleNo("DH" + GlobalSale.GetInstance().CashRegisterNO.ToString("D2"));
+               return new CommonService().GetNewSaleNo("DH" + GlobalSale.GetInstance().CashRegisterNO.ToString("D2"));
            }
            #endregion
     }

@@ -483,7 +483,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 MemID = Member.ID,
                 TrdTime = DateTime.Now,
                 TotalAmt = TotalAmt,
-                TrdType = false,
+                TrdType = 0,
                 RecharAmt = addMoney,
                 PreAmt = GiveMoney,
                 SaleNo = saleno,

@@ -528,14 +528,14 @@ namespace Evsatra.Frm.AppSale.BaseClass
             MonPm.OperaTime = DateTime.Now;
             // RecharAmt and PreAmt are sent as zero. Only TotalAmt and ChangeIntegral carry the
             // change.
-            MonPm.MemMonHis = new EvsaTra.Api.ElralorDataDown.Client.Lib.ElralorService.MemberMoneyHis()
+            MonPm.MemMonHis = new MemberMoneyHis()
             {
                 CorpCode = GlobalSale.GetInstance().CorpInfo.CorpCode,
                 LocalId = Member.ID.ToString(),
                 MemID = Member.ID,
                 TrdTime = DateTime.Now,
                 TotalAmt = addMoney,
-                TrdType = false,
+                TrdType = 0,
                 RecharAmt = new decimal(),
                 PreAmt = new decimal(),
                 SaleNo = saleno,

@@ -1114,6 +1114,10 @@ namespace Evsatra.Busi.Entity
         /// 疫情管控类别（实名登记）
         /// </summary>
         public string EpidemicManageType { get; set; }
+        /// <summary>
+        /// 集采类别（EnumChainPurchase）
+        /// </summary>
+        public int IsChainPurchase { get; set; }
     }
 
     #region JXC_Good_BaseInfoEx

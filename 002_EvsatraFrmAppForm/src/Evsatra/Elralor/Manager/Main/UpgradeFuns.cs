@@ -206,7 +206,7 @@ namespace EvsaTra.Elralor.Manager.Main
             }
         }
 
-        public static void DownMainApp(Form frm)
+        public static void DownMainApp(System.Windows.Window frm)
         {
             try
             {
@@ -214,7 +214,7 @@ namespace EvsaTra.Elralor.Manager.Main
                 {
                     string downAppName = Path.GetFileName(Application.ExecutablePath);
 
-                    CorpConfig conf = null;
+                    Evsatra.Busi.Entity.CorpConfig conf = null;
 
                     updateInstance = Upgrader.CreateUpdaterInstance(downAppName, UpgradeUrl, "update.xml");
 
@@ -238,7 +238,7 @@ namespace EvsaTra.Elralor.Manager.Main
                         {
                             System.Windows.Forms.MethodInvoker mi = new MethodInvoker(ShowUpgradeFrm);
 
-                            frm.BeginInvoke(mi);
+                            frm.Dispatcher.BeginInvoke(mi);
                         }
                     }
                 }
@@ -251,20 +251,7 @@ namespace EvsaTra.Elralor.Manager.Main
 
         private static void ShowUpgradeFrm()
         {
-            string updateMsg = updateInstance.Context.UpdateInfo.Desc;
-
-            if (string.IsNullOrWhiteSpace(updateMsg))
-            {
-                updateMsg = "尊敬的智慧药房管理系统客户，诚邀您体验新版本";
-            }
-
-            FrmUpgrade frm = new FrmUpgrade((rtn) =>
-            {
-                if (rtn)
-                {
-                    RunLaunchApp();
-                }
-            }, updateMsg);
+            FrmUpgradeInfo frm = new FrmUpgradeInfo();
 
             frm.Show();
         }

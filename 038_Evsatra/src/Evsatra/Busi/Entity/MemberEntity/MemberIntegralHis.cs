@@ -81,6 +81,10 @@ namespace Evsatra.Busi.Entity.MemberEntity
         /// 交易后余额
         /// </summary>
         public decimal BalanceAfter { get; set; }
+        /// <summary>
+        /// 变动积分
+        /// </summary>
+        public decimal? ChangeIntegral { get; set; }
     }
     /// <summary>
     /// 会员礼金领用记录
