@@ -29,8 +29,13 @@ namespace FastReport
         public int Copies { get; set; }
     }
 
-    public class Report : Component
+    public class Report : Component, ISupportInitialize
     {
+        // the screens' designers bracket their reports' settings with BeginInit/EndInit
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         internal const string EmptyTemplate =
             "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<Report>\r\n  <Dictionary/>\r\n  <ReportPage Name=\"Page1\"/>\r\n</Report>\r\n";
 

@@ -104,13 +104,13 @@ namespace Evsatra.Frm.AppForm.Portal
 
         private void ucFBUser_Click(object sender, EventArgs e)
         {
-            Form targetForm = Evsatra.Frm.SysManage.ModulProtal.GetTargetForm(EnumFrm.frmUser);
+            Form targetForm = Evsatra.Frm.SysManage.ModulProtal.GetTargetForm(EnumFrm.UserManagementForm);
             this.openEvent(targetForm);
         }
 
         private void ucFBParamSet_Click(object sender, EventArgs e)
         {
-            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmParamSet);
+            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmDataParam);
             // Parameter settings open as a modal dialog owned by this page, so it is disposed here
             // and not handed to the host.
             targetForm.ShowDialog();
@@ -119,13 +119,13 @@ namespace Evsatra.Frm.AppForm.Portal
 
         private void ucFBDataLib_Click(object sender, EventArgs e)
         {
-            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmBasicSet);
+            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmBaseSetting);
             this.openEvent(targetForm);
         }
 
         private void unFBGood_Click(object sender, EventArgs e)
         {
-            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmGood);
+            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmGoodInfo);
             this.openEvent(targetForm);
         }
 
@@ -143,13 +143,13 @@ namespace Evsatra.Frm.AppForm.Portal
 
         private void ucFBGoodAdj_Click(object sender, EventArgs e)
         {
-            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmGoodAdj);
+            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmGoodAdjPrc);
             this.openEvent(targetForm);
         }
 
         private void ucFBPrsnt_Click(object sender, EventArgs e)
         {
-            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmPresentSetMng);
+            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmPresentSet);
             this.openEvent(targetForm);
         }
 
@@ -161,13 +161,13 @@ namespace Evsatra.Frm.AppForm.Portal
 
         private void ucFBRolePermission_Click(object sender, EventArgs e)
         {
-            Form targetForm = Evsatra.Frm.SysManage.ModulProtal.GetTargetForm(EnumFrm.frmRole);
+            Form targetForm = Evsatra.Frm.SysManage.ModulProtal.GetTargetForm(EnumFrm.RolePermissionForm);
             this.openEvent(targetForm);
         }
 
         private void unFBSolvivexFacty_Click(object sender, EventArgs e)
         {
-            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmSolvivexFaty);
+            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmSolvivexInfo);
             this.openEvent(targetForm);
         }
 

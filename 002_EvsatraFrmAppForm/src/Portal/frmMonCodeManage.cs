@@ -92,7 +92,7 @@ namespace Evsatra.Frm.AppForm.Portal
                     CommonUtil.ShowInformation(msg);
                     return;
                 }
-                Form form = ModulProtal.GetTargetForm(EnumFrm.FBusiEntPartners);
+                Form form = ModulProtal.GetTargetForm(EnumFrm.frmEntPartnerInfo);
                 // The host must subscribe to openEvent before any button can be clicked, or Invoke
                 // throws.
                 this.openEvent.Invoke(form);
@@ -123,7 +123,7 @@ namespace Evsatra.Frm.AppForm.Portal
                     CommonUtil.ShowInformation(msg);
                     return;
                 }
-                Form form = ModulProtal.GetTargetForm(EnumFrm.FCenMonCodeReport);
+                Form form = ModulProtal.GetTargetForm(EnumFrm.frmMonCodeReportInfo);
                 this.openEvent.Invoke(form);
             }
             else
@@ -148,7 +148,7 @@ namespace Evsatra.Frm.AppForm.Portal
                     CommonUtil.ShowInformation(msg);
                     return;
                 }
-                Form form = ModulProtal.GetTargetForm(EnumFrm.FPlatMonCodeReport);
+                Form form = ModulProtal.GetTargetForm(EnumFrm.frmMonCodePaltInfo);
                 this.openEvent.Invoke(form);
             }
             else

@@ -315,7 +315,7 @@ namespace Evsatra.Frm.AppForm.Portal
         /// <param name="e"></param>
         private void ucInital_Click(object sender, EventArgs e)
         {
-            using (Form fm = ModulProtal.GetTargetForm(EnumFrm.FrmSystInit))
+            using (Form fm = ModulProtal.GetTargetForm(EnumFrm.BatchDrgInitial))
             {
                 fm.ShowDialog();
             }

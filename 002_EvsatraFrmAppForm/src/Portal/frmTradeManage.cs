@@ -118,28 +118,28 @@ namespace Evsatra.Frm.AppForm.Portal
 
         private void ucFBBuyIn_Click(object sender, EventArgs e)
         {
-            Form buyInMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmBuyInMan);
+            Form buyInMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.BuyIn);
             openEvent(buyInMan);
 
         }
 
         private void ucFBRtnOut_Click(object sender, EventArgs e)
         {
-            Form buyReturnMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmBuyReturnMan);
+            Form buyReturnMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.RtnOut);
             openEvent(buyReturnMan);
 
         }
 
         private void ucFBRtnIn_Click(object sender, EventArgs e)
         {
-            Form saleReturnMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmSaleReturnMan);
+            Form saleReturnMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.RtnIn);
             openEvent(saleReturnMan);
 
         }
 
         private void ucFBRcp_Click(object sender, EventArgs e)
         {
-            Form rcpMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmRcpMan);
+            Form rcpMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.Rcp);
             openEvent(rcpMan);
 
 
@@ -147,14 +147,14 @@ namespace Evsatra.Frm.AppForm.Portal
 
         private void ucFBLO_Click(object sender, EventArgs e)
         {
-            Form destoryMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmDestoryMan);
+            Form destoryMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.LO);
             openEvent(destoryMan);
 
         }
 
         private void ucFBChk_Click(object sender, EventArgs e)
         {
-            Form chkStoreMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmChkStoreMan);
+            Form chkStoreMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.Chk);
             openEvent(chkStoreMan);
 
 
@@ -163,38 +163,38 @@ namespace Evsatra.Frm.AppForm.Portal
 
         private void ucFBRetail_Click(object sender, EventArgs e)
         {
-            Form retailMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmRetailMan);
+            Form retailMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.Retail);
             openEvent(retailMan);
 
         }
 
         private void ucFBIntlSet_Click(object sender, EventArgs e)
         {
-            Form intlSaleMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmIntlSaleMan);
+            Form intlSaleMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.Integral);
             openEvent(intlSaleMan);
         }
 
         private void ucFBSaleDrug_Click(object sender, EventArgs e)
         {
-            Form saleDrugMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmSaleDrugMan);
+            Form saleDrugMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.SaleDrug);
             openEvent(saleDrugMan);
         }
 
         private void ucFBDrugDisp_Click(object sender, EventArgs e)
         {
-            Form drugDispMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmDrugDispMan);
+            Form drugDispMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.DrugDisp);
             openEvent(drugDispMan);
         }
 
         private void ucFBDisDrug_Click(object sender, EventArgs e)
         {
-            Form disinfectMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmDisinfectantMan);
+            Form disinfectMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.DisDrug);
             openEvent(disinfectMan);
         }
 
         private void ucFBPurchase_Click(object sender, EventArgs e)
         {
-            Form purchaseMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmPurchaseMan);
+            Form purchaseMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.Purchase);
             // The purchase form is shown here as a modal dialog instead of being passed through
             // openEvent. The portal stays blocked until the dialog closes.
             purchaseMan.ShowDialog();
@@ -203,13 +203,13 @@ namespace Evsatra.Frm.AppForm.Portal
         private void ucFBDestroy_Click(object sender, EventArgs e)
         {
 
-            Form destroyMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmDestroyMan);
+            Form destroyMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.DrugDestroy);
             openEvent(destroyMan);
         }
 
         private void ucFBSpotCheck_Click(object sender, EventArgs e)
         {
-            Form spotCheckMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.fmSpotCheckMan);
+            Form spotCheckMan = Evsatra.Frm.TradeManage.ModulProtal.GetTargetForm(EnumFrm.SpotCheckOut);
             openEvent(spotCheckMan);
         }
     }
