@@ -143,7 +143,7 @@ namespace EvsaTra.Elralor.Wpf.UserCrls
             // Only "TotalAmt" and "Profit" change the summed expression. Any other identifier
             // still sums Quantity, under that identifier as the alias.
             if (type == "TotalAmt") sumFeild = "Payment";
-            else if (type == "Profit") sumFeild = "Payment-Cost";
+            else if (type == "Profit") sumFeild = "Payment-Cost*Quantity";
 
             // This takes the top five rows by the chosen measure. DATEDIFF(now(),TrdTime)<=7
             // covers today and the seven days before it, eight calendar dates in all. Rows are

@@ -164,7 +164,7 @@ namespace EvsaTra.Elralor.Wpf.Win.Data
                 test = SqlSugarHelper.Instance.DbObj.Queryable<JXC_trd_SaleList, Evsatra.Busi.Entity.JXC_Trd_SaleMain>(
                  (a, b) => new JoinQueryInfos(JoinType.Left, a.SaleNo == b.SaleNo))
                  .Where((a, b) => SqlFunc.Between(a.TrdTime, startTime, endTime))
-                 .Where((a, b) => a.SaleNo.Substring(3, 2) == cashId)
+                 .Where((a, b) => a.SaleNo.Substring(3, 2) == cashId.PadLeft(2, '0'))
                  .Select((a, b) => new ShiftToAccountList
                  {
                      SaleNo = a.SaleNo,
