@@ -28,11 +28,11 @@ namespace AppForm.Tests
         public void TradePageEnablesOnlyTheTilesTheUsersRolesGrant()
         {
             DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
-            // a client user whose one role grants 购进及验收 (90214) alone, stored as 052's user and role screens store them
+            // a client user whose one role grants 购进及验收 (900214) alone, stored as 052's user and role screens store them
             string name = "m16" + DateTime.Now.Ticks % 10000000;
             jxc_s_rolepermissionService roles = new jxc_s_rolepermissionService();
             JXC_S_UserService users = new JXC_S_UserService();
-            Assert.True(roles.Add(new JXC_S_RolePermission { RoleName = name, Permission = "90214", Remark = "", CreateTime = DateTime.Now, EditTime = DateTime.Now }));
+            Assert.True(roles.Add(new JXC_S_RolePermission { RoleName = name, Permission = "900214", Remark = "", CreateTime = DateTime.Now, EditTime = DateTime.Now }));
             Assert.True(users.Add(new JXC_S_User { UserName = name, LoginName = name, StaffCode = name, Password = Secret.MD5("123456"), IsUseSysPerm = true, Birthday = new DateTime(1990, 1, 1) }));
             DBHelper.ExecuteNonQuery(users.GetInsertSql(roles.GetList("RoleName='" + name + "'", "").Single().ID, users.GetModelByName(name).ID.Value), CommandType.Text, null);
 

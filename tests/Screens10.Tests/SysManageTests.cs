@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
@@ -38,7 +40,7 @@ namespace Screens10.Tests
         {
             string name = "s10r" + DateTime.Now.Ticks % 100000000;
             DateTime now = DateTime.Now;
-            Assert.True(roleService.Add(new JXC_S_RolePermission { RoleName = name, Permission = "90101|90102|90101", Remark = "", CreateTime = now, EditTime = now }));
+            Assert.True(roleService.Add(new JXC_S_RolePermission { RoleName = name, Permission = "900101|900102|900101", Remark = "", CreateTime = now, EditTime = now }));
             JXC_S_RolePermission role = roleService.GetList("RoleName='" + name + "'", "").Single();
 
             JXC_S_User user = AddUser(name, false);
@@ -46,7 +48,7 @@ namespace Screens10.Tests
             DBHelper.ExecuteNonQueryTran(new List<string> { userService.GetDeleteSql(user.ID.Value), userService.GetInsertSql(role.ID, user.ID.Value) });
 
             Assert.Equal(role.ID, userService.GetRoleListByUserID(user.ID.Value).Single().RoleID);
-            Assert.Equal(new[] { "90101", "90102" }, roleService.GetPermissions(user).Select(p => p.PermissionCode).OrderBy(c => c));
+            Assert.Equal(new[] { "900101", "900102" }, roleService.GetPermissions(user).Select(p => p.PermissionCode).OrderBy(c => c));
         }
 
         [Fact]
@@ -57,6 +59,21 @@ namespace Screens10.Tests
             Assert.Empty(roleService.GetPermissions(AddUser(name, false)));
             int all = DBHelper.ReaderToList<JXC_S_Permission>("select PermissionCode,PermissionName from jxc_s_permission").Count;
             Assert.Equal(all, roleService.GetPermissions(AddUser(name + "s", true)).Count);
+        }
+
+        [Fact]
+        public void RoleEditorShowsPortalAndButtonPermissionsUnderTheirGroups()
+        {
+            // frmRoleInfo's 查看 of the seeded administrator role
+            JXC_S_RolePermission admin = roleService.GetList("ID=1", "").Single();
+            using (frmRolePermission form = new frmRolePermission { operType = -1, Model = admin })
+            {
+                form.Show();
+                TreeView tree = (TreeView)typeof(frmRolePermission).GetField("tvBPermission", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal("购进及验收", tree.Nodes["90"].Nodes["9002"].Nodes["900214"].Text);
+                Assert.Equal("审核", tree.Nodes["02"].Nodes["0212"].Nodes["021204"].Text);
+                Assert.True(tree.Nodes["01"].Nodes["0113"].Nodes["011301"].Nodes["01130101"].Checked);
+            }
         }
     }
 }
