@@ -236,3 +236,13 @@ INSERT INTO `jxc_b_member` (`Name`,`Code`,`CardNo`,`MobileNo`,`sex`,`State`,`Dis
 ('赵六','M0002','M0002','13900000002',0,0,95,0,100,100,NOW());
 -- the data version the program's schema is at (TelService.GetVersion): an older one makes the login back up and quit for an upgrade
 INSERT INTO `jxc_s_sysinfo` (`IsDistinctGood`,`DataVersion`) VALUES (0,'136');
+-- the goods grid of the batch special-price editor (frmBBPDetail, RefreshCoulums "frmBBPDetail_dgvE_goodList"): its save and edit read these columns by name
+INSERT INTO `jxc_s_datagridview` (`ColumnName`,`ColumnHeaderName`,`ColumnWidth`,`ColumnSqo`,`ColumnVisible`,`DgvName`,`IsLockCol`) VALUES
+('goodcode','商品编码',80,1,1,'frmBBPDetail_dgvE_goodList',0),('GoodName','商品名称',120,2,1,'frmBBPDetail_dgvE_goodList',0),
+('Style','规格',80,3,1,'frmBBPDetail_dgvE_goodList',0),('BatchNo','批号',80,4,1,'frmBBPDetail_dgvE_goodList',0),
+('Factory','生产厂家',120,5,1,'frmBBPDetail_dgvE_goodList',0),('Unit','单位',50,6,1,'frmBBPDetail_dgvE_goodList',0),
+('SalePrice','零售价',70,7,1,'frmBBPDetail_dgvE_goodList',0),('MemberPrice','会员价',70,8,1,'frmBBPDetail_dgvE_goodList',0),
+('BatchActivityPrice','批次特价价格',80,9,1,'frmBBPDetail_dgvE_goodList',0),('StkQty','库存数量',70,10,1,'frmBBPDetail_dgvE_goodList',0),
+('MaxQty','活动总数量',80,11,1,'frmBBPDetail_dgvE_goodList',0),('LimitOrderQtyBuy','整单限制数量',80,12,1,'frmBBPDetail_dgvE_goodList',0),
+('LimitDayBuy','会员日限购',80,13,1,'frmBBPDetail_dgvE_goodList',0),('MaxBuyQty','会员限购总数量',80,14,1,'frmBBPDetail_dgvE_goodList',0),
+('Remark','备注',100,15,1,'frmBBPDetail_dgvE_goodList',0);
