@@ -74,6 +74,7 @@ namespace PartsA.Tests
             user.SelectedIndex = user.Items.Cast<object>().ToList().FindIndex(i => "系统管理员".Equals(((ComboBoxItem)i).Text));
             Client.Field<CheckedListBox>(form, "checkLB_WeekDays").SetItemChecked(1, true);
             Client.Field<DataGridViewEx>(form, "dgvE_goodList").AddRow(0, line);
+            form.SetControlState();
             return form;
         }
 
@@ -127,6 +128,19 @@ namespace PartsA.Tests
                 Assert.Equal("新建批次特价活动，成功！", Save(form));
             }
             Assert.False(service.GetMainList("ActivityID=" + stored.ActivityID).Single().IsEnabled);
+        }
+    
+        [Fact]
+        public void EnterInTheGoodsGridGoesOnToTheNextCell()
+        {
+            using (frmBBPDetail form = NewActivity("回车" + code, Line()))
+            {
+                DataGridViewEx grid = Client.Field<DataGridViewEx>(form, "dgvE_goodList");
+                grid.CurrentCell = grid.Rows[0].Cells["BatchActivityPrice"];
+                grid.BeginEdit(true);
+                object[] args = { new Message(), Keys.Return };
+                Assert.True((bool)typeof(frmBBPDetail).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args));
+            }
         }
     }
 }

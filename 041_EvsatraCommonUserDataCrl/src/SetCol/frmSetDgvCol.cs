@@ -371,6 +371,8 @@ namespace Evsatra.Common.UserDataCrl.SetCol
                         // column. Hidden columns are scaled too but take no space.
                         col.Width = Convert.ToInt32(Math.Ceiling(item.ColumnWidth * mult));
                         col.ReadOnly = true;
+                        // the screens' key handlers read the column's settings back from its Tag
+                        col.Tag = item;
                         if (item.IsLockCol)
                         {
                             col.DefaultCellStyle.BackColor = StyleSet.LockColBgColor;
