@@ -60,6 +60,9 @@ namespace PartsA.Tests
             };
             var line = Line();
             line.ActivityID = main.ActivityID;
+            line.SDate = main.SDate;
+            line.EDate = main.EDate;
+            line.WeekDays = main.WeekDays;
             Assert.True(service.CreateNewBPActivity(main, new List<jxc_good_bargainprice_list> { line }));
             return main;
         }
@@ -140,6 +143,31 @@ namespace PartsA.Tests
                 grid.BeginEdit(true);
                 object[] args = { new Message(), Keys.Return };
                 Assert.True((bool)typeof(frmBBPDetail).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, args));
+            }
+        }
+    
+        [Fact]
+        public void TheGoodsListFindsALineByGoodAndStateAndSwitchesItOff()
+        {
+            Stored();
+            using (Form host = new Form())
+            {
+                // 商品 tab of frmBatchBargainPrice: 查询 with the goods code and 启用, then 停用 on the line found
+                UcBargainGList list = new UcBargainGList { Dock = DockStyle.Fill };
+                host.Controls.Add(list);
+                host.Show();
+                DataGridViewEx grid = Client.Field<DataGridViewEx>(list, "dgvList");
+                ComboBox state = Client.Field<ComboBox>(list, "cbState");
+                Client.Field<TextBox>(list, "txtKeyword").Text = code;
+                state.SelectedIndex = 1;
+                list.BindData();
+                Assert.Equal(1, grid.Rows.Count);
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Client.Call(list, "SetEnabled", false);
+                Assert.Equal(0, grid.Rows.Count);
+                state.SelectedIndex = 2;
+                list.BindData();
+                Assert.Equal("特价测试药", ((System.Data.DataRowView)grid.Rows[0].DataBoundItem)["GoodName"]);
             }
         }
     }
