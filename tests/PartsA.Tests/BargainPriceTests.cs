@@ -67,6 +67,18 @@ namespace PartsA.Tests
             return main;
         }
 
+        [Fact]
+        public void ThePortalOpensTheScreenWithTheNewestActivityFirst()
+        {
+            JXC_BusinessMM_BPMain stored = Stored();
+            using (Form form = Evsatra.Frm.BusinessMM.ModulProtal.GetTargetForm(EnumFrm.frmBatchBargainPrice))
+            {
+                form.Show();
+                DataGridViewEx grid = Client.Field<DataGridViewEx>(Client.Field<UcBPSummary>(form, "ucBPSummary1"), "dgvMain");
+                Assert.Equal(stored.ActivityID, ((JXC_BusinessMM_BPMain)grid.Rows[0].DataBoundItem).ActivityID);
+            }
+        }
+
         /// <summary>新增: the editor as 新增 opens it, with a name, the applicant, Mondays and one batch line.</summary>
         private static frmBBPDetail NewActivity(string name, jxc_good_bargainprice_list line)
         {
