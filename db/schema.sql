@@ -1607,7 +1607,7 @@ CREATE TABLE `jxc_gsp_stafftraining` (
 );
 
 CREATE TABLE `jxc_gsp_temperaturedamp` (
-  `RecordID` INT DEFAULT 0,
+  `RecordID` INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   `StorkroomNo` VARCHAR(100),
   `StorkroomName` VARCHAR(100),
   `Date` DATETIME NULL,
@@ -4792,3 +4792,5 @@ BEGIN
   END IF;
 END $$
 DELIMITER ;
+
+CREATE VIEW `view_jxc_gsp_temperaturedamp` AS SELECT t.*, u.UserName, u.ID AS UserID FROM `jxc_gsp_temperaturedamp` t LEFT JOIN `jxc_s_user` u ON t.MaintainPersonID = u.ID;
