@@ -700,7 +700,7 @@ namespace Evsatra.Frm.GSPManage.MainTain
         {
             StringBuilder sqlStr = new StringBuilder();
             sqlStr.Append("select ID, JXC_Good_Batch.NewRetailsPurcPrice,CommonMTDate,MajorMTDate,UsefulMTDate, FirstCreateTime, LastMdfTime, JXC_Good_Batch.GoodCode,DoCode,GoodBarCode,ProductName, ");
-            sqlStr.Append("JXC_Good_Batch.GoodStdCode, BatchNo, MftDate, UsefulDate,MftDateEx, UsefulDateEx,Unit, JXC_Good_Batch.StkQty,RetailUnit, RetailsStkQty, JXC_Good_Batch.NewPurcPrice,GoodName,DoesType,Factory,CuringWay,JXC_Good_Batch.Status,JXC_Good_BaseInfo.ApvNo,JXC_Good_BaseInfo.Style,LatelyBuyTime  ");
+            sqlStr.Append("JXC_Good_Batch.GoodStdCode, BatchNo, MftDate, UsefulDate,MftDateEx, UsefulDateEx,Unit, JXC_Good_Batch.StkQty,RetailUnit, RetailsStkQty, JXC_Good_Batch.NewPurcPrice,GoodName,DoesType,Factory,CuringWay,JXC_Good_Batch.Status,JXC_Good_BaseInfo.ApvNo,JXC_Good_BaseInfo.Style,JXC_Good_Batch.LatelyBuyTime  ");
             sqlStr.Append("from JXC_Good_Batch left join JXC_Good_BaseInfo on  JXC_Good_Batch.GoodCode=JXC_Good_BaseInfo.GoodCode ");
             if (query != null && !string.IsNullOrEmpty(query.Trim()))
             {

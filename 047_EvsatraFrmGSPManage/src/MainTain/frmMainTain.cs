@@ -102,7 +102,7 @@ namespace Evsatra.Frm.GSPManage.MainTain
                 tempStr +=  " (JXC_Good_Batch.StkQty > 0 or RetailsStkQty > 0) and (";
                 tempStr += string.Format(" {0} <= '{1}' ", "CommonMTDate", latelyTime);
                 tempStr += string.Format(" or CommonMTDate is null) and  ");
-                tempStr += string.Format("{0}<='{1}' and ", "LatelyBuyTime", latelyTime);
+                tempStr += string.Format("{0}<='{1}' and ", "JXC_Good_Batch.LatelyBuyTime", latelyTime);
                 // When major goods are included, they also show in the patrol list as well as in
                 // the major list.
                 if (Global.GetInstance().IsContainMajor)
@@ -133,7 +133,7 @@ namespace Evsatra.Frm.GSPManage.MainTain
                 tempStr += " (JXC_Good_Batch.StkQty > 0 or RetailsStkQty > 0) and  (";
                 tempStr += string.Format(" {0} <= '{1}'  ", "MajorMTDate", latelyTime);
                 tempStr += string.Format(" or MajorMTDate is null ) and  ");
-                tempStr += string.Format(" {0}<='{1}' and ", "LatelyBuyTime", latelyTime);
+                tempStr += string.Format(" {0}<='{1}' and ", "JXC_Good_Batch.LatelyBuyTime", latelyTime);
                 tempStr += string.Format(" CuringWay = {0}  ", (int)CuringWayEnum.重点商品);
 
                 DataSet ds = service.GetMTBatchList(tempStr, " JXC_Good_Batch.GoodCode ");
