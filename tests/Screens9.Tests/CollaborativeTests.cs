@@ -14,15 +14,16 @@ using Xunit;
 namespace Screens9.Tests
 {
     /// <summary>
-    /// 046 frmUploadEarlyWarning: the shortage list sent to the collaborative platform, and the warning
-    /// white list that decides what is sent again. Dates are kept as the Chinese Windows formats them.
+    /// 046 collaborative commerce: the stock orders offered for download, and (frmUploadEarlyWarning) the shortage
+    /// list sent to the platform with the warning white list that decides what is sent again. Dates are kept as
+    /// the Chinese Windows formats them.
     /// </summary>
-    public class EarlyWarningTests : IDisposable
+    public class CollaborativeTests : IDisposable
     {
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
         private readonly CCSystemService service = new CCSystemService();
 
-        public EarlyWarningTests()
+        public CollaborativeTests()
         {
             DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
             DbConst.GetInstance().Port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? DbConst.GetInstance().Port;
@@ -74,6 +75,34 @@ namespace Screens9.Tests
             {
                 DBHelper.ExecuteNonQuery("delete from JXC_Trd_CCSWarning where GoodStdCode like ?t", CommandType.Text, new[] { DBFactory.CreateParameter("?t", DbType.String, "%" + tag) });
                 DBHelper.ExecuteNonQuery("delete from JXC_Good_BaseInfo where GoodCode=?c", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
+            }
+        }
+
+        [Fact]
+        public void OrdersAlreadyDownloadedAreHiddenAndTheSupplierMustBeKnownHere()
+        {
+            // frmDownLoadMain: the platform's stock orders less those taken in before; 确定 needs the supplier on file
+            string done = "O" + Guid.NewGuid().ToString("N").Substring(0, 10), open = done + "b";
+            DBHelper.ExecuteNonQuery("insert into JXC_Trd_CCSDownLoad(ID,Order_Id) values (?i,?o)", CommandType.Text,
+                new[] { DBFactory.CreateParameter("?i", DbType.String, Guid.NewGuid().ToString("N")), DBFactory.CreateParameter("?o", DbType.String, done) });
+            try
+            {
+                DataTable orders = new DataTable();
+                orders.Columns.Add("ORDER_ID");
+                orders.Rows.Add(done);
+                orders.Rows.Add(open);
+                DataSet ds = new DataSet();
+                ds.Tables.Add(orders);
+                Assert.Equal(new[] { open }, service.GetData(ds).Tables[0].Rows.Cast<DataRow>().Select(r => r["ORDER_ID"].ToString()));
+
+                DataSet sellers = service.GetSellerList();
+                DataRow seller = sellers.Tables[0].Rows[0];
+                Assert.True(service.CheckSupply(seller["ID"].ToString(), seller["SupplierName"].ToString(), sellers));
+                Assert.False(service.CheckSupply(seller["ID"].ToString(), seller["SupplierName"] + "X", sellers));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_Trd_CCSDownLoad where Order_Id=?o", CommandType.Text, new[] { DBFactory.CreateParameter("?o", DbType.String, done) });
             }
         }
     }
