@@ -10,13 +10,15 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Frm.GSPManage.DrugHumiture;
+using Evsatra.Frm.GSPManage.ForbiddenAndEnable;
 using Evsatra.Frm.GSPManage.MainTain;
 using Xunit;
 
 namespace Screens9.Tests
 {
     /// <summary>
-    /// GSP registers: drug maintenance (养护) and the storeroom temperature/humidity log, on rows of their own.
+    /// GSP registers: drug maintenance (养护), the storeroom temperature/humidity log and stopping a batch's sale
+    /// (撤柜), on rows of their own.
     /// The maintenance SQL writes dates as the Chinese Windows the program runs on formats them.
     /// </summary>
     public class GspRecordTests : IDisposable
@@ -121,6 +123,39 @@ namespace Screens9.Tests
             finally
             {
                 DBHelper.ExecuteNonQuery("delete from jxc_gsp_temperaturedamp where StorkroomNo=?c", CommandType.Text, Code(room));
+            }
+        }
+
+        [Fact]
+        public void AStoppedBatchLeavesTheGoodsStockUntilItIsResumed()
+        {
+            // frmForbiddenAndEnable: ticking 禁售 on a batch row, then clearing it
+            ForbiddenAndEnableService service = new ForbiddenAndEnableService();
+            string code = "J" + Guid.NewGuid().ToString("N").Substring(0, 7);
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_BaseInfo(GoodCode,GoodName,State,StkQty,RetailStkQty) values (?c,'撤柜测试',0,12,3)", CommandType.Text, Code(code));
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_Batch(GoodCode,BatchNo,StkQty,RetailsStkQty,Status) values (?c,'B1',12,3,1)", CommandType.Text, Code(code));
+            try
+            {
+                DataRow row = service.GetBatchListByQuery(1, 10, "a.GoodCode='" + code + "'", "").Tables[0].Rows[0];
+                int id = Convert.ToInt32(row["ID"]);
+                Assert.Equal(0, Convert.ToInt32(row["isForbidden"]));
+
+                foreach (bool forbid in new[] { true, false })
+                {
+                    JXC_S_Log log = new JXC_S_Log { OperID = 1, OperName = "admin", OperTime = DateTime.Now, OperType = "PCQJS", RecordID = id.ToString(), Remark = code };
+                    Assert.True(service.updateStatusByID(id, forbid, code, 12, 3, log));
+                    row = service.GetBatchListByQuery(1, 10, "a.GoodCode='" + code + "'", "").Tables[0].Rows[0];
+                    Assert.Equal(forbid ? 1 : 0, Convert.ToInt32(row["isForbidden"]));
+                    Assert.Equal(forbid ? 0 : 12, Convert.ToInt32(DBHelper.ExecuteScalar("select StkQty from JXC_Good_BaseInfo where GoodCode=?c", CommandType.Text, Code(code))));
+                    Assert.Equal(forbid ? 0 : 3, Convert.ToInt32(DBHelper.ExecuteScalar("select RetailStkQty from JXC_Good_BaseInfo where GoodCode=?c", CommandType.Text, Code(code))));
+                }
+                Assert.Equal(2, Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from jxc_s_log where OperType='PCQJS' and Remark=?c", CommandType.Text, Code(code))));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_s_log where OperType='PCQJS' and Remark=?c", CommandType.Text, Code(code));
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_Batch where GoodCode=?c", CommandType.Text, Code(code));
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_BaseInfo where GoodCode=?c", CommandType.Text, Code(code));
             }
         }
     }
