@@ -7,6 +7,7 @@ using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.WCF.TSQL;
 using Evsatra.Frm.MemberManage.Integral;
+using Evsatra.Frm.MemberManage.IntegralSet;
 using Evsatra.Frm.MemberManage.MemberInfo;
 using Xunit;
 
@@ -128,6 +129,35 @@ namespace Member.Tests
             finally
             {
                 RemoveMember(m);
+            }
+        }
+
+        [Fact]
+        public void APrizeRuleIsOfferedOnlyWhileActiveAndAffordable()
+        {
+            // frmIntegralEdit saves the rule; UcIntegralPrize lists the prizes for the member's current points
+            JXC_B_IntegralSetService setService = new JXC_B_IntegralSetService();
+            string code = "P" + random.Next(1000000, 9999999);
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_BaseInfo(GoodCode,GoodName,State) values (?c,'奖品药',0)", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
+            DateTime now = DateTime.Now;
+            try
+            {
+                Assert.True(setService.GoodIsVaid(code));
+                Assert.True(setService.Add(new JXC_B_IntegralSet { GoodCode = code, GoodName = "奖品药", PrizeMode = 1, IntegralQty = 50, Quantity = 1, PrizeStartTime = now.AddDays(-1), PrizeEndTime = now.AddDays(1), CreateTime = now, EditTime = now, EditUserID = 1 }));
+                Assert.True(setService.Add(new JXC_B_IntegralSet { GoodCode = code, GoodName = "奖品药", PrizeMode = 1, IntegralQty = 10, Quantity = 1, PrizeStartTime = now.AddDays(-9), PrizeEndTime = now.AddDays(-2), CreateTime = now, EditTime = now, EditUserID = 1 }));
+                Func<decimal, int> offered = points => listService.GetIntegralSetList(string.Format("PrizeStartTime <= '{0}' and PrizeEndTime>='{1}' ", DataTypeConvert.datetime_to_string(now), DataTypeConvert.datetime_to_string(now))
+                    + string.Format(" and IntegralQty<={0}", points) + " and GoodCode = '" + code + "'", "ID asc").Count;
+                Assert.Equal(1, offered(60));
+                Assert.Equal(0, offered(40));
+
+                // a prize whose goods were struck off can no longer be edited
+                DBHelper.ExecuteNonQuery("update JXC_Good_BaseInfo set State=-1 where GoodCode=?c", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
+                Assert.False(setService.GoodIsVaid(code));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_B_IntegralSet where GoodCode=?c", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_BaseInfo where GoodCode=?c", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
             }
         }
     }
