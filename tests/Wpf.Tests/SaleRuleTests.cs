@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.Linq;
 using Evsatra.Base.DBUtility;
+using Evsatra.Base.Utility;
 using Evsatra.Frm.AppSale;
 using Evsatra.Frm.AppSale.BaseClass;
 using Evsatra.Frm.AppSale.BaseClass.Entity;
