@@ -1293,7 +1293,8 @@ CREATE TABLE `jxc_good_szybbaseinfo` (
   `bkm017` VARCHAR(100),
   `bka053` VARCHAR(100),
   `aka074` VARCHAR(100),
-  `ake001` VARCHAR(100)
+  `ake001` VARCHAR(100),
+  `aka070` VARCHAR(100)
 );
 
 CREATE TABLE `jxc_gsp_annualtraining` (

@@ -176,7 +176,7 @@ namespace EvsaTra.Elralor.Manager.DownApp
                 }
                 config.ConnectionStrings.ConnectionStrings.Add(newCSettings);
                 config.Save(ConfigurationSaveMode.Modified);
-                if (isRefreshSection) { ConfigurationManager.RefreshSection("ConnectionStrings"); }
+                if (isRefreshSection) { ConfigurationManager.RefreshSection("connectionStrings"); }
                 return true;
             }
             catch (Exception ex)

@@ -1165,6 +1165,7 @@ namespace Evsatra.Common.WCF.LoadService
                         (element.IsPrimitive || element.IsEnum || element == typeof(object) || element == typeof(string) ||
                          element == typeof(decimal) || element == typeof(DateTime) || element == typeof(TimeSpan) ||
                          element == typeof(DateTimeOffset) || element == typeof(Guid) || element == typeof(DBNull) ||
+                         element == typeof(Version) || element.FullName == "System.UnitySerializationHolder" ||
                          element == typeof(System.Collections.ArrayList) || element == typeof(System.Collections.BitArray) ||
                          element == typeof(System.Collections.Hashtable)))
                         return type;

@@ -1,0 +1,123 @@
+using System;
+using System.Configuration;
+using Evsatra.Base.DBUtility;
+using Evsatra.Base.Utility;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EvsaTra.Elralor.Modul.YiBao.ShenZhen;
+using EvsaTra.Elralor.Modul.YiBao.ShenZhen.Entity;
+using EvsaTra.Elralor.Modul.YiBao.ShenZhen.Frm;
+using MySql.Data.MySqlClient;
+using Xunit;
+
+namespace PartsC.Tests
+{
+    /// <summary>
+    /// 011: the Shenzhen insurance module against a scratch database (its tables as JXC has them) and the
+    /// insurance portal played here.
+    /// </summary>
+    public class ShenZhenTests : IDisposable
+    {
+        readonly string dbName = "szyb_test_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        readonly LocalServer portal = new LocalServer();
+        readonly string server;
+
+        public ShenZhenTests()
+        {
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            server = new MySqlConnectionStringBuilder(DBFactory.GetConnStr()) { Database = "", CharacterSet = "utf8mb4" }.ConnectionString;
+            Exec("create database " + dbName + " character set utf8mb4");
+            Exec("create table " + dbName + ".jxc_s_keyvalue like JXC.jxc_s_keyvalue");
+            Exec("create table " + dbName + ".jxc_good_baseinfo like JXC.jxc_good_baseinfo");
+            SzybConfig.Initial(portal.Url.Substring(7).TrimEnd('/'), "", "H0001", "", server + ";Database=" + dbName,
+                "440300", "op01", "张三", "pw");
+        }
+
+        public void Dispose()
+        {
+            portal.Dispose();
+            Exec("drop database " + dbName);
+        }
+
+        void Exec(string sql)
+        {
+            using (var cnn = new MySqlConnection(server))
+            {
+                cnn.Open();
+                new MySqlCommand(sql, cnn).ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void SerialsCountUpThroughTheDayFromTheHospitalCode()
+        {
+            string first = SzYbHelper.GetSerialNum(out DateTime time);
+            string second = SzYbHelper.GetSerialNum(out time);
+
+            Assert.Equal("H0001" + time.ToString("yyyyMMdd") + "0000001", first);
+            Assert.Equal("H0001" + time.ToString("yyyyMMdd") + "0000002", second);
+        }
+
+        [Fact]
+        public void TheCounterStartsAgainOnANewDayAndAFailureGivesTheMarker()
+        {
+            Exec("insert into " + dbName + ".jxc_s_keyvalue(K,V,DV,T) values('SerialCode','41','20200101','Szyb')");
+            Assert.EndsWith("0000001", SzYbHelper.GetSerialNum(out DateTime time));
+
+            Exec("drop table " + dbName + ".jxc_s_keyvalue");
+            Assert.EndsWith("9999999", SzYbHelper.GetSerialNum(out time));
+        }
+
+        [Fact]
+        public void ATransactionIsPostedToThePortalAndItsAnswerRead()
+        {
+            portal.Answer = (path, body) => path == "/szsi-portal/transData"
+                ? "{\"transReturnCode\":\"00000000\",\"transBody\":{\"aae531\":\"1\",\"bce574\":\"对账相符\",\"ahb516\":\"3\"}}" : "";
+            var data = new TransData<SzybDzParam> { transType = "DZ001", transBody = new SzybDzParam { cke555 = "20", akc264 = "12.5" } };
+
+            TransData<SzybDzBack> back = SzYbHelper.RequstYb<TransData<SzybDzBack>, TransData<SzybDzParam>>(data);
+
+            Assert.Equal("00000000", back.transReturnCode);
+            Assert.Equal("对账相符", back.transBody.bce574);
+            Assert.Contains("\"transType\":\"DZ001\"", portal.Bodies[0]);
+            Assert.Contains("\"hospitalCode\":\"H0001\"", portal.Bodies[0]);
+            Assert.Contains("\"cke555\":\"20\"", portal.Bodies[0]);
+        }
+
+        [Fact]
+        public void AnUnreachablePortalGivesAnEmptyAnswer()
+        {
+            portal.Dispose();
+
+            TransData<SzybDzBack> back = SzYbHelper.RequstYb<TransData<SzybDzBack>, TransData<SzybDzParam>>(new TransData<SzybDzParam>());
+
+            Assert.NotNull(back);
+            Assert.Null(back.transBody);
+        }
+
+        [Fact]
+        public void TheMappingScreenListsGoodsByWhetherTheyAreMapped()
+        {
+            Exec("insert into " + dbName + ".jxc_good_baseinfo(GoodCode,GoodName,SBNo) values('SZ001','阿莫西林胶囊',null),('SZ002','阿莫西林片','XA01')");
+            using (var form = new FrmGoodsManualMapping())
+            {
+                FieldInfo[] fields = typeof(FrmGoodsManualMapping).GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
+                T Field<T>(string name) => (T)fields.First(f => f.Name == name).GetValue(form);
+                var grid = Field<DataGridView>("dgvData");
+                Field<TextBox>("txtInput").Text = "阿莫西林";
+                Func<object[]> query = () =>
+                {
+                    Assert.Empty(Dialogs.Answering(() => typeof(FrmGoodsManualMapping).GetMethod("btnQuery_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { null, EventArgs.Empty })));
+                    return ((System.Collections.IList)grid.DataSource).Cast<object>().Select(g => g.GetType().GetProperty("GoodCode").GetValue(g)).ToArray();
+                };
+
+                Assert.Equal(new object[] { "SZ001" }, query());
+                Field<ComboBox>("cmbMappingType").SelectedIndex = 1;
+                Assert.Equal(new object[] { "SZ002" }, query());
+            }
+        }
+    }
+}
