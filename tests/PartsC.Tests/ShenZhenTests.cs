@@ -31,6 +31,7 @@ namespace PartsC.Tests
             Exec("create database " + dbName + " character set utf8mb4");
             Exec("create table " + dbName + ".jxc_s_keyvalue like JXC.jxc_s_keyvalue");
             Exec("create table " + dbName + ".jxc_good_baseinfo like JXC.jxc_good_baseinfo");
+            Exec("create table " + dbName + ".jxc_good_szybbaseinfo like JXC.jxc_good_szybbaseinfo");
             SzybConfig.Initial(portal.Url.Substring(7).TrimEnd('/'), "", "H0001", "", server + ";Database=" + dbName,
                 "440300", "op01", "张三", "pw");
         }
@@ -117,6 +118,59 @@ namespace PartsC.Tests
                 Assert.Equal(new object[] { "SZ001" }, query());
                 Field<ComboBox>("cmbMappingType").SelectedIndex = 1;
                 Assert.Equal(new object[] { "SZ002" }, query());
+            }
+        }
+
+        [Fact]
+        public void AGoodIsMappedToTheCatalogueItemPicked()
+        {
+            Exec("insert into " + dbName + ".jxc_good_baseinfo(GoodCode,GoodName) values('SZ003','布洛芬缓释胶囊')");
+            Exec("insert into " + dbName + ".jxc_good_szybbaseinfo(ake001,ake002) values('XB07','布洛芬缓释胶囊'),('XC01','维生素C片')");
+            using (var form = new FrmGoodsManualMapping())
+            {
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                Action<string> click = name => typeof(FrmGoodsManualMapping).GetMethod(name, flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                form.Show();
+                ((TextBox)typeof(FrmGoodsManualMapping).GetField("txtInput", flags).GetValue(form)).Text = "布洛芬";
+                click("btnQuery_Click");
+                ((DataGridView)typeof(FrmGoodsManualMapping).GetField("dgvData", flags).GetValue(form)).Rows[0].Selected = true;
+
+                var timer = new Timer { Interval = 100 };
+                var shown = new List<string>();
+                bool picked = false;
+                int ticks = 0;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (++ticks > 300 && f != form)
+                        {
+                            f.Close(); // never left waiting on a window
+                            continue;
+                        }
+                        FieldInfo text = f.GetType().GetField("msgbox_text", flags);
+                        if (text != null)
+                        {
+                            shown.Add((string)text.GetValue(f));
+                            f.Close();
+                        }
+                        else if (f is FrmYbGoodsSelect && f.Visible && !picked)
+                        {
+                            picked = true;
+                            f.BeginInvoke(new Action(() => typeof(FrmYbGoodsSelect).GetMethod("DgvData_CellDoubleClick", flags).Invoke(f, new object[] { null, new DataGridViewCellEventArgs(0, 0) })));
+                        }
+                    }
+                };
+                timer.Start();
+                try { click("btnMapping_Click"); }
+                finally { timer.Dispose(); }
+
+                Assert.Equal(new[] { "完成" }, shown);
+            }
+            using (var cnn = new MySqlConnection(server + ";Database=" + dbName))
+            {
+                cnn.Open();
+                Assert.Equal("XB07", new MySqlCommand("select SBNo from jxc_good_baseinfo where GoodCode='SZ003'", cnn).ExecuteScalar());
             }
         }
     }
