@@ -1,5 +1,7 @@
 using System;
 using System.Configuration;
+using System.Globalization;
+using System.Threading;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using System.Collections.Generic;
@@ -135,7 +137,7 @@ namespace PartsC.Tests
                 click("btnQuery_Click");
                 ((DataGridView)typeof(FrmGoodsManualMapping).GetField("dgvData", flags).GetValue(form)).Rows[0].Selected = true;
 
-                var timer = new Timer { Interval = 100 };
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 var shown = new List<string>();
                 bool picked = false;
                 int ticks = 0;
@@ -171,6 +173,34 @@ namespace PartsC.Tests
             {
                 cnn.Open();
                 Assert.Equal("XB07", new MySqlCommand("select SBNo from jxc_good_baseinfo where GoodCode='SZ003'", cnn).ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void TheDayBillListsThatDaysPaymentsOfTheChannel()
+        {
+            foreach (string table in new[] { "jxc_szsb_realpayback", "jxc_szsb_realpayout2", "jxc_trd_salemain" })
+                Exec("create table " + dbName + "." + table + " like JXC." + table);
+            Exec("insert into " + dbName + ".jxc_szsb_realpayback(RealBackNo,SaleNo,TrdTime,PayChannel,PayTotalAmt) values"
+                + "(1,'S1','2026-03-01 09:00:00','10',12.5),(2,'S2','2026-03-01 15:00:00','20',3),(3,'S3','2026-03-02 09:00:00','10',1)");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN"); // the shops' Windows, whose date text the query takes
+            try
+            {
+                using (var form = new FrmDayBill())
+                {
+                    BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    typeof(FrmDayBill).GetMethod("FrmDayBill_Load", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    ((DateTimePicker)typeof(FrmDayBill).GetField("dtpBillTime", flags).GetValue(form)).Value = new DateTime(2026, 3, 1, 12, 0, 0);
+                    typeof(FrmDayBill).GetMethod("btnQuery_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                    var listed = (List<jxc_szsb_realpayback>)((DataGridView)typeof(FrmDayBill).GetField("dgvData", flags).GetValue(form)).DataSource;
+                    Assert.Equal(new[] { "S1" }, listed.Select(r => r.SaleNo).ToArray());
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }
