@@ -146,14 +146,14 @@ namespace Evsatra.Frm.TradeManage
             {
                 if (count > model.RetailsStkQty)
                 {
-                    msg += String.Format("商品{0}({1})将减少数量{2},大于现批次({3})库存数量{4}!\r\n", goodName, goodCode, count, batchNo, model.RetailsStkQty);
+                    msg += String.Format("商品{0}({1})将减少数量{2},大于现批次({3})拆零库存数量{4}!\r\n", goodName, goodCode, count, batchNo, model.RetailsStkQty);
                 }
             }
             else
             {
                 if (count > model.StkQty)
                 {
-                    msg += String.Format("商品{0}({1})将减少数量{2},大于现批次{3}拆零库存数量{4}!\r\n", goodName, goodCode, count, batchNo, model.StkQty);
+                    msg += String.Format("商品{0}({1})将减少数量{2},大于现批次({3})库存数量{4}!\r\n", goodName, goodCode, count, batchNo, model.StkQty);
                 }
             }
             return msg;

@@ -61,18 +61,21 @@ namespace Evsatra.Frm.TradeManage.Purchase
         }
 
         /// <summary>
-        /// 生成药品采购单: the picked lines and the order's total, order number and state
+        /// 生成药品采购单: the picked lines (replacing those the editor stored line by line) and the order's total,
+        /// order number and state
         /// </summary>
         public bool PickOrderInfoInsert(List<JXC_Trd_PurchaseList> purLists, string orderNo)
         {
-            List<string> list = purLists.Where(l => l != null).Select(l =>
+            string purNo = purLists.First(l => l != null).PurNo;
+            List<SqlPara> list = new List<SqlPara> { new SqlPara { sql = "delete from JXC_Trd_PurchaseList where PurNo=?PurNo", paras = new[] { DBFactory.CreateParameter("?PurNo", DbType.String, purNo) } } };
+            list.AddRange(purLists.Where(l => l != null).Select(l =>
             {
                 if (string.IsNullOrEmpty(l.Id)) l.Id = Guid.NewGuid().ToString();
-                return GetListAddSql(l);
-            }).ToList();
+                return new SqlPara { sql = GetListAddSql(l), paras = new DbParameter[0] };
+            }));
             var amt = purLists.Sum(l => l == null ? 0 : l.Quantity * l.Price);
-            list.Add(string.Format("update JXC_Trd_PurchaseMain set TotalAmt='{0}',OrderNo='{1}',State=1 where PurNo='{2}'", amt,
-                EscapeSqlLiteral(orderNo), EscapeSqlLiteral(purLists.First(l => l != null).PurNo)));
+            list.Add(new SqlPara { sql = string.Format("update JXC_Trd_PurchaseMain set TotalAmt='{0}',OrderNo='{1}',State=1 where PurNo='{2}'", amt,
+                EscapeSqlLiteral(orderNo), EscapeSqlLiteral(purNo)), paras = new DbParameter[0] });
             return DBHelper.ExecuteNonQueryTran(list);
         }
 

@@ -1,16 +1,24 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Globalization;
+using System.Threading;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
+using Evsatra.Frm.TradeManage;
+using Evsatra.Frm.TradeManage.BuyIn;
 using Evsatra.Frm.TradeManage.LO;
+using Evsatra.Frm.TradeManage.Purchase;
+using Evsatra.Frm.TradeManage.RtnOut;
 using Xunit;
 
 namespace Trade.Tests
 {
     /// <summary>
-    /// 053's trade services against the database db/load.sh loads, connecting as the programs do.
+    /// 053's trade services against the database db/load.sh loads, connecting as the programs do, each job's
+    /// calls in the order its screen makes them. Every test makes its own goods (and batch) under a fresh code.
     /// </summary>
     public class TradeTests
     {
@@ -18,6 +26,47 @@ namespace Trade.Tests
         {
             DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
             DbConst.GetInstance().Port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? DbConst.GetInstance().Port;
+            // the services write dates into their SQL as the Chinese Windows the program runs on prints them
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+        }
+
+        private static string NewCode(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 12);
+        }
+
+        /// <summary>A goods row and, when stock is given, one batch of it holding that stock.</summary>
+        private static string NewGood(string batchNo = null, int stock = 0)
+        {
+            string code = NewCode("T");
+            Exec("insert into jxc_good_baseinfo(GoodCode,GoodName,Style,Factory,Unit,StkQty,NewPurcPrice) values(?c,'测试药品','10mg*12','测试药厂','盒',?q,2)", code, stock);
+            if (batchNo != null)
+            {
+                Exec("insert into jxc_good_batch(GoodCode,BatchNo,StkQty,NewPurcPrice,Status,MftDate,UsefulDate) values(?c,?b,?q,2,1,'2025-01-01','2028-01-01')", code, stock, batchNo);
+            }
+            return code;
+        }
+
+        private static void Exec(string sql, string code, decimal qty = 0, string batchNo = null)
+        {
+            DBHelper.ExecuteNonQuery(sql, CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code),
+                DBFactory.CreateParameter("?q", DbType.Decimal, qty), DBFactory.CreateParameter("?b", DbType.String, batchNo) });
+        }
+
+        private static decimal Scalar(string sql, string code, string batchNo = null)
+        {
+            return Convert.ToDecimal(DBHelper.ExecuteScalar(sql, CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code),
+                DBFactory.CreateParameter("?b", DbType.String, batchNo) }));
+        }
+
+        private static decimal BatchStock(string code, string batchNo)
+        {
+            return Scalar("select StkQty from jxc_good_batch where GoodCode=?c and BatchNo=?b", code, batchNo);
+        }
+
+        private static decimal GoodStock(string code)
+        {
+            return Scalar("select StkQty from jxc_good_baseinfo where GoodCode=?c", code);
         }
 
         // 报损报溢: a loss bill is saved unaudited and read back by its number.
@@ -39,6 +88,107 @@ namespace Trade.Tests
             {
                 DBHelper.ExecuteNonQuery("delete from JXC_Trd_LOMain where LoNo=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, no) });
             }
+        }
+
+        // 采购订单 (UcPurchaseEditN): the header saved, a line stored as it is typed, then the audit writes the
+        // grid's lines (PickOrderInfoInsert) and audits the header; the order reads back audited with its line.
+        [Fact]
+        public void PurchaseOrderIsSavedAuditedAndReadBack()
+        {
+            JXC_Trd_PurchaseService service = new JXC_Trd_PurchaseService();
+            string good = NewGood();
+            string no = NewCode("CG");
+            DateTime now = DateTime.Now;
+            JXC_Trd_PurchaseMain main = new JXC_Trd_PurchaseMain { PurNo = no, PurTime = now, MakerID = 1, MakerName = "admin", PurManID = 1, PurManName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Assert.True(service.AddPurchaseMain(main));
+            JXC_Trd_PurchaseList line = new JXC_Trd_PurchaseList { PurNo = no, PurTime = now, CreateTime = now, GoodCode = good, GoodName = "测试药品", Unit = "盒", Quantity = 10, Price = 2.5m, TotalAmt = 25m, BatchNo = "P1", MftDate = "2025-01-01", UsefulDate = "2028-01-01" };
+            Assert.True(service.AddPurchaseList(line));
+
+            Assert.True(service.PickOrderInfoInsert(new List<JXC_Trd_PurchaseList> { line }, ""));
+            main.ChkState = true;
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            main.TotalAmt = 25m;
+            Assert.True(service.Audit(main));
+
+            JXC_Trd_PurchaseMain saved = service.GetPurchaseMainModel(no);
+            Assert.True(saved.ChkState);
+            Assert.Equal(25m, saved.TotalAmt);
+            List<JXC_Trd_PurchaseList> lines = service.GetPurchaseList(no);
+            Assert.Single(lines);
+            Assert.True(lines[0].ChkState);
+            Assert.Equal(10m, lines[0].Quantity);
+        }
+
+        // 收货验收 (UcBuyInEdit): the receipt saved, a line added (AddBuyInModel), then audited with the batch the
+        // screen builds for it: the new batch and the goods' stock rise by the qualified quantity.
+        [Fact]
+        public void GoodsReceivedRaiseBatchAndStock()
+        {
+            JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
+            string good = NewGood(null, 5);
+            string no = NewCode("GJ");
+            string batchNo = NewCode("B");
+            DateTime now = DateTime.Now;
+            JXC_Trd_BuyMain main = new JXC_Trd_BuyMain { InStkNo = no, GoodArrTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商", InspectorName = "admin", RePsnName = "admin" };
+            Assert.True(service.AddBuyMain(main));
+            JXC_Trd_BuyList line = new JXC_Trd_BuyList { InStkNo = no, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, MftDate = new DateTime(2025, 1, 1), UsefulDate = new DateTime(2028, 1, 1), Quantity = 12, QlfQty = 10, UnqlfQty = 2, Unit = "盒", Price = 3m, TotalAmt = 36m, GoodArrTime = now };
+            main.TotalAmt = 30m;
+            Assert.True(service.AddBuyInModel(main, line, new JXC_Trd_MonCode(), 5m));
+
+            JXC_Good_Batch batch = new UcBuyInEdit().GetBatchModel(line, 3);
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            Assert.True(service.Audit(main, new List<JXC_Good_Batch> { batch }, new List<JXC_Good_BaseInfo>()));
+
+            Assert.Equal(10m, BatchStock(good, batchNo));
+            Assert.Equal(15m, GoodStock(good));
+            Assert.True(service.GetBuyMainModel(no).ChkState);
+            Assert.Equal(3m, Scalar("select NewPurcPrice from jxc_good_baseinfo where GoodCode=?c", good));
+        }
+
+        // 购进退出 (UcRtnOutEdit): the return saved, a line added, the stock check passed, then audited: the
+        // batch and the goods' stock fall by the returned quantity.
+        [Fact]
+        public void PurchaseReturnLowersBatchAndStock()
+        {
+            JXC_Trd_RtnOutService service = new JXC_Trd_RtnOutService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 20);
+            string no = NewCode("TC");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnOutMain main = new JXC_Trd_RtnOutMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Assert.True(service.AddRtnOutMain(main));
+            JXC_Trd_RtnOutList line = new JXC_Trd_RtnOutList { RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 6, Unit = "盒", Price = 2m, TotalAmt = 12m };
+            Assert.True(service.AddRtnOutModel(main, line, new JXC_Trd_MonCode()));
+
+            Assert.Equal("", new TradeService().ValidateGoodQuanty(new Dictionary<string, int[]> { { good + "," + batchNo + ",测试药品", new[] { 6, 0 } } }));
+            JXC_Good_Batch batch = new UcRtnOutEdit().GetBatchModel(line, 3);
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            Assert.True(service.Audit(main, new List<JXC_Good_Batch> { batch }, new List<JXC_Good_BaseInfo>()));
+
+            Assert.Equal(14m, BatchStock(good, batchNo));
+            Assert.Equal(14m, GoodStock(good));
+            Assert.True(service.GetRtnOutMainModel(no).ChkState);
+        }
+
+        // The return's stock check (TradeService.ValidateGoodQuanty): more than the batch holds, whole or
+        // loose, and a batch that does not exist are each named in the message that stops the audit.
+        [Fact]
+        public void ReturnOfMoreThanInStockIsRefused()
+        {
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 4);
+            TradeService service = new TradeService();
+            string whole = service.ValidateGoodQuanty(new Dictionary<string, int[]> { { good + "," + batchNo + ",测试药品", new[] { 5, 0 } } });
+            Assert.Contains("大于现批次(" + batchNo + ")库存数量4", whole);
+            string loose = service.ValidateGoodQuanty(new Dictionary<string, int[]> { { good + "," + batchNo + ",测试药品", new[] { 0, 1 } } });
+            Assert.Contains("拆零库存数量0", loose);
+            Assert.Contains("不存在批次(NOBATCH)", service.ValidateGoodQuanty(new Dictionary<string, int[]> { { good + ",NOBATCH,测试药品", new[] { 1, 0 } } }));
+            string single = service.ValidateGoodQuanty(good, "测试药品", batchNo, false, 5);
+            Assert.Contains("库存数量4", single);
+            Assert.DoesNotContain("拆零", single);
         }
     }
 }
