@@ -8,7 +8,12 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Frm.TradeManage;
+using Evsatra.Common.SysCommon;
 using Evsatra.Frm.TradeManage.BuyIn;
+using Evsatra.Frm.TradeManage.Chk;
+using Evsatra.Frm.TradeManage.Destroy;
+using Evsatra.Frm.TradeManage.DisDrug;
+using Evsatra.Frm.TradeManage.SpotCheckOut;
 using Evsatra.Frm.TradeManage.LO;
 using Evsatra.Frm.TradeManage.Purchase;
 using Evsatra.Frm.TradeManage.RtnOut;
@@ -28,6 +33,7 @@ namespace Trade.Tests
             DbConst.GetInstance().Port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? DbConst.GetInstance().Port;
             // the services write dates into their SQL as the Chinese Windows the program runs on prints them
             Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+            Global.GetInstance().UserInfo = new JXC_S_User { ID = 1, UserName = "系统管理员", LoginName = "admin" };
         }
 
         private static string NewCode(string prefix)
@@ -189,6 +195,94 @@ namespace Trade.Tests
             string single = service.ValidateGoodQuanty(good, "测试药品", batchNo, false, 5);
             Assert.Contains("库存数量4", single);
             Assert.DoesNotContain("拆零", single);
+        }
+            // 库存盘点 (UcChkEdit): a partial count saved with the batch picked in frmNExistBatch (GetNBatchExistsInChk,
+        // ConvertToChk) counted at 7 of 10, then audited: batch and goods stock follow the count, and a batch
+        // already on the sheet is no longer offered.
+        [Fact]
+        public void StocktakeAuditSetsStockToTheCount()
+        {
+            JXC_Trd_ChkService service = new JXC_Trd_ChkService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 10);
+            string no = NewCode("PD");
+            DateTime now = DateTime.Now;
+            JXC_Trd_ChkMain main = new JXC_Trd_ChkMain { ChkNo = no, ChkTime = now, MakeTime = now, ChkType = 0, MakerID = 1, MakerName = "admin", ChkStaffID = 1, ChkStaffName = "admin" };
+            Assert.True(service.AddChkMain(main));
+            string onlyMine = "JXC_Good_Batch.GoodCode='" + good + "'";
+            List<JXC_Good_BatchEx> offered = new TradeService().GetNBatchExistsInChk(onlyMine, no, "");
+            Assert.Single(offered);
+            JXC_Trd_ChkList line = service.ConvertToChk(no, offered[0]);
+            line.IsSelectBatch = true;
+            line.ActualQty = 7;
+            line.ChkSqo = "1";
+            UcChkEdit.Recount(line);
+            Assert.True(service.SaveChkList(no, new List<JXC_Trd_ChkList> { line }));
+            Assert.Empty(new TradeService().GetNBatchExistsInChk(onlyMine, no, ""));
+
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            Assert.True(service.Audit(main, new List<JXC_Trd_ChkList> { line }));
+
+            Assert.True(service.GetChkMainModel(no).ChkState);
+            Assert.Equal(-6m, service.GetChkMainModel(no).DiffTotalAmt);
+            Assert.Equal(7m, BatchStock(good, batchNo));
+            Assert.Equal(7m, GoodStock(good));
+        }
+
+        // 调拨出库 (UcDisDrugEdit): the bill saved with a line, then audited with the sale record and batch the
+        // screen builds: the batch and goods stock fall, and the sale is booked under the bill's number.
+        [Fact]
+        public void TransferOutLowersStockAndBooksTheSale()
+        {
+            JXC_Trd_DisDrugService service = new JXC_Trd_DisDrugService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 9);
+            string no = NewCode("CK");
+            DateTime now = DateTime.Now;
+            JXC_Trd_DisDrugMain main = new JXC_Trd_DisDrugMain { DisDrugNo = no, DisDrugTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", Payment = 8m };
+            Assert.True(service.AddDisDrugMain(main));
+            JXC_Trd_DisDrugList line = new JXC_Trd_DisDrugList { DisDrugNo = no, DisDrugTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m };
+            Assert.True(service.AddDisDrugModel(main, line, new JXC_Trd_MonCode()));
+
+            UcDisDrugEdit screen = new UcDisDrugEdit { Model = main };
+            string saleNo = NewCode("XS6");
+            JXC_Trd_SaleMain sale = screen.GetSaleMainModel(main, saleNo);
+            List<JXC_Trd_SaleList> saleLines = screen.GetSaleModelList(new List<JXC_Trd_DisDrugList> { line }, saleNo);
+            Assert.True(service.Audit(main, sale, saleLines, new List<JXC_Good_Batch> { screen.GetBatchModel(line, 3) }, 1));
+
+            Assert.Equal(5m, BatchStock(good, batchNo));
+            Assert.Equal(5m, GoodStock(good));
+            Assert.True(service.GetDisDrugMainModel(no).ChkState);
+            JXC_Trd_SaleMain booked = service.GetSaleMainModel(saleNo);
+            Assert.Equal(no, booked.RcpNo);
+            Assert.Equal(8m, booked.Payment);
+            Assert.Single(service.GetSaleGoodList("SaleNo='" + saleNo + "'", ""));
+        }
+
+        // 销毁 (UcDestroyEdit, the spot-check register over the loss tables): the XH bill saved with a line, then
+        // audited with the batch the screen builds: the destroyed quantity leaves the batch and the goods.
+        [Fact]
+        public void DestroyBillTakesStockOut()
+        {
+            JXC_Trd_SpotCheckService service = new JXC_Trd_SpotCheckService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 6);
+            string no = NewCode("XH");
+            DateTime now = DateTime.Now;
+            JXC_Trd_LOMain main = new JXC_Trd_LOMain { LoNo = no, MakeTime = now, EnterTime = now, MakerID = 1, MakerName = "admin", Remark = "过期销毁" };
+            Assert.True(service.AddLOMain(main));
+            JXC_Trd_LOList line = new JXC_Trd_LOList { LoNo = no, EnterTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 2, Unit = "盒", Price = 2m, TotalAmt = 4m };
+            Assert.True(service.AddLOModel(main, line, new JXC_Trd_MonCode()));
+
+            JXC_Good_Batch batch = new UcDestroyEdit().GetBatchModel(line, 3);
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            Assert.True(service.Audit(main, new List<JXC_Good_Batch> { batch }));
+
+            Assert.Equal(4m, BatchStock(good, batchNo));
+            Assert.Equal(4m, GoodStock(good));
+            Assert.True(new JXC_Trd_DestroyService().GetLOMainModel(no).ChkState);
         }
     }
 }
