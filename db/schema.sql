@@ -2328,7 +2328,7 @@ CREATE TABLE `jxc_trd_buylist` (
   `DoesType` VARCHAR(100),
   `ApvNo` VARCHAR(100),
   `FactoryAddr` TEXT,
-  `CreateTime` DATETIME NULL,
+  `CreateTime` DATETIME NULL DEFAULT CURRENT_TIMESTAMP,
   `BusiPrice` DECIMAL(18,4) DEFAULT 0,
   `PriceSum` DECIMAL(18,4) DEFAULT 0,
   `InsertTime` DATETIME NULL,

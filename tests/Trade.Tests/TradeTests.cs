@@ -14,6 +14,7 @@ using Evsatra.Frm.TradeManage.Chk;
 using Evsatra.Frm.TradeManage.Destroy;
 using Evsatra.Frm.TradeManage.DisDrug;
 using Evsatra.Frm.TradeManage.SpotCheckOut;
+using Evsatra.Frm.TradeManage.SupplierPayMain;
 using Evsatra.Frm.TradeManage.LO;
 using Evsatra.Frm.TradeManage.Purchase;
 using Evsatra.Frm.TradeManage.RtnOut;
@@ -283,6 +284,36 @@ namespace Trade.Tests
             Assert.Equal(4m, BatchStock(good, batchNo));
             Assert.Equal(4m, GoodStock(good));
             Assert.True(new JXC_Trd_DestroyService().GetLOMainModel(no).ChkState);
+        }
+            // 供应商结算 (UcWaitPay, UcPayMain): a received line waits for payment under its supplier; paying 4 of its
+        // 10 books the pay line and total and leaves 6 waiting.
+        [Fact]
+        public void SupplierPaymentPaysPartOfAReceivedLine()
+        {
+            JXC_Trd_BuyInService buyIn = new JXC_Trd_BuyInService();
+            JXC_Trd_SupplierPayService service = new JXC_Trd_SupplierPayService();
+            string good = NewGood();
+            string supplier = NewCode("S");
+            string inStkNo = NewCode("GJ");
+            DateTime now = DateTime.Now;
+            JXC_Trd_BuyMain received = new JXC_Trd_BuyMain { InStkNo = inStkNo, GoodArrTime = now, MakeTime = now, MakerName = "admin", SupplierID = supplier, SupplierName = "测试供应商" };
+            Assert.True(buyIn.AddBuyMain(received));
+            Assert.True(buyIn.AddBuyInModel(received, new JXC_Trd_BuyList { InStkNo = inStkNo, SupplierID = supplier, GoodCode = good, GoodName = "测试药品", BatchNo = "P1", Quantity = 10, QlfQty = 10, Unit = "盒", Price = 3m, BusiPrice = 3m, TotalAmt = 30m, GoodArrTime = now }, new JXC_Trd_MonCode(), 5m));
+
+            string today = now.ToString("yyyy-MM-dd");
+            List<JXC_Trd_BuyList> waiting = service.GetPaylistMainModelPage("", today, today, supplier, 1, 20);
+            Assert.Single(waiting);
+            Assert.Equal(10, waiting[0].WaitPayQuantity);
+
+            string spmNo = NewCode("FK");
+            Assert.True(service.AddPayMain(new JXC_Trd_SupplierPayMain { SpmNo = spmNo, CreateTime = now, PayTime = now, SupplerId = supplier, SupplierName = "测试供应商", PayName = "admin", ZT = "0" }));
+            JXC_Trd_SupplierPayList pay = new JXC_Trd_SupplierPayList { SpmNo = inStkNo, BuyId = waiting[0].ID, SupplerId = supplier, GoodCode = good, GoodName = "测试药品", BatchNo = "P1", Quantity = 10, BusiPrice = 3m, BusiTotalAmt = 30m, PayQuantity = 4, PayTotalAmt = 12m };
+            Assert.True(service.PayOrderInfoInsert(new List<JXC_Trd_SupplierPayList> { pay }, spmNo, "12", "10"));
+
+            Assert.Equal(12m, service.GetPayMainListbymo(spmNo).Total);
+            Assert.Equal("10", service.GetPayMainListbymo(spmNo).ZT);
+            Assert.Equal(4, service.GetSupplierPayList(spmNo)[0].PayQuantity);
+            Assert.Equal(6, service.GetPaylistMainModelPage("", today, today, supplier, 1, 20)[0].WaitPayQuantity);
         }
     }
 }
