@@ -61,8 +61,8 @@ namespace Evsatra.Frm.TradeManage.Purchase
         }
 
         /// <summary>
-        /// 生成药品采购单: the picked lines (replacing those the editor stored line by line) and the order's total,
-        /// order number and state
+        /// 生成药品采购单: the picked lines (replacing those the editor stored line by line) and the order's total and
+        /// order number; its State stays 待入库 (0) for the receipt to pick it
         /// </summary>
         public bool PickOrderInfoInsert(List<JXC_Trd_PurchaseList> purLists, string orderNo)
         {
@@ -74,7 +74,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 return new SqlPara { sql = GetListAddSql(l), paras = new DbParameter[0] };
             }));
             var amt = purLists.Sum(l => l == null ? 0 : l.Quantity * l.Price);
-            list.Add(new SqlPara { sql = string.Format("update JXC_Trd_PurchaseMain set TotalAmt='{0}',OrderNo='{1}',State=1 where PurNo='{2}'", amt,
+            list.Add(new SqlPara { sql = string.Format("update JXC_Trd_PurchaseMain set TotalAmt='{0}',OrderNo='{1}' where PurNo='{2}'", amt,
                 EscapeSqlLiteral(orderNo), EscapeSqlLiteral(purNo)), paras = new DbParameter[0] });
             return DBHelper.ExecuteNonQueryTran(list);
         }

@@ -9,6 +9,7 @@ using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Frm.TradeManage;
 using Evsatra.Common.SysCommon;
+using Evsatra.Common.UserDataCrl.Purchase;
 using Evsatra.Frm.TradeManage.BuyIn;
 using Evsatra.Frm.TradeManage.Chk;
 using Evsatra.Frm.TradeManage.Destroy;
@@ -98,7 +99,7 @@ namespace Trade.Tests
         }
 
         // 采购订单 (UcPurchaseEditN): the header saved, a line stored as it is typed, then the audit writes the
-        // grid's lines (PickOrderInfoInsert) and audits the header; the order reads back audited with its line.
+        // grid's lines (PickOrderInfoInsert) and audits the header; the order reads back audited with its line, awaiting receipt.
         [Fact]
         public void PurchaseOrderIsSavedAuditedAndReadBack()
         {
@@ -125,6 +126,9 @@ namespace Trade.Tests
             Assert.Single(lines);
             Assert.True(lines[0].ChkState);
             Assert.Equal(10m, lines[0].Quantity);
+            // the receipt's order picker (frmSelectPurMain) offers it, awaiting receipt, with its line
+            Assert.Equal(1, new PurchaseService().GetPurMainCount("PurNo='" + no + "' and state = 0 and ChkState = 1"));
+            Assert.Single(new PurchaseService().GetPurListList(no));
         }
 
         // 收货验收 (UcBuyInEdit): the receipt saved, a line added (AddBuyInModel), then audited with the batch the
