@@ -203,7 +203,7 @@ namespace Trade.Tests
         }
             // 库存盘点 (UcChkEdit): a partial count saved with the batch picked in frmNExistBatch (GetNBatchExistsInChk,
         // ConvertToChk) counted at 7 of 10, then audited: batch and goods stock follow the count, and a batch
-        // already on the sheet is no longer offered.
+        // already on the sheet is no longer offered; taking the audit back restores the stock.
         [Fact]
         public void StocktakeAuditSetsStockToTheCount()
         {
@@ -233,6 +233,14 @@ namespace Trade.Tests
             Assert.Equal(-6m, service.GetChkMainModel(no).DiffTotalAmt);
             Assert.Equal(7m, BatchStock(good, batchNo));
             Assert.Equal(7m, GoodStock(good));
+
+            // 反生效 (frmChkMain): the count is taken back, stock returns to the book quantity
+            JXC_Trd_ChkMain audited = service.GetChkMainModel(no);
+            audited.ChkState = false;
+            Assert.True(service.AuditNo(audited, service.GetChkList("ChkNo='" + no + "'", "")));
+            Assert.False(service.GetChkMainModel(no).ChkState);
+            Assert.Equal(10m, BatchStock(good, batchNo));
+            Assert.Equal(10m, GoodStock(good));
         }
 
         // 调拨出库 (UcDisDrugEdit): the bill saved with a line, then audited with the sale record and batch the
