@@ -2277,6 +2277,15 @@ CREATE TABLE `jxc_szsb_realpayout2` (
   PRIMARY KEY (`ID`)
 );
 
+CREATE TABLE `jxc_trd_akeytreasury` (
+  `ID` INT NOT NULL AUTO_INCREMENT,
+  `SupplierName` VARCHAR(100),
+  `SupplierFields` VARCHAR(100),
+  `LocalFields` VARCHAR(100),
+  `CreateTime` DATETIME NULL,
+  PRIMARY KEY (`ID`)
+);
+
 CREATE TABLE `jxc_trd_buylist` (
   `ID` VARCHAR(50) NOT NULL,
   `InStkNo` VARCHAR(100),
@@ -3171,6 +3180,14 @@ CREATE TABLE `jxc_trd_purchaselist` (
   `ConversionState` INT DEFAULT 0,
   `rptstatus` INT DEFAULT 0,
   PRIMARY KEY (`ID`)
+);
+
+CREATE TABLE `jxc_trd_purchaselistpickchangehis` (
+  `GoodCode` VARCHAR(100),
+  `GoodCodePick` TEXT,
+  `Spid` VARCHAR(100),
+  `Pid` VARCHAR(100),
+  `SupplierName` VARCHAR(100)
 );
 
 CREATE TABLE `jxc_trd_purchasemain` (
