@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Globalization;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
@@ -184,24 +186,32 @@ namespace Trade.Tests
             Assert.True(service.GetRtnOutMainModel(no).ChkState);
         }
 
-        // The return's stock check (TradeService.ValidateGoodQuanty): more than the batch holds, whole or
-        // loose, and a batch that does not exist are each named in the message that stops the audit.
+        // The return's stock check (UcRtnOutEdit.ValidateGoodQuanty over TradeService's): two lines of one batch
+        // are summed, and more than the batch holds stops the audit with the message box naming it where
+        // negative stock is barred; loose stock and a missing batch are named too.
         [Fact]
         public void ReturnOfMoreThanInStockIsRefused()
         {
             string batchNo = NewCode("B");
             string good = NewGood(batchNo, 4);
+            Global.GetInstance().CanNgtvStk = false;
+            List<JXC_Trd_RtnOutList> lines = new List<JXC_Trd_RtnOutList> {
+                new JXC_Trd_RtnOutList { GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 3 },
+                new JXC_Trd_RtnOutList { GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 2 } };
+            bool passed = true;
+            string shown = Dialogs.Answering(() => passed = new UcRtnOutEdit().ValidateGoodQuanty(lines));
+            Assert.False(passed);
+            Assert.Contains("将减少数量5,大于现批次(" + batchNo + ")库存数量4", shown);
+
             TradeService service = new TradeService();
-            string whole = service.ValidateGoodQuanty(new Dictionary<string, int[]> { { good + "," + batchNo + ",测试药品", new[] { 5, 0 } } });
-            Assert.Contains("大于现批次(" + batchNo + ")库存数量4", whole);
-            string loose = service.ValidateGoodQuanty(new Dictionary<string, int[]> { { good + "," + batchNo + ",测试药品", new[] { 0, 1 } } });
-            Assert.Contains("拆零库存数量0", loose);
+            Assert.Contains("拆零库存数量0", service.ValidateGoodQuanty(new Dictionary<string, int[]> { { good + "," + batchNo + ",测试药品", new[] { 0, 1 } } }));
             Assert.Contains("不存在批次(NOBATCH)", service.ValidateGoodQuanty(new Dictionary<string, int[]> { { good + ",NOBATCH,测试药品", new[] { 1, 0 } } }));
             string single = service.ValidateGoodQuanty(good, "测试药品", batchNo, false, 5);
             Assert.Contains("库存数量4", single);
             Assert.DoesNotContain("拆零", single);
         }
-            // 库存盘点 (UcChkEdit): a partial count saved with the batch picked in frmNExistBatch (GetNBatchExistsInChk,
+
+        // 库存盘点 (UcChkEdit): a partial count saved with the batch picked in frmNExistBatch (GetNBatchExistsInChk,
         // ConvertToChk) counted at 7 of 10, then audited: batch and goods stock follow the count, and a batch
         // already on the sheet is no longer offered; taking the audit back restores the stock.
         [Fact]
@@ -326,6 +336,41 @@ namespace Trade.Tests
             Assert.Equal("10", service.GetPayMainListbymo(spmNo).ZT);
             Assert.Equal(4, service.GetSupplierPayList(spmNo)[0].PayQuantity);
             Assert.Equal(6, service.GetPaylistMainModelPage("", today, today, supplier, 1, 20)[0].WaitPayQuantity);
+        }
+    }
+
+    /// <summary>
+    /// Runs a step that may show a message box, closes the box and gives back its text (null when none came up).
+    /// </summary>
+    internal static class Dialogs
+    {
+        public static string Answering(Action step)
+        {
+            string shown = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        shown = (string)text.GetValue(f);
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                step();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
         }
     }
 }
