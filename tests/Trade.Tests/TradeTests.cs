@@ -160,6 +160,29 @@ namespace Trade.Tests
             Assert.Equal(3m, Scalar("select NewPurcPrice from jxc_good_baseinfo where GoodCode=?c", good));
         }
 
+        // A line saved onto an already audited receipt (UcBuyInEdit.btnSaveGood, ChkState): AdjAddBuyInModel puts it
+        // into stock at once and records the stock adjustment.
+        [Fact]
+        public void LineAddedToAnAuditedReceiptRaisesStockAtOnce()
+        {
+            JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
+            string good = NewGood(null, 5);
+            string no = NewCode("GJ");
+            string batchNo = NewCode("B");
+            DateTime now = DateTime.Now;
+            Assert.True(service.AddBuyMain(new JXC_Trd_BuyMain { InStkNo = no, GoodArrTime = now, MakeTime = now, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" }));
+            Assert.True(service.Audit(service.GetBuyMainModel(no), new List<JXC_Good_Batch>(), new List<JXC_Good_BaseInfo>()));
+
+            JXC_Trd_BuyMain audited = service.GetBuyMainModel(no);
+            JXC_Trd_BuyList line = new JXC_Trd_BuyList { InStkNo = no, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, MftDate = new DateTime(2025, 1, 1), UsefulDate = new DateTime(2028, 1, 1), Quantity = 3, QlfQty = 3, Unit = "盒", Price = 3m, TotalAmt = 9m, GoodArrTime = now };
+            UcBuyInEdit screen = new UcBuyInEdit();
+            Assert.True(service.AdjAddBuyInModel(audited, line, screen.GetBatchModel(line, (int)BatchOper.InStock), screen.GetAdjustModel(line, (int)AdjustType.InStock), new JXC_Trd_MonCode(), 5m));
+
+            Assert.Equal(3m, BatchStock(good, batchNo));
+            Assert.Equal(8m, GoodStock(good));
+            Assert.Equal(3m, Scalar("select AllStcAdjQty from jxc_trd_stkadjust where GoodCode=?c and BatchNo=?b and Trdype='GJ'", good, batchNo));
+        }
+
         // 购进退出 (UcRtnOutEdit): the return saved, a line added, the stock check passed, then audited: the
         // batch and the goods' stock fall by the returned quantity.
         [Fact]
