@@ -29,8 +29,10 @@ namespace Trade.Tests
     /// 053's trade services against the database db/load.sh loads, connecting as the programs do, each job's
     /// calls in the order its screen makes them. Every test makes its own goods (and batch) under a fresh code.
     /// </summary>
-    public class TradeTests
+    public class TradeTests : IDisposable
     {
+        private readonly List<string> goods = new List<string>();
+
         public TradeTests()
         {
             DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
@@ -40,15 +42,26 @@ namespace Trade.Tests
             Global.GetInstance().UserInfo = new JXC_S_User { ID = 1, UserName = "系统管理员", LoginName = "admin" };
         }
 
+        // the goods and batches a test made leave the shared stock tables again
+        public void Dispose()
+        {
+            foreach (string code in goods)
+            {
+                Exec("delete from jxc_good_batch where GoodCode=?c", code);
+                Exec("delete from jxc_good_baseinfo where GoodCode=?c", code);
+            }
+        }
+
         private static string NewCode(string prefix)
         {
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 12);
         }
 
-        /// <summary>A goods row and, when stock is given, one batch of it holding that stock.</summary>
-        private static string NewGood(string batchNo = null, int stock = 0)
+        /// <summary>A goods row holding the stock, and, when a batch number is given, one batch holding it.</summary>
+        private string NewGood(string batchNo = null, int stock = 0)
         {
             string code = NewCode("T");
+            goods.Add(code);
             Exec("insert into jxc_good_baseinfo(GoodCode,GoodName,Style,Factory,Unit,StkQty,NewPurcPrice) values(?c,'测试药品','10mg*12','测试药厂','盒',?q,2)", code, stock);
             if (batchNo != null)
             {
@@ -139,7 +152,7 @@ namespace Trade.Tests
         public void GoodsReceivedRaiseBatchAndStock()
         {
             JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
-            string good = NewGood(null, 5);
+            string good = NewGood(NewCode("B"), 5);
             string no = NewCode("GJ");
             string batchNo = NewCode("B");
             DateTime now = DateTime.Now;
@@ -166,7 +179,7 @@ namespace Trade.Tests
         public void LineAddedToAnAuditedReceiptRaisesStockAtOnce()
         {
             JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
-            string good = NewGood(null, 5);
+            string good = NewGood(NewCode("B"), 5);
             string no = NewCode("GJ");
             string batchNo = NewCode("B");
             DateTime now = DateTime.Now;
