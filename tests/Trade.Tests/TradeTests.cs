@@ -271,6 +271,9 @@ namespace Trade.Tests
             Assert.True(service.SaveChkList(no, new List<JXC_Trd_ChkList> { line }));
             Assert.Empty(new TradeService().GetNBatchExistsInChk(onlyMine, no, ""));
 
+            // an audit whose SQL fails (no auditor) is reported as failed and moves no stock
+            Assert.False(service.Audit(main, new List<JXC_Trd_ChkList> { line }));
+            Assert.Equal(10m, BatchStock(good, batchNo));
             main.AuditorID = 1;
             main.AuditorName = "admin";
             Assert.True(service.Audit(main, new List<JXC_Trd_ChkList> { line }));

@@ -798,8 +798,7 @@ namespace Evsatra.Frm.TradeManage.Chk
             //根据审核修改商品总库存
             strlist.Add("UPDATE JXC_Good_BaseInfo a set a.RetailStkQty=(select  IF(sum(b.RetailsStkQty) is null,0, sum(b.RetailsStkQty) )  from JXC_Good_Batch b where b.GoodCode=a.GoodCode and b.Status=1)");
             strlist.Add("UPDATE JXC_Good_BaseInfo a set a.StkQty=(select  IF(sum(b.StkQty) is null,0, sum(b.StkQty) )  from JXC_Good_Batch b where b.GoodCode=a.GoodCode and b.Status=1)");
-            DBHelper.ExecuteNonQueryTran(strlist);
-            return true;
+            return DBHelper.ExecuteNonQueryTran(strlist);
         }
         #endregion
         #region 反审核
