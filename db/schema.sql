@@ -2278,6 +2278,15 @@ CREATE TABLE `jxc_szsb_realpayout2` (
   PRIMARY KEY (`ID`)
 );
 
+CREATE TABLE `jxc_trd_akeytreasury` (
+  `ID` INT NOT NULL AUTO_INCREMENT,
+  `SupplierName` VARCHAR(100),
+  `SupplierFields` VARCHAR(100),
+  `LocalFields` VARCHAR(100),
+  `CreateTime` DATETIME NULL,
+  PRIMARY KEY (`ID`)
+);
+
 CREATE TABLE `jxc_trd_buylist` (
   `ID` VARCHAR(50) NOT NULL,
   `InStkNo` VARCHAR(100),
@@ -2329,7 +2338,7 @@ CREATE TABLE `jxc_trd_buylist` (
   `DoesType` VARCHAR(100),
   `ApvNo` VARCHAR(100),
   `FactoryAddr` TEXT,
-  `CreateTime` DATETIME NULL,
+  `CreateTime` DATETIME NULL DEFAULT CURRENT_TIMESTAMP,
   `BusiPrice` DECIMAL(18,4) DEFAULT 0,
   `PriceSum` DECIMAL(18,4) DEFAULT 0,
   `InsertTime` DATETIME NULL,
@@ -3172,6 +3181,14 @@ CREATE TABLE `jxc_trd_purchaselist` (
   `ConversionState` INT DEFAULT 0,
   `rptstatus` INT DEFAULT 0,
   PRIMARY KEY (`ID`)
+);
+
+CREATE TABLE `jxc_trd_purchaselistpickchangehis` (
+  `GoodCode` VARCHAR(100),
+  `GoodCodePick` TEXT,
+  `Spid` VARCHAR(100),
+  `Pid` VARCHAR(100),
+  `SupplierName` VARCHAR(100)
 );
 
 CREATE TABLE `jxc_trd_purchasemain` (
