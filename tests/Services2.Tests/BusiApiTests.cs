@@ -1,13 +1,42 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
+using EvsaTra.Base.Busi.Api;
 using EvsaTra.Base.Busi.Api.Order;
 using EvsaTra.Base.Busi.Api.PurchasePlan;
 using Xunit;
 
 namespace Services2.Tests
 {
-    /// <summary>The supplier-shop price rules that 053 PurhcasePlan's goods items and cart total rest on.</summary>
+    /// <summary>
+    /// 027's chain transfer-out calls as 053's TransOut screens make them, and the supplier-shop price
+    /// rules that 053 PurhcasePlan's goods items and cart total rest on.
+    /// </summary>
     public class BusiApiTests
     {
+        [Fact]
+        public void TransferOutIsSentWithTheTokenAndItsBranchListKeptAfterTheFirstAnswer()
+        {
+            using (var host = new LocalHost(path => path.EndsWith("TranOutAdd") ? "{\"ResultCode\":\"500\",\"Msg\":\"单号重复\"}"
+                : "{\"ResultCode\":\"200\",\"Data\":[{\"CorpCode\":\"B01\"}]}"))
+            {
+                string outcome = host.RunWithSetting("ElralorServer", () =>
+                {
+                    BackResult<DataTable> list;
+                    ApiTranOutServer.GetChainListByMainCode("M01", out list);
+                    ApiTranOutServer.GetChainListByMainCode("M01", out list);
+                    BackResult sent;
+                    bool ok = ApiTranOutServer.TransOutSendAdd(new TransOut { TranNo = "T&1" }, out sent);
+                    return list.Data.Rows[0]["CorpCode"] + "|" + ok + "|" + sent.ResultCode + "|" + sent.Msg;
+                });
+                // the upload is refused by its code (the screen then rolls back), the list is asked for once
+                Assert.Equal("B01|True|500|单号重复", outcome);
+                Assert.Equal("/TranOut/GetChainListByMainCode?token=" + Settings.Token + "&mainCode=M01", host.Requests[0]);
+                Assert.Equal(2, host.Requests.Count);
+                Assert.Contains("\"TranNo\":\"T&1\"", Uri.UnescapeDataString(host.Requests[1].Replace('+', ' ')));
+            }
+        }
+
         [Fact]
         public void TierPriceFollowsTheQuantityBandsAndTheLimit()
         {
