@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using EvsaTra.Base.Busi.Api;
+using EvsaTra.Base.Busi.Api.Chain;
 using EvsaTra.Base.Busi.Api.Order;
 using EvsaTra.Base.Busi.Api.PurchasePlan;
 using Xunit;
@@ -20,7 +21,7 @@ namespace Services2.Tests
             using (var host = new LocalHost(path => path.EndsWith("TranOutAdd") ? "{\"ResultCode\":\"500\",\"Msg\":\"单号重复\"}"
                 : "{\"ResultCode\":\"200\",\"Data\":[{\"CorpCode\":\"B01\"}]}"))
             {
-                string outcome = host.RunWithSetting("ElralorServer", () =>
+                string outcome = host.RunWithSettings(() =>
                 {
                     BackResult<DataTable> list;
                     ApiTranOutServer.GetChainListByMainCode("M01", out list);
@@ -28,13 +29,39 @@ namespace Services2.Tests
                     BackResult sent;
                     bool ok = ApiTranOutServer.TransOutSendAdd(new TransOut { TranNo = "T&1" }, out sent);
                     return list.Data.Rows[0]["CorpCode"] + "|" + ok + "|" + sent.ResultCode + "|" + sent.Msg;
-                });
+                }, "ElralorServer");
                 // the upload is refused by its code (the screen then rolls back), the list is asked for once
                 Assert.Equal("B01|True|500|单号重复", outcome);
                 Assert.Equal("/TranOut/GetChainListByMainCode?token=" + Settings.Token + "&mainCode=M01", host.Requests[0]);
                 Assert.Equal(2, host.Requests.Count);
                 Assert.Contains("\"TranNo\":\"T&1\"", Uri.UnescapeDataString(host.Requests[1].Replace('+', ' ')));
             }
+        }
+
+        [Fact]
+        public void MemberMoneyHistoryIsAskedWithTheServerTimeTokenAndNeedsCode200()
+        {
+            using (var host = new LocalHost(path => path.StartsWith("/api/Sys/GetSysTime") ? "{\"ResultCode\":\"200\",\"Data\":\"2026-01-02T03:04:05\"}"
+                : path.Contains("id=7&") ? "{\"ResultCode\":\"200\",\"Data\":2,\"Data1\":[{},{}]}" : "{\"ResultCode\":\"401\",\"Data\":2}"))
+            {
+                string outcome = host.RunWithSettings(() =>
+                {
+                    BackResult<int, List<Evsatra.Busi.Entity.JXC_Trd_MemMonHistory>> his;
+                    bool found = ApiMemberServer.GetMemMonHis(7, "充值", DateTime.Today, DateTime.Today, 1, 20, out his);
+                    bool refused = ApiMemberServer.GetMemMonHis(8, "充值", DateTime.Today, DateTime.Today, 1, 20, out his);
+                    return found + "|" + refused;
+                }, "ElralorServer", "ApiUrlChain");
+                Assert.Equal("True|False", outcome);
+                // the time sync signs with the secret alone; the call with the secret and the server's time
+                Assert.Equal("/api/Sys/GetSysTime? Token:" + Md5("YOUR_APP_SECRET"), host.Requests[0]);
+                Assert.Contains("/api/Member/GetMemMonHis? Token:" + Md5("YOUR_APP_SECRET20260102030405"), host.Requests);
+            }
+        }
+
+        static string Md5(string text)
+        {
+            using (var md5 = System.Security.Cryptography.MD5.Create())
+                return BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.ASCII.GetBytes(text))).Replace("-", "").ToLower();
         }
 
         [Fact]

@@ -11,7 +11,8 @@ namespace Services2.Tests
 {
     /// <summary>
     /// Stands for a cloud server on this machine: a local HTTP host on a free port that answers each
-    /// request through the given reply and keeps "path?body" of every request.
+    /// request through the given reply (given the path and query) and keeps "path?body" of every
+    /// request, with its Token header if any.
     /// </summary>
     sealed class LocalHost : IDisposable
     {
@@ -35,8 +36,9 @@ namespace Services2.Tests
                     HttpListenerContext ctx;
                     try { ctx = listener.GetContext(); } catch { return; }
                     string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-                    lock (Requests) Requests.Add(ctx.Request.Url.AbsolutePath + "?" + body);
-                    byte[] bytes = Encoding.UTF8.GetBytes(reply(ctx.Request.Url.AbsolutePath));
+                    string token = ctx.Request.Headers["Token"];
+                    lock (Requests) Requests.Add(ctx.Request.Url.AbsolutePath + "?" + body + (token == null ? "" : " Token:" + token));
+                    byte[] bytes = Encoding.UTF8.GetBytes(reply(ctx.Request.Url.PathAndQuery));
                     ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     ctx.Response.Close();
                 }
@@ -46,15 +48,16 @@ namespace Services2.Tests
         public void Dispose() => listener.Close();
 
         /// <summary>
-        /// Runs the call in a fresh AppDomain whose config names this host under the given setting key:
+        /// Runs the call in a fresh AppDomain whose config names this host under the given setting keys:
         /// the code reads its server address from appSettings once, and the port is known only now.
         /// The call hands its outcome back as a string.
         /// </summary>
-        public string RunWithSetting(string key, Func<string> call)
+        public string RunWithSettings(Func<string> call, params string[] keys)
         {
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             var config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-            config.Root.Element("appSettings").Add(new XElement("add", new XAttribute("key", key), new XAttribute("value", Url)));
+            foreach (string key in keys)
+                config.Root.Element("appSettings").Add(new XElement("add", new XAttribute("key", key), new XAttribute("value", Url)));
             string file = Path.Combine(Path.GetTempPath(), "services2_" + Guid.NewGuid().ToString("N") + ".config");
             config.Save(file);
             var domain = AppDomain.CreateDomain("services2", null, new AppDomainSetup { ApplicationBase = baseDir, ConfigurationFile = file });
