@@ -206,15 +206,16 @@ namespace EvsaTra.Frm.Chain.Manage.Update
                             // selection flag.
                             if (column.ColumnName.ToUpper().Equals("YQ_SYNC") || column.ColumnName.ToUpper().Equals("ISUPDATE"))
                                 continue;
-                            // Columns in columnExists are left out of both the update and the
-                            // insert, so newly inserted products also get no value for them.
-                            // GoodCode is always listed here, so it never appears in the SET
-                            // clause and only drives the WHERE and NOT EXISTS matches.
+                            // Columns in columnExists are left out of the update only: a new
+                            // product is inserted with them. GoodCode is always listed here, so it
+                            // never appears in the SET clause and is bound for the WHERE and NOT
+                            // EXISTS matches.
                             if (columnExists.Any(a => a.ToUpper() == column.ColumnName.ToUpper()))
-                                continue;
+                            {
+                            }
                             // Keys in columnsIf are treated exactly like columnUpdate, so their
                             // bool values are never read.
-                            if (columnUpdate.Any(a => a.ToUpper() == column.ColumnName.ToUpper()) || columnsIf.Keys.Any(a => a.ToUpper() == column.ColumnName.ToUpper()))
+                            else if (columnUpdate.Any(a => a.ToUpper() == column.ColumnName.ToUpper()) || columnsIf.Keys.Any(a => a.ToUpper() == column.ColumnName.ToUpper()))
                             {
                                 updatesql += column.ColumnName + "=?" + column.ColumnName + ",";
                             }
