@@ -101,7 +101,7 @@ namespace EvsaTra.Base.Wcf.DataSync
                 });
                 var regcode = DBHelper.ExecuteScalar("select CorpCode from jxc_s_corpinfo limit 0,1");
                 if (regcode == null) return;
-                var url = $"http://sync-config.example/api/MainApi/GetCorpConfig?regCode={regcode}";
+                var url = $"{ConfigurationManager.AppSettings["SyncConfigServer"] ?? "http://127.0.0.1"}/api/MainApi/GetCorpConfig?regCode={regcode}";
                 var result = default(BackResult<CorpConfig>);
                 WebHelper.Instrance.RequestGetDataShaderJson<BackResult<CorpConfig>>(url, out result, "utf-8", new Dictionary<string, string>(), "application/json");
                 if (result != null && result.Data != null && !string.IsNullOrEmpty(result.Data.ChainSyncUrl) && !string.IsNullOrEmpty(result.Data.ChainSyncClientRunSqlUrl))

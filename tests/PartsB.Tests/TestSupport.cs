@@ -6,7 +6,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.ServiceModel.Configuration;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -42,9 +41,12 @@ namespace PartsB.Tests
 
         public static void SetAppSetting(string key, string value)
         {
-            var config = Open();
-            config.AppSettings.Settings[key].Value = value;
-            Save(config, "appSettings");
+            lock (typeof(TestSupport))
+            {
+                var config = Open();
+                config.AppSettings.Settings[key].Value = value;
+                Save(config, "appSettings");
+            }
         }
 
         /// <summary>Saves and reloads the section (Mono keeps the loaded file until its cached copy is dropped).</summary>
@@ -55,16 +57,6 @@ namespace PartsB.Tests
             const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
             object system = typeof(ConfigurationManager).GetField("configSystem", any)?.GetValue(null);
             system?.GetType().GetField("cfg", any)?.SetValue(system, null);
-        }
-
-        public static void SetEndpoint(string name, string address)
-        {
-            var config = Open();
-            var client = (ClientSection)config.GetSection("system.serviceModel/client");
-            foreach (ChannelEndpointElement e in client.Endpoints)
-                if (e.Name == name)
-                    e.Address = new Uri(address);
-            Save(config, "system.serviceModel/client");
         }
 
         /// <summary>Runs a click whose handler ends in a message box, closing the boxes it opens; returns their count.</summary>
