@@ -11,7 +11,7 @@ using Xunit;
 namespace PartsB.Tests
 {
     /// <summary>The chain server's data service, as 030's fetch reaches it (ApiUrlChain/Wcf/DataService.svc).</summary>
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false)]
     public class ChainDataService : IDataService
     {
         public DataTable Products;
@@ -90,8 +90,8 @@ namespace PartsB.Tests
                 var uc = new UcProductUpdate();
                 form.Controls.Add(uc);
                 form.Show();
-                Assert.Equal(0, TestSupport.ClickClosingBoxes(form, ((Button)uc.Controls.Find("btnRefresh", true)[0]).PerformClick));
-                Assert.Equal(1, TestSupport.ClickClosingBoxes(form, ((Button)uc.Controls.Find("btnAudit", true)[0]).PerformClick));
+                Assert.Empty(TestSupport.ClickClosingBoxes(form, ((Button)uc.Controls.Find("btnRefresh", true)[0]).PerformClick));
+                Assert.Equal(new[] { "更新完成" }, TestSupport.ClickClosingBoxes(form, ((Button)uc.Controls.Find("btnAudit", true)[0]).PerformClick));
             }
         }
 

@@ -28,6 +28,9 @@ namespace PartsB.Tests
         public void Dispose()
         {
             DataSyncHelper.ClientDisponse();
+            // the broker connection (031's EmqUtility holds it for the process) goes with the broker: no reader is left waiting
+            var emq = typeof(Evsatra.Base.Utility.EmqUtility);
+            ((System.Net.Sockets.TcpClient)emq.GetField("client", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Evsatra.Base.Utility.EmqUtility.Instance))?.Close();
             Broker.Dispose();
         }
     }

@@ -59,15 +59,20 @@ namespace PartsB.Tests
             system?.GetType().GetField("cfg", any)?.SetValue(system, null);
         }
 
-        /// <summary>Runs a click whose handler ends in a message box, closing the boxes it opens; returns their count.</summary>
-        public static int ClickClosingBoxes(Form host, Action click)
+        /// <summary>Runs a click whose handler may end in message boxes, closing them; returns their texts.</summary>
+        public static List<string> ClickClosingBoxes(Form host, Action click)
         {
-            int boxes = 0;
+            var boxes = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in ToList(Application.OpenForms))
-                    if (f != host) { boxes++; f.Close(); }
+                    if (f != host)
+                    {
+                        // Mono's message box keeps its text in a field of its own
+                        boxes.Add(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string ?? f.Text);
+                        f.Close();
+                    }
             };
             timer.Start();
             try { click(); }
@@ -90,6 +95,7 @@ namespace PartsB.Tests
     public sealed class TestBroker : IDisposable
     {
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        TcpClient client;
         Stream stream;
         public readonly BlockingCollection<KeyValuePair<string, string>> Published = new BlockingCollection<KeyValuePair<string, string>>();
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -104,7 +110,7 @@ namespace PartsB.Tests
         {
             try
             {
-                var client = listener.AcceptTcpClient();
+                client = listener.AcceptTcpClient();
                 stream = client.GetStream();
                 Read(out _);                                   // CONNECT
                 stream.Write(new byte[] { 0x20, 2, 0, 0 }, 0, 4); // CONNACK accepted
@@ -174,6 +180,6 @@ namespace PartsB.Tests
             return b;
         }
 
-        public void Dispose() { listener.Stop(); stream?.Dispose(); }
+        public void Dispose() { listener.Stop(); client?.Close(); }
     }
 }

@@ -15,7 +15,7 @@ using Xunit;
 namespace PartsB.Tests
 {
     /// <summary>The chain data server's upload contract, as 017's client reaches it.</summary>
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false)]
     public class ChainSyncService : IDbSync
     {
         public bool Accept = true;
@@ -90,9 +90,9 @@ namespace PartsB.Tests
             http.Start();
             new Thread(() =>
             {
-                while (http.IsListening)
+                try
                 {
-                    try
+                    while (true)
                     {
                         var ctx = http.GetContext();
                         pages.TryGetValue(ctx.Request.Url.AbsolutePath, out string page);
@@ -101,8 +101,8 @@ namespace PartsB.Tests
                         ctx.Response.OutputStream.Write(body, 0, body.Length);
                         ctx.Response.Close();
                     }
-                    catch (Exception) { }
                 }
+                catch (Exception) { }   // closed
             }) { IsBackground = true }.Start();
             TestSupport.SetAppSetting("SyncConfigServer", web);
         }
