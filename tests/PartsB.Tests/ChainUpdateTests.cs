@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.ServiceModel;
+using System.Threading;
 using System.Windows.Forms;
 using EvsaTra.Frm.Chain.Manage.Update;
 using Evsatra.Base.DBUtility;
@@ -85,6 +86,9 @@ namespace PartsB.Tests
             f.Service.Products = table;
             Global.Instance.ChainType = chainType;
 
+            // the fetch waits on the WCF reply on this thread: Mono's client must not hand the reply to a WinForms context here
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
             using (var form = new Form())
             {
                 var uc = new UcProductUpdate();
