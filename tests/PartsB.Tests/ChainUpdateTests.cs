@@ -74,6 +74,13 @@ namespace PartsB.Tests
             return DBHelper.ExecuteScalar("select V from jxc_s_keyvalue where K='RemoteTimestamp' and T='RemoteData'");
         }
 
+        static void RestoreTimestamp(object old)
+        {
+            DBHelper.ExecuteNonQuery("delete from jxc_s_keyvalue where K='RemoteTimestamp' and T='RemoteData'");
+            if (old != null)
+                DBHelper.ExecuteNonQuery("insert into jxc_s_keyvalue(K,V,DV,T,S) values('RemoteTimestamp',?v,?v,'RemoteData','远程数据--时间戳')", CommandType.Text, new[] { DBFactory.CreateParameter("?v", old) });
+        }
+
         /// <summary>Serves the products, then fetches and approves them on the control as a user does.</summary>
         void FetchAndApprove(int chainType, params object[][] products)
         {
@@ -124,9 +131,7 @@ namespace PartsB.Tests
             {
                 DBHelper.ExecuteNonQuery("delete from jxc_good_baseinfo where GoodCode in (?a,?b)", CommandType.Text,
                     new[] { DBFactory.CreateParameter("?a", known), DBFactory.CreateParameter("?b", added) });
-                DBHelper.ExecuteNonQuery("delete from jxc_s_keyvalue where K='RemoteTimestamp' and T='RemoteData'");
-                if (oldStamp != null)
-                    DBHelper.ExecuteNonQuery("insert into jxc_s_keyvalue(K,V,DV,T,S) values('RemoteTimestamp',?v,?v,'RemoteData','远程数据--时间戳')", CommandType.Text, new[] { DBFactory.CreateParameter("?v", oldStamp) });
+                RestoreTimestamp(oldStamp);
             }
         }
 
@@ -151,7 +156,7 @@ namespace PartsB.Tests
             {
                 DBHelper.ExecuteNonQuery("delete from jxc_good_baseinfo where GoodCode in (?a,?b)", CommandType.Text,
                     new[] { DBFactory.CreateParameter("?a", unpriced), DBFactory.CreateParameter("?b", priced) });
-                DBHelper.ExecuteNonQuery("update jxc_s_keyvalue set V=?v where K='RemoteTimestamp' and T='RemoteData'", CommandType.Text, new[] { DBFactory.CreateParameter("?v", oldStamp ?? "0x00000000000BB7BF") });
+                RestoreTimestamp(oldStamp);
             }
         }
     }
