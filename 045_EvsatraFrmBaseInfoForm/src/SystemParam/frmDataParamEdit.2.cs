@@ -103,6 +103,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
             this.cbIsUseMonCode.Checked = Global.GetInstance().IsUseMonCode;
             this.txtActor.Text = Global.GetInstance().Actor;
             this.txtMcdFilePath.Text = Global.GetInstance().MCDPath;
+            this.txtMcdPath.Text = Global.GetInstance().MCDBuildFilePath;
 
             // The ID type and batch type lists must be bound before SelectedValueEX_Int is
             // assigned, or there is no item to select.
@@ -309,6 +310,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
             Global.GetInstance().IsUseMonCode = cbIsUseMonCode.Checked;
 
             Global.GetInstance().MCDPath = this.txtMcdFilePath.Text;
+            Global.GetInstance().MCDBuildFilePath = this.txtMcdPath.Text;
             Global.GetInstance().Actor = this.txtActor.Text.Trim();
             Global.GetInstance().Area = this.txtArea.Text.Trim();
             Global.GetInstance().Phone = this.txtPhone.Text.Trim();

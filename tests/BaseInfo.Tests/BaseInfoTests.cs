@@ -1,0 +1,240 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Evsatra.Busi.Entity;
+using Evsatra.Base.DBUtility;
+using Evsatra.Common.SysCommon;
+using Evsatra.Frm.BaseInfoForm;
+using Evsatra.Frm.BaseInfoForm.BaseSet;
+using Evsatra.Frm.BaseInfoForm.GiftSet;
+using Evsatra.Frm.BaseInfoForm.GoodAdjPrc;
+using Evsatra.Frm.BaseInfoForm.GoodAdjPrc.User;
+using Evsatra.Frm.BaseInfoForm.GoodManage;
+using Evsatra.Frm.BaseInfoForm.Supplier;
+using Evsatra.Frm.BaseInfoForm.SystemParam;
+using Xunit;
+
+namespace BaseInfo.Tests
+{
+    /// <summary>
+    /// 045 基础信息: suppliers, price adjustment, system parameters, the goods-category tree, gift campaigns and
+    /// points-exchange settings, through the part's own services and screens. Each test makes its own rows (random
+    /// keys) and removes them.
+    /// </summary>
+    public class BaseInfoTests
+    {
+        private readonly string key = Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+
+        public BaseInfoTests()
+        {
+            Client.Start();
+            new StyleSet();
+        }
+
+        // 供应商: the editor adds a supplier, then changes it; deleting one removes its agents with it.
+        [Fact]
+        public void ASupplierIsAddedChangedAndDeletedWithItsAgents()
+        {
+            JXC_B_SellerService service = new JXC_B_SellerService();
+            string id = "T45" + key;
+            DateTime now = DateTime.Now;
+            JXC_B_Seller seller = new JXC_B_Seller { ID = id, SupplierName = "测试供应商" + key, State = 0, CreateTime = now, EditTime = now };
+            try
+            {
+                Assert.True(service.Add(seller));
+                Assert.True(service.AddPrincipal(new JXC_B_Principal { ID = id + "P", PrincipalName = "张三", SupplierID = id, SupplierName = seller.SupplierName, StartDate = now, UsefulDate = now.AddYears(1), CreateTime = now }));
+                seller.SupplierName = "改名供应商" + key;
+                seller.State = 1;
+                seller.OpenBankName = "工商银行";
+                Assert.True(service.Update(seller));
+                JXC_B_Seller read = service.GetModel(id);
+                Assert.Equal("改名供应商" + key, read.SupplierName);
+                Assert.Equal(1, read.State);
+                Assert.Equal("工商银行", read.OpenBankName);
+
+                // a supplier that goods were received from is in use: the list disables it instead of deleting it
+                Assert.Equal(0, service.GetBuyCountByID(id));
+                Client.Run("insert into jxc_trd_buymain(InStkNo,SupplierID) values (?p0,?p1)", id, id);
+                Assert.Equal(1, service.GetBuyCountByID(id));
+
+                Assert.True(service.DeleteBySupplierID(id));
+                Assert.Null(service.GetModel(id));
+                Assert.Equal(0, service.GetPrincipalCount("SupplierID='" + id + "'"));
+            }
+            finally
+            {
+                Client.Run("delete from jxc_trd_buymain where InStkNo=?p0", id);
+                service.DeleteBySupplierID(id);
+            }
+        }
+
+        // 调价单: approving a sheet writes each line's new price into the goods column its price type names.
+        [Fact]
+        public void ApprovingAPriceSheetSetsTheGoodsPrices()
+        {
+            string code = "T" + key;
+            string no = "TS" + key;
+            Client.Run("insert into JXC_Good_BaseInfo(GoodCode,GoodName,Unit,SalePrice,MemberPrice,State) values (?p0,'调价测试片','盒',10,9,0)", code);
+            Client.Run("insert into JXC_Good_AdjPrcMain(AdjPrcNo,ChkState,OperID,AdjPrcOverFlag,MakeTime) values (?p0,0,0,0,now())", no);
+            Client.Run("insert into JXC_Good_AdjPrcList(AdjPrcNo,GoodCode,GoodName,Unit,Quantity,OriginalPrc,PresentPrc,PriceType,ChkState) values (?p0,?p1,'调价测试片','盒',1,10,12.5,0,0)", no, code);
+            Client.Run("insert into JXC_Good_AdjPrcList(AdjPrcNo,GoodCode,GoodName,Unit,Quantity,OriginalPrc,PresentPrc,PriceType,ChkState) values (?p0,?p1,'调价测试片','盒',1,9,8.8,3,0)", no, code);
+            JXC_Good_AdjustPrcService service = new JXC_Good_AdjustPrcService();
+            try
+            {
+                using (Form host = new Form())
+                {
+                    UCAdjPrc uc = new UCAdjPrc { EntitySelectMain = service.GetModelAdjMain(no) };
+                    host.Controls.Add(uc);
+                    host.Show();
+                    Dialogs.Answering(() => uc.LoadUcAdjPrc());
+                    Dialogs.Answering(() => Client.Call(uc, "btnBChk_Click", null, EventArgs.Empty));
+                }
+                JXC_Good_BaseInfo good = service.GetModelGood(code);
+                Assert.Equal(12.5m, good.SalePrice);
+                Assert.Equal(8.8m, good.MemberPrice);
+                Assert.Equal(1, service.GetModelAdjMain(no).ChkState);
+            }
+            finally
+            {
+                Client.Run("delete from JXC_Good_AdjPrcList where AdjPrcNo=?p0", no);
+                Client.Run("delete from JXC_Good_AdjPrcMain where AdjPrcNo=?p0", no);
+                Client.Run("delete from JXC_Good_BaseInfo where GoodCode=?p0", code);
+            }
+        }
+
+        // 调价单号: TJ, the date as yyMMdd, then a four-digit count one past the day's highest.
+        [Fact]
+        public void APriceSheetTakesTheNextNumberOfTheDay()
+        {
+            string day = "TJ" + CommonService.GetInstance().GetNow().ToString("yyMMdd");
+            string high = day + "9" + new Random().Next(100, 998);
+            Client.Run("insert into JXC_Good_AdjPrcMain(AdjPrcNo,ChkState) values (?p0,0)", high);
+            try
+            {
+                Assert.Equal(day + (int.Parse(high.Substring(8)) + 1), new JXC_Good_AdjustPrcService().GetMaxNo());
+            }
+            finally
+            {
+                Client.Run("delete from JXC_Good_AdjPrcMain where AdjPrcNo=?p0", high);
+            }
+        }
+
+        // 商品分类: a new category under a node takes the node's code and a two-digit number one past its highest child.
+        [Fact]
+        public void ANewCategoryTakesTheNextCodeUnderItsParent()
+        {
+            string parent = "09" + key.Substring(0, 2);
+            Client.Run("insert into JXC_B_DataLib(DataType,Code,Name,SeqNo,CanUserModify) values ('Type',?p0,?p1,1,1)", parent, "分类" + key);
+            try
+            {
+                using (frmBaseSetting form = new frmBaseSetting())
+                {
+                    form.Show();
+                    Func<string, string> add = name =>
+                    {
+                        Client.Call(form, "btnRePaint_Click", Client.Field<object>(form, "DnType"), EventArgs.Empty);
+                        TreeView tree = Client.Field<TreeView>(form, "tvType");
+                        tree.SelectedNode = tree.Nodes.Find(parent, true).Single();
+                        Client.Call(form, "opButton1_AddClick", null, EventArgs.Empty);
+                        Client.Field<Control>(form, "txtBName").Text = name;
+                        Dialogs.Answering(() => Client.Call(form, "opButton1_SaveClick", null, EventArgs.Empty));
+                        return (string)Client.Scalar("select Code from JXC_B_DataLib where DataType='Type' and Name=?p0", name);
+                    };
+                    Assert.Equal(parent + "01", add("子类一" + key));
+                    Client.Run("insert into JXC_B_DataLib(DataType,Code,Name,SeqNo,CanUserModify) values ('Type',?p0,'子类九',2,1)", parent + "09");
+                    Assert.Equal(parent + "10", add("子类十" + key));
+                }
+            }
+            finally
+            {
+                Client.Run("delete from JXC_B_DataLib where DataType='Type' and Code like ?p0", parent + "%");
+            }
+        }
+
+        // 参数设置: what the screen saves is what the next start reads, the tracing-code report folder included.
+        [Fact]
+        public void SavedSystemParametersAreReadBackAtTheNextStart()
+        {
+            Global global = Global.GetInstance();
+            bool memberSpecial = global.IsMemberSpecial;
+            string folder = global.MCDBuildFilePath;
+            string temp = Path.GetTempPath().TrimEnd('/');
+            try
+            {
+                using (frmDataParamEdit form = new frmDataParamEdit())
+                {
+                    form.Show();
+                    Client.Field<CheckBox>(form, "cbIsMemberSpecial").Checked = !memberSpecial;
+                    Client.Field<Control>(form, "txtMcdPath").Text = temp;
+                    Assert.Equal("保存成功！", Dialogs.Answering(() => Client.Call(form, "btnSave_Click", null, EventArgs.Empty)));
+                }
+                Global next = (Global)Activator.CreateInstance(typeof(Global), true);
+                Assert.Equal(!memberSpecial, next.IsMemberSpecial);
+                Assert.Equal(temp, next.MCDBuildFilePath);
+            }
+            finally
+            {
+                global.IsMemberSpecial = memberSpecial;
+                global.MCDBuildFilePath = folder;
+                global.UpdateList();
+            }
+        }
+
+        // 满赠活动: a campaign is saved with its goods and gifts; saving it again replaces both lists; once a sale has
+        // used it, it counts as used.
+        [Fact]
+        public void AGiftCampaignIsSavedAndItsListsReplaced()
+        {
+            Jxc_S_GiftMainService service = new Jxc_S_GiftMainService();
+            string id = "T45" + key;
+            DateTime now = DateTime.Now;
+            jxc_s_giftmain main = new jxc_s_giftmain { ID = id, GiftName = "满赠" + key, GiftType = 1, GiftStartTime = now, GiftEndTime = now.AddDays(7), GiftGoodBuyAmt = 100, CreateTime = now, ModifyTime = now };
+            try
+            {
+                Assert.True(service.Add(main, new List<jxc_s_giftlist> { new jxc_s_giftlist { ID = id + "L1", Goodcode = "000001" }, new jxc_s_giftlist { ID = id + "L2", Goodcode = "000002" } },
+                    new List<jxc_s_giftgoods> { new jxc_s_giftgoods { ID = id + "G1", Goodcode = "000003", Qty = 1 } }, null));
+                Assert.Equal(2, service.GetGiftListByGiftMainID(id).Count);
+
+                main.GiftGoodBuyAmt = 200;
+                Assert.True(service.Update(main, new List<jxc_s_giftlist> { new jxc_s_giftlist { ID = id + "L3", Goodcode = "000002" } }, new List<jxc_s_giftgoods>()));
+                Assert.Equal("000002", service.GetGiftListByGiftMainID(id).Single().Goodcode);
+                Assert.Empty(service.GetGiftGoodListByGiftMainID(id));
+
+                Assert.False(service.GetGiftMainIsUsed(id));
+                Client.Run("insert into jxc_s_giftrecord_main(ID,GiftMainID,SaleNo) values (?p0,?p1,?p0)", id + "R", id);
+                Assert.True(service.GetGiftMainIsUsed(id));
+            }
+            finally
+            {
+                Client.Run("delete from jxc_s_giftrecord_main where GiftMainID=?p0", id);
+                Client.Run("delete from jxc_s_giftlist where GiftMainID=?p0", id);
+                Client.Run("delete from jxc_s_giftgoods where GiftMainID=?p0", id);
+                Client.Run("delete from jxc_s_giftmain where ID=?p0", id);
+            }
+        }
+
+        // 积分兑换设置: a goods item with a points-exchange setting in force may not be deleted; an expired one does not hold it.
+        [Fact]
+        public void OnlyAPointsExchangeInForceHoldsBackItsGoods()
+        {
+            JXC_Good_BaseInfoService service = new JXC_Good_BaseInfoService();
+            string code = "T" + key;
+            Client.Run("insert into JXC_B_IntegralSet(GoodCode,GoodName,IntegralQty,PrizeStartTime,PrizeEndTime) values (?p0,'积分品',100,?p1,?p2)", code, DateTime.Now.AddDays(-30), DateTime.Now.AddDays(-1));
+            try
+            {
+                Assert.False(service.DelIntegList(code, "删除"));
+                Client.Run("update JXC_B_IntegralSet set PrizeEndTime=?p1 where GoodCode=?p0", code, DateTime.Now.AddDays(30));
+                bool held = false;
+                string shown = Dialogs.Answering(() => held = service.DelIntegList(code, "删除"));
+                Assert.True(held);
+                Assert.Contains(code, shown);
+            }
+            finally
+            {
+                Client.Run("delete from JXC_B_IntegralSet where GoodCode=?p0", code);
+            }
+        }
+    }
+}
