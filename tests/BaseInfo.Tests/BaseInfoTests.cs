@@ -14,6 +14,8 @@ using Evsatra.Frm.BaseInfoForm.GoodAdjPrc.User;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
 using Evsatra.Frm.BaseInfoForm.Supplier;
 using Evsatra.Frm.BaseInfoForm.SystemParam;
+using Evsatra.Frm.SysManage.User;
+using Evsatra.Base.Utility;
 using Xunit;
 
 namespace BaseInfo.Tests
@@ -234,6 +236,27 @@ namespace BaseInfo.Tests
             finally
             {
                 Client.Run("delete from JXC_B_IntegralSet where GoodCode=?p0", code);
+            }
+        }
+        // 用户 (052): a new user is saved with the starting password 123456 kept as the MD5 text the login compares with.
+        [Fact]
+        public void ANewUserCanLogInWithTheStartingPassword()
+        {
+            string login = "t45" + key.ToLower();
+            try
+            {
+                using (frmUserEdit form = new frmUserEdit())
+                {
+                    form.Show();
+                    Client.Field<Control>(form, "txtUserName").Text = "测试员" + key;
+                    Client.Field<Control>(form, "txtLoginName").Text = login;
+                    Dialogs.Answering(() => Client.Call(form, "btnSave_Click", null, EventArgs.Empty));
+                }
+                Assert.Equal(Secret.MD5("123456"), (string)Client.Scalar("select Password from JXC_S_User where LoginName=?p0", login));
+            }
+            finally
+            {
+                Client.Run("delete from JXC_S_User where LoginName=?p0", login);
             }
         }
     }
