@@ -323,9 +323,12 @@ namespace Evsatra.Common.SysCommon
             return Items(lx, Global.SalePrice, "售价", Global.NewBuyPric, "进价", Global.BatchPrice, "批发价");
         }
 
+        //调价的价格类型: the goods' price columns, in the order the price sheet numbers them (SalePrice = 0); -1 gives no header
         public List<ComboBoxItem> GetPrcType(int lx)
         {
-            return GetPriceType(lx);
+            List<ComboBoxItem> list = Items(lx, "SalePrice", "零售价", "RetailPrice", "拆零价", "MinSalePrice", "最低售价", "MemberPrice", "会员价",
+                "OPrice", "原价", "DaySpcPrice", "日特价", "TimePrice", "时段特价", "SpecialOfferValue", "特价日周");
+            return lx == -1 ? list.GetRange(1, list.Count - 1) : list;
         }
 
         //审核状态

@@ -16,6 +16,7 @@ using Evsatra.Frm.BaseInfoForm.Supplier;
 using Evsatra.Frm.BaseInfoForm.SystemParam;
 using Evsatra.Frm.SysManage.User;
 using Evsatra.Base.Utility;
+using Evsatra.Base.UserCrl.BaseCrl;
 using Xunit;
 
 namespace BaseInfo.Tests
@@ -72,9 +73,8 @@ namespace BaseInfo.Tests
             }
         }
 
-        // 调价单: approving a sheet writes each line's new price into the goods column its price type names.
-        [Fact]
-        public void ApprovingAPriceSheetSetsTheGoodsPrices()
+        /// <summary>A sheet for a goods item at 10 (member 9): one line to sale price 12.5, one to member price 8.8.</summary>
+        private void OnPriceSheet(Action<UCAdjPrc> step)
         {
             string code = "T" + key;
             string no = "TS" + key;
@@ -82,21 +82,16 @@ namespace BaseInfo.Tests
             Client.Run("insert into JXC_Good_AdjPrcMain(AdjPrcNo,ChkState,OperID,AdjPrcOverFlag,MakeTime) values (?p0,0,0,0,now())", no);
             Client.Run("insert into JXC_Good_AdjPrcList(AdjPrcNo,GoodCode,GoodName,Unit,Quantity,OriginalPrc,PresentPrc,PriceType,ChkState) values (?p0,?p1,'调价测试片','盒',1,10,12.5,0,0)", no, code);
             Client.Run("insert into JXC_Good_AdjPrcList(AdjPrcNo,GoodCode,GoodName,Unit,Quantity,OriginalPrc,PresentPrc,PriceType,ChkState) values (?p0,?p1,'调价测试片','盒',1,9,8.8,3,0)", no, code);
-            JXC_Good_AdjustPrcService service = new JXC_Good_AdjustPrcService();
             try
             {
                 using (Form host = new Form())
                 {
-                    UCAdjPrc uc = new UCAdjPrc { EntitySelectMain = service.GetModelAdjMain(no) };
+                    UCAdjPrc uc = new UCAdjPrc { EntitySelectMain = new JXC_Good_AdjustPrcService().GetModelAdjMain(no) };
                     host.Controls.Add(uc);
                     host.Show();
                     Dialogs.Answering(() => uc.LoadUcAdjPrc());
-                    Dialogs.Answering(() => Client.Call(uc, "btnBChk_Click", null, EventArgs.Empty));
+                    step(uc);
                 }
-                JXC_Good_BaseInfo good = service.GetModelGood(code);
-                Assert.Equal(12.5m, good.SalePrice);
-                Assert.Equal(8.8m, good.MemberPrice);
-                Assert.Equal(1, service.GetModelAdjMain(no).ChkState);
             }
             finally
             {
@@ -104,6 +99,45 @@ namespace BaseInfo.Tests
                 Client.Run("delete from JXC_Good_AdjPrcMain where AdjPrcNo=?p0", no);
                 Client.Run("delete from JXC_Good_BaseInfo where GoodCode=?p0", code);
             }
+        }
+
+        // 调价单: approving a sheet writes each line's new price into the goods column its price type names.
+        [Fact]
+        public void ApprovingAPriceSheetSetsTheGoodsPrices()
+        {
+            OnPriceSheet(uc =>
+            {
+                JXC_Good_AdjustPrcService service = new JXC_Good_AdjustPrcService();
+                Dialogs.Answering(() => Client.Call(uc, "btnBChk_Click", null, EventArgs.Empty));
+                JXC_Good_BaseInfo good = service.GetModelGood("T" + key);
+                Assert.Equal(12.5m, good.SalePrice);
+                Assert.Equal(8.8m, good.MemberPrice);
+                Assert.Equal(1, service.GetModelAdjMain("TS" + key).ChkState);
+            });
+        }
+
+        // 自动批量调价: the price picked in each list is the goods column the lines then take (member price = sale price - 20%).
+        [Fact]
+        public void BatchPricingWorksOnThePricesPickedInTheLists()
+        {
+            OnPriceSheet(uc =>
+            {
+                Action<string, string> pick = (combo, column) =>
+                {
+                    ComboBox box = Client.Field<ComboBox>(uc, combo);
+                    box.SelectedIndex = box.Items.Cast<ComboBoxItem>().ToList().FindIndex(i => column.Equals(i.Value));
+                };
+                pick("cmbBAdjPrc", "MemberPrice");
+                pick("cmbBBasePrc", "SalePrice");
+                pick("cmbBChangePrc", "SalePrice");
+                Client.Field<ComboBox>(uc, "cmbBChar").SelectedIndex = 1;
+                Client.Field<NumericUpDown>(uc, "nUDFlotCount").Value = 20;
+                Dialogs.Answering(() => Client.Call(uc, "btnBAutoAdjPrc_Click", null, EventArgs.Empty));
+                DataGridViewRow row = Client.Field<DataGridView>(uc, "dgvExMainDetails").Rows[0];
+                Assert.Equal("MemberPrice", row.Cells["PriceType"].Value);
+                Assert.Equal(9m, Convert.ToDecimal(row.Cells["OriginalPrc"].Value));
+                Assert.Equal(8m, Convert.ToDecimal(row.Cells["PresentPrc"].Value));
+            });
         }
 
         // 调价单号: TJ, the date as yyMMdd, then a four-digit count one past the day's highest.
