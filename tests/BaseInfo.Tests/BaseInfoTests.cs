@@ -116,12 +116,14 @@ namespace BaseInfo.Tests
             });
         }
 
-        // 自动批量调价: the price picked in each list is the goods column the lines then take (member price = sale price - 20%).
+        // 修改 + 自动批量调价 + 保存: the price picked in each list is the goods column the lines then take (member price =
+        // sale price - 20%), and the saved lines keep it.
         [Fact]
-        public void BatchPricingWorksOnThePricesPickedInTheLists()
+        public void BatchPricingWorksOnThePricesPickedInTheListsAndIsSaved()
         {
             OnPriceSheet(uc =>
             {
+                Client.Call(uc, "btnBModify_Click", null, EventArgs.Empty);
                 Action<string, string> pick = (combo, column) =>
                 {
                     ComboBox box = Client.Field<ComboBox>(uc, combo);
@@ -137,6 +139,11 @@ namespace BaseInfo.Tests
                 Assert.Equal("MemberPrice", row.Cells["PriceType"].Value);
                 Assert.Equal(9m, Convert.ToDecimal(row.Cells["OriginalPrc"].Value));
                 Assert.Equal(8m, Convert.ToDecimal(row.Cells["PresentPrc"].Value));
+
+                Dialogs.Answering(() => Client.Call(uc, "btnBSave_Click", null, EventArgs.Empty));
+                List<JXC_Good_AdjPrcList> saved = new JXC_Good_AdjustPrcService().GetListAdjList(" AdjPrcNo='TS" + key + "'", null);
+                Assert.Equal(2, saved.Count);
+                Assert.All(saved, l => { Assert.Equal(3, l.PriceType); Assert.Equal(8m, l.PresentPrc); });
             });
         }
 
