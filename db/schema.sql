@@ -1293,7 +1293,8 @@ CREATE TABLE `jxc_good_szybbaseinfo` (
   `bkm017` VARCHAR(100),
   `bka053` VARCHAR(100),
   `aka074` VARCHAR(100),
-  `ake001` VARCHAR(100)
+  `ake001` VARCHAR(100),
+  `aka070` VARCHAR(100)
 );
 
 CREATE TABLE `jxc_gsp_annualtraining` (
@@ -1607,7 +1608,7 @@ CREATE TABLE `jxc_gsp_stafftraining` (
 );
 
 CREATE TABLE `jxc_gsp_temperaturedamp` (
-  `RecordID` INT DEFAULT 0,
+  `RecordID` INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   `StorkroomNo` VARCHAR(100),
   `StorkroomName` VARCHAR(100),
   `Date` DATETIME NULL,
@@ -2277,6 +2278,15 @@ CREATE TABLE `jxc_szsb_realpayout2` (
   PRIMARY KEY (`ID`)
 );
 
+CREATE TABLE `jxc_trd_akeytreasury` (
+  `ID` INT NOT NULL AUTO_INCREMENT,
+  `SupplierName` VARCHAR(100),
+  `SupplierFields` VARCHAR(100),
+  `LocalFields` VARCHAR(100),
+  `CreateTime` DATETIME NULL,
+  PRIMARY KEY (`ID`)
+);
+
 CREATE TABLE `jxc_trd_buylist` (
   `ID` VARCHAR(50) NOT NULL,
   `InStkNo` VARCHAR(100),
@@ -2328,7 +2338,7 @@ CREATE TABLE `jxc_trd_buylist` (
   `DoesType` VARCHAR(100),
   `ApvNo` VARCHAR(100),
   `FactoryAddr` TEXT,
-  `CreateTime` DATETIME NULL,
+  `CreateTime` DATETIME NULL DEFAULT CURRENT_TIMESTAMP,
   `BusiPrice` DECIMAL(18,4) DEFAULT 0,
   `PriceSum` DECIMAL(18,4) DEFAULT 0,
   `InsertTime` DATETIME NULL,
@@ -3171,6 +3181,14 @@ CREATE TABLE `jxc_trd_purchaselist` (
   `ConversionState` INT DEFAULT 0,
   `rptstatus` INT DEFAULT 0,
   PRIMARY KEY (`ID`)
+);
+
+CREATE TABLE `jxc_trd_purchaselistpickchangehis` (
+  `GoodCode` VARCHAR(100),
+  `GoodCodePick` TEXT,
+  `Spid` VARCHAR(100),
+  `Pid` VARCHAR(100),
+  `SupplierName` VARCHAR(100)
 );
 
 CREATE TABLE `jxc_trd_purchasemain` (
@@ -4792,3 +4810,5 @@ BEGIN
   END IF;
 END $$
 DELIMITER ;
+
+CREATE VIEW `view_jxc_gsp_temperaturedamp` AS SELECT t.*, u.UserName, u.ID AS UserID FROM `jxc_gsp_temperaturedamp` t LEFT JOIN `jxc_s_user` u ON t.MaintainPersonID = u.ID;

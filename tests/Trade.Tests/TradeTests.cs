@@ -1,23 +1,95 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
+using Evsatra.Frm.TradeManage;
+using Evsatra.Common.SysCommon;
+using Evsatra.Common.UserDataCrl.Purchase;
+using Evsatra.Frm.TradeManage.BuyIn;
+using Evsatra.Frm.TradeManage.Chk;
+using Evsatra.Frm.TradeManage.Destroy;
+using Evsatra.Frm.TradeManage.DisDrug;
+using Evsatra.Frm.TradeManage.SpotCheckOut;
+using Evsatra.Frm.TradeManage.SupplierPayMain;
 using Evsatra.Frm.TradeManage.LO;
+using Evsatra.Frm.TradeManage.Purchase;
+using Evsatra.Frm.TradeManage.RtnOut;
 using Xunit;
 
 namespace Trade.Tests
 {
     /// <summary>
-    /// 053's trade services against the database db/load.sh loads, connecting as the programs do.
+    /// 053's trade services against the database db/load.sh loads, connecting as the programs do, each job's
+    /// calls in the order its screen makes them. Every test makes its own goods (and batch) under a fresh code.
     /// </summary>
-    public class TradeTests
+    public class TradeTests : IDisposable
     {
+        private readonly List<string> goods = new List<string>();
+
         public TradeTests()
         {
             DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
             DbConst.GetInstance().Port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? DbConst.GetInstance().Port;
+            // the services write dates into their SQL as the Chinese Windows the program runs on prints them
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+            Global.GetInstance().UserInfo = new JXC_S_User { ID = 1, UserName = "系统管理员", LoginName = "admin" };
+        }
+
+        // the goods and batches a test made leave the shared stock tables again
+        public void Dispose()
+        {
+            foreach (string code in goods)
+            {
+                Exec("delete from jxc_good_batch where GoodCode=?c", code);
+                Exec("delete from jxc_good_baseinfo where GoodCode=?c", code);
+            }
+        }
+
+        private static string NewCode(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 12);
+        }
+
+        /// <summary>A goods row holding the stock, and, when a batch number is given, one batch holding it.</summary>
+        private string NewGood(string batchNo = null, int stock = 0)
+        {
+            string code = NewCode("T");
+            goods.Add(code);
+            Exec("insert into jxc_good_baseinfo(GoodCode,GoodName,Style,Factory,Unit,StkQty,NewPurcPrice) values(?c,'测试药品','10mg*12','测试药厂','盒',?q,2)", code, stock);
+            if (batchNo != null)
+            {
+                Exec("insert into jxc_good_batch(GoodCode,BatchNo,StkQty,NewPurcPrice,Status,MftDate,UsefulDate) values(?c,?b,?q,2,1,'2025-01-01','2028-01-01')", code, stock, batchNo);
+            }
+            return code;
+        }
+
+        private static void Exec(string sql, string code, decimal qty = 0, string batchNo = null)
+        {
+            DBHelper.ExecuteNonQuery(sql, CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code),
+                DBFactory.CreateParameter("?q", DbType.Decimal, qty), DBFactory.CreateParameter("?b", DbType.String, batchNo) });
+        }
+
+        private static decimal Scalar(string sql, string code, string batchNo = null)
+        {
+            return Convert.ToDecimal(DBHelper.ExecuteScalar(sql, CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, code),
+                DBFactory.CreateParameter("?b", DbType.String, batchNo) }));
+        }
+
+        private static decimal BatchStock(string code, string batchNo)
+        {
+            return Scalar("select StkQty from jxc_good_batch where GoodCode=?c and BatchNo=?b", code, batchNo);
+        }
+
+        private static decimal GoodStock(string code)
+        {
+            return Scalar("select StkQty from jxc_good_baseinfo where GoodCode=?c", code);
         }
 
         // 报损报溢: a loss bill is saved unaudited and read back by its number.
@@ -39,6 +111,305 @@ namespace Trade.Tests
             {
                 DBHelper.ExecuteNonQuery("delete from JXC_Trd_LOMain where LoNo=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, no) });
             }
+        }
+
+        // 采购订单 (UcPurchaseEditN): the header saved, a line stored as it is typed, then the audit writes the
+        // grid's lines (PickOrderInfoInsert) and audits the header; the order reads back audited with its line, awaiting receipt.
+        [Fact]
+        public void PurchaseOrderIsSavedAuditedAndReadBack()
+        {
+            JXC_Trd_PurchaseService service = new JXC_Trd_PurchaseService();
+            string good = NewGood();
+            string no = NewCode("CG");
+            DateTime now = DateTime.Now;
+            JXC_Trd_PurchaseMain main = new JXC_Trd_PurchaseMain { PurNo = no, PurTime = now, MakerID = 1, MakerName = "admin", PurManID = 1, PurManName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Assert.True(service.AddPurchaseMain(main));
+            JXC_Trd_PurchaseList line = new JXC_Trd_PurchaseList { PurNo = no, PurTime = now, CreateTime = now, GoodCode = good, GoodName = "测试药品", Unit = "盒", Quantity = 10, Price = 2.5m, TotalAmt = 25m, BatchNo = "P1", MftDate = "2025-01-01", UsefulDate = "2028-01-01" };
+            Assert.True(service.AddPurchaseList(line));
+
+            Assert.True(service.PickOrderInfoInsert(new List<JXC_Trd_PurchaseList> { line }, ""));
+            main.ChkState = true;
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            main.TotalAmt = 25m;
+            Assert.True(service.Audit(main));
+
+            JXC_Trd_PurchaseMain saved = service.GetPurchaseMainModel(no);
+            Assert.True(saved.ChkState);
+            Assert.Equal(25m, saved.TotalAmt);
+            List<JXC_Trd_PurchaseList> lines = service.GetPurchaseList(no);
+            Assert.Single(lines);
+            Assert.True(lines[0].ChkState);
+            Assert.Equal(10m, lines[0].Quantity);
+            // the receipt's order picker (frmSelectPurMain) offers it, awaiting receipt, with its line
+            Assert.Equal(1, new PurchaseService().GetPurMainCount("PurNo='" + no + "' and state = 0 and ChkState = 1"));
+            Assert.Single(new PurchaseService().GetPurListList(no));
+        }
+
+        // 收货验收 (UcBuyInEdit): the receipt saved, a line added (AddBuyInModel), then audited with the batch the
+        // screen builds for it: the new batch and the goods' stock rise by the qualified quantity.
+        [Fact]
+        public void GoodsReceivedRaiseBatchAndStock()
+        {
+            JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
+            string good = NewGood(NewCode("B"), 5);
+            string no = NewCode("GJ");
+            string batchNo = NewCode("B");
+            DateTime now = DateTime.Now;
+            JXC_Trd_BuyMain main = new JXC_Trd_BuyMain { InStkNo = no, GoodArrTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商", InspectorName = "admin", RePsnName = "admin" };
+            Assert.True(service.AddBuyMain(main));
+            JXC_Trd_BuyList line = new JXC_Trd_BuyList { InStkNo = no, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, MftDate = new DateTime(2025, 1, 1), UsefulDate = new DateTime(2028, 1, 1), Quantity = 12, QlfQty = 10, UnqlfQty = 2, Unit = "盒", Price = 3m, TotalAmt = 36m, GoodArrTime = now };
+            main.TotalAmt = 30m;
+            Assert.True(service.AddBuyInModel(main, line, new JXC_Trd_MonCode(), 5m));
+
+            JXC_Good_Batch batch = new UcBuyInEdit().GetBatchModel(line, 3);
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            Assert.True(service.Audit(main, new List<JXC_Good_Batch> { batch }, new List<JXC_Good_BaseInfo>()));
+
+            Assert.Equal(10m, BatchStock(good, batchNo));
+            Assert.Equal(15m, GoodStock(good));
+            Assert.True(service.GetBuyMainModel(no).ChkState);
+            Assert.Equal(3m, Scalar("select NewPurcPrice from jxc_good_baseinfo where GoodCode=?c", good));
+        }
+
+        // A line saved onto an already audited receipt (UcBuyInEdit.btnSaveGood, ChkState): AdjAddBuyInModel puts it
+        // into stock at once and records the stock adjustment.
+        [Fact]
+        public void LineAddedToAnAuditedReceiptRaisesStockAtOnce()
+        {
+            JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
+            string good = NewGood(NewCode("B"), 5);
+            string no = NewCode("GJ");
+            string batchNo = NewCode("B");
+            DateTime now = DateTime.Now;
+            Assert.True(service.AddBuyMain(new JXC_Trd_BuyMain { InStkNo = no, GoodArrTime = now, MakeTime = now, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" }));
+            Assert.True(service.Audit(service.GetBuyMainModel(no), new List<JXC_Good_Batch>(), new List<JXC_Good_BaseInfo>()));
+
+            JXC_Trd_BuyMain audited = service.GetBuyMainModel(no);
+            JXC_Trd_BuyList line = new JXC_Trd_BuyList { InStkNo = no, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, MftDate = new DateTime(2025, 1, 1), UsefulDate = new DateTime(2028, 1, 1), Quantity = 3, QlfQty = 3, Unit = "盒", Price = 3m, TotalAmt = 9m, GoodArrTime = now };
+            UcBuyInEdit screen = new UcBuyInEdit();
+            Assert.True(service.AdjAddBuyInModel(audited, line, screen.GetBatchModel(line, (int)BatchOper.InStock), screen.GetAdjustModel(line, (int)AdjustType.InStock), new JXC_Trd_MonCode(), 5m));
+
+            Assert.Equal(3m, BatchStock(good, batchNo));
+            Assert.Equal(8m, GoodStock(good));
+            Assert.Equal(3m, Scalar("select AllStcAdjQty from jxc_trd_stkadjust where GoodCode=?c and BatchNo=?b and Trdype='GJ'", good, batchNo));
+        }
+
+        // 购进退出 (UcRtnOutEdit): the return saved, a line added, the stock check passed, then audited: the
+        // batch and the goods' stock fall by the returned quantity.
+        [Fact]
+        public void PurchaseReturnLowersBatchAndStock()
+        {
+            JXC_Trd_RtnOutService service = new JXC_Trd_RtnOutService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 20);
+            string no = NewCode("TC");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnOutMain main = new JXC_Trd_RtnOutMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Assert.True(service.AddRtnOutMain(main));
+            JXC_Trd_RtnOutList line = new JXC_Trd_RtnOutList { RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 6, Unit = "盒", Price = 2m, TotalAmt = 12m };
+            Assert.True(service.AddRtnOutModel(main, line, new JXC_Trd_MonCode()));
+
+            Assert.Equal("", new TradeService().ValidateGoodQuanty(new Dictionary<string, int[]> { { good + "," + batchNo + ",测试药品", new[] { 6, 0 } } }));
+            JXC_Good_Batch batch = new UcRtnOutEdit().GetBatchModel(line, 3);
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            Assert.True(service.Audit(main, new List<JXC_Good_Batch> { batch }, new List<JXC_Good_BaseInfo>()));
+
+            Assert.Equal(14m, BatchStock(good, batchNo));
+            Assert.Equal(14m, GoodStock(good));
+            Assert.True(service.GetRtnOutMainModel(no).ChkState);
+        }
+
+        // The return's stock check (UcRtnOutEdit.ValidateGoodQuanty over TradeService's): two lines of one batch
+        // are summed, and more than the batch holds stops the audit with the message box naming it where
+        // negative stock is barred; loose stock and a missing batch are named too.
+        [Fact]
+        public void ReturnOfMoreThanInStockIsRefused()
+        {
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 4);
+            Global.GetInstance().CanNgtvStk = false;
+            List<JXC_Trd_RtnOutList> lines = new List<JXC_Trd_RtnOutList> {
+                new JXC_Trd_RtnOutList { GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 3 },
+                new JXC_Trd_RtnOutList { GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 2 } };
+            bool passed = true;
+            string shown = Dialogs.Answering(() => passed = new UcRtnOutEdit().ValidateGoodQuanty(lines));
+            Assert.False(passed);
+            Assert.Contains("将减少数量5,大于现批次(" + batchNo + ")库存数量4", shown);
+
+            TradeService service = new TradeService();
+            Assert.Contains("拆零库存数量0", service.ValidateGoodQuanty(new Dictionary<string, int[]> { { good + "," + batchNo + ",测试药品", new[] { 0, 1 } } }));
+            Assert.Contains("不存在批次(NOBATCH)", service.ValidateGoodQuanty(new Dictionary<string, int[]> { { good + ",NOBATCH,测试药品", new[] { 1, 0 } } }));
+            string single = service.ValidateGoodQuanty(good, "测试药品", batchNo, false, 5);
+            Assert.Contains("库存数量4", single);
+            Assert.DoesNotContain("拆零", single);
+        }
+
+        // 库存盘点 (UcChkEdit): a partial count saved with the batch picked in frmNExistBatch (GetNBatchExistsInChk,
+        // ConvertToChk) counted at 7 of 10, then audited: batch and goods stock follow the count, and a batch
+        // already on the sheet is no longer offered; taking the audit back restores the stock.
+        [Fact]
+        public void StocktakeAuditSetsStockToTheCount()
+        {
+            JXC_Trd_ChkService service = new JXC_Trd_ChkService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 10);
+            string no = NewCode("PD");
+            DateTime now = DateTime.Now;
+            JXC_Trd_ChkMain main = new JXC_Trd_ChkMain { ChkNo = no, ChkTime = now, MakeTime = now, ChkType = 0, MakerID = 1, MakerName = "admin", ChkStaffID = 1, ChkStaffName = "admin" };
+            Assert.True(service.AddChkMain(main));
+            string onlyMine = "JXC_Good_Batch.GoodCode='" + good + "'";
+            List<JXC_Good_BatchEx> offered = new TradeService().GetNBatchExistsInChk(onlyMine, no, "");
+            Assert.Single(offered);
+            JXC_Trd_ChkList line = service.ConvertToChk(no, offered[0]);
+            line.IsSelectBatch = true;
+            line.ActualQty = 7;
+            line.ChkSqo = "1";
+            UcChkEdit.Recount(line);
+            Assert.True(service.SaveChkList(no, new List<JXC_Trd_ChkList> { line }));
+            Assert.Empty(new TradeService().GetNBatchExistsInChk(onlyMine, no, ""));
+
+            // an audit whose SQL fails (no auditor) is reported as failed and moves no stock
+            Assert.False(service.Audit(main, new List<JXC_Trd_ChkList> { line }));
+            Assert.Equal(10m, BatchStock(good, batchNo));
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            Assert.True(service.Audit(main, new List<JXC_Trd_ChkList> { line }));
+
+            Assert.True(service.GetChkMainModel(no).ChkState);
+            Assert.Equal(-6m, service.GetChkMainModel(no).DiffTotalAmt);
+            Assert.Equal(7m, BatchStock(good, batchNo));
+            Assert.Equal(7m, GoodStock(good));
+
+            // 反生效 (frmChkMain): the count is taken back, stock returns to the book quantity
+            JXC_Trd_ChkMain audited = service.GetChkMainModel(no);
+            audited.ChkState = false;
+            Assert.True(service.AuditNo(audited, service.GetChkList("ChkNo='" + no + "'", "")));
+            Assert.False(service.GetChkMainModel(no).ChkState);
+            Assert.Equal(10m, BatchStock(good, batchNo));
+            Assert.Equal(10m, GoodStock(good));
+        }
+
+        // 调拨出库 (UcDisDrugEdit): the bill saved with a line, then audited with the sale record and batch the
+        // screen builds: the batch and goods stock fall, and the sale is booked under the bill's number.
+        [Fact]
+        public void TransferOutLowersStockAndBooksTheSale()
+        {
+            JXC_Trd_DisDrugService service = new JXC_Trd_DisDrugService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 9);
+            string no = NewCode("CK");
+            DateTime now = DateTime.Now;
+            JXC_Trd_DisDrugMain main = new JXC_Trd_DisDrugMain { DisDrugNo = no, DisDrugTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", Payment = 8m };
+            Assert.True(service.AddDisDrugMain(main));
+            JXC_Trd_DisDrugList line = new JXC_Trd_DisDrugList { DisDrugNo = no, DisDrugTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m };
+            Assert.True(service.AddDisDrugModel(main, line, new JXC_Trd_MonCode()));
+
+            UcDisDrugEdit screen = new UcDisDrugEdit { Model = main };
+            string saleNo = NewCode("XS6");
+            JXC_Trd_SaleMain sale = screen.GetSaleMainModel(main, saleNo);
+            List<JXC_Trd_SaleList> saleLines = screen.GetSaleModelList(new List<JXC_Trd_DisDrugList> { line }, saleNo);
+            Assert.True(service.Audit(main, sale, saleLines, new List<JXC_Good_Batch> { screen.GetBatchModel(line, 3) }, 1));
+
+            Assert.Equal(5m, BatchStock(good, batchNo));
+            Assert.Equal(5m, GoodStock(good));
+            Assert.True(service.GetDisDrugMainModel(no).ChkState);
+            JXC_Trd_SaleMain booked = service.GetSaleMainModel(saleNo);
+            Assert.Equal(no, booked.RcpNo);
+            Assert.Equal(8m, booked.Payment);
+            Assert.Single(service.GetSaleGoodList("SaleNo='" + saleNo + "'", ""));
+        }
+
+        // 销毁 (UcDestroyEdit, the spot-check register over the loss tables): the XH bill saved with a line, then
+        // audited with the batch the screen builds: the destroyed quantity leaves the batch and the goods.
+        [Fact]
+        public void DestroyBillTakesStockOut()
+        {
+            JXC_Trd_SpotCheckService service = new JXC_Trd_SpotCheckService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 6);
+            string no = NewCode("XH");
+            DateTime now = DateTime.Now;
+            JXC_Trd_LOMain main = new JXC_Trd_LOMain { LoNo = no, MakeTime = now, EnterTime = now, MakerID = 1, MakerName = "admin", Remark = "过期销毁" };
+            Assert.True(service.AddLOMain(main));
+            JXC_Trd_LOList line = new JXC_Trd_LOList { LoNo = no, EnterTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 2, Unit = "盒", Price = 2m, TotalAmt = 4m };
+            Assert.True(service.AddLOModel(main, line, new JXC_Trd_MonCode()));
+
+            JXC_Good_Batch batch = new UcDestroyEdit().GetBatchModel(line, 3);
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            Assert.True(service.Audit(main, new List<JXC_Good_Batch> { batch }));
+
+            Assert.Equal(4m, BatchStock(good, batchNo));
+            Assert.Equal(4m, GoodStock(good));
+            Assert.True(new JXC_Trd_DestroyService().GetLOMainModel(no).ChkState);
+        }
+            // 供应商结算 (UcWaitPay, UcPayMain): a received line waits for payment under its supplier; paying 4 of its
+        // 10 books the pay line and total and leaves 6 waiting.
+        [Fact]
+        public void SupplierPaymentPaysPartOfAReceivedLine()
+        {
+            JXC_Trd_BuyInService buyIn = new JXC_Trd_BuyInService();
+            JXC_Trd_SupplierPayService service = new JXC_Trd_SupplierPayService();
+            string good = NewGood();
+            string supplier = NewCode("S");
+            string inStkNo = NewCode("GJ");
+            DateTime now = DateTime.Now;
+            JXC_Trd_BuyMain received = new JXC_Trd_BuyMain { InStkNo = inStkNo, GoodArrTime = now, MakeTime = now, MakerName = "admin", SupplierID = supplier, SupplierName = "测试供应商" };
+            Assert.True(buyIn.AddBuyMain(received));
+            Assert.True(buyIn.AddBuyInModel(received, new JXC_Trd_BuyList { InStkNo = inStkNo, SupplierID = supplier, GoodCode = good, GoodName = "测试药品", BatchNo = "P1", Quantity = 10, QlfQty = 10, Unit = "盒", Price = 3m, BusiPrice = 3m, TotalAmt = 30m, GoodArrTime = now }, new JXC_Trd_MonCode(), 5m));
+
+            string today = now.ToString("yyyy-MM-dd");
+            List<JXC_Trd_BuyList> waiting = service.GetPaylistMainModelPage("", today, today, supplier, 1, 20);
+            Assert.Single(waiting);
+            Assert.Equal(10, waiting[0].WaitPayQuantity);
+
+            string spmNo = NewCode("FK");
+            Assert.True(service.AddPayMain(new JXC_Trd_SupplierPayMain { SpmNo = spmNo, CreateTime = now, PayTime = now, SupplerId = supplier, SupplierName = "测试供应商", PayName = "admin", ZT = "0" }));
+            JXC_Trd_SupplierPayList pay = new JXC_Trd_SupplierPayList { SpmNo = inStkNo, BuyId = waiting[0].ID, SupplerId = supplier, GoodCode = good, GoodName = "测试药品", BatchNo = "P1", Quantity = 10, BusiPrice = 3m, BusiTotalAmt = 30m, PayQuantity = 4, PayTotalAmt = 12m };
+            Assert.True(service.PayOrderInfoInsert(new List<JXC_Trd_SupplierPayList> { pay }, spmNo, "12", "10"));
+
+            Assert.Equal(12m, service.GetPayMainListbymo(spmNo).Total);
+            Assert.Equal("10", service.GetPayMainListbymo(spmNo).ZT);
+            Assert.Equal(4, service.GetSupplierPayList(spmNo)[0].PayQuantity);
+            Assert.Equal(6, service.GetPaylistMainModelPage("", today, today, supplier, 1, 20)[0].WaitPayQuantity);
+        }
+    }
+
+    /// <summary>
+    /// Runs a step that may show a message box, closes the box and gives back its text (null when none came up).
+    /// </summary>
+    internal static class Dialogs
+    {
+        public static string Answering(Action step)
+        {
+            string shown = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        shown = (string)text.GetValue(f);
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                step();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
         }
     }
 }
