@@ -3920,7 +3920,6 @@ CREATE TABLE `jxc_trd_salepay` (
   `IsCard` TINYINT(1) DEFAULT 0,
   `Category` DECIMAL(12,4) DEFAULT 0,
   `RtnNo` VARCHAR(100),
-  `FavorableAmt` DECIMAL(18,4) DEFAULT 0,
   PRIMARY KEY (`ID`)
 );
 

@@ -425,6 +425,7 @@ namespace Evsatra.Frm.SysManage.DaNode
             lsSql.Add(String.Format("DELETE FROM jxc_trd_paybuylist WHERE PayTime  between '{0}' AND '{1}';", dtStart, dtEnd));
             lsSql.Add(String.Format("DELETE FROM jxc_trd_paybuymain WHERE PayTime  between '{0}' AND '{1}';", dtStart, dtEnd));
 
+            lsSql.Add(String.Format("DELETE FROM jxc_s_salebatch WHERE ListId  IN (select id from jxc_trd_salelist where TrdTime between '{0}' AND '{1}' ) ", dtStart, dtEnd));
             lsSql.Add(String.Format("DELETE FROM jxc_trd_salelist WHERE TrdTime  between '{0}' AND '{1}';", dtStart, dtEnd));
             lsSql.Add(String.Format("DELETE FROM jxc_trd_salemain WHERE TrdTime  between '{0}' AND '{1}';", dtStart, dtEnd));
             lsSql.Add(String.Format("DELETE FROM jxc_trd_salepay WHERE PayTime   between '{0}' AND '{1}';", dtStart, dtEnd));
@@ -472,7 +473,6 @@ namespace Evsatra.Frm.SysManage.DaNode
             lsSql.Add(String.Format("DELETE FROM jxc_gsp_temperaturedamp WHERE Date  between '{0}' AND '{1}'", dtStart, dtEnd));
 
             //销售分解表
-            lsSql.Add(String.Format("DELETE FROM jxc_s_salebatch WHERE ListId  IN (select id from jxc_trd_salelist where TrdTime between '{0}' AND '{1}' ) ", dtStart, dtEnd));
 
             //系统操作表
             lsSql.Add(String.Format("DELETE FROM jxc_s_login WHERE LoginDate  between '{0}' AND '{1}'", dtStart, dtEnd));

@@ -402,6 +402,9 @@ namespace Evsatra.Frm.SysManage.DaNode
                  string.Format("DELETE FROM jxc_trd_paybuymain WHERE PayTime  between '{0}' AND '{1}';",dtStart,dtEnd),
                 #endregion
                 #region 销售                 
+                #region 销售批次
+                string.Format("DELETE FROM jxc_s_salebatch WHERE ListId  IN (select id from jxc_trd_salelist where TrdTime between '{0}' AND '{1}' ) ",dtStart,dtEnd),
+                #endregion
                  string.Format("DELETE FROM jxc_trd_salelist WHERE TrdTime  between '{0}' AND '{1}';",dtStart, dtEnd),
                  string.Format("DELETE FROM jxc_trd_salemain WHERE TrdTime  between '{0}' AND '{1}';",dtStart,dtEnd),
                  string.Format("DELETE FROM jxc_trd_salepay WHERE PayTime  between '{0}' AND '{1}';",dtStart,dtEnd),
@@ -457,9 +460,6 @@ namespace Evsatra.Frm.SysManage.DaNode
                 string.Format("DELETE FROM jxc_gsp_registerdevice WHERE RegisterDate  between '{0}' AND '{1}'",dtStart,dtEnd),
                 string.Format("DELETE FROM jxc_gsp_stafftraining WHERE TrainingDate  between '{0}' AND '{1}'",dtStart,dtEnd),
                 string.Format("DELETE FROM jxc_gsp_temperaturedamp WHERE Date  between '{0}' AND '{1}'",dtStart,dtEnd),
-                #endregion
-                #region 销售批次
-                string.Format("DELETE FROM jxc_s_salebatch WHERE ListId  IN (select id from jxc_trd_salelist where TrdTime between '{0}' AND '{1}' ) ",dtStart,dtEnd),
                 #endregion
                 #region 员工登陆登出	      
                  string.Format("DELETE FROM jxc_s_login WHERE LoginDate  between '{0}' AND '{1}'",dtStart,dtEnd),
