@@ -12,6 +12,7 @@ using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Frm.StatisticQuery.Cashier;
 using Evsatra.Frm.StatisticQuery.InAndOut;
+using Evsatra.Frm.StatisticQuery.MonthBalance;
 using Evsatra.Frm.StatisticQuery.MonthList;
 using Xunit;
 
@@ -140,6 +141,21 @@ namespace Stats.Tests
             Assert.Equal(35m, Convert.ToDecimal(rows.Rows[0]["StdDrugSum"]));
             Assert.Equal(47m, Convert.ToDecimal(rows.Rows[0]["StdSum"]));
             Assert.Equal(100m, Convert.ToDecimal(rows.Rows[1]["StdSum"]));
+
+            // frmMonthBalance's 撤销: the month record and the day totals of its dates go
+            Assert.True(new MonthListService().AddMonth(new JXC_Sta_MonBalan { StmYears = "1995", StmStartDate = day, StmEndDate = day, StmMakeTime = DateTime.Now, StmMakeUser = code }));
+            int id = Convert.ToInt32(DBHelper.ExecuteScalar("select ID from jxc_sta_monbalan where StmMakeUser=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) }));
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+            try
+            {
+                Assert.True(new MonthBalanceService().DeleteModel(id, day, day));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(0, Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from jxc_sta_cashierdaybalance where CashierID=?op", CommandType.Text, new[] { DBFactory.CreateParameter("?op", oper) })));
+            Assert.Equal(0, Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from jxc_sta_monbalan where StmMakeUser=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) })));
         }
     }
 }
