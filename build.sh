@@ -6,5 +6,5 @@ dotnet build Evsatra.sln -nologo -v q -clp:ErrorsOnly
 if [ "${1:-}" = "test" ]; then
   runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
   export MONO_IOMAP=all
-  xvfb-run -a mono "$runner" tests/*/bin/Debug/*.Tests.dll -noshadow -parallel none
+  LANG=zh_CN.UTF-8 xvfb-run -a mono "$runner" tests/*/bin/Debug/*.Tests.dll -noshadow -parallel none
 fi
