@@ -101,6 +101,8 @@ namespace Sale.Tests
             Assert.Equal(48m, bll.GetListSaleMain("SaleNo='" + saleNo + "'", "").Single().Payment);
             Assert.Equal(2, bll.GetListSaleList("SaleNo='" + saleNo + "'", "").Count);
             Assert.Equal(48m, bll.GetListPay("SaleNo='" + saleNo + "'", "").Sum(x => x.PayAmt));
+            // the bill's SQL prints its times in the current culture (zh-CN, as the till runs): the handover finds it today
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(DBHelper.ExecuteScalar("select TrdTime from JXC_Trd_SaleMain where SaleNo='" + saleNo + "'")).Date);
         }
 
         /// <summary>A sale returned at the till (RtnInSale): the return bill is written and the stock comes back.</summary>

@@ -26,6 +26,9 @@ namespace WpfLibs.Tests
 
         public FingerPrintTests()
         {
+            // Under Mono, the SOAP client's first call in the runner's AppDomain drops this assembly's .config
+            // (connStr reads as missing after it), so the other classes' database settings are read before it.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Db).TypeHandle);
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
