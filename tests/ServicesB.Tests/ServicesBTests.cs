@@ -31,12 +31,15 @@ namespace ServicesB.Tests
         {
             public SchemalWithServerList(string cnnStr) : base(cnnStr) { }
 
+            public List<ColumnSchemal> Local() => GetLocalColumnSchemals();
+
             protected override List<ColumnSchemal> GetServerColumnSchemals(string corpCode, Action<string> error = null, Action scuccess = null)
             {
                 return new List<ColumnSchemal>
                 {
-                    new ColumnSchemal { TableName = "servicesb_probe", Position = 1, ColumnName = "Id", ColumnType = "int(11)", IsPrimaryKey = true },
-                    new ColumnSchemal { TableName = "servicesb_probe", Position = 2, ColumnName = "Name", ColumnType = "varchar(50)", Default = "x" }
+                    new ColumnSchemal { TableName = "servicesb_probe", Position = 1, ColumnName = "Id", ColumnType = "int(11)", IsPrimaryKey = true, IsNull = true },
+                    new ColumnSchemal { TableName = "servicesb_probe", Position = 2, ColumnName = "Name", ColumnType = "varchar(50)", Default = "x" },
+                    new ColumnSchemal { TableName = "servicesb_probe", Position = 3, ColumnName = "Code", ColumnType = "varchar(20)", IsNull = true }
                 };
             }
         }
@@ -47,9 +50,16 @@ namespace ServicesB.Tests
             string error = null;
             try
             {
-                new SchemalWithServerList(DBFactory.GetConnStr()).Validate("0001", e => error = e);
+                var check = new SchemalWithServerList(DBFactory.GetConnStr());
+                check.Validate("0001", e => error = e);
                 Assert.Null(error);
                 Assert.Equal("x", DBHelper.ExecuteScalar("select COLUMN_DEFAULT from information_schema.COLUMNS where TABLE_SCHEMA='jxc' and TABLE_NAME='servicesb_probe' and COLUMN_NAME='Name'")?.ToString().Trim('\''));
+                // IsNull = true is a NOT NULL column, in the created table and in the local read alike
+                Assert.Equal("NO", DBHelper.ExecuteScalar("select IS_NULLABLE from information_schema.COLUMNS where TABLE_SCHEMA='jxc' and TABLE_NAME='servicesb_probe' and COLUMN_NAME='Code'")?.ToString());
+                Assert.Equal("YES", DBHelper.ExecuteScalar("select IS_NULLABLE from information_schema.COLUMNS where TABLE_SCHEMA='jxc' and TABLE_NAME='servicesb_probe' and COLUMN_NAME='Name'")?.ToString());
+                var local = check.Local().Where(c => c.TableName == "servicesb_probe").ToDictionary(c => c.ColumnName, c => c.IsNull);
+                Assert.True(local["Code"]);
+                Assert.False(local["Name"]);
             }
             finally
             {
@@ -80,7 +90,7 @@ namespace ServicesB.Tests
         {
             // the helper loads the terminal's interop assembly from the current directory
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set SBNo='BJ000001' where GoodCode='000001'");
+            DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set SBNo='BJ000001', MaxPrice=5 where GoodCode='000001'");
             try
             {
                 BjybHelper.Instance.Init(DBFactory.GetConnStr());
@@ -91,11 +101,13 @@ namespace ServicesB.Tests
                     new SaleBatchNo { GoodCode = "000002", SBNo = "", SalePrice = 10 }
                 }, ref msg);
                 Assert.Equal("000001", Assert.Single(list).SaleList.GoodCode);
+                // sold above the insured-price cap: warned
+                Assert.Contains("超出限价", msg);
                 Assert.False(BjybHelper.Instance.OpenDevice(m => msg = m));
             }
             finally
             {
-                DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set SBNo=NULL where GoodCode='000001'");
+                DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set SBNo=NULL, MaxPrice=0 where GoodCode='000001'");
             }
         }
     }
