@@ -880,6 +880,8 @@ CREATE TABLE `jxc_good_baseinfo` (
   `ApvNoValidity` DATETIME NULL,
   `Incompatibility` VARCHAR(100),
   `FixedPrice` DECIMAL(18,4) DEFAULT 0,
+  -- 057 YbHelper.GetYBDrugList: the insured-price cap (0: none)
+  `MaxPrice` DECIMAL(18,4) DEFAULT 0,
   `Cost` DECIMAL(18,4) DEFAULT 0,
   `RetailCost` DECIMAL(18,4) DEFAULT 0,
   `IsOnlineTrading` TINYINT(1) DEFAULT 0,
