@@ -220,6 +220,7 @@ namespace EvsaTra.Elralor.Guide
             if (operNum > operEndNum)
             {
                 picSkip_Click(null, null);
+                return;
             }
 
             Image img = mainResource.GetImageResource("guide" + operNum.ToString("000") + ".jpg");
