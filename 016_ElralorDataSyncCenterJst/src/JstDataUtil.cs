@@ -720,8 +720,8 @@ namespace Elralor.Data.Sync.Center.Jst
                     {
                         SqlData item = sqlData.Subs.First(x => x.PropertyName == pair.Key);
                         Dictionary<string, string> columnMap = GetColumnMap(item);
-                        // This branch tests the parent's IsList, not the sub-record's.
-                        if (sqlData.IsList)
+                        // The sub-record's own IsList tells a list of rows from a single row.
+                        if (item.IsList)
                         {
                             IList<IDictionary<string, object>> subDatas = datas[pair.Key] as IList<IDictionary<string, object>>;
                             foreach (var dic in subDatas)
