@@ -145,7 +145,7 @@ namespace Elralor.Data.Sync.Center.Jst
                         Status=1,
                         Sql=new Entity.SqlData()
                         {
-                            Sql=@" select cast(V as UNSIGNED) as wms_co_id,'adjust' as type,1=1 as is_confirm from jxc_s_keyvalue where K='wms_co_id' and T='Jst' limit 0,1 ",
+                            Sql=@" select cast(V as UNSIGNED) as wms_co_id,'adjust' as type,1=1 as is_confirm from jxc_s_keyvalue where K='Wms' and T='Jst' limit 0,1 ",
                             CompareCategory=Util.ConstHelper.CompareCategory.sql.GetHashCode(),
                             SpecialTypeColumn=new Dictionary<string, string>{ {"is_confirm","bool"}},
                             Subs=new List<Entity.SqlData>()
@@ -163,9 +163,9 @@ namespace Elralor.Data.Sync.Center.Jst
                                     {
                                         new  Entity.SqlData()
                                         {
-                                            // Compares against the same cache table as the product
-                                            // upload, so both jobs share one snapshot of
-                                            // jxc_good_baseinfo for change detection.
+                                            // The same cache table name as the product upload,
+                                            // kept in this job's own snapshot file (CacheDbName)
+                                            // with its own columns.
                                             PropertyName="items",
                                             CompareCategory=Util.ConstHelper.CompareCategory.table.GetHashCode(),
                                             IsList=true,

@@ -13,7 +13,7 @@ namespace Elralor.Data.Sync.Center.Jst.Entity
         public string Name { get; set; }
         public int Status { get; set; }
         public SqlData Sql { get; set; }
-        /// <summary>本地缓存库文件名(Cache\Jst 下)；各任务共用一份快照</summary>
-        public string CacheDbName { get; set; } = "LocalDb.db";
+        /// <summary>本地缓存库文件名(Cache\Jst 下)：每个任务一份快照，以 Key 为名，各任务的同名快照表各有其列</summary>
+        public string CacheDbName { get { return Key + ".db"; } }
     }
 }

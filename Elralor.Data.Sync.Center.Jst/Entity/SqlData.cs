@@ -20,8 +20,8 @@ namespace Elralor.Data.Sync.Center.Jst.Entity
         /// <summary>在上级对象中的属性名</summary>
         public string PropertyName { get; set; }
         /// <summary>待上传的快照标志</summary>
-        /// <summary>参与比较的快照标志：未删除的行(10新增/20修改/40未变，上传后+100)</summary>
-        public List<string> CompareFlags { get; set; } = new List<string> { "10", "20", "40", "110", "120", "140" };
+        /// <summary>参与比较的快照标志：未删除的行(10新增/20修改/40未变，上传失败后+100，上传成功后+900)</summary>
+        public List<string> CompareFlags { get; set; } = new List<string> { "10", "20", "40", "110", "120", "140", "910", "920", "940" };
         public List<int> SyncFlag { get; set; } = new List<int> { 10, 20 };
         public int PageSize { get; set; } = 50;
         /// <summary>列名-类型(bool,int...)</summary>
