@@ -356,17 +356,39 @@ namespace EvsaTra.Socket.DataSync
                         try
                         {
                             ExecDownSql(item);
+                            SetExecState(item.Id, true);
                             //反馈
                             SendExecResult(1, item.Id);
                         }
                         catch
                         {
+                            SetExecState(item.Id, false);
                             //反馈
                             SendExecResult(0, item.Id);
                             continue;
                         }
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// 记录执行结果(IsExec=1)：成功的不再载入(ExecTime 置为载入的上限 10)，失败的 ExecTime+1，至 10 次为止
+        /// </summary>
+        private void SetExecState(long id, bool isSuccess)
+        {
+            try
+            {
+                string sql = " update jxc_s_syncdown set IsExec=1, ExecTime=" + (isSuccess ? "10" : "ExecTime+1") + " where Id =?Id";
+                DbParameter[] parameters = new DbParameter[]
+                {
+                    DBFactory.CreateParameter("?Id",DbType.Int64,id)
+                };
+                DBHelper.ExecuteNonQuery(sql, CommandType.Text, parameters);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error("记录执行结果+SetExecState()：" + ex.Message);
             }
         }
 

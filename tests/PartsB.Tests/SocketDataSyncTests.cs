@@ -93,6 +93,28 @@ namespace PartsB.Tests
             }
         }
 
+        /// <summary>A pushed command that has run is not run again at the next start (which loads the commands not yet run).</summary>
+        [Fact]
+        public void RunCommandIsNotRunAgainAtTheNextStart()
+        {
+            long id = NewId();
+            string k = "sync" + id;
+            try
+            {
+                f.Broker.Publish(f.RegCode + "/DataSync/2", Command(id, "insert into jxc_s_keyvalue(K,V,DV,T,S) values(?K,'1','','PartsB','054 下行同步')", DBFactory.CreateParameter("?K", DbType.String, k)));
+                Assert.Equal(f.RegCode + " 1 " + id, f.Broker.Next(f.RegCode + "/DataSync/4", m => m.EndsWith(" " + id)));
+                DataSyncHelper.ClientDisponse();
+                DataSyncHelper.ClientStart();
+                Assert.Null(f.Broker.Next(f.RegCode + "/DataSync/4", m => m.EndsWith(" " + id), 3));
+                Assert.Equal("1", DBHelper.ExecuteScalar("select count(*) from jxc_s_keyvalue where K=?K", CommandType.Text, new[] { DBFactory.CreateParameter("?K", k) }).ToString());
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_s_syncdown where Id=" + id);
+                DBHelper.ExecuteNonQuery("delete from jxc_s_keyvalue where K=?K", CommandType.Text, new[] { DBFactory.CreateParameter("?K", k) });
+            }
+        }
+
         [Fact]
         public void FailingCommandIsReportedAsFailed()
         {

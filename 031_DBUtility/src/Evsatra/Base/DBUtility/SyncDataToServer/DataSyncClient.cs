@@ -318,10 +318,12 @@ namespace Evsatra.Base.DBUtility.SyncDataToServer
                             try
                             {
                                 ExecDownSql(item);
+                                SetExecState(item.Id, true);
                                 SendExecResult(1, item.Id);
                             }
                             catch
                             {
+                                SetExecState(item.Id, false);
                                 SendExecResult(0, item.Id);
                             }
                         }
@@ -331,6 +333,23 @@ namespace Evsatra.Base.DBUtility.SyncDataToServer
             catch (Exception ex)
             {
                 ErrorHandler.LogError(System.Reflection.MethodInfo.GetCurrentMethod().Name, "Emq+Sync_DataExecuted()：", ex, false);
+            }
+        }
+
+        /// <summary>
+        /// 记录执行结果(IsExec=1)：成功的不再载入(ExecTime 置为载入的上限 10)，失败的 ExecTime+1，至 10 次为止
+        /// </summary>
+        private void SetExecState(long id, bool isSuccess)
+        {
+            try
+            {
+                string sql = " update jxc_s_syncdown set IsExec=1, ExecTime=" + (isSuccess ? "10" : "ExecTime+1") + " where Id =?Id";
+                DbParameter[] paramsArr = { DBFactory.CreateParameter("?Id", DbType.Int64, id) };
+                DBHelper.ExecuteNonQuery(sql, CommandType.Text, paramsArr);
+            }
+            catch (Exception ex)
+            {
+                ErrorHandler.LogError(System.Reflection.MethodInfo.GetCurrentMethod().Name, "记录执行结果+SetExecState()：", ex, false);
             }
         }
 
