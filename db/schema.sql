@@ -4789,6 +4789,15 @@ CREATE TABLE `jxc_ybrtn_setlinfo` (
   `medins_setl_id` VARCHAR(100)
 );
 
+-- 026's queue (JobCenter.GetMysqlData/SetMysqlDataStatus, MysqlCacheCnnStr): one JSON upsert a row, taken while IsError=0
+CREATE TABLE `SyncData` (
+  `id` BIGINT NOT NULL AUTO_INCREMENT,
+  `data` LONGTEXT,
+  `IsError` TINYINT(1) DEFAULT 0,
+  `msg` TEXT,
+  PRIMARY KEY (`id`)
+);
+
 -- 单据号 (CommonService.GetBillNo/GetNewSaleNo, 044's ExecCreateBillNo creates the same): one counter row per bill
 -- type and day; the number is type + cash id + yymmdd + the counter padded to in_NumberLen digits
 DELIMITER $$
