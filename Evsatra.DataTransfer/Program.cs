@@ -15,6 +15,8 @@ namespace Evsatra.DataTransfer
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // an exception on the UI thread is printed and the program goes on (without a handler Mono ends it)
+            Application.ThreadException += (s, e) => Console.WriteLine(e.Exception);
             DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
             Application.Run(new upDownLoadForm());
         }

@@ -199,6 +199,7 @@ namespace Evsatra.Busi.Entity
         LoanOrderReverseOrderUpload = 179,
         LoanOrderDetialUpload = 180,
         LoanOrderReverseOrderDetialUpload = 181,
-        修改上传 = 182
+        // 043 builds its upload file with this value; BuildFile reads the pending data under 需要处理的数据
+        修改上传 = 需要处理的数据
     }
 }
