@@ -473,6 +473,8 @@ namespace Evsatra.Frm.AppSale
 
                 List<JXC_S_CashRegister> cashlist = service.GetList(string.Format("NetCardNo='{0}'", EscapeSqlValue(magNumber)), "");
 
+                // the corp's code (init loads the rest of the corp later), as 002 has it before its check
+                Global.GetInstance().EntpCode = Convert.ToString(commonService.GetFieldValue("JXC_S_CorpInfo", "CorpCode", ""));
                 string reginfo = new Evsatra.Base.Utility.SoftReg().GetSoftRegNo();
                 if (!CheckSoftReg(reginfo)) {
                     reginfo = Global.GetInstance().EntpCode;
@@ -498,6 +500,7 @@ namespace Evsatra.Frm.AppSale
                 if (cashlist.Count == 0) {
                     frmCashRegister frm = new frmCashRegister();
                     returnFlag = frm.ShowDialog() == DialogResult.OK;
+                    GlobalSale.GetInstance().CashRegisterNO = Global.GetInstance().RegisterNo;
                 }
                 else {
                     Global.GetInstance().RegisterNo = cashlist[0].CashNo;
