@@ -322,7 +322,7 @@ namespace Evsatra.Common.SysCommon
 
         /// <summary>
         /// 销售价格: the lowest of the prices that apply now (零售价, 日特价 within its dates,
-        /// 时段特价 within its hours, 会员价 for a member); tips gets its name and saleType its kind
+        /// 时段特价 within its hours, 会员价 for a member, ID 0 being the tills' "no member"); tips gets its name and saleType its kind
         /// letter as GlobalSale names them (E 日特价, D 时段特价, G 会员价, H 零售价).
         /// </summary>
         public static decimal getTempPrice(JXC_Good_BaseInfo good, JXC_B_Member member, ref string tips, decimal qty,
@@ -344,7 +344,7 @@ namespace Evsatra.Common.SysCommon
             {
                 price = good.TimePrice / rate; kind = "D"; tips = "时段特价";
             }
-            if (member != null)
+            if (member != null && member.ID > 0)
             {
                 decimal memberPrice = good.MemberPrice > 0 ? good.MemberPrice / rate
                     : (isRetail ? good.RetailPrice : good.SalePrice) * (member.DiscountRate > 0 ? member.DiscountRate / 100 : 1);

@@ -375,7 +375,7 @@ namespace Evsatra.Frm.AppSale
 
         /// <summary>
         /// 销售退入, in one transaction: the return bill and its lines, the stock given back to each batch and goods record,
-        /// the copied monitoring codes, and the split-pack history the sale used given back
+        /// the copied monitoring codes, the split-pack history the sale used given back, and the sale marked returned (State 0)
         /// </summary>
         public bool RtnInSale(JXC_Trd_RtnInMain main, List<JXC_Trd_RtnInList> rtnList, List<JXC_Good_Batch> batchList, List<JXC_Trd_MonCode> monList,
             string SaleNo, List<jxc_trd_retailhistorysalelist> retailList)
@@ -404,6 +404,8 @@ namespace Evsatra.Frm.AppSale
                 list.Add(new object[] { "update JXC_Good_RetailHistory set RetailSum=RetailSum+?Num,IsOperEnd=0 where ID=?ID", CommandType.Text,
                     new DbParameter[] { DBFactory.CreateParameter("?Num", item.RetailSaleNum), DBFactory.CreateParameter("?ID", item.RetailId) } });
             list.Add(new object[] { "delete from jxc_trd_retailhistorysalelist where SaleNo=?SaleNo", CommandType.Text,
+                new DbParameter[] { DBFactory.CreateParameter("?SaleNo", SaleNo) } });
+            list.Add(new object[] { "update JXC_Trd_SaleMain set State=0 where SaleNo=?SaleNo", CommandType.Text,
                 new DbParameter[] { DBFactory.CreateParameter("?SaleNo", SaleNo) } });
             return DBHelper.ExecuteNonQueryTran(list);
         }

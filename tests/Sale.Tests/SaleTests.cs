@@ -9,6 +9,9 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Frm.AppSale;
 using Evsatra.Frm.AppSale.CheckOut;
 using Evsatra.Frm.AppSale.PendingOrder;
+using Evsatra.Frm.AppSale.TempPrice;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Sale.Tests
@@ -124,6 +127,25 @@ namespace Sale.Tests
             Assert.Equal(1, Count("JXC_Trd_RtnInList", "RtnNo='" + rtnNo + "'"));
         }
 
+        /// <summary>A new sale carries State 1, and a return marks it 0, which the till's return (lbYbRtnIn_Click) refuses as already returned.</summary>
+        [Fact]
+        public void ReturnMarksTheSaleReturned()
+        {
+            string saleNo = "XSTEST" + DateTime.Now.Ticks, rtnNo = "TRTEST" + DateTime.Now.Ticks;
+            int stock = Stock("000002", "B20250301");
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock + " where GoodCode='000002' and BatchNo='B20250301'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+1 where GoodCode='000002'");
+            sql.Add("delete from JXC_Trd_RtnInMain where RtnNo='" + rtnNo + "'");
+            string error;
+            Assert.True(Post(saleNo, new List<SaleInfo> { Line("000002", "B20250301", 1) }, new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 18, false) }, null, out error), error);
+            frmSaleMainService bll = new frmSaleMainService();
+            Assert.Equal(1, bll.GetListSaleMain("SaleNo='" + saleNo + "'", "").Single().State);
+
+            Assert.True(bll.RtnInSale(new JXC_Trd_RtnInMain { RtnNo = rtnNo, RtnTime = DateTime.Now, BillFileNo = saleNo, TotalAmt = 18, ChkState = true },
+                new List<JXC_Trd_RtnInList>(), new List<JXC_Good_Batch>(), new List<JXC_Trd_MonCode>(), saleNo, new List<jxc_trd_retailhistorysalelist>()));
+            Assert.Equal(0, bll.GetListSaleMain("SaleNo='" + saleNo + "'", "").Single().State);
+        }
+
         [Fact]
         public void HeldOrderIsSavedAndRecalled()
         {
@@ -150,6 +172,31 @@ namespace Sale.Tests
             Assert.DoesNotContain(pending.GetList("state = false", null), x => x.SpdSeqNo == spdNo);
         }
 
+        /// <summary>A held order taken back through frmPendingOrder (F5) brings its lines' list price (OldPrice), which checkout's 优惠前 sums.</summary>
+        [Fact]
+        public void ResumedHeldOrderKeepsTheListPrice()
+        {
+            string spdNo = GlobalSale.GetInstance().MaxSuspendNO;
+            sql.Add("delete from JXC_Trd_SuspendMain where SpdSeqNo='" + spdNo + "'");
+            sql.Add("delete from JXC_Trd_SuspendList where SpdSeqNo='" + spdNo + "'");
+            var lines = new List<SaleInfo> { Line("000001", "A20250101", 2) };
+            lines[0].ID = Guid.NewGuid().ToString("N");
+            lines[0].SalePrice = 14;
+            var main = new JXC_Trd_SuspendMain { SpdSeqNo = spdNo, HandUpTime = DateTime.Now, GoodQty = 2, TotalAmt = 28, State = false, SpdRsn = "", SpdCashNo = 1, SpdOperID = 1 };
+            Assert.True(new frmSaleMainService().InsertSuspend(main, lines, new List<JXC_Trd_MonCode>()));
+
+            using (frmPendingOrder form = new frmPendingOrder())
+            {
+                form.Show();
+                DataGridView grid = (DataGridView)typeof(frmPendingOrder).GetField("dgvExOrderList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((JXC_Trd_SuspendMain)r.DataBoundItem).SpdSeqNo == spdNo).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                typeof(frmPendingOrder).GetMethod("btnSelect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                SaleInfo line = form.SaleList.Single();
+                Assert.Equal(14m, line.SalePrice);
+                Assert.Equal(15m, line.OldPrice);
+            }
+        }
+
         /// <summary>The price the product-sale form proposes: the member's discount when it is lower, the list price otherwise.</summary>
         [Fact]
         public void MemberDiscountGivesTheLowerPrice()
@@ -161,6 +208,80 @@ namespace Sale.Tests
             Assert.Equal("1G", saleType);
             Assert.Equal(18m, CommonHandle.getTempPrice(good, null, ref tips, 1, DateTime.Now, ref saleType, false));
             Assert.Equal("1H", saleType);
+        }
+
+        /// <summary>The product-sale form as the till opens it (frmTempPrice.InitNew), with the till's "no member" (a member of ID 0).</summary>
+        private static frmTempPrice SaleForm(JXC_Good_BaseInfo good, out string shown)
+        {
+            frmTempPrice form = new frmTempPrice(good, new JXC_B_Member(), null, new JXC_S_User { ID = 1, StaffCode = "1" }, 1, "", "", -1);
+            shown = Answering(form.InitNew);
+            return form;
+        }
+
+        /// <summary>A sale with no member is priced at the list price, not the member price (板蓝根: 18, member price 17).</summary>
+        [Fact]
+        public void NoMemberSellsAtTheListPrice()
+        {
+            string shown;
+            using (frmTempPrice form = SaleForm(new CheckOutService().GetModelGood("000002"), out shown))
+            {
+                Assert.True(form.IsBatch, shown);
+                Assert.Equal(18m, ((Evsatra.Base.UserCrl.BaseCrl.NumTextBox)typeof(frmTempPrice).GetField("txtNewPrice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Value);
+            }
+        }
+
+        /// <summary>With prescription sales off (CanSaleRcpDrg 0) a good of a type that is no prescription type (西药) still sells.</summary>
+        [Fact]
+        public void NonPrescriptionGoodSellsWithPrescriptionSalesOff()
+        {
+            JXC_Good_BaseInfo good = new CheckOutService().GetModelGood("000001");
+            good.DrugType = 1;
+            Assert.False(CommonHandle.GetGoodsType(1).IsPrescriptionHandle);
+            bool canSale = GlobalSale.GetInstance().CanSaleRcpDrg;
+            GlobalSale.GetInstance().CanSaleRcpDrg = false;
+            try
+            {
+                string shown;
+                using (frmTempPrice form = SaleForm(good, out shown))
+                {
+                    Assert.Null(shown);
+                    Assert.True(form.IsBatch);
+                }
+            }
+            finally
+            {
+                GlobalSale.GetInstance().CanSaleRcpDrg = canSale;
+            }
+        }
+
+        /// <summary>Runs a step that may show message boxes, answers each with OK and gives back the last text shown.</summary>
+        private static string Answering(Action step)
+        {
+            string shown = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        shown = (string)text.GetValue(f);
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                step();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
         }
 
         /// <summary>Paying part with the member card takes that part off the card's balance; the rest stays on the other pay rows.</summary>

@@ -69,10 +69,12 @@ namespace Evsatra.Frm.AppSale.PendingOrder
                         }
                         xl.GoodCode = item.GoodCode;
                         JXC_Good_BaseInfo good = bll.GetModelGood(item.GoodCode);
-                        // If the good is not found, DrugType keeps the SaleInfo default.
+                        // If the good is not found, DrugType and OldPrice keep the SaleInfo default.
                         if (good != null)
                         {
                             xl.DrugType = good.DrugType;
+                            // the list price frmTempPrice gives a new line, which frmCheckout's 优惠前 sums
+                            xl.OldPrice = Math.Round(good.SalePrice, Global.GetInstance().PrcDcPlaceDigit, MidpointRounding.AwayFromZero);
                         }
                         xl.GoodName = item.GoodName;
                         xl.SalePrice = item.Price;

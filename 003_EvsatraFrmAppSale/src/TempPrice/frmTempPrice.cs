@@ -557,7 +557,7 @@ namespace Evsatra.Frm.AppSale.TempPrice
                 JXC_B_GoodsType goodType = CommonHandle.GetGoodsType(this.model.DrugType);//根据药品分类判断是否处方药和特殊药品
                 if (goodType != null)
                 {
-                    if (!goodType.IsPrescriptionHandle)
+                    if (goodType.IsPrescriptionHandle)
                     {
                         if (!GlobalSale.GetInstance().CanSaleRcpDrg)
                         {
