@@ -3902,7 +3902,7 @@ CREATE TABLE `jxc_trd_salemain` (
   `IdentityCard` VARCHAR(100),
   `SsNumber` VARCHAR(100),
   `BusiNumber` VARCHAR(100),
-  `State` INT DEFAULT 0,
+  `State` INT DEFAULT 1, -- 1 a valid sale, 0 returned (003 refuses to return it again)
   `IDType` INT DEFAULT 0,
   `ClientCard` VARCHAR(100),
   `IsMonCode` TINYINT(1) DEFAULT 0,
@@ -4787,6 +4787,32 @@ CREATE TABLE `jxc_ybrtn_setlinfo` (
   `balc` VARCHAR(100),
   `acct_mulaid_pay` VARCHAR(100),
   `medins_setl_id` VARCHAR(100)
+);
+
+-- operadata: the usage records the till (003) and the management client (002) write on closing (002 reads back Type 2)
+CREATE TABLE `operadata` (
+  `RegCode` VARCHAR(30),
+  `Num` BIGINT DEFAULT 0,
+  `WriteTime` DATETIME NULL,
+  `OperaType` INT DEFAULT 0,
+  `OperaTime` VARCHAR(20),
+  `OrderNo` VARCHAR(50),
+  `OrderTime` VARCHAR(20),
+  `SupplierName` VARCHAR(150),
+  `GoodCode` VARCHAR(50),
+  `GoodName` VARCHAR(150),
+  `Factory` VARCHAR(150),
+  `ConvertRate` VARCHAR(50),
+  `BatchNo` VARCHAR(50),
+  `MftDate` VARCHAR(20),
+  `UsefulDate` VARCHAR(20),
+  `Unit` VARCHAR(20),
+  `Style` VARCHAR(50),
+  `ApvNo` VARCHAR(50),
+  `Quantity` DECIMAL(18,4) DEFAULT 0,
+  `Price` DECIMAL(18,4) DEFAULT 0,
+  `TotalAmt` DECIMAL(18,4) DEFAULT 0,
+  `Type` INT DEFAULT 0
 );
 
 -- 单据号 (CommonService.GetBillNo/GetNewSaleNo, 044's ExecCreateBillNo creates the same): one counter row per bill
