@@ -308,3 +308,9 @@ INSERT INTO `jxc_s_datagridview` (`ColumnName`,`ColumnHeaderName`,`ColumnWidth`,
 ('MaxQty','活动总数量',80,11,1,'frmBBPDetail_dgvE_goodList',0),('LimitOrderQtyBuy','整单限制数量',80,12,1,'frmBBPDetail_dgvE_goodList',0),
 ('LimitDayBuy','会员日限购',80,13,1,'frmBBPDetail_dgvE_goodList',0),('MaxBuyQty','会员限购总数量',80,14,1,'frmBBPDetail_dgvE_goodList',0),
 ('Remark','备注',100,15,1,'frmBBPDetail_dgvE_goodList',0);
+-- the default receipt template (IsInitial) that the till's print styles 0 and 4 read (003 printSaleBill): 58 mm paper, with the
+-- parts frmTemplateSet gives a new template (header: bill number, time; one goods line: name, price, quantity, amount)
+INSERT INTO `jxc_b_template` (`TName`,`Width`,`TWidth`,`LeftRight`,`Words`,`IsInitial`,`IsMultiLabel`) VALUES ('默认模板',58,58,0,18,1,0);
+INSERT INTO `jxc_b_templatepart` (`TName`,`TPName`,`TPContent`,`Words`,`Line`,`LinePosition`,`TPStyle`) VALUES
+('默认模板','saleNO','单号：',18,0,0,0),('默认模板','trdTime','时间：',18,1,0,0),
+('默认模板','GoodName','商品名称',8,0,0,1),('默认模板','SalePrice','单价',4,0,1,1),('默认模板','SaleNum','数量',3,0,2,1),('默认模板','Allprice','金额',3,0,3,1);
