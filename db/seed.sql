@@ -914,3 +914,9 @@ INSERT INTO `jxc_s_datagridview` (`ColumnName`,`ColumnHeaderName`,`ColumnWidth`,
 ('MinUnitCount','最小含量',80,34,0,'UcRcpList_dgvRcpList',0),('ConvertRate','转换比',80,35,0,'UcRcpList_dgvRcpList',0),
 ('RptBeforeStatus','上报前状态',80,36,0,'UcRcpList_dgvRcpList',0),('Integral','积分',80,37,0,'UcRcpList_dgvRcpList',0),
 ('RetailRate','拆零比例',80,38,0,'UcRcpList_dgvRcpList',0);
+-- the default receipt template (IsInitial) that the till's print styles 0 and 4 read (003 printSaleBill): 58 mm paper, with the
+-- parts frmTemplateSet gives a new template (header: bill number, time; one goods line: name, price, quantity, amount)
+INSERT INTO `jxc_b_template` (`TName`,`Width`,`TWidth`,`LeftRight`,`Words`,`IsInitial`,`IsMultiLabel`) VALUES ('默认模板',58,58,0,18,1,0);
+INSERT INTO `jxc_b_templatepart` (`TName`,`TPName`,`TPContent`,`Words`,`Line`,`LinePosition`,`TPStyle`) VALUES
+('默认模板','saleNO','单号：',18,0,0,0),('默认模板','trdTime','时间：',18,1,0,0),
+('默认模板','GoodName','商品名称',8,0,0,1),('默认模板','SalePrice','单价',4,0,1,1),('默认模板','SaleNum','数量',3,0,2,1),('默认模板','Allprice','金额',3,0,3,1);
