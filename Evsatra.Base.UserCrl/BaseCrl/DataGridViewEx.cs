@@ -10,7 +10,8 @@ using System.Windows.Forms;
 namespace Evsatra.Base.UserCrl.BaseCrl
 {
     /// <summary>
-    /// 列表：a grid bound to a list of models, showing the columns its designer defines. Rows map
+    /// 列表：a grid bound to a list of models, showing the columns its designer or saved layout defines
+    /// (a grid given none shows its data source's columns), with no blank new-row. Rows map
     /// back to models; rows are added, replaced and removed in the bound list. Sorting and page
     /// reloads are left to the screen: a header click sets Sort and raises BindingDataSourceChanged,
     /// whose handler loads the page in that order.
@@ -29,6 +30,7 @@ namespace Evsatra.Base.UserCrl.BaseCrl
         public DataGridViewEx()
         {
             AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
         }
 
         public DataGridViewEx(IContainer container)
@@ -44,6 +46,38 @@ namespace Evsatra.Base.UserCrl.BaseCrl
         {
             get { return sort; }
             set { sort = value ?? new string[] { "", "" }; }
+        }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            GenerateColumns();
+            base.OnDataSourceChanged(e);
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            GenerateColumns();
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            GenerateColumns();
+        }
+
+        /// <summary>
+        /// A grid with no columns of its own gets one for each field of its data source: the data is
+        /// bound once more with AutoGenerateColumns on. Columns of its own keep out the other fields.
+        /// </summary>
+        private void GenerateColumns()
+        {
+            if (DataSource != null && ColumnCount == 0 && !AutoGenerateColumns && BindingContext != null)
+            {
+                AutoGenerateColumns = true;
+                base.OnBindingContextChanged(EventArgs.Empty);
+                AutoGenerateColumns = false;
+            }
         }
 
         protected virtual void OnBindingDataSourceChanged(EventArgs e)
