@@ -128,7 +128,8 @@ namespace Evsatra.Frm.BaseInfoForm.PresentSet
                 pagemain.PageIndex = 1; //必须给这个属性赋值，否则无法刷新
                 dgvExPresentInfo_BindingDataSourceChanged(null, null);
                 //定位新增数据
-                dgvExPresentInfo.Rows[0].Selected = true;
+                if (dgvExPresentInfo.Rows.Count > 0)
+                    dgvExPresentInfo.Rows[0].Selected = true;
             }
             else if (result == DialogResult.Retry)
             {

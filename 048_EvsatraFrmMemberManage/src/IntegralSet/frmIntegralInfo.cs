@@ -168,7 +168,8 @@ namespace Evsatra.Frm.MemberManage.IntegralSet
 
 
                     //定位到新插入的记录
-                    dgvExIntegralInfo.Rows[0].Selected = true;
+                    if (dgvExIntegralInfo.Rows.Count > 0)
+                        dgvExIntegralInfo.Rows[0].Selected = true;
                 }
                 else if (dlgResult == DialogResult.Retry)
                 {
