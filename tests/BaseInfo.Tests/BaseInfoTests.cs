@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -279,6 +280,36 @@ namespace BaseInfo.Tests
                 Client.Run("delete from JXC_B_IntegralSet where GoodCode=?p0", code);
             }
         }
+        // 商品管理: the list builds its columns from the seeded layout (RefreshCoulums "frmGoodInfo_dgvExGoodInfo") and lists
+        // the goods of its tab under them, so a row can be taken for editing.
+        [Fact]
+        public void TheGoodsListShowsTheSeededLayoutsColumnsAndTheGoods()
+        {
+            string code = "T" + key;
+            Client.Run("insert into JXC_Good_BaseInfo(GoodCode,GoodName,GoodType,Unit,SalePrice,State,MaintanceFlag,CreateTime) values (?p0,'列表测试片',0,'盒',12.5,1,0,now())", code);
+            try
+            {
+                using (frmGoodInfo form = new frmGoodInfo())
+                {
+                    Dialogs.Answering(() => form.Show());
+                    DataGridViewEx grid = Client.Field<DataGridViewEx>(form, "dgvExGoodInfo");
+                    DataTable layout = DBHelper.GetDataSet("select ColumnName,ColumnHeaderName,ColumnVisible from jxc_s_datagridview where DgvName='frmGoodInfo_dgvExGoodInfo' order by ColumnVisible desc,ColumnSqo",
+                        CommandType.Text, null).Tables[0];
+                    Assert.True(layout.Rows.Count > 20);
+                    Assert.Equal(layout.Rows.Cast<DataRow>().Select(r => r["ColumnName"] + " " + r["ColumnHeaderName"] + " " + Convert.ToBoolean(r["ColumnVisible"])),
+                        grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name + " " + c.HeaderText + " " + c.Visible));
+
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => code.Equals(r.Cells["GoodCode"].Value));
+                    Assert.Equal(new object[] { "列表测试片", "盒", 12.5m }, new[] { row.Cells["GoodName"].Value, row.Cells["Unit"].Value, row.Cells["SalePrice"].Value });
+                    Assert.Equal(code, grid.GetModelByRow<JXC_Good_BaseInfo>(row).GoodCode);
+                }
+            }
+            finally
+            {
+                Client.Run("delete from JXC_Good_BaseInfo where GoodCode=?p0", code);
+            }
+        }
+
         // 用户 (052): a new user is saved with the starting password 123456 kept as the MD5 text the login compares with.
         [Fact]
         public void ANewUserCanLogInWithTheStartingPassword()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
@@ -15,6 +16,7 @@ using Evsatra.Common.UserDataCrl.AutPwd;
 using Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn;
 using Evsatra.Common.UserDataCrl.Purchase;
 using Evsatra.Common.UserDataCrl.QueryGood;
+using Evsatra.Common.UserDataCrl.SaleMain;
 using EvsaTra.Base.Busi.Api.ElralorServer.Entity;
 using Evsatra.Common.UserDataCrl.SetCol;
 using Xunit;
@@ -83,6 +85,29 @@ namespace UserDataCrl.Tests
                 Assert.Equal(200, dgv.Columns["GoodCode"].Width);
                 Assert.Equal(500, dgv.Columns["Style"].Width);
                 Assert.Equal("GoodName", dgv.Columns["GoodName"].DataPropertyName);
+            }
+        }
+
+        // 销售单查询 (the till's F10) with no saved layout for "Query_dgvSaleMainList": the grid, given no columns, shows its
+        // data source's, formatted by name as with a layout, and the row picked is the sale taken
+        [Fact]
+        public void AGridWithoutLayout_ShowsItsDataSourcesColumnsAndRows()
+        {
+            using (new ScratchDb(Table,
+                "create table jxc_trd_salemain(SaleNo varchar(30), DealType int, TrdTime datetime, Payment decimal(18,4), PayType int, OperName varchar(32))",
+                "insert into jxc_trd_salemain values ('S1',1,now(),12.5,0,'张三'),('S2',2,date_sub(now(), interval 1 day),8,0,'李四')"))
+            using (frmQuerySaleMain frm = new frmQuerySaleMain())
+            {
+                new StyleSet();
+                frm.Show();
+                DataGridViewEx grid = (DataGridViewEx)frm.Controls.Find("dgvSaleMainList", true)[0];
+                Assert.Contains("OperName", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                Assert.Equal(new[] { "S1 收银销售 张三", "S2 处方销售 李四" }, grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["SaleNo"].Value + " " + r.Cells["DealType"].FormattedValue + " " + r.Cells["OperName"].Value).ToArray());
+
+                grid.CurrentCell = grid.Rows[1].Cells["SaleNo"];
+                typeof(frmQuerySaleMain).GetMethod("btnSure_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Assert.Equal("S2", frm.Model.SaleNo);
             }
         }
 
