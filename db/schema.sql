@@ -317,7 +317,6 @@ CREATE TABLE `jxc_b_iffygoods` (
   `ModifyTime` DATETIME NULL,
   `BatchNo` VARCHAR(100),
   `ProductName` VARCHAR(100),
-  `State` INT DEFAULT 0,
   PRIMARY KEY (`ID`)
 );
 
@@ -1035,9 +1034,9 @@ CREATE TABLE `jxc_good_batch` (
   `Cost` DECIMAL(18,4) DEFAULT 0,
   `RetailCost` DECIMAL(18,4) DEFAULT 0,
   `GoodCode` VARCHAR(100),
-  `Status` INT DEFAULT 0,
-  `RetailsStkQty` DECIMAL(18,4) DEFAULT 0,
-  `StkQty` DECIMAL(18,4) DEFAULT 0,
+  `Status` INT DEFAULT 1,
+  `RetailsStkQty` INT DEFAULT 0,
+  `StkQty` INT DEFAULT 0,
   `LatelySaleTime` DATETIME NULL,
   `BatchNo` VARCHAR(100),
   `MftDate` DATETIME NULL,
@@ -2574,6 +2573,7 @@ CREATE TABLE `jxc_trd_disdruglist` (
   `ID` VARCHAR(50) NOT NULL,
   `DisDrugNo` VARCHAR(100),
   `DisDrugTime` DATETIME NULL,
+  `CreateTime` DATETIME DEFAULT CURRENT_TIMESTAMP,
   `SupplierID` VARCHAR(100),
   `SupplierName` VARCHAR(100),
   `GoodCode` VARCHAR(100),
@@ -2680,6 +2680,7 @@ CREATE TABLE `jxc_trd_drugdisplist` (
   `ID` VARCHAR(50) NOT NULL,
   `DrugDispNo` VARCHAR(100),
   `DrugDispTime` DATETIME NULL,
+  `CreateTime` DATETIME DEFAULT CURRENT_TIMESTAMP,
   `Client` VARCHAR(100),
   `GoodCode` VARCHAR(100),
   `GoodStdCode` VARCHAR(100),
@@ -3367,6 +3368,7 @@ CREATE TABLE `jxc_trd_rcplist` (
   `ID` VARCHAR(50) NOT NULL,
   `RcpNo` VARCHAR(100),
   `MakeRcpTime` DATETIME NULL,
+  `CreateTime` DATETIME DEFAULT CURRENT_TIMESTAMP,
   `Client` VARCHAR(100),
   `GoodCode` VARCHAR(100),
   `GoodStdCode` VARCHAR(100),
@@ -4807,6 +4809,33 @@ BEGIN
   ELSE
     SET NewBillNo=CONCAT(in_billType,in_cashId,LPAD(tmp_number,6+in_NumberLen,0));
   END IF;
+END $$
+DELIMITER ;
+
+-- getPY (the supplier searches of 041/045/053): the pinyin initials of a text; a Chinese character gives the initial
+-- of its GBK range (by the first character of each initial), ASCII letters and digits stay, upper-cased
+DELIMITER $$
+CREATE FUNCTION `getPY`(in_str VARCHAR(1000)) RETURNS VARCHAR(1000) CHARSET utf8mb4 DETERMINISTIC
+BEGIN
+  DECLARE i INT DEFAULT 1;
+  DECLARE ch VARCHAR(1);
+  DECLARE gbk INT;
+  DECLARE result VARCHAR(1000) DEFAULT '';
+  WHILE i <= CHAR_LENGTH(in_str) DO
+    SET ch = SUBSTRING(in_str, i, 1);
+    IF ch REGEXP '^[A-Za-z0-9]$' THEN
+      SET result = CONCAT(result, UPPER(ch));
+    ELSE
+      SET gbk = CONV(HEX(CONVERT(ch USING gbk)), 16, 10);
+      IF gbk BETWEEN 0xB0A1 AND 0xD7F9 THEN
+        SET result = CONCAT(result, ELT(INTERVAL(gbk, 0xB0A1, 0xB0C5, 0xB2C1, 0xB4EE, 0xB6EA, 0xB7A2, 0xB8C1, 0xB9FE, 0xBBF7,
+          0xBFA6, 0xC0AC, 0xC2E8, 0xC4C3, 0xC5B6, 0xC5BE, 0xC6DA, 0xC8BB, 0xC8F6, 0xCBFA, 0xCDDA, 0xCEF4, 0xD1B9, 0xD4D1),
+          'A', 'B', 'C', 'D', 'E', 'F', 'G', 'H', 'J', 'K', 'L', 'M', 'N', 'O', 'P', 'Q', 'R', 'S', 'T', 'W', 'X', 'Y', 'Z'));
+      END IF;
+    END IF;
+    SET i = i + 1;
+  END WHILE;
+  RETURN result;
 END $$
 DELIMITER ;
 
