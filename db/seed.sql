@@ -9,8 +9,8 @@ INSERT INTO `jxc_s_dataparam` (`Comment`,`ColumnName`,`ColumnValue`,`ColumnType`
 INSERT INTO `jxc_s_keyvalue` (`K`,`V`,`T`) VALUES ('LastVersionB','1.0.0','Version');
 
 -- The administrator: login admin, password 123456 (the code's default password), stored as Secret.MD5 gives it (gb2312 bytes, lower-case hex)
-INSERT INTO `jxc_s_user` (`ID`,`StaffCode`,`UserName`,`LoginName`,`Password`,`IsSys`,`IsUseSysPerm`,`IsSaler`,`State`,`CreateTime`) VALUES
-(1,'0001','系统管理员','admin','e10adc3949ba59abbe56e057f20f883e',1,1,1,0,NOW());
+INSERT INTO `jxc_s_user` (`ID`,`StaffCode`,`UserName`,`LoginName`,`Password`,`IsSys`,`IsUseSysPerm`,`IsSaler`,`State`,`DoctorType`,`CreateTime`) VALUES
+(1,'0001','系统管理员','admin','e10adc3949ba59abbe56e057f20f883e',1,1,1,0,'02',NOW());
 INSERT INTO `jxc_s_rolepermission` (`ID`,`RoleName`,`Permission`,`CreateTime`) VALUES
 (1,'系统管理员','90|9001|900101|900102|900103|900104|900105|900106|900107|900108|900109|900110|900111|900112|9002|900201|900202|900203|900204|900205|900206|900207|900208|900209|900210|900211|900212|900213|900214|9003|900301|900302|9004|900401|900402|900403|900404|900405|900406|900407|900408|900409|900410|900411|900412|900413|900414|9005|900501|900502|900503|900504|900505|900506|900507|900508|900509|900510|9006|900601|900602|9007|900701|01|0102|010201|010202|010203|010204|0103|010301|010302|010303|0104|010401|010402|010403|0105|010501|010502|010503|0106|010601|010602|010603|010604|010605|0107|010701|010702|010703|010704|0108|010801|010802|010803|0109|010901|010902|010903|0113|011301|01130101|02|0201|020101|020102|020103|020104|020105|0202|020201|020202|020203|020204|020205|0203|020301|020302|020303|020304|020305|0204|020401|020402|020403|020404|020405|0205|020501|020502|020503|0206|020601|020602|020603|020604|020605|0209|020901|020902|020903|020904|0210|021001|021002|021003|021004|021005|0211|021101|021102|021103|021104|021105|0212|021201|021202|021203|021204|021205|0213|021301|021302|021303|021304|021305|0214|021401|021402|021403|021404|021405|0217|021701|021702|021703|021704|021705|03|0301|030101|030102|030103|030104|0302|030201|030202|030203|0304|030401|030402|030403|030404|030405|030406|030407|0305|030501|030502|030503|030504|030505|030506|0306|030601|030602|030603|0307|030701|030702|030703|0309|030901|030902|030903|0312|031201|031202|031203|0314|031401|031402|0317|031701|031702|031703|0318|031801|031802|031803|0319|031901|031902|031903|04|0412|041201|041202|041203|041204|041205|041206',NOW());
 INSERT INTO `jxc_s_userrole` (`RoleID`,`UserID`) VALUES (1,1);
@@ -266,8 +266,8 @@ INSERT INTO `jxc_s_permission` (`PermissionCode`,`PermissionName`) VALUES
 -- Dictionaries the combo boxes load
 INSERT INTO `jxc_b_goodstype` (`Code`,`Name`,`SeqNo`,`CreateTime`) VALUES
 ('01','西药',1,NOW()),('02','中成药',2,NOW()),('03','中药饮片',3,NOW()),('04','医疗器械',4,NOW()),('05','保健食品',5,NOW());
-INSERT INTO `jxc_b_calculateunit` (`Code`,`Name`,`SeqNo`,`CreateTime`) VALUES
-('01','盒',1,NOW()),('02','瓶',2,NOW()),('03','支',3,NOW()),('04','袋',4,NOW()),('05','片',5,NOW()),('06','粒',6,NOW());
+INSERT INTO `jxc_b_calculateunit` (`Code`,`Name`,`IsPackUnit`,`SeqNo`,`CreateTime`) VALUES
+('01','盒',1,1,NOW()),('02','瓶',1,2,NOW()),('03','支',0,3,NOW()),('04','袋',1,4,NOW()),('05','片',0,5,NOW()),('06','粒',0,6,NOW());
 INSERT INTO `jxc_b_cambist` (`Code`,`Name`,`ConvRatio`,`IsCard`,`SeqNo`,`CreateTime`) VALUES
 ('RMB','人民币',1,0,1,NOW()),('CARD','银行卡',1,1,2,NOW()),('WX','微信',1,0,3,NOW()),('ZFB','支付宝',1,0,4,NOW());
 
@@ -277,25 +277,29 @@ INSERT INTO `jxc_b_datalibtype` (`DataType`,`IsLevel`,`PreLevelCodeLen`,`CreateT
 INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`CreateTime`) VALUES
 ('Type','01','药品',1,1,NOW()),('Type','0101','处方药',2,1,NOW()),('Type','0102','非处方药',3,1,NOW()),
 ('DoesType','01','片剂',1,1,NOW()),('DoesType','02','胶囊剂',2,1,NOW()),('DoesType','03','颗粒剂',3,1,NOW()),('DoesType','04','注射剂',4,1,NOW()),
-('DrugWay','01','口服',1,1,NOW()),('DrugWay','02','外用',2,1,NOW());
+('DrugWay','01','口服',1,1,NOW()),('DrugWay','02','外用',2,1,NOW()),
+('Client','01','个人',1,1,NOW()),('Client','02','医疗机构',2,1,NOW()),('Dept','01','内科',1,1,NOW()),('Dept','02','外科',2,1,NOW()),('Dept','03','儿科',3,1,NOW()),
+('Temp','01','10-30℃',1,1,NOW()),('Temp','02','≤20℃',2,1,NOW()),('Temp','03','2-10℃',3,1,NOW()),('Hum','01','35%-75%',1,1,NOW()),
+('OperType','PCQJS','批次启禁售',1,0,NOW()),('OperType','YWCZ','业务操作',2,0,NOW()),('OperType','GLDLOGION','管理端登录',3,0,NOW()),
+('OperType','GLDCLOSE','管理端关闭',4,0,NOW()),('OperType','XSDLOGION','销售端登录',5,0,NOW()),('OperType','XSDCLOSE','销售端关闭',6,0,NOW());
 INSERT INTO `jxc_b_position` (`Code`,`Name`,`Type`,`SeqNo`,`CreateTime`) VALUES
 ('01','营业员',1,1,NOW()),('02','质量管理员',2,2,NOW());
 
 -- A few suppliers, goods with batches in stock, and members
 INSERT INTO `jxc_b_seller` (`ID`,`SupplierName`,`SupplierShotName`,`SupplierType`,`ContactPerson`,`MobileNumber`,`State`,`ChkState`,`CreateTime`) VALUES
-('1','本地医药有限公司','本地医药','121000','张三','13800000001',0,1,NOW()),
-('2','示例药业有限公司','示例药业','110000','李四','13800000002',0,1,NOW());
+('1','本地医药有限公司','本地医药','121000','张三','13800000001',1,1,NOW()),
+('2','示例药业有限公司','示例药业','110000','李四','13800000002',1,1,NOW());
 INSERT INTO `jxc_good_baseinfo` (`GoodCode`,`GoodStdCode`,`GoodType`,`GoodName`,`ProductName`,`DoCode`,`DoesType`,`Style`,`Unit`,`RetailUnit`,`RetailRate`,`Factory`,`ApvNo`,`NewPurcPrice`,`SalePrice`,`RetailPrice`,`MemberPrice`,`StkQty`,`IsCanRetail`,`State`,`CreateTime`) VALUES
-('000001','000001',1,'阿莫西林胶囊','阿莫西林胶囊','AMXLJN','胶囊剂','0.25g*24粒','盒','粒',24,'示例药业有限公司','国药准字H00000001',8.5,15,0.7,14,100,1,0,NOW()),
-('000002','000002',2,'板蓝根颗粒','板蓝根颗粒','BLGKL','颗粒剂','10g*20袋','盒','袋',20,'示例药业有限公司','国药准字Z00000002',9,18,1,17,80,1,0,NOW()),
-('000003','000003',4,'医用口罩','医用口罩','YYKZ','','10只','袋','',1,'示例药业有限公司','械注准00000003',3,6,0,5.5,200,0,0,NOW());
+('000001','000001',1,'阿莫西林胶囊','阿莫西林胶囊','AMXLJN','胶囊剂','0.25g*24粒','盒','粒',24,'示例药业有限公司','国药准字H00000001',8.5,15,0.7,14,100,1,1,NOW()),
+('000002','000002',2,'板蓝根颗粒','板蓝根颗粒','BLGKL','颗粒剂','10g*20袋','盒','袋',20,'示例药业有限公司','国药准字Z00000002',9,18,1,17,80,1,1,NOW()),
+('000003','000003',4,'医用口罩','医用口罩','YYKZ','','10只','袋','',1,'示例药业有限公司','械注准00000003',3,6,0,5.5,200,0,1,NOW());
 INSERT INTO `jxc_good_batch` (`GoodCode`,`GoodStdCode`,`BatchNo`,`MftDate`,`UsefulDate`,`MftDateEx`,`UsefulDateEx`,`StkQty`,`RetailsStkQty`,`NewPurcPrice`,`Cost`,`FirstCreateTime`,`LastMdfTime`,`Status`) VALUES
 ('000001','000001','A20250101','2025-01-01','2027-12-31','2025-01-01','2027-12-31',100,0,8.5,850,NOW(),NOW(),1),
 ('000002','000002','B20250301','2025-03-01','2027-02-28','2025-03-01','2027-02-28',80,0,9,720,NOW(),NOW(),1),
 ('000003','000003','C20250501','2025-05-01','2028-04-30','2025-05-01','2028-04-30',200,0,3,600,NOW(),NOW(),1);
 INSERT INTO `jxc_b_member` (`Name`,`Code`,`CardNo`,`MobileNo`,`sex`,`State`,`DiscountRate`,`InitialIntegral`,`TotalIntegral`,`CurrIntegral`,`CreateTime`) VALUES
-('王五','M0001','M0001','13900000001',1,0,100,0,0,0,NOW()),
-('赵六','M0002','M0002','13900000002',0,0,95,0,100,100,NOW());
+('王五','M0001','M0001','13900000001',1,1,100,0,0,0,NOW()),
+('赵六','M0002','M0002','13900000002',0,1,95,0,100,100,NOW());
 -- the data version the program's schema is at (TelService.GetVersion): an older one makes the login back up and quit for an upgrade
 INSERT INTO `jxc_s_sysinfo` (`IsDistinctGood`,`DataVersion`) VALUES (0,'136');
 -- the goods grid of the batch special-price editor (frmBBPDetail, RefreshCoulums "frmBBPDetail_dgvE_goodList"): its save and edit read these columns by name
