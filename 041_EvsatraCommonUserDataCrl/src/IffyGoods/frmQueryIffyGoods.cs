@@ -60,7 +60,7 @@ namespace Evsatra.Common.UserDataCrl.IffyGoods
                 else
                 {
                     // Doubling single quotes keeps a quote in the code inside the string literal.
-                    query += string.Format(" {0} = '{1}' and", "GoodStdCode", GoodStdCode.Replace("'", "''"));
+                    query += string.Format(" {0} = '{1}' ", "jxc_b_iffygoods.GoodStdCode", GoodStdCode.Replace("'", "''"));
                 }
                 // RecordCount is set before PageIndex so the pager knows the page count when it
                 // moves to page 1.

@@ -478,7 +478,7 @@ namespace Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn
                 querystr += String.Format(" (JXC_Good_Batch.StkQty > 0 or RetailsStkQty > 0) and (");
                 querystr += String.Format(" {0} <= '{1}' ", "CommonMTDate", time);
                 querystr += String.Format(" or CommonMTDate is null) and  ");
-                querystr += String.Format("{0}<='{1}' and ", "LatelyBuyTime", time);
+                querystr += String.Format("{0}<='{1}' and ", "JXC_Good_Batch.LatelyBuyTime", time);
                 // When IsContainMajor is set, key-care batches (CuringWay 2) also appear in the
                 // routine list.
                 if (Global.GetInstance().IsContainMajor)
@@ -515,7 +515,7 @@ namespace Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn
                 querystr += String.Format(" (JXC_Good_Batch.StkQty > 0 or RetailsStkQty > 0) and  (");
                 querystr += String.Format(" {0} <= '{1}' ", "MajorMTDate", MajorMTDate);
                 querystr += String.Format(" or MajorMTDate is null ) and  ");
-                querystr += String.Format(" {0}<='{1}' and ", "LatelyBuyTime", MajorMTDate);
+                querystr += String.Format(" {0}<='{1}' and ", "JXC_Good_Batch.LatelyBuyTime", MajorMTDate);
                 querystr += String.Format(" CuringWay = 2  ");
 
 
@@ -692,7 +692,7 @@ namespace Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn
             querystr += String.Format(" (JXC_Good_Batch.StkQty > 0 or RetailsStkQty > 0) and (");
             querystr += String.Format(" {0} <= '{1}' ", "CommonMTDate", time);
             querystr += String.Format(" or CommonMTDate is null) and  ");
-            querystr += String.Format("{0}<='{1}' and ", "LatelyBuyTime", time);
+            querystr += String.Format("{0}<='{1}' and ", "JXC_Good_Batch.LatelyBuyTime", time);
             // This count always includes CuringWay 1 and 2, whatever IsContainMajor says.
             querystr += string.Format(" (CuringWay = 2 or CuringWay = 1)   ");
 
@@ -707,7 +707,7 @@ namespace Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn
             querystr += String.Format(" (JXC_Good_Batch.StkQty > 0 or RetailsStkQty > 0) and  (");
             querystr += String.Format(" {0} <= '{1}' ", "MajorMTDate", MajorMTDate);
             querystr += String.Format(" or MajorMTDate is null ) and  ");
-            querystr += String.Format("{0}<='{1}' and ", "LatelyBuyTime", MajorMTDate);
+            querystr += String.Format("{0}<='{1}' and ", "JXC_Good_Batch.LatelyBuyTime", MajorMTDate);
             querystr += String.Format(" CuringWay = 2  ");
 
             return service.GetMTCount(querystr, " JXC_Good_Batch.GoodCode ");
