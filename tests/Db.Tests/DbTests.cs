@@ -58,5 +58,25 @@ namespace Db.Tests
             Assert.Equal(100m, Convert.ToDecimal(batches.Single().StkQty));
             Assert.Equal(new DateTime(2027, 12, 31), batches.Single().UsefulDate);
         }
+
+        // What the pickers, the till and the combo boxes list: an approved good (State 1) with a sellable batch whose
+        // stock reads as the int the maintenance screens convert, a package unit, the dictionaries, a pharmacist and members.
+        [Fact]
+        public void SeedHoldsTheApprovedRowsTheScreensList()
+        {
+            DataRow batch = DBHelper.GetDataSet("select g.State, b.Status, b.StkQty from jxc_good_baseinfo g join jxc_good_batch b on b.GoodCode=g.GoodCode where g.GoodCode='000001'").Tables[0].Rows[0];
+            Assert.Equal(1, Convert.ToInt32(batch["State"]));
+            Assert.Equal(1, Convert.ToInt32(batch["Status"]));
+            Assert.Equal(100, Convert.ToInt32(batch["StkQty"].ToString()));
+            Assert.Equal("盒", DBHelper.ExecuteScalar("select Name from JXC_B_CalculateUnit where IsPackUnit='1' order by SeqNo"));
+            foreach (string dataType in new[] { "Client", "Dept", "OperType", "Temp", "Hum" })
+            {
+                Assert.NotEqual(0L, Convert.ToInt64(DBHelper.ExecuteScalar("select count(*) from JXC_B_DataLib where DataType='" + dataType + "'")));
+            }
+            Assert.Equal("系统管理员", DBHelper.ExecuteScalar("select UserName from JXC_S_User where State=0 and DoctorType='02'"));
+            Assert.Equal(2L, Convert.ToInt64(DBHelper.ExecuteScalar("select count(*) from JXC_B_Member where State like '%1%'")));
+            // the supplier searches' getPY: a Chinese character's initial, ASCII letters and digits upper-cased, the rest dropped
+            Assert.Equal("SLYYAB12", DBHelper.ExecuteScalar("select getPY('示例药业（ab12）')"));
+        }
     }
 }

@@ -168,6 +168,8 @@ namespace Trade.Tests
             Assert.True(service.Audit(main, new List<JXC_Good_Batch> { batch }, new List<JXC_Good_BaseInfo>()));
 
             Assert.Equal(10m, BatchStock(good, batchNo));
+            // the new batch is sellable: GetBatchSqlByReview leaves Status to the table, and the till counts Status 1
+            Assert.Equal(1m, Scalar("select Status from jxc_good_batch where GoodCode=?c and BatchNo=?b", good, batchNo));
             Assert.Equal(15m, GoodStock(good));
             Assert.True(service.GetBuyMainModel(no).ChkState);
             Assert.Equal(3m, Scalar("select NewPurcPrice from jxc_good_baseinfo where GoodCode=?c", good));
@@ -375,6 +377,18 @@ namespace Trade.Tests
             Assert.Equal("10", service.GetPayMainListbymo(spmNo).ZT);
             Assert.Equal(4, service.GetSupplierPayList(spmNo)[0].PayQuantity);
             Assert.Equal(6, service.GetPaylistMainModelPage("", today, today, supplier, 1, 20)[0].WaitPayQuantity);
+        }
+
+        // 供应商查询 (frmQuerySeller, the purchase screens' supplier box): typed pinyin initials (getPY) find the
+        // approved supplier
+        [Fact]
+        public void SupplierSearchFindsTheApprovedSupplierByPinyinInitials()
+        {
+            frmQuerySeller picker = null;
+            Assert.Null(Dialogs.Answering(() => picker = new frmQuerySeller("bdyy")));
+            DataGridView grid = (DataGridView)picker.Controls.Find("dgvExSeller", true)[0];
+            Assert.Equal("本地医药有限公司", Assert.Single((List<JXC_B_Seller>)grid.DataSource).SupplierName);
+            picker.Dispose();
         }
     }
 
