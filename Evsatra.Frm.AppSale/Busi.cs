@@ -17,7 +17,7 @@ namespace Evsatra.Frm.AppSale
         public int AddMember(JXC_B_Member member)
         {
             string sql = "insert into JXC_B_Member(CardNo,Name,DoCode,sex,MobileNo,CardType,DiscountRate,State,CreateTime,EditUserID,EditUserName)"
-                + " values (?CardNo,?Name,?DoCode,?sex,?MobileNo,?CardType,?DiscountRate,0,now(),?EditUserID,?EditUserName); select LAST_INSERT_ID();";
+                + " values (?CardNo,?Name,?DoCode,?sex,?MobileNo,?CardType,?DiscountRate,1,now(),?EditUserID,?EditUserName); select LAST_INSERT_ID();";
             DbParameter[] parameters = {
                 DBFactory.CreateParameter("?CardNo", member.CardNo),
                 DBFactory.CreateParameter("?Name", member.Name),
@@ -42,7 +42,7 @@ namespace Evsatra.Frm.AppSale
         /// </summary>
         public DataTable GetMemberLevel()
         {
-            return DBHelper.GetDataTable("select CardType, max(DiscountRate) as DiscountRate from JXC_B_Member where State=0 group by CardType order by CardType");
+            return DBHelper.GetDataTable("select CardType, max(DiscountRate) as DiscountRate from JXC_B_Member where State=1 group by CardType order by CardType");
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Evsatra.Frm.AppSale
         public DataTable GetMemberInfoByCodeOrName(string strPopedomNo, string waitInfo, int maxRecord, int dataSearchMode)
         {
             string like = (dataSearchMode == 0 ? "" : "%") + waitInfo + "%";
-            string sql = "select * from JXC_B_Member where State=0 and (CardNo like ?w or Name like ?w or DoCode like ?w or MobileNo like ?w)"
+            string sql = "select * from JXC_B_Member where State=1 and (CardNo like ?w or Name like ?w or DoCode like ?w or MobileNo like ?w)"
                 + (string.IsNullOrEmpty(strPopedomNo) ? "" : " and CardNo like ?p") + " limit ?n";
             DbParameter[] parameters = {
                 DBFactory.CreateParameter("?w", like),
