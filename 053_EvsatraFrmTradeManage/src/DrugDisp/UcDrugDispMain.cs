@@ -175,7 +175,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             {
                 query = "";
                 query = string.Format(" DrugDispTime >= '{0}' and DrugDispTime <= '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
-                if (!string.IsNullOrEmpty(cbRcpType.Text))
+                if (cbRcpType.SelectedIndex > 0)
                 {
                     query += string.Format(" and IsInnerRcp = {0} ", cbRcpType.SelectedIndex == 1);
                 }
@@ -552,7 +552,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
                 timeSpan1.dtpStartDate.Value = now.AddMonths(-1);
                 GetDic();
                 query = string.Format(" DrugDispTime >= '{0}' and DrugDispTime<'{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
-                if (!string.IsNullOrEmpty(cbRcpType.Text))
+                if (cbRcpType.SelectedIndex > 0)
                 {
                     query += string.Format(" and IsInnerRcp = {0} ", cbRcpType.SelectedIndex == 1);
                 }

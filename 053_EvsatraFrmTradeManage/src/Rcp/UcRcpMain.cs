@@ -188,7 +188,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
                 query = string.Format(" MakeRcpTime >= '{0}' and MakeRcpTime<= '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),
                    DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
                 //处方类型
-                if (!string.IsNullOrEmpty(cbRcpType.Text))
+                if (cbRcpType.SelectedIndex > 0)
                 {
                     // SelectedIndex 1 is "内部处方" only because of the order BindRcpType adds the
                     // items, so reordering that list changes this filter. The bool is written into
@@ -651,7 +651,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
                 // decision there reads this list.
                 permissions = commonHandle.GetPermissionsByCode("0204");//处方单所有的权限
                 // BindRcpType runs before the query is built, because the query reads
-                // cbRcpType.Text.
+                // the selection of cbRcpType.
                 BindRcpType();
                 global::Evsatra.Common.UserDataCrl.SetCol.frmSetDgvCol.RefreshCoulums(dgvRcpMain, "UcRcpMain_" + dgvRcpMain.Name, StyleSet.dgvWidth_Emb);
                 DateTime dt = commonService.GetNow();
@@ -665,7 +665,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
 
                 query = string.Format(" MakeRcpTime >= '{0}' and MakeRcpTime<'{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),
                 DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
-                if (!string.IsNullOrEmpty(cbRcpType.Text))
+                if (cbRcpType.SelectedIndex > 0)
                 {
                     // Same index rule as the search: index 1 follows the item order in
                     // BindRcpType.

@@ -187,7 +187,7 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                     DataTypeConvert.datetime_to_datestring(this.timeSpan1.StartDate),
                     DataTypeConvert.datetime_to_datestring(this.timeSpan1.EndDate));
 
-                if (!string.IsNullOrEmpty(cbRcpType.Text))
+                if (cbRcpType.SelectedIndex > 0)
                 {
                     query += string.Format(" and IsInnerRcp = {0} ",cbRcpType.SelectedIndex ==1);
                 }
@@ -536,7 +536,7 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
 
                 query = string.Format(" MakeRcpTime >= '{0}' and MakeRcpTime<'{1}' ",
                     DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
-                if (!string.IsNullOrEmpty(cbRcpType.Text))
+                if (cbRcpType.SelectedIndex > 0)
                 {
                     query += string.Format(" and IsInnerRcp = {0} ", cbRcpType.SelectedIndex == 1);
                 }
