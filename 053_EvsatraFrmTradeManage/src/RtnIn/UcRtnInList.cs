@@ -192,7 +192,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                 {
                     query += string.Format("  and Factory like '%{0}%' ", CommonUtil.InputText(this.txtFactory.Text.Trim()));
                 }
-                if (!string.IsNullOrEmpty(this.cbClient.Text.Trim()))
+                if (this.cbClient.SelectedIndex > 0)
                 {
                     query += string.Format("  and ClientName like '%{0}%' ", CommonUtil.InputText(this.cbClient.Text.Trim()));
                 }

@@ -148,7 +148,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                 {
                     query += string.Format("  and RtnNo like '%{0}%' ", CommonUtil.InputText(this.txtRtnNo.Text.Trim()));
                 }
-                if (!string.IsNullOrEmpty(this.cbClient.Text.Trim()))
+                if (this.cbClient.SelectedIndex > 0)
                 {
                     query += string.Format("  and ClientName like '%{0}%' ", CommonUtil.InputText(this.cbClient.Text.Trim()));
                 }
