@@ -40,6 +40,8 @@ namespace Trade.Tests
             // the services write dates into their SQL as the Chinese Windows the program runs on prints them
             Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
             Global.GetInstance().UserInfo = new JXC_S_User { ID = 1, UserName = "系统管理员", LoginName = "admin" };
+            // the local upload table the bills queue into, which the management client (002) creates on start
+            DBHelper.ExecuteNonQuery(Evsatra.Common.WCF.TSQL.EvsaTraTSQL.OperaDataLocalTableCreate);
         }
 
         // the goods and batches a test made leave the shared stock tables again
