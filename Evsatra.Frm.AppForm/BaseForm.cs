@@ -30,7 +30,8 @@ namespace Evsatra.Frm.AppForm
             }
             Text = frm.Text;
             Icon = frm.Icon;
-            ClientSize = frm.Size;
+            // the whole working area, as a maximized screen shows (a screen's designed size may be too small for it)
+            Bounds = Screen.GetWorkingArea(this);
             MinimumSize = frm.MinimumSize;
             WindowState = frm.WindowState;
             frm.TopLevel = false;
@@ -76,8 +77,13 @@ namespace Evsatra.Frm.AppForm
             frm.Dock = DockStyle.Fill;
             frm.FormClosed += (s, e) => Close();
             pnlMain.Controls.Add(frm);
-            frm.Show();
+            // shown once the dialog is up: the modal loop disables every form already open
+            Load += (s, e) => frm.Show();
+            // a DialogResult the screen sets (保存, a button's DialogResult) ends the dialog, as it ends a modal form
+            EventHandler idle = (s, e) => { if (frm.DialogResult != DialogResult.None) DialogResult = frm.DialogResult; };
+            Application.Idle += idle;
             ShowDialog();
+            Application.Idle -= idle;
             return frm.DialogResult;
         }
     }
