@@ -173,7 +173,7 @@ namespace Evsatra.Frm.AppForm
 
         private void SolvivexFactyInfo_Click(object sender, EventArgs e)
         {
-            var frm = new frmSolvivexFactyInfo();
+            var frm = new frmQuerySolvivexFacty();
             BaseForm f = new BaseForm();
             f.LoadFormToPanel(frm);
         }

@@ -111,7 +111,6 @@ namespace AppForm.Tests
         [InlineData("045", EnumFrm.frmGoodInfo, "frmGoodInfo")]
         [InlineData("045", EnumFrm.frmSupplier, "frmSupplierTapMenu")]
         [InlineData("045", EnumFrm.QueryGoodMange, "GoodMange")]
-        [InlineData("045", EnumFrm.frmSolvivexInfo, "frmSolvivexFactyInfo")]
         [InlineData("048", EnumFrm.frmMemQuery, "frmMemMenu")]
         [InlineData("048", EnumFrm.frmMemberInfoManage, "frmMemMenu")]
         [InlineData("048", EnumFrm.frmIntegralExchangeSet, "frmIntegralInfo")]

@@ -167,7 +167,7 @@ namespace Evsatra.Frm.AppForm.Portal
 
         private void unFBSolvivexFacty_Click(object sender, EventArgs e)
         {
-            Form targetForm = Evsatra.Frm.BaseInfoForm.ModulProtal.GetTargetForm(EnumFrm.frmSolvivexInfo);
+            Form targetForm = new Evsatra.Common.UserDataCrl.QuerySolvivexFacty.frmQuerySolvivexFacty();
             this.openEvent(targetForm);
         }
 
