@@ -65,11 +65,12 @@ namespace Evsatra.Base.Utility
         }
 
         /// <summary>
-        /// 设置容器内控件是否可编辑：文本框设只读，其他输入控件设可用，容器逐层处理
+        /// 设置容器内控件是否可编辑：文本框设只读，其他输入控件设可用，容器逐层处理；可编辑时容器本身也设可用
         /// </summary>
         public static void SetContainerReadEable(Control container, bool enable)
         {
             if (container == null) return;
+            if (enable) container.Enabled = true;
             foreach (Control ctl in container.Controls)
             {
                 if (ctl is TextBoxBase)
