@@ -4,6 +4,7 @@ using System.Linq;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.ChangeShifts;
 using Evsatra.Common.UserDataCrl.QueryUser;
+using Evsatra.Common.UserDataCrl.UcGoodHst;
 using Xunit;
 
 namespace UserDataCrl.Tests
@@ -30,6 +31,19 @@ namespace UserDataCrl.Tests
                 picker.txtUserName.Text = "";
                 Assert.True(picker.SelectUserInfo());
                 Assert.Null(picker.Model);
+            }
+        }
+
+        // 收货验收/购进退出 goods pick: UcGoodHstPrc's price history, a good's last buy lines from the supplier, newest first
+        [Fact]
+        public void PriceHistory_IsTheGoodsBuyLinesFromTheSupplierNewestFirst()
+        {
+            using (new ScratchDb(
+                "create table JXC_Trd_BuyList(ID varchar(50), GoodCode varchar(50), SupplierID varchar(50), GoodArrTime datetime, BatchNo varchar(50), Price decimal(18,4))",
+                "insert into JXC_Trd_BuyList values ('1','G1','S1','2026-01-01','B1',8),('2','G1','S1','2026-02-01','B2',9),('3','G1','S2','2026-03-01','B3',7)"))
+            {
+                var lines = new UcGoodHstPrcService().GetBuyList(" GoodCode='G1' and SupplierID='S1'", " GoodArrTime desc limit 0,10");
+                Assert.Equal(new[] { "B2", "B1" }, lines.Select(l => l.BatchNo).ToArray());
             }
         }
 

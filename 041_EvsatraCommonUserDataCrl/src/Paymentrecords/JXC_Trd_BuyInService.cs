@@ -460,8 +460,8 @@ namespace Evsatra.Common.UserDataCrl.Paymentrecords {
         }
         public List<JXC_Trd_BuyList> GetBuyList(string query, string order) {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select *, (@:=@+1) AS RowNo  ");
-            strSql.Append("  from JXC_Trd_BuyList,(SELECT @:=0) r ");
+            strSql.Append("select *, (@i:=@i+1) AS RowNo  ");
+            strSql.Append("  from JXC_Trd_BuyList,(SELECT @i:=0) r ");
             if (query != null && !string.IsNullOrEmpty(query.Trim())) {
                 strSql.Append(" where " + query);
             }
