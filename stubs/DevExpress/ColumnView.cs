@@ -188,6 +188,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     return;
                 }
 
+                CloseEditor();
                 GridColumn prev = focusedColumn;
                 focusedColumn = value;
                 SyncGridCurrentCell();
@@ -609,7 +610,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
 
-            HideEditor();
+            CloseEditor();
             SetFocusedRow(cell.RowIndex, false);
             FocusedColumn = GridControl.Columns[cell.ColumnIndex].Tag as GridColumn;
         }
@@ -689,7 +690,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
 
-            HideEditor();
+            // as DevExpress: moving the focus posts the open editor's value to its cell first
+            CloseEditor();
             int prev = focusedRowHandle;
             focusedRowHandle = handle;
             if (syncGrid)
@@ -900,6 +902,12 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             editor.KeyDown += (s, e) =>
             {
+                // the screens' EditorKeyDown, raised first, may have handled the key or moved on and closed this editor
+                if (activeEditor != editor || e.Handled)
+                {
+                    return;
+                }
+
                 if (e.KeyCode == Keys.Enter)
                 {
                     CloseEditor();

@@ -107,7 +107,9 @@ namespace DevExpress.XtraGrid
 
         internal void SetRows(object rows)
         {
-            base.DataSource = rows;
+            // through a fresh BindingSource: a list a screen binds again after clearing or filling it (no change
+            // events) would keep its currency manager's old position, past its rows
+            base.DataSource = rows == null ? null : new BindingSource(rows, null);
         }
 
         public void RefreshDataSource()
@@ -212,6 +214,13 @@ namespace DevExpress.XtraGrid
             {
                 (mainView as ColumnView)?.OnGridTyping(e.KeyChar);
             }
+        }
+
+        /// <summary>Enter, Tab and Escape typed in the view's in-place editor are the editor's keys (its KeyDown, the
+        /// screens' EditorKeyDown), not the grid's moves.</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            return (mainView as ColumnView)?.ActiveEditor?.ContainsFocus != true && base.ProcessDialogKey(keyData);
         }
 
         protected override void OnScroll(ScrollEventArgs e)
