@@ -181,22 +181,31 @@ namespace Evsatra.Frm.GSPManage.DressupBucket
         }
 
         /// <summary>
-        /// 保存一组装斗复核记录: all of them or none
+        /// 保存一组装斗复核记录: all of them or none; each fill also records its good and the drawer's count
+        /// (DressupQuantity, which the till lowers and a clearing resets: ClearupBucketService)
         /// </summary>
         public bool AddList(List<JXC_Gsp_DressupBucket> list)
         {
-            using (System.Transactions.TransactionScope scope = new System.Transactions.TransactionScope())
+            List<SqlPara> sqls = new List<SqlPara>();
+            foreach (JXC_Gsp_DressupBucket model in list)
             {
-                foreach (JXC_Gsp_DressupBucket model in list)
-                {
-                    if (!Add(model))
-                    {
-                        return false;
-                    }
-                }
-                scope.Complete();
-                return true;
+                SqlPara add = new SqlPara();
+                add.sql = "insert into JXC_Gsp_DressupBucket(DBData,GoodCode,GoodName,Style,FactoryAddr,Factory,BatchNo,Quantity,DressupQuantity,QualityStatus,OperName,RePsnName) values (?DBData,?GoodCode,?GoodName,?Style,?FactoryAddr,?Factory,?BatchNo,?Quantity,?Quantity,?QualityStatus,?OperName,?RePsnName)";
+                add.paras = new DbParameter[] {
+                        DBFactory.CreateParameter("?DBData", DbType.DateTime, model.DBData),
+                        DBFactory.CreateParameter("?GoodCode", DbType.String, model.GoodCode),
+                        DBFactory.CreateParameter("?GoodName", DbType.String, model.GoodName),
+                        DBFactory.CreateParameter("?Style", DbType.String, model.Style),
+                        DBFactory.CreateParameter("?FactoryAddr", DbType.String, model.FactoryAddr),
+                        DBFactory.CreateParameter("?Factory", DbType.String, model.Factory),
+                        DBFactory.CreateParameter("?BatchNo", DbType.String, model.BatchNo),
+                        DBFactory.CreateParameter("?Quantity", DbType.Int32, model.Quantity),
+                        DBFactory.CreateParameter("?QualityStatus", DbType.String, model.QualityStatus),
+                        DBFactory.CreateParameter("?OperName", DbType.String, model.OperName),
+                        DBFactory.CreateParameter("?RePsnName", DbType.String, model.RePsnName)};
+                sqls.Add(add);
             }
+            return DBHelper.ExecuteNonQueryTran(sqls);
         }
     }
 }

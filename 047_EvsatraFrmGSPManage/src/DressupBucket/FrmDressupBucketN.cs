@@ -97,6 +97,7 @@ namespace Evsatra.Frm.GSPManage.DressupBucket
                 {
                     ID = goodsList.Count + 1,
                     DBData = dtDBData.Value,
+                    GoodCode = txtGoodCode.Text,
                     GoodName = txtDrugName.Text,
                     Style = txtStyle.Text,
                     FactoryAddr = txtFactoryAddr.Text,

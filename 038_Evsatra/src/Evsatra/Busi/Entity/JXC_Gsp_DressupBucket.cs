@@ -128,6 +128,11 @@ namespace Evsatra.Busi.Entity
             get { return _RePsnName; }
             set { _RePsnName = value; }
         }
+
+        /// <summary>
+        /// 商品编码 (the drawer's good, as JXC_Gsp_ClearupBucket and the till name it)
+        /// </summary>
+        public string GoodCode { get; set; }
       
     }
 }
