@@ -32,12 +32,12 @@ namespace Evsatra.Common.SysCommon
         DrugShuangGui = 4, SHUANGGUI = 4
     }
 
-    //操作类型: 0 新增, 1 编辑, 2 查看
+    //操作类型: 0 新增, 1 编辑, 2 查看 (045 商品资料); Add/Edit/View 3, 4, 5 as 047 frmQualityFiles passes them to frmDrgFstApv (质量档案)
     public enum OperTypeEnum
     {
-        Add = 0, 新增 = 0,
-        Edit = 1, 编辑 = 1,
-        View = 2, 查看 = 2
+        Add = 3, 新增 = 0,
+        Edit = 4, 编辑 = 1,
+        View = 5, 查看 = 2
     }
 
     //商品添加方式: 0 手工录入, 1 注册, 2 标准库 (GlobalConst.drugAddType)
