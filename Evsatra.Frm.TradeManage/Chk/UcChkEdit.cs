@@ -105,6 +105,8 @@ namespace Evsatra.Frm.TradeManage.Chk
         {
             frmNExistBatch frm = new frmNExistBatch();
             frm.Model = mainModel;
+            // the dialog's 选择 column (which its Load makes editable) is hidden where it only lists the batches left out
+            frm.dgvMsg.Columns[0].Visible = true;
             if (frm.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -131,7 +133,8 @@ namespace Evsatra.Frm.TradeManage.Chk
                 return;
             }
             Recount(chkList[e.RowIndex]);
-            BindList();
+            // bound again once the grid has finished with the edit (Enter still moves its current cell)
+            BeginInvoke(new Action(BindList));
         }
 
         public static void Recount(JXC_Trd_ChkList item)
