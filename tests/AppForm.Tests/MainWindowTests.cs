@@ -1,9 +1,12 @@
 using System;
 using System.Configuration;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
+using Evsatra.Common.UserDataCrl.DrugApv;
 using Evsatra.Frm.AppForm;
 using Evsatra.Frm.GSPManage.MaintPlan;
 using Xunit;
@@ -29,6 +32,33 @@ namespace AppForm.Tests
                 Form screen = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmMaintPlan);
                 Assert.NotNull(screen);
                 screen.Close();
+            }
+        }
+
+        // 药品质量档案 → 新增: frmQualityFiles opens frmDrgFstApv with OperType 3; it comes up in the record's add mode
+        // and 保存 stores the record
+        [Fact]
+        public void AQualityRecordIsAddedThroughTheApprovalForm()
+        {
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            string code = "QF" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (frmDrgFstApv form = new frmDrgFstApv { OperType = 3 })
+            {
+                Dialogs.Answering(form.Show);
+                Assert.Equal("药品质量档案-新增", form.Text);
+                Func<string, Control> field = name => (Control)typeof(frmDrgFstApv).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Dialogs.Answering(() => field("txtBGoodCode").Text = code);
+                field("txtBCharacters").Text = "片剂";
+                try
+                {
+                    Assert.Equal("保存成功！", Dialogs.Answering(() => typeof(frmDrgFstApv).GetMethod("btnBSave_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { null, EventArgs.Empty })));
+                    Assert.Equal("片剂", DBHelper.ExecuteScalar("select Characters from JXC_Gsp_QualityFiles where GoodCode='" + code + "'", CommandType.Text, null));
+                }
+                finally
+                {
+                    DBHelper.ExecuteNonQuery("delete from JXC_Gsp_QualityFiles where GoodCode='" + code + "'", CommandType.Text, null);
+                }
             }
         }
     }

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
@@ -55,13 +58,36 @@ namespace Screens9.Tests
             }
         }
 
+        // 清斗复核: a remainder typed in the LastQuantity cell's editor and entered is in its row before the screen moves
+        // on to 清斗原因, so the cleaned quantity is what was in the drawer less what remains
+        [Fact]
+        public void AnEnteredRemainderGivesTheCleanedQuantity()
+        {
+            using (FrmClearupBucketNN form = new FrmClearupBucketNN())
+            {
+                form.Show();
+                JXC_Gsp_ClearupBucket line = new JXC_Gsp_ClearupBucket { GoodCode = "QD", GoodName = "当归", BatchNo = "B1", BeforeQuantity = 10 };
+                BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+                typeof(FrmClearupBucketNN).GetMethod("BindList", own).Invoke(form, new object[] { new List<JXC_Gsp_ClearupBucket> { line } });
+                GridView view = (GridView)typeof(FrmClearupBucketNN).GetField("gridViewData", own).GetValue(form);
+                view.FocusedRowHandle = 0;
+                view.FocusedColumn = view.Columns["LastQuantity"];
+                view.ShowEditorByMouse();
+                view.EditingValue = "4";
+                typeof(FrmClearupBucketNN).GetMethod("gridControlData_EditorKeyDown", own).Invoke(form, new object[] { view.ActiveEditor, new KeyEventArgs(Keys.Enter) });
+                Assert.Equal(4, line.LastQuantity);
+                Assert.Equal(6, line.CleanQuantity);
+            }
+        }
+
         [Fact]
         public void AClearingSlipIsSavedAndLeavesTheDrawerAtWhatRemains()
         {
             ClearupBucketService service = new ClearupBucketService();
             string code = "QD" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            DBHelper.ExecuteNonQuery("insert into JXC_Gsp_DressupBucket(GoodCode,GoodName,BatchNo,Quantity,DressupQuantity) values (?c,'当归','B1',10,10)", CommandType.Text,
-                new[] { DBFactory.CreateParameter("?c", DbType.String, code) });
+            // 装斗复核 fills the drawer with 10
+            Assert.True(new DressupBucketService().AddList(new List<JXC_Gsp_DressupBucket> {
+                new JXC_Gsp_DressupBucket { DBData = DateTime.Today, GoodCode = code, GoodName = "当归", BatchNo = "B1", Quantity = 10, QualityStatus = "合格", OperName = "admin", RePsnName = "admin" } }));
             try
             {
                 // FrmClearupBucketNN: the drawer's count before clearing, then 审核 with 4 left

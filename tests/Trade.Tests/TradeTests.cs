@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -245,6 +246,63 @@ namespace Trade.Tests
             string single = service.ValidateGoodQuanty(good, "测试药品", batchNo, false, 5);
             Assert.Contains("库存数量4", single);
             Assert.DoesNotContain("拆零", single);
+        }
+
+        // 损溢管理: 保存主信息 on a new bill opens its goods group (designed disabled), so lines can be added
+        [Fact]
+        public void SavingALossBillsHeaderOpensItsGoodsGroup()
+        {
+            using (Form host = new Form())
+            {
+                UcLOEdit edit = new UcLOEdit { Flag = 0 };
+                host.Controls.Add(edit);
+                host.Show();
+                Dialogs.Answering(edit.LoadEdit);
+                GroupBox goods = (GroupBox)typeof(UcLOEdit).GetField("gbDetail", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+                Assert.False(goods.Enabled);
+                try
+                {
+                    Assert.Equal("保存成功！", Dialogs.Answering(() => typeof(UcLOEdit).GetMethod("btnSaveMain_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(edit, new object[] { null, EventArgs.Empty })));
+                    Assert.True(goods.Enabled);
+                }
+                finally
+                {
+                    Exec("delete from JXC_Trd_LOMain where LoNo=?c", edit.Model.LoNo);
+                }
+            }
+        }
+
+        // 库存盘点 → 选择批次: the batch the user ticks in frmNExistBatch's 选择 column comes onto the partial count
+        [Fact]
+        public void ATickedBatchComesOntoThePartialCount()
+        {
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 10);
+            UcChkEdit edit = new UcChkEdit { mainModel = new JXC_Trd_ChkMain { ChkNo = NewCode("PD") } };
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 };
+            user.Tick += (s, e) =>
+            {
+                foreach (frmNExistBatch dialog in Application.OpenForms.OfType<frmNExistBatch>().Where(f => f.Visible).ToList())
+                {
+                    user.Stop();
+                    DataGridViewColumn pick = dialog.dgvMsg.Columns[0];
+                    DataGridViewRow row = dialog.dgvMsg.Rows.Cast<DataGridViewRow>().First(r => ((JXC_Good_BatchEx)r.DataBoundItem).GoodCode == good);
+                    // as a click in the cell: only a shown, editable cell takes the tick
+                    if (pick.Visible && !pick.ReadOnly)
+                    {
+                        dialog.dgvMsg.CurrentCell = row.Cells[0];
+                        dialog.dgvMsg.BeginEdit(false);
+                        ((IDataGridViewEditingCell)row.Cells[0]).EditingCellFormattedValue = true;
+                    }
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            };
+            user.Start();
+            typeof(UcChkEdit).GetMethod("btnAddBatch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty });
+            user.Dispose();
+            var lines = (List<JXC_Trd_ChkList>)typeof(UcChkEdit).GetField("chkList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+            Assert.Equal(new[] { batchNo }, lines.Select(l => l.BatchNo).ToArray());
         }
 
         // 库存盘点 (UcChkEdit): a partial count saved with the batch picked in frmNExistBatch (GetNBatchExistsInChk,
