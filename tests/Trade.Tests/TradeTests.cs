@@ -281,11 +281,17 @@ namespace Trade.Tests
             string good = NewGood(batchNo, 10);
             UcChkEdit edit = new UcChkEdit { mainModel = new JXC_Trd_ChkMain { ChkNo = NewCode("PD") } };
             System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 };
+            Exception failed = null;
             user.Tick += (s, e) =>
             {
-                foreach (frmNExistBatch dialog in Application.OpenForms.OfType<frmNExistBatch>().Where(f => f.Visible).ToList())
+                frmNExistBatch dialog = Application.OpenForms.OfType<frmNExistBatch>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
                 {
-                    user.Stop();
+                    return;
+                }
+                user.Stop();
+                try
+                {
                     DataGridViewColumn pick = dialog.dgvMsg.Columns[0];
                     DataGridViewRow row = dialog.dgvMsg.Rows.Cast<DataGridViewRow>().First(r => ((JXC_Good_BatchEx)r.DataBoundItem).GoodCode == good);
                     // as a click in the cell: only a shown, editable cell takes the tick
@@ -295,12 +301,17 @@ namespace Trade.Tests
                         dialog.dgvMsg.BeginEdit(false);
                         ((IDataGridViewEditingCell)row.Cells[0]).EditingCellFormattedValue = true;
                     }
-                    dialog.DialogResult = DialogResult.OK;
                 }
+                catch (Exception ex)
+                {
+                    failed = ex;
+                }
+                dialog.DialogResult = DialogResult.OK;
             };
             user.Start();
             typeof(UcChkEdit).GetMethod("btnAddBatch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty });
             user.Dispose();
+            Assert.Null(failed);
             var lines = (List<JXC_Trd_ChkList>)typeof(UcChkEdit).GetField("chkList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
             Assert.Equal(new[] { batchNo }, lines.Select(l => l.BatchNo).ToArray());
         }
