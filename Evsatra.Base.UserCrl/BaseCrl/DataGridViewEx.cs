@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -46,6 +47,34 @@ namespace Evsatra.Base.UserCrl.BaseCrl
         {
             get { return sort; }
             set { sort = value ?? new string[] { "", "" }; }
+        }
+
+        /// <summary>The columns a grid had when it was made read-only before it was shown, as a designer makes it.</summary>
+        private List<DataGridViewColumn> designedColumns;
+
+        /// <summary>
+        /// WinForms ignores a column's ReadOnly set while the whole grid is read-only (the designer writes it for every
+        /// column of a read-only grid); Mono keeps it. So a grid designed read-only and made editable on load (047
+        /// 批次启禁售) gets its designed columns editable, as on Windows; columns added later keep their own setting.
+        /// </summary>
+        protected override void OnReadOnlyChanged(EventArgs e)
+        {
+            if (ReadOnly && !IsHandleCreated)
+            {
+                designedColumns = Columns.Cast<DataGridViewColumn>().ToList();
+            }
+            else if (!ReadOnly && designedColumns != null)
+            {
+                foreach (DataGridViewColumn col in designedColumns)
+                {
+                    if (col.DataGridView == this)
+                    {
+                        col.ReadOnly = false;
+                    }
+                }
+                designedColumns = null;
+            }
+            base.OnReadOnlyChanged(e);
         }
 
         protected override void OnDataSourceChanged(EventArgs e)

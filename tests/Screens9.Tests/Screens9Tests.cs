@@ -17,6 +17,7 @@ using Evsatra.Frm.GSPManage.ClearupBucket;
 using Evsatra.Frm.GSPManage.DressupBucket;
 using Evsatra.Frm.GSPManage.DrugApv;
 using Evsatra.Frm.GSPManage.EnterpriseApv;
+using Evsatra.Frm.GSPManage.ForbiddenAndEnable;
 using Xunit;
 
 namespace Screens9.Tests
@@ -55,6 +56,18 @@ namespace Screens9.Tests
             finally
             {
                 DBHelper.ExecuteNonQuery("delete from JXC_Gsp_DressupBucket where GoodName=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, name) });
+            }
+        }
+
+        // 批次启禁售: the grid is designed read-only, every column with it, and made editable on load: its 禁售 box can be ticked
+        [Fact]
+        public void TheStopSaleBoxCanBeTickedOnceTheScreenIsLoaded()
+        {
+            using (frmForbiddenAndEnable form = new frmForbiddenAndEnable())
+            {
+                form.Show();
+                DataGridView grid = (DataGridView)form.Controls.Find("dgvBatchList", true)[0];
+                Assert.False(grid.Columns["Forbidden"].ReadOnly);
             }
         }
 
