@@ -246,8 +246,9 @@ namespace Evsatra.Base.UserCrl.BaseCrl
         }
 
         /// <summary>
-        /// 添加行：inserts a model at rowIndex, or appends it when rowIndex is past the end. A grid
-        /// with no data source gets a new List&lt;T&gt; holding the model.
+        /// 添加行：inserts a model at rowIndex, or appends it when rowIndex is at or past the grid's
+        /// last row (the bound list may hold rows appended in place that the grid does not show yet).
+        /// A grid with no data source gets a new List&lt;T&gt; holding the model.
         /// </summary>
         public void AddRow<T>(int rowIndex, T model)
         {
@@ -257,7 +258,7 @@ namespace Evsatra.Base.UserCrl.BaseCrl
                 DataSource = new List<T> { model };
                 return;
             }
-            list.Insert(Math.Max(0, Math.Min(rowIndex, list.Count)), model);
+            list.Insert(rowIndex >= RowCount ? list.Count : Math.Max(0, rowIndex), model);
             RefreshRows();
         }
 

@@ -89,6 +89,23 @@ namespace UserCrl.Tests
         }
 
         [Fact]
+        public void ARowAddedAtTheGridsEndFollowsRowsAppendedToTheBoundListInPlace()
+        {
+            // 047 陈列检查's 调入: the blank entry row is removed, the bound list appended in place, a blank added at RowCount
+            using (Form form = new Form())
+            {
+                DataGridViewEx dgv = Grid(form);
+                List<Good> list = new List<Good> { new Good() };
+                dgv.DataSource = list;
+                dgv.RemoveRow<Good>(dgv.Rows.Count - 1);
+                list.AddRange(new[] { new Good { GoodCode = "A" }, new Good { GoodCode = "B" } });
+                dgv.AddRow(dgv.RowCount, new Good { GoodCode = "" });
+                Assert.Equal("A B ", string.Join(" ", list.ConvertAll(g => g.GoodCode)));
+                Assert.Equal(3, dgv.RowCount);
+            }
+        }
+
+        [Fact]
         public void HeaderClickAndDeletedRecordAskTheScreenToReloadThePage()
         {
             using (Form form = new Form())

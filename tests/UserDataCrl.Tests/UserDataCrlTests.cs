@@ -207,6 +207,22 @@ namespace UserDataCrl.Tests
             }
         }
 
+        // 企业首营审批's 审核 (frmBusChkInfo.btnAudit_Click): the supplier is stored approved, its ticks kept
+        [Fact]
+        public void AuditedSupplier_IsStoredApproved()
+        {
+            using (new ScratchDb("create table jxc_b_seller like JXC.jxc_b_seller", "insert into jxc_b_seller(ID,SupplierName) values ('S1','甲')"))
+            {
+                Evsatra.Common.UserDataCrl.EnterpriseApv.BusChkInfoService service = new Evsatra.Common.UserDataCrl.EnterpriseApv.BusChkInfoService();
+                JXC_B_Seller seller = service.GetModel("S1");
+                seller.ChkState = seller.IsFirstApvTable = seller.IsAgreeVal = true;
+                seller.AuditorID = 1;
+                Assert.True(service.Audit(seller));
+                seller = service.GetModel("S1");
+                Assert.Equal(new[] { true, true, true, false }, new[] { seller.ChkState, seller.IsFirstApvTable, seller.IsAgreeVal, seller.IsPostGsp });
+            }
+        }
+
         [Fact]
         public void PlatformGood_IsTakenInUnderTheNextCodeWithAFirstApprovalRequest()
         {

@@ -128,14 +128,14 @@ namespace Evsatra.Common.UserDataCrl.EnterpriseApv
             strSql.Append("IsAgreeVal=?IsAgreeVal ");
             strSql.Append(" where ID = ?ID");
             DbParameter[] parameters = {
-					DBFactory.CreateParameter("?ChkState",DbType.String,0,Convert.ToString((object)model.ChkState)),
-					DBFactory.CreateParameter("?IsFirstApvTable",DbType.String,0,Convert.ToString((object)model.IsFirstApvTable)),
+					DBFactory.CreateParameter("?ChkState",DbType.Boolean,model.ChkState),
+					DBFactory.CreateParameter("?IsFirstApvTable",DbType.Boolean,model.IsFirstApvTable),
 					DBFactory.CreateParameter("?AuditorID",DbType.String,0,Convert.ToString((object)model.AuditorID)),
 					DBFactory.CreateParameter("?AuditorName",DbType.String,0,Convert.ToString((object)model.AuditorName)),
 					DBFactory.CreateParameter("?FirstChkTime",DbType.String,0,Convert.ToString((object)model.FirstChkTime)),
 					DBFactory.CreateParameter("?GSPCertify",DbType.String,0,Convert.ToString((object)model.GSPCertify)),
-					DBFactory.CreateParameter("?IsPostGMP",DbType.String,0,Convert.ToString((object)model.IsPostGMP)),
-					DBFactory.CreateParameter("?IsPostGsp",DbType.String,0,Convert.ToString((object)model.IsPostGsp)),
+					DBFactory.CreateParameter("?IsPostGMP",DbType.Boolean,model.IsPostGMP),
+					DBFactory.CreateParameter("?IsPostGsp",DbType.Boolean,model.IsPostGsp),
 					DBFactory.CreateParameter("?BusinessViews",DbType.String,0,Convert.ToString((object)model.BusinessViews)),
 					DBFactory.CreateParameter("?BusinessManager",DbType.String,0,Convert.ToString((object)model.BusinessManager)),
 					DBFactory.CreateParameter("?BusinessReportDate",DbType.String,0,Convert.ToString((object)model.BusinessReportDate)),
@@ -150,7 +150,7 @@ namespace Evsatra.Common.UserDataCrl.EnterpriseApv
 					DBFactory.CreateParameter("?RptDate",DbType.String,0,Convert.ToString((object)model.RptDate)),
 					DBFactory.CreateParameter("?EditUserID",DbType.String,0,Convert.ToString((object)model.EditUserID)),
 					DBFactory.CreateParameter("?EditUserName",DbType.String,0,Convert.ToString((object)model.EditUserName)),
-					DBFactory.CreateParameter("?IsAgreeVal",DbType.String,0,Convert.ToString((object)model.IsAgreeVal)),
+					DBFactory.CreateParameter("?IsAgreeVal",DbType.Boolean,model.IsAgreeVal),
 					DBFactory.CreateParameter("?ID",DbType.String,0,Convert.ToString((object)model.ID))
 				};
             int rowsAffected = DBHelper.ExecuteNonQuery(strSql.ToString().Trim(), System.Data.CommandType.Text, parameters);
