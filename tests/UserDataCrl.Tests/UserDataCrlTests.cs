@@ -223,6 +223,24 @@ namespace UserDataCrl.Tests
             }
         }
 
+        // 陈列检查's batch picker, opened from the bill's blank entry row: the batches in stock less those already listed
+        [Fact]
+        public void MaintenanceBatchPicker_OffersTheBatchesNotYetListed()
+        {
+            using (new ScratchDb("create table jxc_good_baseinfo like JXC.jxc_good_baseinfo", "create table jxc_good_batch like JXC.jxc_good_batch",
+                "insert into jxc_good_baseinfo select * from JXC.jxc_good_baseinfo", "insert into jxc_good_batch select * from JXC.jxc_good_batch"))
+            {
+                Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch frm = new Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch();
+                frm.intStyle = 3;
+                frm.list = new List<JXC_Gsp_MTList> { new JXC_Gsp_MTList { GoodCode = "000001", BatchNo = "A20250101" }, new JXC_Gsp_MTList() };
+                typeof(Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch).GetMethod("dgvMTBatch_BindingDataSourceChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
+                System.Data.DataTable shown = (System.Data.DataTable)frm.dgvMTBatch.DataSource;
+                Assert.Equal(Convert.ToInt32(DBHelper.ExecuteScalar("select count(*) from jxc_good_batch where Status=1 and StkQty>0")) - 1, shown.Rows.Count);
+                Assert.DoesNotContain(shown.Rows.Cast<System.Data.DataRow>(), r => r["BatchNo"].ToString() == "A20250101");
+                frm.Dispose();
+            }
+        }
+
         [Fact]
         public void PlatformGood_IsTakenInUnderTheNextCodeWithAFirstApprovalRequest()
         {

@@ -121,7 +121,7 @@ namespace Evsatra.Common.UserDataCrl.QueryMTBatch
                     JXC_Gsp_MTList lx = list[i];
                     for (int j = 0; j < ds.Tables[0].Rows.Count; j++)
                     {
-                        if (lx.GoodCode.Equals(ds.Tables[0].Rows[j]["GoodCode"].ToString()) && lx.BatchNo.Equals(ds.Tables[0].Rows[j]["BatchNo"].ToString()))
+                        if (lx.GoodCode == ds.Tables[0].Rows[j]["GoodCode"].ToString() && lx.BatchNo == ds.Tables[0].Rows[j]["BatchNo"].ToString())
                         {
                             ds.Tables[0].Rows.RemoveAt(j);
                             // RemoveAt shifts later rows up by one, so the index steps back to
