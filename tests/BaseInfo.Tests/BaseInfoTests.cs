@@ -302,6 +302,12 @@ namespace BaseInfo.Tests
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => code.Equals(r.Cells["GoodCode"].Value));
                     Assert.Equal(new object[] { "列表测试片", "盒", 12.5m }, new[] { row.Cells["GoodName"].Value, row.Cells["Unit"].Value, row.Cells["SalePrice"].Value });
                     Assert.Equal(code, grid.GetModelByRow<JXC_Good_BaseInfo>(row).GoodCode);
+
+                    // the 器械 tab, clicked on the label docked in it, lists the instruments
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(Client.Field<Control>(form, "lblInstrument"), new object[] { EventArgs.Empty });
+                    Assert.Equal("注册证号", Client.Field<Control>(form, "lblBApvNo").Text);
+                    Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => code.Equals(r.Cells["GoodCode"].Value));
                 }
             }
             finally
