@@ -376,7 +376,7 @@ namespace Evsatra.Common.SysCommon
         //养护方式
         public List<ComboBoxItem> GetCuringWay()
         {
-            return Items(-1, 0, "一般养护", 1, "重点养护");
+            return Items(-1, 1, "一般养护", 2, "重点养护");
         }
 
         //器械分类

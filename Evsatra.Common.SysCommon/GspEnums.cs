@@ -19,11 +19,11 @@ namespace Evsatra.Common.SysCommon
         进口药品 = 1
     }
 
-    //养护方式 (jxc_good_baseinfo.CuringWay), as ComboBoxItemService.GetCuringWay
+    //养护方式 (jxc_good_baseinfo.CuringWay), as ComboBoxItemService.GetCuringWay and the maintenance filters (047 UcMTEdit, 041 frmQueryMTBatch)
     public enum CuringWayEnum
     {
-        一般商品 = 0,
-        重点商品 = 1
+        一般商品 = 1,
+        重点商品 = 2
     }
 
     //养护类别 (jxc_gsp_mtmain.MTStyle): the maintenance editor saves its style box's index less one

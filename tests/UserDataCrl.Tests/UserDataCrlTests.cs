@@ -238,6 +238,14 @@ namespace UserDataCrl.Tests
                 Assert.Equal(Convert.ToInt32(DBHelper.ExecuteScalar("select count(*) from jxc_good_batch where Status=1 and StkQty>0")) - 1, shown.Rows.Count);
                 Assert.DoesNotContain(shown.Rows.Cast<System.Data.DataRow>(), r => r["BatchNo"].ToString() == "A20250101");
                 frm.Dispose();
+
+                // under 重点 care: the goods the goods editor's 养护方式 box marks 重点养护
+                DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set CuringWay=?w where GoodCode='000002'", System.Data.CommandType.Text,
+                    new[] { DBFactory.CreateParameter("?w", new ComboBoxItemService().GetCuringWay().Single(i => "重点养护".Equals(i.Text)).Value) });
+                frm = new Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch { intStyle = 2, list = new List<JXC_Gsp_MTList> { new JXC_Gsp_MTList() } };
+                typeof(Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch).GetMethod("dgvMTBatch_BindingDataSourceChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
+                Assert.Equal("000002", ((System.Data.DataTable)frm.dgvMTBatch.DataSource).Rows.Cast<System.Data.DataRow>().Single()["GoodCode"]);
+                frm.Dispose();
             }
         }
 
