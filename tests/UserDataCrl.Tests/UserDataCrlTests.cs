@@ -207,6 +207,48 @@ namespace UserDataCrl.Tests
             }
         }
 
+        // 企业首营审批's 审核 (frmBusChkInfo.btnAudit_Click): the supplier is stored approved, its ticks kept
+        [Fact]
+        public void AuditedSupplier_IsStoredApproved()
+        {
+            using (new ScratchDb("create table jxc_b_seller like JXC.jxc_b_seller", "insert into jxc_b_seller(ID,SupplierName) values ('S1','甲')"))
+            {
+                Evsatra.Common.UserDataCrl.EnterpriseApv.BusChkInfoService service = new Evsatra.Common.UserDataCrl.EnterpriseApv.BusChkInfoService();
+                JXC_B_Seller seller = service.GetModel("S1");
+                seller.ChkState = seller.IsFirstApvTable = seller.IsAgreeVal = true;
+                seller.AuditorID = 1;
+                Assert.True(service.Audit(seller));
+                seller = service.GetModel("S1");
+                Assert.Equal(new[] { true, true, true, false }, new[] { seller.ChkState, seller.IsFirstApvTable, seller.IsAgreeVal, seller.IsPostGsp });
+            }
+        }
+
+        // 陈列检查's batch picker, opened from the bill's blank entry row: the batches in stock less those already listed
+        [Fact]
+        public void MaintenanceBatchPicker_OffersTheBatchesNotYetListed()
+        {
+            using (new ScratchDb("create table jxc_good_baseinfo like JXC.jxc_good_baseinfo", "create table jxc_good_batch like JXC.jxc_good_batch",
+                "insert into jxc_good_baseinfo select * from JXC.jxc_good_baseinfo", "insert into jxc_good_batch select * from JXC.jxc_good_batch"))
+            {
+                Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch frm = new Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch();
+                frm.intStyle = 3;
+                frm.list = new List<JXC_Gsp_MTList> { new JXC_Gsp_MTList { GoodCode = "000001", BatchNo = "A20250101" }, new JXC_Gsp_MTList() };
+                typeof(Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch).GetMethod("dgvMTBatch_BindingDataSourceChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
+                System.Data.DataTable shown = (System.Data.DataTable)frm.dgvMTBatch.DataSource;
+                Assert.Equal(Convert.ToInt32(DBHelper.ExecuteScalar("select count(*) from jxc_good_batch where Status=1 and StkQty>0")) - 1, shown.Rows.Count);
+                Assert.DoesNotContain(shown.Rows.Cast<System.Data.DataRow>(), r => r["BatchNo"].ToString() == "A20250101");
+                frm.Dispose();
+
+                // under 重点 care: the goods the goods editor's 养护方式 box marks 重点养护
+                DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set CuringWay=?w where GoodCode='000002'", System.Data.CommandType.Text,
+                    new[] { DBFactory.CreateParameter("?w", new ComboBoxItemService().GetCuringWay().Single(i => "重点养护".Equals(i.Text)).Value) });
+                frm = new Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch { intStyle = 2, list = new List<JXC_Gsp_MTList> { new JXC_Gsp_MTList() } };
+                typeof(Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch).GetMethod("dgvMTBatch_BindingDataSourceChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
+                Assert.Equal("000002", ((System.Data.DataTable)frm.dgvMTBatch.DataSource).Rows.Cast<System.Data.DataRow>().Single()["GoodCode"]);
+                frm.Dispose();
+            }
+        }
+
         [Fact]
         public void PlatformGood_IsTakenInUnderTheNextCodeWithAFirstApprovalRequest()
         {
