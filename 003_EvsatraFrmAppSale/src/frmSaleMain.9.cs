@@ -209,6 +209,7 @@ namespace Evsatra.Frm.AppSale
                     }
                     else if (listMember.Count == 1)
                     {
+                        this.isOldMember = false;
                         this.member = listMember[0];
                         SetMemberInfo();
                     }

@@ -232,6 +232,33 @@ namespace Sale.Tests
             }
         }
 
+        /// <summary>After a checkout the shown member is the old sale's; a member then entered by card number and Enter
+        /// stays when the next sale's first line clears the screen (BindList's frmclear(true)).</summary>
+        [Fact]
+        public void MemberEnteredAfterACheckoutStaysForTheNextSale()
+        {
+            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+            bool needNew = GlobalSale.GetInstance().ISNeedNewSale;
+            try
+            {
+                using (frmSaleMain form = new frmSaleMain())
+                {
+                    typeof(frmSaleMain).GetField("isOldMember", f).SetValue(form, true);
+                    GlobalSale.GetInstance().ISNeedNewSale = true;
+                    Control code = (Control)typeof(frmSaleMain).GetField("txtMemberCode", f).GetValue(form);
+                    code.Text = "M0002";
+                    typeof(frmSaleMain).GetMethod("txtMemberCode_KeyDown", f).Invoke(form, new object[] { code, new KeyEventArgs(Keys.Return) });
+                    GlobalSale.GetInstance().ISNeedNewSale = false;
+                    typeof(frmSaleMain).GetMethod("frmclear", f, null, new[] { typeof(bool) }, null).Invoke(form, new object[] { true });
+                    Assert.Equal(2, ((JXC_B_Member)typeof(frmSaleMain).GetField("member", f).GetValue(form)).ID);
+                }
+            }
+            finally
+            {
+                GlobalSale.GetInstance().ISNeedNewSale = needNew;
+            }
+        }
+
         /// <summary>With prescription sales off (CanSaleRcpDrg 0) a good of a type that is no prescription type (西药) still sells.</summary>
         [Fact]
         public void NonPrescriptionGoodSellsWithPrescriptionSalesOff()
