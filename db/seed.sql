@@ -2100,3 +2100,8 @@ INSERT INTO `jxc_s_datagridview` (`ColumnName`,`ColumnHeaderName`,`ColumnWidth`,
 ('Price','进价',70,15,1,'SpotCheck_dgvLOList',0),('TotalAmt','合计金额',80,16,1,'SpotCheck_dgvLOList',0),
 ('MonCode','监管码',120,17,1,'SpotCheck_dgvLOList',0),('GoodType','商品类型',70,18,1,'SpotCheck_dgvLOList',0),
 ('ChkState','审核状态',70,19,1,'SpotCheck_dgvLOList',0);
+
+-- 问题药品查询 (041 IffyGoods/frmQueryIffyGoods): problem-drug notices in force (DealType 2 预警), as the regulator's download stores them
+INSERT INTO `jxc_b_iffygoods` (`ID`,`GoodStdCode`,`DealType`,`StartTime`,`EndTime`,`DealNO`,`DealMemo`,`DealOrgName`,`ModifyTime`,`BatchNo`,`ProductName`) VALUES
+('1','000001','2',NOW(),NULL,1,'抽检不合格预警','药品监督管理局',NOW(),'A20250101','阿莫西林胶囊'),
+('2','000002','2',NOW(),NULL,2,'包装标识不符预警','药品监督管理局',NOW(),'B20250301','板蓝根颗粒');
