@@ -228,24 +228,24 @@ namespace UserDataCrl.Tests
         public void MaintenanceBatchPicker_OffersTheBatchesNotYetListed()
         {
             using (new ScratchDb("create table jxc_good_baseinfo like JXC.jxc_good_baseinfo", "create table jxc_good_batch like JXC.jxc_good_batch",
-                "insert into jxc_good_baseinfo select * from JXC.jxc_good_baseinfo", "insert into jxc_good_batch select * from JXC.jxc_good_batch"))
+                "insert into jxc_good_baseinfo(GoodCode,GoodName,State,CuringWay) values ('G1','甲',1,0),('G2','乙',1,0)",
+                "insert into jxc_good_batch(GoodCode,BatchNo,StkQty,Status) values ('G1','B1',5,1),('G1','B2',5,1),('G2','B3',5,1)"))
             {
-                Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch frm = new Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch();
-                frm.intStyle = 3;
-                frm.list = new List<JXC_Gsp_MTList> { new JXC_Gsp_MTList { GoodCode = "000001", BatchNo = "A20250101" }, new JXC_Gsp_MTList() };
-                typeof(Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch).GetMethod("dgvMTBatch_BindingDataSourceChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
-                System.Data.DataTable shown = (System.Data.DataTable)frm.dgvMTBatch.DataSource;
-                Assert.Equal(Convert.ToInt32(DBHelper.ExecuteScalar("select count(*) from jxc_good_batch where Status=1 and StkQty>0")) - 1, shown.Rows.Count);
-                Assert.DoesNotContain(shown.Rows.Cast<System.Data.DataRow>(), r => r["BatchNo"].ToString() == "A20250101");
-                frm.Dispose();
+                MethodInfo bind = typeof(Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch).GetMethod("dgvMTBatch_BindingDataSourceChanged", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<int, List<JXC_Gsp_MTList>, string> offered = (style, listed) =>
+                {
+                    using (var frm = new Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch { intStyle = style, list = listed })
+                    {
+                        bind.Invoke(frm, new object[] { null, null });
+                        return string.Join(" ", ((System.Data.DataTable)frm.dgvMTBatch.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["BatchNo"]));
+                    }
+                };
+                Assert.Equal("B2 B3", offered(3, new List<JXC_Gsp_MTList> { new JXC_Gsp_MTList { GoodCode = "G1", BatchNo = "B1" }, new JXC_Gsp_MTList() }));
 
                 // under 重点 care: the goods the goods editor's 养护方式 box marks 重点养护
-                DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set CuringWay=?w where GoodCode='000002'", System.Data.CommandType.Text,
+                DBHelper.ExecuteNonQuery("update jxc_good_baseinfo set CuringWay=?w where GoodCode='G2'", System.Data.CommandType.Text,
                     new[] { DBFactory.CreateParameter("?w", new ComboBoxItemService().GetCuringWay().Single(i => "重点养护".Equals(i.Text)).Value) });
-                frm = new Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch { intStyle = 2, list = new List<JXC_Gsp_MTList> { new JXC_Gsp_MTList() } };
-                typeof(Evsatra.Common.UserDataCrl.QueryMTBatch.frmQueryMTBatch).GetMethod("dgvMTBatch_BindingDataSourceChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null });
-                Assert.Equal("000002", ((System.Data.DataTable)frm.dgvMTBatch.DataSource).Rows.Cast<System.Data.DataRow>().Single()["GoodCode"]);
-                frm.Dispose();
+                Assert.Equal("B3", offered(2, new List<JXC_Gsp_MTList> { new JXC_Gsp_MTList() }));
             }
         }
 
