@@ -269,6 +269,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
 
+            // the clicked cell is the focused one: a click on the grid's current cell raises no current-cell change
+            FocusedRowHandle = e.RowIndex;
+            FocusedColumn = column;
             if (column.ColumnEdit is RepositoryItemCheckEdit && CanEdit(column))
             {
                 object value = GetRowCellValue(e.RowIndex, column);
