@@ -183,6 +183,15 @@ namespace DevExpress.XtraGrid
             (mainView as ColumnView)?.OnGridSelectionChanged();
         }
 
+        /// <summary>Cells are edited in the view's own in-place editor only. Mono's grid begins an edit of its own on a
+        /// click on its current cell, whatever EditMode says, and on the next binding writes that cell's old text into
+        /// the row the list then holds there (清斗复核 blanked the code of the first good it picked).</summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            e.Cancel = true;
+            base.OnCellBeginEdit(e);
+        }
+
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseClick(e);

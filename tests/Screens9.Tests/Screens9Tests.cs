@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,6 +11,7 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
+using frmQueryGoodsN = Evsatra.Common.UserDataCrl.QueryGood.frmQueryGoodsN;
 using Evsatra.Common.WCF.TSQL;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
 using Evsatra.Frm.CCSystem.CollaborativeCommerceSystem;
@@ -90,6 +92,41 @@ namespace Screens9.Tests
                 typeof(FrmClearupBucketNN).GetMethod("gridControlData_EditorKeyDown", own).Invoke(form, new object[] { view.ActiveEditor, new KeyEventArgs(Keys.Enter) });
                 Assert.Equal(4, line.LastQuantity);
                 Assert.Equal(6, line.CleanQuantity);
+            }
+        }
+
+        // 批量选择商品 (041 frmQueryGoodsN, 清斗复核's goods picker): a good ticked comes with all its batches, and a
+        // batch clicked off again is left out of the pick
+        [Fact]
+        public void ABatchClickedOffInTheGoodsPickerIsLeftOutOfThePick()
+        {
+            string code = "QP" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DbParameter[] c = { DBFactory.CreateParameter("?c", DbType.String, code) };
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_BaseInfo(GoodCode,GoodName,GoodType) values (?c,'黄芪',5)", CommandType.Text, c);
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_Batch(GoodCode,BatchNo,StkQty) values (?c,'HQ1',10)", CommandType.Text, c);
+            try
+            {
+                using (frmQueryGoodsN form = new frmQueryGoodsN(5))
+                {
+                    form.Show();
+                    BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+                    DataGridView goods = (DataGridView)form.Controls.Find("dgvExGoodList", true)[0];
+                    DataGridView batches = (DataGridView)form.Controls.Find("dgvExGoodListBatchNo", true)[0];
+                    int row = goods.Rows.Cast<DataGridViewRow>().Single(r => code.Equals(r.Cells["GoodCode"].Value)).Index;
+                    goods.CurrentCell = goods.Rows[row].Cells["GoodCode"];
+                    typeof(frmQueryGoodsN).GetMethod("dgvExGoodList_CellClick", own).Invoke(form, new object[] { goods, new DataGridViewCellEventArgs(1, row) });
+                    goods.Rows[row].Cells[0].Value = true;
+                    typeof(frmQueryGoodsN).GetMethod("dgvExGoodList_CellContentClick", own).Invoke(form, new object[] { goods, new DataGridViewCellEventArgs(0, row) });
+                    batches.CurrentCell = batches.Rows[0].Cells["BatchNo"];
+                    typeof(frmQueryGoodsN).GetMethod("dgvExGoodListBatchNo_CellClick", own).Invoke(form, new object[] { batches, new DataGridViewCellEventArgs(1, 0) });
+                    typeof(frmQueryGoodsN).GetMethod("btnBSure_Click", own).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.Empty(form.GoodList.Single(g => g.GoodCode == code).GoodBatch);
+                }
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_Batch where GoodCode=?c", CommandType.Text, c);
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_BaseInfo where GoodCode=?c", CommandType.Text, c);
             }
         }
 

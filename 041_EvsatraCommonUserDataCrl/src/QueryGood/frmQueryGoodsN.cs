@@ -948,7 +948,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                     object issel = dgvExGoodListBatchNo["SelfSelectB", e.RowIndex].Value;
                     // Batches are matched by the hidden BatchNoOld column together with the
                     // current goodcodes.
-                    string batchNoOld = dgvExGoodListBatchNo["batchNoOld", e.RowIndex].Value.ToString();
+                    string batchNoOld = dgvExGoodListBatchNo["BatchNoOld", e.RowIndex].Value.ToString();
                     // A batch tick changes the stored selection only when the current good is
                     // selected.
                     if (dicSelectedGoods.ContainsKey(goodcodes))
