@@ -1090,8 +1090,8 @@ INSERT INTO `jxc_s_datagridview` (`ColumnName`,`ColumnHeaderName`,`ColumnWidth`,
 ('TrdTime','交易时间',130,4,1,'frmMemMonInAndOut_dgvMemMonHistory',0),
 ('TrdType','交易类型',60,5,1,'frmMemMonInAndOut_dgvMemMonHistory',0),
 ('RecharAmt','充值金额',70,6,1,'frmMemMonInAndOut_dgvMemMonHistory',0),
-('PreAmt','交易前余额',80,7,1,'frmMemMonInAndOut_dgvMemMonHistory',0),
-('TotalAmt','交易后余额',80,8,1,'frmMemMonInAndOut_dgvMemMonHistory',0),
+('PreAmt','赠送金额',80,7,1,'frmMemMonInAndOut_dgvMemMonHistory',0),
+('TotalAmt','交易金额',80,8,1,'frmMemMonInAndOut_dgvMemMonHistory',0),
 ('SaleNo','销售单号',130,9,1,'frmMemMonInAndOut_dgvMemMonHistory',0),
 ('Remark','备注',150,10,1,'frmMemMonInAndOut_dgvMemMonHistory',0);
 -- 会员积分变动记录 (041 MemMonInAndOut/frmMemIntegralInAndOut.cs)
