@@ -545,36 +545,37 @@ namespace Evsatra.Common.SysCommon
         }
 
         /// <summary>
-        /// The precision helpers with the goods' nullable precision (JXC_Trd_ChkList.MftDateAccuracy, 053): none when unset
+        /// The precision helpers with the goods' nullable precision (JXC_Trd_ChkList.MftDateAccuracy, 053): an unset one is
+        /// the month, the columns' default and what the screens read a NULL as (ToSafeInt)
         /// </summary>
         public static DateTime GetDateTimeByAccurate(int? accurate, bool isMftDate, DateTime date)
         {
-            return GetDateTimeByAccurate(accurate ?? Accurate_None, isMftDate, date);
+            return GetDateTimeByAccurate(accurate ?? Accurate_Month, isMftDate, date);
         }
 
         public static bool ValidateGoodDate(DateTime now, DateTime date, int? accurate, bool isMftDate)
         {
-            return ValidateGoodDate(now, date, accurate ?? Accurate_None, isMftDate);
+            return ValidateGoodDate(now, date, accurate ?? Accurate_Month, isMftDate);
         }
 
         public static string GetDateStrByAccurate(int? accurate, bool isMftDate, DateTime date)
         {
-            return GetDateStrByAccurate(accurate ?? Accurate_None, isMftDate, date);
+            return GetDateStrByAccurate(accurate ?? Accurate_Month, isMftDate, date);
         }
 
         public static bool GetDateControlEnable(int? accurate)
         {
-            return GetDateControlEnable(accurate ?? Accurate_None);
+            return GetDateControlEnable(accurate ?? Accurate_Month);
         }
 
         public static string GetDateControlCustomFormat(int? accurate)
         {
-            return GetDateControlCustomFormat(accurate ?? Accurate_None);
+            return GetDateControlCustomFormat(accurate ?? Accurate_Month);
         }
 
         public static bool GetDateControlDropDown(int? accurate)
         {
-            return GetDateControlDropDown(accurate ?? Accurate_None);
+            return GetDateControlDropDown(accurate ?? Accurate_Month);
         }
     }
 

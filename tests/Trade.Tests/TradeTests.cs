@@ -68,7 +68,7 @@ namespace Trade.Tests
             Exec("insert into jxc_good_baseinfo(GoodCode,GoodName,Style,Factory,Unit,StkQty,NewPurcPrice) values(?c,'测试药品','10mg*12','测试药厂','盒',?q,2)", code, stock);
             if (batchNo != null)
             {
-                Exec("insert into jxc_good_batch(GoodCode,BatchNo,StkQty,NewPurcPrice,Status,MftDate,UsefulDate) values(?c,?b,?q,2,1,'2025-01-01','2028-01-01')", code, stock, batchNo);
+                Exec("insert into jxc_good_batch(GoodCode,BatchNo,StkQty,NewPurcPrice,Status,MftDate,UsefulDate,MftDateEx,UsefulDateEx) values(?c,?b,?q,2,1,'2025-01-01','2028-01-01','2025-01-01','2028-01-01')", code, stock, batchNo);
             }
             return code;
         }
@@ -355,6 +355,9 @@ namespace Trade.Tests
             Assert.Equal(-6m, service.GetChkMainModel(no).DiffTotalAmt);
             Assert.Equal(7m, BatchStock(good, batchNo));
             Assert.Equal(7m, GoodStock(good));
+            // the counted batch keeps its dates (a line with no precision of its own is read at the goods' default)
+            Assert.Equal(new DateTime(2025, 1, 1), Convert.ToDateTime(DBHelper.ExecuteScalar("select MftDate from jxc_good_batch where GoodCode=?c", CommandType.Text,
+                new[] { DBFactory.CreateParameter("?c", DbType.String, good) })));
 
             // 反生效 (frmChkMain): the count is taken back, stock returns to the book quantity
             JXC_Trd_ChkMain audited = service.GetChkMainModel(no);
