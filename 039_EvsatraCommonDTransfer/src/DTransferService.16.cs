@@ -21,7 +21,7 @@ namespace Evsatra.Common.DTransfer
             #region 生成新增清单下载信息
             string updOrDel = string.Empty;
             string oper = string.Empty;
-            // For any readType other than Download or Delete, both strings stay empty. The
+            // For any readType other than Download or Update, both strings stay empty. The
             // messages then carry "()" and the text mode writes no operation line, and the XML
             // cllx element is left empty.
             if (readType == ReadType.Download)
@@ -29,7 +29,7 @@ namespace Evsatra.Common.DTransfer
                 updOrDel = "新增";
                 oper = "0、、、\r\n";
             }
-            else if (readType == ReadType.Delete)
+            else if (readType == ReadType.Update)
             {
                 updOrDel = "修改";
                 oper = "1、、、\r\n";
@@ -123,7 +123,7 @@ namespace Evsatra.Common.DTransfer
                     {
                         cllx.InnerText = "1";
                     }
-                    else if (readType == ReadType.Delete)
+                    else if (readType == ReadType.Update)
                     {
                         cllx.InnerText = "2";
                     }
