@@ -48,6 +48,55 @@ namespace CommonLibs.Tests
             }
         }
 
+        private static void Exec(string sql, params object[] values)
+        {
+            DBHelper.ExecuteNonQuery(sql, CommandType.Text, values.Select((v, i) => DBFactory.CreateParameter("?p" + i, v)).ToArray());
+        }
+
+        [Fact]
+        public void PurchaseAndSaleRowsGoIntoTheFileAndAreMarked()
+        {
+            // 043's cycle: a new purchase (RptStatus 1) and a modified sale (4), each a main row and one line
+            Exec("insert into JXC_Trd_BuyMain(InStkNo,RptStatus) values(?p0,1)", "tdt_GJ1");
+            Exec("insert into JXC_Trd_BuyList(ID,InStkNo,GoodCode,GoodArrTime,RptStatus) values(?p0,?p1,?p2,now(),1)", "tdt_BL1", "tdt_GJ1", "000001");
+            Exec("insert into JXC_Trd_SaleMain(SaleNo,TrdTime,RptStatus) values(?p0,now(),4)", "tdt_XS1");
+            Exec("insert into JXC_Trd_SaleList(ID,SaleNo,TrdTime,GoodCode,RptStatus) values(?p0,?p1,now(),?p2,4)", "tdt_SL1", "tdt_XS1", "000001");
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            BuildFileReturnValue ret = null;
+            try
+            {
+                ret = DTransferService.BuildFile(RptStatus.修改上传, dir);
+                Assert.True(ret.isSuccess, ret.strReturnInfo);
+                string[] lines = File.ReadAllLines(Directory.GetFiles(dir).Single());
+                // each record opens with its flag line: 0 new, 1 modified
+                Assert.Equal("0、、、", lines[Array.IndexOf(lines, "tdt_GJ1、、、") - 1]);
+                Assert.Equal("0、、、", lines[Array.IndexOf(lines, "tdt_BL1、、、") - 3]);
+                Assert.Equal("1、、、", lines[Array.IndexOf(lines, "tdt_XS1、、、") - 1]);
+                Assert.Equal("1、、、", lines[Array.IndexOf(lines, "tdt_SL1、、、") - 3]);
+
+                // the rows written are marked as in that file: 2 new, 5 modified
+                Assert.True(DTransferService.UpdateData(ret, DateTime.Now).isSuccess);
+                foreach (var expect in new[] { Tuple.Create("JXC_Trd_BuyMain", "InStkNo", "tdt_GJ1", 2), Tuple.Create("JXC_Trd_BuyList", "ID", "tdt_BL1", 2),
+                    Tuple.Create("JXC_Trd_SaleMain", "SaleNo", "tdt_XS1", 5), Tuple.Create("JXC_Trd_SaleList", "ID", "tdt_SL1", 5) })
+                {
+                    DataTable row = DBHelper.GetDataTable("select RptStatus,RptFileName from " + expect.Item1 + " where " + expect.Item2 + "=?p0", CommandType.Text,
+                        new[] { DBFactory.CreateParameter("?p0", expect.Item3) });
+                    Assert.Equal(expect.Item4, Convert.ToInt32(row.Rows[0][0]));
+                    Assert.Equal(ret.StrFileName, row.Rows[0][1].ToString());
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+                Exec("delete from JXC_Trd_BuyMain where InStkNo=?p0", "tdt_GJ1");
+                Exec("delete from JXC_Trd_BuyList where ID=?p0", "tdt_BL1");
+                Exec("delete from JXC_Trd_SaleMain where SaleNo=?p0", "tdt_XS1");
+                Exec("delete from JXC_Trd_SaleList where ID=?p0", "tdt_SL1");
+                if (ret != null) Exec("delete from JXC_Trs_UploadRecord where RptFileName=?p0", ret.StrFileName ?? "");
+            }
+        }
+
         [Fact]
         public void ServerReplyMarksUploadRecords()
         {
