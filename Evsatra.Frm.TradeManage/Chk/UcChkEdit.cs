@@ -48,7 +48,7 @@ namespace Evsatra.Frm.TradeManage.Chk
                         ChkNo = CommonHandle.GetBillNo("PD" + Global.GetInstance().RegisterNo.ToString("D2"), maxNo.ToString()),
                         ChkTime = now,
                         MakeTime = now,
-                        ChkType = 0,
+                        ChkType = Global.Chk_Part,
                         MakerID = user.ID,
                         MakerName = user.UserName,
                         ChkStaffID = user.ID,
@@ -148,7 +148,7 @@ namespace Evsatra.Frm.TradeManage.Chk
         private bool Save()
         {
             dgvChkList.EndEdit();
-            mainModel.ChkType = cbChkType.SelectedIndex;
+            mainModel.ChkType = cbChkType.SelectedIndex == 1 ? Global.Chk_ALL : Global.Chk_Part;
             mainModel.Remark = txtRemark.Text.Trim();
             decimal total = 0, diffTotal = 0;
             for (int i = 0; i < chkList.Count; i++)

@@ -320,6 +320,23 @@ namespace Trade.Tests
             Assert.Equal(new[] { batchNo }, lines.Select(l => l.BatchNo).ToArray());
         }
 
+        // 库存盘点 → 保存: a new sheet is saved as a partial count (ChkType 2), the type the list names and 合并盘点表 takes
+        [Fact]
+        public void ANewSheetIsSavedAsAPartialCount()
+        {
+            UcChkEdit edit = new UcChkEdit();
+            edit.LoadEdit();
+            try
+            {
+                Assert.True((bool)typeof(UcChkEdit).GetMethod("Save", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, null));
+                Assert.Equal(Global.Chk_Part, new JXC_Trd_ChkService().GetChkMainModel(edit.mainModel.ChkNo).ChkType);
+            }
+            finally
+            {
+                new JXC_Trd_ChkService().DeleteEx(edit.mainModel.ChkNo);
+            }
+        }
+
         // 库存盘点 (UcChkEdit): a partial count saved with the batch picked in frmNExistBatch (GetNBatchExistsInChk,
         // ConvertToChk) counted at 7 of 10, then audited: batch and goods stock follow the count, and a batch
         // already on the sheet is no longer offered; taking the audit back restores the stock.
