@@ -13,6 +13,7 @@ using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.AutPwd;
+using Evsatra.Common.UserDataCrl.DBBackConfig;
 using Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn;
 using Evsatra.Common.UserDataCrl.Purchase;
 using Evsatra.Common.UserDataCrl.QueryGood;
@@ -281,6 +282,28 @@ namespace UserDataCrl.Tests
                 DBHelper.ExecuteNonQuery("delete from JXC_Good_FirstApvTable where GoodName='" + name + "'");
                 DBHelper.ExecuteNonQuery("delete from JXC_Good_BaseInfo where GoodName='" + name + "'");
                 DbConst.GetInstance().DbName = "mysql";
+            }
+        }
+    }
+
+    public class DBBackConfigTests
+    {
+        [Fact]
+        public void SecondSaveInOneOpening_UpdatesTheRecordTheFirstAdded()
+        {
+            using (new ScratchDb("create table jxc_s_dbbackconfig(ID int auto_increment primary key, ISAutoBackup tinyint(1), AutoBackupInterval int, "
+                + "AutoBackupPath varchar(100), ISCloseBackup tinyint(1), LastBackupDate datetime null)"))
+            using (frmDBBackConfig frm = new frmDBBackConfig())
+            {
+                new StyleSet();
+                frm.Show();
+                CheckBox closeBackup = (CheckBox)frm.Controls.Find("ckbCloseBack", true)[0];
+                MethodInfo save = typeof(frmDBBackConfig).GetMethod("Save", BindingFlags.NonPublic | BindingFlags.Instance);
+                closeBackup.Checked = true;
+                save.Invoke(frm, null);
+                closeBackup.Checked = false;
+                save.Invoke(frm, null);
+                Assert.Equal("1 0", DBHelper.ExecuteScalar("select concat(count(*),' ',max(ISCloseBackup)) from jxc_s_dbbackconfig") + "");
             }
         }
     }

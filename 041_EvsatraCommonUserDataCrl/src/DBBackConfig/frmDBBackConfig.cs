@@ -56,8 +56,8 @@ namespace Evsatra.Common.UserDataCrl.DBBackConfig
         }
 
         /// <summary>
-        /// Keeps a single configuration record: the first save adds it and keeps the new model, so
-        /// later saves from this form update it instead of adding another.
+        /// Keeps a single configuration record: the first save adds it and reads it back (with the ID
+        /// the database gave it), so later saves from this form update it instead of adding another.
         /// </summary>
         void Save()
         {
@@ -69,6 +69,7 @@ namespace Evsatra.Common.UserDataCrl.DBBackConfig
                 model.ISCloseBackup = ckbCloseBack.Checked;
                 model.ISAutoBackup = ckbAutoBackup.Checked;
                 dbConfigService.Add(model);
+                model = dbConfigService.GetList("", "")[0];
             }
             else
             {
