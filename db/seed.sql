@@ -282,6 +282,9 @@ INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`C
 ('Temp','01','10-30℃',1,1,NOW()),('Temp','02','≤20℃',2,1,NOW()),('Temp','03','2-10℃',3,1,NOW()),('Hum','01','35%-75%',1,1,NOW()),
 ('OperType','PCQJS','批次启禁售',1,0,NOW()),('OperType','YWCZ','业务操作',2,0,NOW()),('OperType','GLDLOGION','管理端登录',3,0,NOW()),
 ('OperType','GLDCLOSE','管理端关闭',4,0,NOW()),('OperType','XSDLOGION','销售端登录',5,0,NOW()),('OperType','XSDCLOSE','销售端关闭',6,0,NOW());
+-- 损溢理由 (053 LO/SpotCheckOut: GetKeyList "LoReason"; a bill line stores the code, its grids show the name)
+INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`CreateTime`) VALUES
+('LoReason','01','破损',1,1,NOW()),('LoReason','02','过期失效',2,1,NOW()),('LoReason','03','盘盈',3,1,NOW());
 INSERT INTO `jxc_b_position` (`Code`,`Name`,`Type`,`SeqNo`,`CreateTime`) VALUES
 ('01','营业员',1,1,NOW()),('02','质量管理员',2,2,NOW());
 
