@@ -30,7 +30,8 @@ namespace Evsatra.Common.UserDataCrl.SaleMain
         public List<JXC_Trd_SaleMain> GetList(string query, int pageIndex, int pageSize, string order)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select * from jxc_trd_salemain ");
+            // the WinForms till (003) stores a sale's member by MemberID alone, as its return looks the name up by it
+            strSql.Append("select ifnull(jxc_trd_salemain.MemberName, m.Name) as MemberName, jxc_trd_salemain.* from jxc_trd_salemain left join jxc_b_member m on m.ID = jxc_trd_salemain.MemberID ");
             if (query != null && !string.IsNullOrEmpty(query.Trim())) { strSql.Append(" where " + query); }
             if (order != null && !string.IsNullOrEmpty(order.Trim())) { strSql.Append(" order by " + order); }
             strSql.Append(ExcuteDataSql.DataPage(pageIndex, pageSize));

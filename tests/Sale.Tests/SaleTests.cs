@@ -335,6 +335,24 @@ namespace Sale.Tests
             Assert.Equal(2, Count("JXC_Trd_SalePay", "SaleNo='" + saleNo + "'"));
         }
 
+        /// <summary>A member's sale shows the member's name in the till's sale history (F10, 041 frmQuerySaleMain's list).</summary>
+        [Fact]
+        public void MemberSaleShowsTheMemberInTheSaleHistory()
+        {
+            string saleNo = "XSTEST" + DateTime.Now.Ticks;
+            DBHelper.ExecuteNonQuery("insert into JXC_B_Member(Name,CardNo,State,DiscountRate,CreateTime) values ('测试会员','MTEST2',1,100,now())");
+            int id = Convert.ToInt32(DBHelper.ExecuteScalar("select max(ID) from JXC_B_Member where CardNo='MTEST2'"));
+            sql.Add("delete from JXC_B_Member where ID=" + id);
+            int stock = Stock("000002", "B20250301");
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock + " where GoodCode='000002' and BatchNo='B20250301'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+1 where GoodCode='000002'");
+            string error;
+            Assert.True(Post(saleNo, new List<SaleInfo> { Line("000002", "B20250301", 1) }, new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 18, false) },
+                new frmSaleMainService().GetModelMember(id), out error), error);
+            var history = new Evsatra.Common.UserDataCrl.SaleMain.SaleMainService().GetList("SaleNo='" + saleNo + "'", 1, 15, "TrdTime desc");
+            Assert.Equal("测试会员", history.Single().MemberName);
+        }
+
         /// <summary>Without negative stock a line over the stock stops the checkout and nothing is written.</summary>
         [Fact]
         public void CheckoutOverStockIsRefused()

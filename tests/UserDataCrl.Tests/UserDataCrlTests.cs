@@ -94,8 +94,9 @@ namespace UserDataCrl.Tests
         public void AGridWithoutLayout_ShowsItsDataSourcesColumnsAndRows()
         {
             using (new ScratchDb(Table,
-                "create table jxc_trd_salemain(SaleNo varchar(30), DealType int, TrdTime datetime, Payment decimal(18,4), PayType int, OperName varchar(32))",
-                "insert into jxc_trd_salemain values ('S1',1,now(),12.5,0,'张三'),('S2',2,date_sub(now(), interval 1 day),8,0,'李四')"))
+                "create table jxc_trd_salemain(SaleNo varchar(30), DealType int, TrdTime datetime, Payment decimal(18,4), PayType int, OperName varchar(32), MemberID int, MemberName varchar(32))",
+                "create table jxc_b_member(ID int, Name varchar(32))",
+                "insert into jxc_trd_salemain(SaleNo,DealType,TrdTime,Payment,PayType,OperName) values ('S1',1,now(),12.5,0,'张三'),('S2',2,date_sub(now(), interval 1 day),8,0,'李四')"))
             using (frmQuerySaleMain frm = new frmQuerySaleMain())
             {
                 new StyleSet();
