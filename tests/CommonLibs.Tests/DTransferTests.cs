@@ -98,6 +98,50 @@ namespace CommonLibs.Tests
         }
 
         [Fact]
+        public void LossOverflowAndAdjustmentRowsGoIntoTheFileAndAreMarked()
+        {
+            // a new loss line (LoType 0, RptStatus 1), a modified overflow line (LoType 1, 4) and a purchase adjustment (GJ)
+            Exec("insert into JXC_Trd_LOList(ID,LoNo,LoType,GoodCode,EnterTime,RptStatus) values(?p0,?p1,0,?p2,now(),1),(?p3,?p4,1,?p2,now(),4)", "tdt_LL1", "tdt_LO1", "000001", "tdt_LL2", "tdt_LO2");
+            Exec("insert into JXC_Trd_LOMain(LoNo,RptStatus) values(?p0,1),(?p1,4)", "tdt_LO1", "tdt_LO2");
+            Exec("insert into JXC_Trd_StkAdjust(Trdype,TrdMainID,GoodCode,AdjTime,OpratorType,RptStatus) values('GJ',?p0,?p1,now(),2,1)", "tdt_GJ2", "000001");
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            BuildFileReturnValue ret = null;
+            try
+            {
+                ret = DTransferService.BuildFile(RptStatus.修改上传, dir);
+                Assert.True(ret.isSuccess, ret.strReturnInfo);
+                List<string> lines = File.ReadAllLines(Directory.GetFiles(dir).Single()).ToList();
+                // the loss line in section 7 (new), the overflow line in section 9 (modified), the adjustment in section 1
+                int loss = lines.IndexOf("tdt_LO1、、、"), overflow = lines.IndexOf("tdt_LO2、、、"), adjust = lines.IndexOf("tdt_GJ2、、、");
+                Assert.True(lines.IndexOf("7===") < loss && loss < lines.IndexOf("9===") && lines.IndexOf("9===") < overflow, string.Join("\n", lines));
+                Assert.Equal("0、、、", lines[loss - 2]);
+                Assert.Equal("1、、、", lines[overflow - 2]);
+                Assert.True(lines.IndexOf("1===") < adjust && adjust < lines.IndexOf("4==="));
+                Assert.Equal("2、、、", lines[adjust - 2]);
+
+                // marked as in that file: the loss line and its sheet 2, the overflow 5, the adjustment 2
+                Assert.True(DTransferService.UpdateData(ret, DateTime.Now).isSuccess);
+                foreach (var expect in new[] { Tuple.Create("JXC_Trd_LOList", "ID", "tdt_LL1", 2), Tuple.Create("JXC_Trd_LOMain", "LoNo", "tdt_LO1", 2),
+                    Tuple.Create("JXC_Trd_LOList", "ID", "tdt_LL2", 5), Tuple.Create("JXC_Trd_LOMain", "LoNo", "tdt_LO2", 5), Tuple.Create("JXC_Trd_StkAdjust", "TrdMainID", "tdt_GJ2", 2) })
+                {
+                    DataTable row = DBHelper.GetDataTable("select RptStatus,RptFileName from " + expect.Item1 + " where " + expect.Item2 + "=?p0", CommandType.Text,
+                        new[] { DBFactory.CreateParameter("?p0", expect.Item3) });
+                    Assert.Equal(expect.Item4, Convert.ToInt32(row.Rows[0][0]));
+                    Assert.Equal(ret.StrFileName, row.Rows[0][1].ToString());
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+                Exec("delete from JXC_Trd_LOList where ID in (?p0,?p1)", "tdt_LL1", "tdt_LL2");
+                Exec("delete from JXC_Trd_LOMain where LoNo in (?p0,?p1)", "tdt_LO1", "tdt_LO2");
+                Exec("delete from JXC_Trd_StkAdjust where TrdMainID=?p0", "tdt_GJ2");
+                if (ret != null) Exec("delete from JXC_Trs_UploadRecord where RptFileName=?p0", ret.StrFileName ?? "");
+            }
+        }
+
+        [Fact]
         public void ServerReplyMarksUploadRecords()
         {
             string[] names = { "t_ok'1.txt", "t_gone.txt", "t_bad.txt" };

@@ -7,13 +7,14 @@ namespace Evsatra.Busi.Entity
     {
         BaoSun = 0,
         BaoYi = 1,
-        // 数据上传(DTransfer)用到的状态
-        Loading = 2,
-        UnLoading = 3,
+        // 数据上传(DTransfer)用到的状态: its pending reader takes loss rows (LoType 0) as Loading and overflow (1) as
+        // UnLoading, and BuildFile asks for them as 商品月结/财务月结 (sections 7 and 9, as the rebuild writes 损耗/报溢)
+        Loading = BaoSun,
+        UnLoading = BaoYi,
         Person = 4,
         Enterprise = 5,
-        商品月结 = 6,
-        财务月结 = 7,
+        商品月结 = Loading,
+        财务月结 = UnLoading,
         LOSS = BaoSun,
         OVERPLUS = BaoYi,
         LOStatus_损耗单 = BaoSun,
