@@ -30,5 +30,21 @@ namespace Sale.Tests
                 Assert.Equal("admin", form.Casher.LoginName);
             }
         }
+
+        /// <summary>A wrong password gives its message and leaves the dialog open for another try (frmSaleMain reads Casher on OK).</summary>
+        [Fact]
+        public void WrongPasswordKeepsTheDialogOpen()
+        {
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            using (frmLogin form = new frmLogin())
+            {
+                form.Show();
+                Type(form, "txt_username", "admin");
+                Type(form, "txt_password", "wrong");
+                Button login = (Button)typeof(frmLogin).GetField("but_login", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.Equal("用户名或者密码错误，请重新输入！", SaleTests.Answering(login.PerformClick));
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+        }
     }
 }

@@ -284,7 +284,7 @@ namespace Sale.Tests
         }
 
         /// <summary>Runs a step that may show message boxes, answers each with OK and gives back the last text shown.</summary>
-        private static string Answering(Action step)
+        internal static string Answering(Action step)
         {
             string shown = null;
             Timer timer = new Timer { Interval = 100 };

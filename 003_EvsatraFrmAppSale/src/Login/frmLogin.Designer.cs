@@ -173,7 +173,6 @@ namespace Evsatra.Frm.AppSale.Login
             this.but_login.BackColor = System.Drawing.Color.Transparent;
             this.but_login.BackgroundImage = Properties.Resources.btn_down;
             this.but_login.ControlState = CCWin.SkinClass.ControlState.Normal;
-            this.but_login.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.but_login.DownBack = Properties.Resources.btn;
             this.but_login.Image = Properties.Resources.btn;
             this.but_login.ImageSize = new System.Drawing.Size(264, 38);
