@@ -167,30 +167,14 @@ namespace Evsatra.Common.SysCommon
 
         #region 编码名称
 
-        //商品类型名称, from the goods-type table when it is loaded
+        //商品类型名称 (GoodType 0 药品, 1 器械, ...); the goods-type table (GoodsTypeList) holds the drug categories (DrugType)
         public static string GetGoodTypeName(int goodType)
         {
-            if (GoodsTypeList != null)
-            {
-                JXC_B_GoodsType type = GoodsTypeList.FirstOrDefault(t => t.Code == goodType);
-                if (type != null)
-                {
-                    return type.Name;
-                }
-            }
             return NameOf(new ComboBoxItemService().GetGoodType(-1), goodType);
         }
 
         public static int GetGoodTypeValue(string goodTypeName)
         {
-            if (GoodsTypeList != null)
-            {
-                JXC_B_GoodsType type = GoodsTypeList.FirstOrDefault(t => t.Name == goodTypeName);
-                if (type != null)
-                {
-                    return type.Code;
-                }
-            }
             return new ComboBoxItemService().GetGoodTypeValue(goodTypeName);
         }
 

@@ -30,6 +30,27 @@ namespace SysCommon.Tests
         }
     }
 
+    public class GoodTypeTests
+    {
+        // 商品类型 columns and the goods editor: GoodType codes and names, also once the login has loaded the drug
+        // categories (GoodsTypeList: 01 西药, 03 中药饮片) that share some codes and names with them
+        [Fact]
+        public void GoodTypeNamesAndCodesAreTheGoodsKinds()
+        {
+            List<JXC_B_GoodsType> loaded = Global.GoodsTypeList;
+            Global.GoodsTypeList = new List<JXC_B_GoodsType> { new JXC_B_GoodsType { Code = 1, Name = "西药" }, new JXC_B_GoodsType { Code = 3, Name = "中药饮片" } };
+            try
+            {
+                Assert.Equal("器械", Global.GetGoodTypeName(1));
+                Assert.Equal(5, Global.GetGoodTypeValue("中药饮片"));
+            }
+            finally
+            {
+                Global.GoodsTypeList = loaded;
+            }
+        }
+    }
+
     public class DateAccuracyTests
     {
         [Fact]
