@@ -383,6 +383,7 @@ namespace Trade.Tests
             Assert.False(service.GetChkMainModel(no).ChkState);
             Assert.Equal(10m, BatchStock(good, batchNo));
             Assert.Equal(10m, GoodStock(good));
+            service.DeleteEx(no);
         }
 
         // 调拨出库 (UcDisDrugEdit): the bill saved with a line, then audited with the sale record and batch the
