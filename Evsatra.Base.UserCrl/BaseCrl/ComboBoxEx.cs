@@ -21,12 +21,21 @@ namespace Evsatra.Base.UserCrl.BaseCrl
         }
 
         /// <summary>
-        /// 选中项的值；null when nothing is selected. Setting a value no entry holds clears the selection.
+        /// 选中项的值；null when nothing is selected or the placeholder entry (ComboBoxItem of value -1,
+        /// "请选择"/"全部") is. Setting a value no entry holds clears the selection; -1 selects the placeholder.
         /// </summary>
         [Browsable(false)]
         public object SelectedValueEX
         {
-            get { return SelectedIndex < 0 ? null : ValueOf(Items[SelectedIndex]); }
+            get
+            {
+                if (SelectedIndex < 0)
+                {
+                    return null;
+                }
+                object value = ValueOf(Items[SelectedIndex]);
+                return Items[SelectedIndex] is ComboBoxItem && Convert.ToString(value) == "-1" ? null : value;
+            }
             set
             {
                 string text = Convert.ToString(value);

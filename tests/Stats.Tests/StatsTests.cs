@@ -1,8 +1,10 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
+using Evsatra.Base.UserCrl.BaseCrl;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
@@ -97,6 +99,27 @@ namespace Stats.Tests
 
             service.DelLog(code, "YQLogin");
             Assert.Equal(0, service.GetLogListCount("OperName='" + code + "'", null));
+        }
+
+        [Fact]
+        public void LogQueryWithItsDefaultFiltersListsTheEntries()
+        {
+            // 操作日志查询's 查询 with 操作员 "请选择" and 操作类型 "全部" (the placeholders) filters by time alone
+            LogService service = new LogService();
+            service.AddLog(new JXC_S_Log { ID = Guid.NewGuid().ToString("N"), OperID = 1, OperName = code, OperTime = DateTime.Now, OperType = "YWCZ", RecordID = "", Remark = code });
+            try
+            {
+                using (frmLog form = new frmLog())
+                {
+                    form.Show();
+                    typeof(frmLog).GetMethod("btnQuery_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.NotEqual(0, ((WinFormPager)form.Controls.Find("page_list", true)[0]).RecordCount);
+                }
+            }
+            finally
+            {
+                service.DelLog(code, code);
+            }
         }
 
         [Fact]
