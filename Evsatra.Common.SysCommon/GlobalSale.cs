@@ -32,12 +32,22 @@ namespace Evsatra.Common.SysCommon
         //打印机名称 (appSettings PrintName, saved by AppConfigControl.SetAppPrint)
         public string PrintName { get; set; }
 
+        private string saleNo;
         /// <summary>
-        /// 销售流水号: a new number on every read, "XS0" + the register number (two digits or more)
+        /// 销售流水号 of the sale in progress, "XS0" + the register number (two digits or more): drawn once and
+        /// kept (through a hold and its resumption) until a sale is saved under it; the next read then draws the next
         /// </summary>
         public string MaxSaleNO
         {
-            get { return CommonService.GetInstance().GetNewSaleNo("XS0" + CashRegisterNO.ToString("D2")); }
+            get
+            {
+                if (saleNo == null || DBHelper.ExecuteScalar("select 1 from JXC_Trd_SaleMain where SaleNo=?SaleNo", CommandType.Text,
+                    new[] { DBFactory.CreateParameter("?SaleNo", saleNo) }) != null)
+                {
+                    saleNo = CommonService.GetInstance().GetNewSaleNo("XS0" + CashRegisterNO.ToString("D2"));
+                }
+                return saleNo;
+            }
         }
 
         //挂单号

@@ -174,6 +174,49 @@ namespace Sale.Tests
             Assert.DoesNotContain(pending.GetList("state = false", null), x => x.SpdSeqNo == spdNo);
         }
 
+        /// <summary>A sale held at the till (F5) and taken back: the held order, the resumed order, the screen and the
+        /// sale saved under the screen's number (as frmCheckout saves it) carry one number; the next sale takes the next.</summary>
+        [Fact]
+        public void HeldAndResumedSaleKeepsItsNumber()
+        {
+            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (frmSaleMain form = new frmSaleMain())
+            {
+                GlobalSale.GetInstance().ISNeedNewSale = true;
+                typeof(frmSaleMain).GetMethod("BindList", f).Invoke(form, new object[] { Line("000002", "B20250301", 1), 0 });
+                Label shown = (Label)typeof(frmSaleMain).GetField("lblSaleBillNo", f).GetValue(form);
+                string saleNo = shown.Text;
+                Answering(() => typeof(frmSaleMain).GetMethod("PendingOrder", f).Invoke(form, null));
+                JXC_Trd_SuspendMain held = new PendingOrderService().GetList("OSaleNo='" + saleNo + "'", null).Single();
+                sql.Add("delete from JXC_Trd_SuspendMain where SpdSeqNo='" + held.SpdSeqNo + "'");
+                sql.Add("delete from JXC_Trd_SuspendList where SpdSeqNo='" + held.SpdSeqNo + "'");
+
+                // F5 again: frmPendingOrder opens, the held order is picked
+                Timer pick = new Timer { Interval = 100 };
+                pick.Tick += (s, e) =>
+                {
+                    frmPendingOrder pending = Application.OpenForms.OfType<frmPendingOrder>().FirstOrDefault();
+                    DataGridView grid = pending == null ? null : (DataGridView)typeof(frmPendingOrder).GetField("dgvExOrderList", f).GetValue(pending);
+                    if (grid == null || grid.Rows.Count == 0) return;
+                    pick.Stop();
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((JXC_Trd_SuspendMain)r.DataBoundItem).SpdSeqNo == held.SpdSeqNo).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    typeof(frmPendingOrder).GetMethod("btnSelect_Click", f).Invoke(pending, new object[] { null, null });
+                };
+                pick.Start();
+                typeof(frmSaleMain).GetMethod("CanclePending", f).Invoke(form, null);
+                pick.Dispose();
+
+                Assert.Equal(saleNo, new PendingOrderService().GetList("SpdSeqNo='" + held.SpdSeqNo + "'", null).Single().RmvSpdSaleNo);
+                Assert.Equal(saleNo, shown.Text);
+                int stock = Stock("000002", "B20250301");
+                sql.Add("update JXC_Good_Batch set StkQty=" + stock + " where GoodCode='000002' and BatchNo='B20250301'");
+                sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+1 where GoodCode='000002'");
+                string error;
+                Assert.True(Post(saleNo, new List<SaleInfo> { Line("000002", "B20250301", 1) }, new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 18, false) }, null, out error), error);
+                Assert.Equal(long.Parse(saleNo.Substring(3)) + 1, long.Parse(GlobalSale.GetInstance().MaxSaleNO.Substring(3)));
+            }
+        }
+
         /// <summary>A held order taken back through frmPendingOrder (F5) brings its lines' list price (OldPrice), which checkout's 优惠前 sums.</summary>
         [Fact]
         public void ResumedHeldOrderKeepsTheListPrice()
