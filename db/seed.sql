@@ -289,6 +289,9 @@ INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`C
 INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`CreateTime`) VALUES
 ('FaceCase','01','合格',1,1,NOW()),('FaceCase','02','不合格',2,1,NOW()),('PackCase','01','合格',1,1,NOW()),('PackCase','02','不合格',2,1,NOW()),
 ('QltyCase','01','合格',1,1,NOW()),('QltyCase','02','不合格',2,1,NOW()),('VerifyRst','01','同意入库',1,1,NOW()),('VerifyRst','02','不同意入库',2,1,NOW());
+-- 退货原因 (053 购进退出/销售退入: GetReturnType "RtnRsn"; a bill stores the code as its int ReturnType, so the codes are plain numbers)
+INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`CreateTime`) VALUES
+('RtnRsn','1','质量问题',1,1,NOW()),('RtnRsn','2','破损',2,1,NOW()),('RtnRsn','3','近效期',3,1,NOW()),('RtnRsn','4','其他',4,1,NOW());
 INSERT INTO `jxc_b_position` (`Code`,`Name`,`Type`,`SeqNo`,`CreateTime`) VALUES
 ('01','营业员',1,1,NOW()),('02','质量管理员',2,2,NOW());
 

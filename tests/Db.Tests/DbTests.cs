@@ -69,7 +69,7 @@ namespace Db.Tests
             Assert.Equal(1, Convert.ToInt32(batch["Status"]));
             Assert.Equal(100, Convert.ToInt32(batch["StkQty"].ToString()));
             Assert.Equal("盒", DBHelper.ExecuteScalar("select Name from JXC_B_CalculateUnit where IsPackUnit='1' order by SeqNo"));
-            foreach (string dataType in new[] { "Client", "Dept", "OperType", "Temp", "Hum", "LoReason", "FaceCase", "PackCase", "QltyCase", "VerifyRst" })
+            foreach (string dataType in new[] { "Client", "Dept", "OperType", "Temp", "Hum", "LoReason", "FaceCase", "PackCase", "QltyCase", "VerifyRst", "RtnRsn" })
             {
                 Assert.NotEqual(0L, Convert.ToInt64(DBHelper.ExecuteScalar("select count(*) from JXC_B_DataLib where DataType='" + dataType + "'")));
             }
