@@ -1899,15 +1899,15 @@ INSERT INTO `jxc_s_datagridview` (`ColumnName`,`ColumnHeaderName`,`ColumnWidth`,
 ('GoodType','商品类型',70,17,1,'frmSaleDrugMain_dgvRcpList',0),('ChkState','结账状态',70,18,1,'frmSaleDrugMain_dgvRcpList',0);
 -- 开方售药 编辑 (053 SaleDrug/UcSaleDrugEdit)
 INSERT INTO `jxc_s_datagridview` (`ColumnName`,`ColumnHeaderName`,`ColumnWidth`,`ColumnSqo`,`ColumnVisible`,`DgvName`,`IsLockCol`) VALUES
-('GoodCode','商品编码',80,1,1,'UcDrugDispEdit_dgvRcpList',0),('GoodName','商品名称',150,2,1,'UcDrugDispEdit_dgvRcpList',0),
-('DrugName','通用名称',120,3,1,'UcDrugDispEdit_dgvRcpList',0),('Style','规格',90,4,1,'UcDrugDispEdit_dgvRcpList',0),
-('DoesType','剂型',70,5,1,'UcDrugDispEdit_dgvRcpList',0),('Factory','生产厂家',150,6,1,'UcDrugDispEdit_dgvRcpList',0),
-('BatchNo','批号',80,7,1,'UcDrugDispEdit_dgvRcpList',0),('MftDateEx','生产日期',80,8,1,'UcDrugDispEdit_dgvRcpList',0),
-('UsefulDateEx','有效日期',80,9,1,'UcDrugDispEdit_dgvRcpList',0),('RcpQty','单方数量',70,10,1,'UcDrugDispEdit_dgvRcpList',0),
-('Quantity','总数量',70,11,1,'UcDrugDispEdit_dgvRcpList',0),('Unit','单位',50,12,1,'UcDrugDispEdit_dgvRcpList',0),
-('IsRetailUnit','拆零',50,13,1,'UcDrugDispEdit_dgvRcpList',0),('Price','售价',70,14,1,'UcDrugDispEdit_dgvRcpList',0),
-('TotalAmt','合计金额',80,15,1,'UcDrugDispEdit_dgvRcpList',0),('MonCode','监管码',60,16,1,'UcDrugDispEdit_dgvRcpList',0),
-('GoodType','商品类型',70,17,1,'UcDrugDispEdit_dgvRcpList',0),('ChkState','结账状态',70,18,1,'UcDrugDispEdit_dgvRcpList',0);
+('GoodCode','商品编码',80,1,1,'UcSaleDrugEdit_dgvRcpList',0),('GoodName','商品名称',150,2,1,'UcSaleDrugEdit_dgvRcpList',0),
+('DrugName','通用名称',120,3,1,'UcSaleDrugEdit_dgvRcpList',0),('Style','规格',90,4,1,'UcSaleDrugEdit_dgvRcpList',0),
+('DoesType','剂型',70,5,1,'UcSaleDrugEdit_dgvRcpList',0),('Factory','生产厂家',150,6,1,'UcSaleDrugEdit_dgvRcpList',0),
+('BatchNo','批号',80,7,1,'UcSaleDrugEdit_dgvRcpList',0),('MftDateEx','生产日期',80,8,1,'UcSaleDrugEdit_dgvRcpList',0),
+('UsefulDateEx','有效日期',80,9,1,'UcSaleDrugEdit_dgvRcpList',0),('RcpQty','单方数量',70,10,1,'UcSaleDrugEdit_dgvRcpList',0),
+('Quantity','总数量',70,11,1,'UcSaleDrugEdit_dgvRcpList',0),('Unit','单位',50,12,1,'UcSaleDrugEdit_dgvRcpList',0),
+('IsRetailUnit','拆零',50,13,1,'UcSaleDrugEdit_dgvRcpList',0),('Price','售价',70,14,1,'UcSaleDrugEdit_dgvRcpList',0),
+('TotalAmt','合计金额',80,15,1,'UcSaleDrugEdit_dgvRcpList',0),('MonCode','监管码',60,16,1,'UcSaleDrugEdit_dgvRcpList',0),
+('GoodType','商品类型',70,17,1,'UcSaleDrugEdit_dgvRcpList',0),('ChkState','结账状态',70,18,1,'UcSaleDrugEdit_dgvRcpList',0);
 -- 拆零库存管理 (053 Retail/User/ucRetailManage)
 INSERT INTO `jxc_s_datagridview` (`ColumnName`,`ColumnHeaderName`,`ColumnWidth`,`ColumnSqo`,`ColumnVisible`,`DgvName`,`IsLockCol`) VALUES
 ('GoodCode','商品编码',80,1,1,'frmRetailManager_dgvRetailList',0),

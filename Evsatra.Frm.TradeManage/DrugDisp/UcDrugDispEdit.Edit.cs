@@ -39,6 +39,8 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
                 lbSignID.Visible = Global.GetInstance().IsUseMonCode;
                 lbSignIDNum.Visible = Global.GetInstance().IsUseMonCode;
                 BindCmBox();
+                StyleSet.SetDataGridView(dgvDrugDispList);
+                Evsatra.Common.UserDataCrl.SetCol.frmSetDgvCol.RefreshCoulums(dgvDrugDispList, "UcDrugDispEdit_" + dgvDrugDispList.Name, StyleSet.dgvWidth_Emb);
                 CommonUtil.SetControlFocus(txtClient);
                 // Each mode below shows again only what it allows.
                 btnAddMain.Visible = false;

@@ -44,6 +44,8 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                 lbSignID.Visible = Global.GetInstance().IsUseMonCode;
                 lbSignIDNum.Visible = Global.GetInstance().IsUseMonCode;
                 BindCmBox();
+                StyleSet.SetDataGridView(dgvRcpList);
+                frmSetDgvCol.RefreshCoulums(dgvRcpList, "UcSaleDrugEdit_" + dgvRcpList.Name, StyleSet.dgvWidth_Emb);
                 CommonUtil.SetControlFocus(txtClient);
                 // Each mode below shows again only what it allows.
                 btnAddMain.Visible = false;
@@ -704,7 +706,7 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                 frmSetDgvCol frm = new frmSetDgvCol(dgvRcpList);
                 // The settings key is prefixed with this control's name, so this grid's saved
                 // layout is kept apart from other screens that reuse the same grid name.
-                frm.OuterDgvName = "UcDrugDispEdit_" + dgvRcpList.Name;
+                frm.OuterDgvName = "UcSaleDrugEdit_" + dgvRcpList.Name;
                 DialogResult rs = frm.ShowDialog();
 
                 // The grid is only re-laid out when the dialog is confirmed. Cancelling leaves the
