@@ -107,7 +107,7 @@ namespace Evsatra.Common.SysCommon
         {
             bool b;
             int i;
-            MCDBuildFilePath = getKeyValue("MCDBuildFilePath", Application.StartupPath + "\\MonCode", "监管码文件生成路径", "string");
+            MCDBuildFilePath = getKeyValue("MCDBuildFilePath", "", "监管码文件生成路径", "string");
             SafeCodeCompanyNum = getKeyValue("SafeCodeCompanyNum", "", "码上安全企业编号", "string");
             bool.TryParse(getKeyValue("EnableSafeCode", "0", "是否启用码上安全", "Boolean"), out b); EnableSafeCode = b;
             bool.TryParse(getKeyValue("GiftSetButtonEnable", "1", "赠品设置按钮是否可用", "Boolean"), out b); GiftSetButtonEnable = b;

@@ -226,6 +226,32 @@ namespace BaseInfo.Tests
             }
         }
 
+        // 参数设置 after another program (here the test runner) read the settings first: the report folder it shows is
+        // one the screen's check takes in any program (none, or a folder that exists).
+        [Fact]
+        public void TheReportFolderStoredByTheFirstReaderPassesTheSaveCheck()
+        {
+            Global global = Global.GetInstance();
+            string folder = global.MCDBuildFilePath;
+            Client.Run("delete from JXC_S_DataParam where ColumnName='MCDBuildFilePath'");
+            try
+            {
+                global.MCDBuildFilePath = ((Global)Activator.CreateInstance(typeof(Global), true)).MCDBuildFilePath;
+                using (frmDataParamEdit form = new frmDataParamEdit())
+                {
+                    form.Show();
+                    string shown = Client.Field<Control>(form, "txtMcdPath").Text;
+                    Assert.True(shown == "" || Directory.Exists(shown), shown);
+                    Assert.Equal("保存成功！", Dialogs.Answering(() => Client.Call(form, "btnSave_Click", null, EventArgs.Empty)));
+                }
+            }
+            finally
+            {
+                global.MCDBuildFilePath = folder;
+                global.UpdateList();
+            }
+        }
+
         // 满赠活动: a campaign is saved with its goods and gifts; saving it again replaces both lists; once a sale has
         // used it, it counts as used.
         [Fact]
