@@ -4802,6 +4802,10 @@ CREATE TABLE `SyncData` (
   PRIMARY KEY (`id`)
 );
 
+-- operadatawcf: the sold/received lines queued for the WCF upload (the till writes them at checkout; 002 creates it at its
+-- start with 018's OperaDataLocalTableCreate, in the same form, which a till started first on a fresh load did not have)
+CREATE TABLE IF NOT EXISTS operadatawcf (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY, OperaType int, OperaTime varchar(20), OrderNo varchar(50), OrderTime varchar(20), SupplierName varchar(150), GoodCode varchar(50), GoodName varchar(150), Factory varchar(150), ConvertRate varchar(50), BatchNo varchar(50), MftDate varchar(20), UsefulDate varchar(20), Unit varchar(20), Style varchar(50), ApvNo varchar(50), Quantity decimal(18,4), Price decimal(18,4), TotalAmt decimal(18,4), IsUpload int NOT NULL DEFAULT 0);
+
 -- operadata: the usage records the till (003) and the management client (002) write on closing (002 reads back Type 2)
 CREATE TABLE `operadata` (
   `RegCode` VARCHAR(30),
