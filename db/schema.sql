@@ -3169,13 +3169,14 @@ CREATE TABLE `jxc_trd_purchaselist` (
   `FirstChkTime` DATETIME NULL,
   `AdjSubmitTime` DATETIME NULL,
   `BatchNo` VARCHAR(100),
-  `MftDate` DATETIME NULL,
-  `UsefulDate` DATETIME NULL,
+  `MftDate` VARCHAR(100),
+  `UsefulDate` VARCHAR(100),
   `SPID` VARCHAR(100),
   `OldPrice` DECIMAL(18,4) DEFAULT 0,
   `SalePrice` DECIMAL(18,4) DEFAULT 0,
   `BusiPrice` DECIMAL(18,4) DEFAULT 0,
   `PriceSum` DECIMAL(18,4) DEFAULT 0,
+  `GoodCodePick` TEXT,
   `ApvNoPick` TEXT,
   `GoodNamePick` TEXT,
   `StylePick` TEXT,
@@ -3213,6 +3214,7 @@ CREATE TABLE `jxc_trd_purchasemain` (
   `AdjSubmitTime` DATETIME NULL,
   `IsVisible` TINYINT(1) DEFAULT 0,
   `OrderNo` VARCHAR(100),
+  `OrderSource` INT DEFAULT 0,
   `rptstatus` INT DEFAULT 0
 );
 

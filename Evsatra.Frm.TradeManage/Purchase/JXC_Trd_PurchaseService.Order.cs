@@ -38,10 +38,13 @@ namespace Evsatra.Frm.TradeManage.Purchase
             return DBHelper.ExecuteNonQueryTran(arrSql);
         }
 
+        /// <summary>
+        /// 保存明细: a new line, or one the editor stored before (an imported line given its good, a draft saved again)
+        /// replaced under its Id, keeping the supplier's text it came with
+        /// </summary>
         public bool AddPurchaseList(JXC_Trd_PurchaseList list)
         {
-            if (string.IsNullOrEmpty(list.Id)) list.Id = Guid.NewGuid().ToString();
-            return DBHelper.ExecuteNonQuery(GetListAddSql(list), CommandType.Text) > 0;
+            return AddPurchaseListPick(new List<JXC_Trd_PurchaseList> { list });
         }
 
         public bool DeletePurList(object id)
@@ -146,15 +149,20 @@ namespace Evsatra.Frm.TradeManage.Purchase
         }
 
         /// <summary>
-        /// 草稿表头 (an order imported from a supplier's pick list)
+        /// 草稿表头 (an order imported from a supplier's pick list): the header the editor saved under that number is
+        /// updated, else one is added; with its order number and source
         /// </summary>
         public bool AddPurchaseMainPick(JXC_Trd_PurchaseMain model)
         {
-            return AddPurchaseMain(model);
+            if (!(GetPurchaseMainModel(model.PurNo) == null ? AddPurchaseMain(model) : UpdatePurchaseMain(model))) return false;
+            return DBHelper.ExecuteNonQuery("update JXC_Trd_PurchaseMain set OrderNo=?OrderNo,OrderSource=?OrderSource where PurNo=?PurNo", CommandType.Text,
+                new[] { DBFactory.CreateParameter("?OrderNo", DbType.String, model.OrderNo), DBFactory.CreateParameter("?OrderSource", DbType.Int32, model.OrderSource),
+                    DBFactory.CreateParameter("?PurNo", DbType.String, model.PurNo) }) > 0;
         }
 
         /// <summary>
-        /// 草稿明细: the lines with the supplier's own text (the *Pick columns) they were imported with
+        /// 草稿明细: the lines with the supplier's own text (the *Pick columns) they were imported with, each replacing
+        /// a stored line of its Id
         /// </summary>
         public bool AddPurchaseListPick(List<JXC_Trd_PurchaseList> list)
         {
@@ -162,11 +170,12 @@ namespace Evsatra.Frm.TradeManage.Purchase
             foreach (var l in list.Where(l => l != null))
             {
                 if (string.IsNullOrEmpty(l.Id)) l.Id = Guid.NewGuid().ToString();
+                arrSql.Add(new SqlPara { sql = "delete from JXC_Trd_PurchaseList where Id=?Id", paras = new[] { DBFactory.CreateParameter("?Id", DbType.String, l.Id) } });
                 arrSql.Add(new SqlPara { sql = GetListAddSql(l), paras = new DbParameter[0] });
                 arrSql.Add(new SqlPara
                 {
-                    sql = "update JXC_Trd_PurchaseList set ApvNoPick=?ApvNoPick,GoodNamePick=?GoodNamePick,StylePick=?StylePick,UnitPick=?UnitPick,FactoryPick=?FactoryPick,BusiPrice=?BusiPrice where Id=?Id",
-                    paras = new DbParameter[] { DBFactory.CreateParameter("?ApvNoPick", DbType.String, l.ApvNoPick), DBFactory.CreateParameter("?GoodNamePick", DbType.String, l.GoodNamePick),
+                    sql = "update JXC_Trd_PurchaseList set GoodCodePick=?GoodCodePick,ApvNoPick=?ApvNoPick,GoodNamePick=?GoodNamePick,StylePick=?StylePick,UnitPick=?UnitPick,FactoryPick=?FactoryPick,BusiPrice=?BusiPrice where Id=?Id",
+                    paras = new DbParameter[] { DBFactory.CreateParameter("?GoodCodePick", DbType.String, l.GoodCodePick), DBFactory.CreateParameter("?ApvNoPick", DbType.String, l.ApvNoPick), DBFactory.CreateParameter("?GoodNamePick", DbType.String, l.GoodNamePick),
                         DBFactory.CreateParameter("?StylePick", DbType.String, l.StylePick), DBFactory.CreateParameter("?UnitPick", DbType.String, l.UnitPick),
                         DBFactory.CreateParameter("?FactoryPick", DbType.String, l.FactoryPick), DBFactory.CreateParameter("?BusiPrice", DbType.Decimal, l.BusiPrice),
                         DBFactory.CreateParameter("?Id", DbType.String, l.Id) }

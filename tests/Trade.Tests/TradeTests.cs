@@ -34,6 +34,13 @@ namespace Trade.Tests
     {
         private readonly List<string> goods = new List<string>();
 
+        // The WCF client the purchase editor holds (055's TelService) looks its contract up among the loaded assemblies,
+        // which fails once the DevExpress stand-in (it names WPF, absent under Mono) is loaded: looked up before that.
+        static TradeTests()
+        {
+            new Evsatra.TelService.TelService();
+        }
+
         public TradeTests()
         {
             DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
@@ -147,6 +154,49 @@ namespace Trade.Tests
             // the receipt's order picker (frmSelectPurMain) offers it, awaiting receipt, with its line
             Assert.Equal(1, new PurchaseService().GetPurMainCount("PurNo='" + no + "' and state = 0 and ChkState = 1"));
             Assert.Single(new PurchaseService().GetPurListList(no));
+        }
+
+        // 采购订单 导入订单 (UcPurchaseEditN): the header saved (保存), a two-line sheet saved as the order (SaveDraft) and
+        // loaded back (GetDraftList), each line given its good as 选择商品 does (ConvertEntity, AddPurchaseList), checked as
+        // 提交并审核 checks (ValidateDataResult) and audited: one header, whose lines keep the sheet's codes and their goods.
+        [Fact]
+        public void ImportedOrderKeepsItsGoodsAndAudits()
+        {
+            JXC_Trd_PurchaseService service = new JXC_Trd_PurchaseService();
+            string[] codes = { NewGood(), NewGood() };
+            string no = NewCode("CG");
+            JXC_Trd_PurchaseMain main = new JXC_Trd_PurchaseMain { PurNo = no, PurTime = DateTime.Now, MakerID = 1, MakerName = "admin", PurManID = 1, PurManName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Assert.True(service.AddPurchaseMain(main));
+            UcPurchaseEditN screen = new UcPurchaseEditN();
+            screen.LoadEdit(); // as its Load does: a new order on screen
+            Func<string, FieldInfo> field = name => typeof(UcPurchaseEditN).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            Func<string, object[], object> call = (name, args) => typeof(UcPurchaseEditN).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, args);
+            var supplier = (Control)field("txtSupplier").GetValue(screen);
+            supplier.Text = "测试供应商";
+            supplier.Tag = "S1";
+            var sheet = codes.Select((c, i) => new GridViewOrders { OrderNo = "DD" + no, OrderDate = DateTime.Now, GoodCode = "SP" + c, GoodName = "测试药品", Style = "10mg*12",
+                Unit = "盒", Factory = "测试药厂", BatchNo = "P" + i, MftDate = "2025-01-01", UsefulDate = "2028-01-01", Quantity = 10, Price = 2.5m }).ToList();
+            call("SaveDraft", new object[] { new List<List<GridViewOrders>> { sheet }, no });
+            call("GetDraftList", new object[] { no });
+
+            Assert.Equal(1m, Scalar("select count(*) from JXC_Trd_PurchaseMain where PurNo=?c", no));
+            Assert.Equal(1, service.GetPurchaseMainModel(no).OrderSource);
+            var lines = (List<JXC_Trd_PurchaseList>)field("listServerOrders").GetValue(screen);
+            Assert.Equal(codes.Select(c => "SP" + c).OrderBy(c => c), lines.Where(l => l != null).Select(l => l.GoodCodePick).OrderBy(c => c));
+            foreach (JXC_Trd_PurchaseList line in lines.Where(l => l != null))
+            {
+                Assert.True(service.AddPurchaseList((JXC_Trd_PurchaseList)call("ConvertEntity", new object[] { service.GetGoodInfoByGoodCode(line.GoodCodePick.Substring(2)), line, false })));
+            }
+            screen.LoadEdit();
+            Assert.DoesNotContain(((Dictionary<int, string>)call("ValidateDataResult", null)).Values, v => v.Contains("编码为空") || v.Contains("格式错误"));
+
+            Assert.True(service.PickOrderInfoInsert(lines, "DD" + no));
+            main.ChkState = true;
+            main.AuditorID = 1;
+            main.AuditorName = "admin";
+            Assert.True(service.Audit(main));
+            Assert.True(service.GetPurchaseMainModel(no).ChkState);
+            Assert.Equal(codes.OrderBy(c => c), service.GetPurchaseList(no).Select(l => l.GoodCode).OrderBy(c => c));
         }
 
         // 收货验收 (UcBuyInEdit): the receipt saved, a line added (AddBuyInModel), then audited with the batch the
