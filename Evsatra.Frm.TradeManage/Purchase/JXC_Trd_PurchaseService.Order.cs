@@ -64,18 +64,14 @@ namespace Evsatra.Frm.TradeManage.Purchase
         }
 
         /// <summary>
-        /// 生成药品采购单: the picked lines (replacing those the editor stored line by line) and the order's total and
+        /// 生成药品采购单: the picked lines with their supplier's text (replacing those the editor stored line by line) and the order's total and
         /// order number; its State stays 待入库 (0) for the receipt to pick it
         /// </summary>
         public bool PickOrderInfoInsert(List<JXC_Trd_PurchaseList> purLists, string orderNo)
         {
             string purNo = purLists.First(l => l != null).PurNo;
             List<SqlPara> list = new List<SqlPara> { new SqlPara { sql = "delete from JXC_Trd_PurchaseList where PurNo=?PurNo", paras = new[] { DBFactory.CreateParameter("?PurNo", DbType.String, purNo) } } };
-            list.AddRange(purLists.Where(l => l != null).Select(l =>
-            {
-                if (string.IsNullOrEmpty(l.Id)) l.Id = Guid.NewGuid().ToString();
-                return new SqlPara { sql = GetListAddSql(l), paras = new DbParameter[0] };
-            }));
+            list.AddRange(purLists.Where(l => l != null).SelectMany(ListPickSql));
             var amt = purLists.Sum(l => l == null ? 0 : l.Quantity * l.Price);
             list.Add(new SqlPara { sql = string.Format("update JXC_Trd_PurchaseMain set TotalAmt='{0}',OrderNo='{1}' where PurNo='{2}'", amt,
                 EscapeSqlLiteral(orderNo), EscapeSqlLiteral(purNo)), paras = new DbParameter[0] });
@@ -166,22 +162,24 @@ namespace Evsatra.Frm.TradeManage.Purchase
         /// </summary>
         public bool AddPurchaseListPick(List<JXC_Trd_PurchaseList> list)
         {
-            List<SqlPara> arrSql = new List<SqlPara>();
-            foreach (var l in list.Where(l => l != null))
-            {
-                if (string.IsNullOrEmpty(l.Id)) l.Id = Guid.NewGuid().ToString();
-                arrSql.Add(new SqlPara { sql = "delete from JXC_Trd_PurchaseList where Id=?Id", paras = new[] { DBFactory.CreateParameter("?Id", DbType.String, l.Id) } });
-                arrSql.Add(new SqlPara { sql = GetListAddSql(l), paras = new DbParameter[0] });
-                arrSql.Add(new SqlPara
+            List<SqlPara> arrSql = list.Where(l => l != null).SelectMany(ListPickSql).ToList();
+            return arrSql.Count == 0 || DBHelper.ExecuteNonQueryTran(arrSql);
+        }
+
+        private IEnumerable<SqlPara> ListPickSql(JXC_Trd_PurchaseList l)
+        {
+            if (string.IsNullOrEmpty(l.Id)) l.Id = Guid.NewGuid().ToString();
+            return new[] {
+                new SqlPara { sql = "delete from JXC_Trd_PurchaseList where Id=?Id", paras = new[] { DBFactory.CreateParameter("?Id", DbType.String, l.Id) } },
+                new SqlPara { sql = GetListAddSql(l), paras = new DbParameter[0] },
+                new SqlPara
                 {
                     sql = "update JXC_Trd_PurchaseList set GoodCodePick=?GoodCodePick,ApvNoPick=?ApvNoPick,GoodNamePick=?GoodNamePick,StylePick=?StylePick,UnitPick=?UnitPick,FactoryPick=?FactoryPick,BusiPrice=?BusiPrice where Id=?Id",
                     paras = new DbParameter[] { DBFactory.CreateParameter("?GoodCodePick", DbType.String, l.GoodCodePick), DBFactory.CreateParameter("?ApvNoPick", DbType.String, l.ApvNoPick), DBFactory.CreateParameter("?GoodNamePick", DbType.String, l.GoodNamePick),
                         DBFactory.CreateParameter("?StylePick", DbType.String, l.StylePick), DBFactory.CreateParameter("?UnitPick", DbType.String, l.UnitPick),
                         DBFactory.CreateParameter("?FactoryPick", DbType.String, l.FactoryPick), DBFactory.CreateParameter("?BusiPrice", DbType.Decimal, l.BusiPrice),
                         DBFactory.CreateParameter("?Id", DbType.String, l.Id) }
-                });
-            }
-            return arrSql.Count == 0 || DBHelper.ExecuteNonQueryTran(arrSql);
+                } };
         }
 
         /// <summary>

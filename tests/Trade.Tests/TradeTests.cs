@@ -196,7 +196,7 @@ namespace Trade.Tests
             main.AuditorName = "admin";
             Assert.True(service.Audit(main));
             Assert.True(service.GetPurchaseMainModel(no).ChkState);
-            Assert.Equal(codes.OrderBy(c => c), service.GetPurchaseList(no).Select(l => l.GoodCode).OrderBy(c => c));
+            Assert.Equal(codes.Select(c => "SP" + c + " " + c).OrderBy(c => c), service.GetPurchaseList(no).Select(l => l.GoodCodePick + " " + l.GoodCode).OrderBy(c => c));
         }
 
         // 收货验收 (UcBuyInEdit): the receipt saved, a line added (AddBuyInModel), then audited with the batch the
