@@ -83,8 +83,8 @@ namespace Evsatra.Common.SysCommon
         public string ComNum { get; set; }
         //积多少分
         public decimal GradeRateFen { get; set; }
-        //积分系数
-        public decimal GradeRate { get; set; }
+        //积分系数 (Global's, under the same key)
+        public decimal GradeRate { get { return Global.GetInstance().GradeRate; } set { Global.GetInstance().GradeRate = value; } }
         //处方验证医师密码
         public bool UserIsDoctor { get; set; }
         //销售端先进先出
@@ -197,8 +197,8 @@ namespace Evsatra.Common.SysCommon
         public int AdMsgFontSize { get; set; }
         //广告语
         public string AdMsg { get; set; }
-        //是否允许负库存销售
-        public bool SaleCanNgtvStk { get; set; }
+        //是否允许负库存销售 (Global's CanNgtvStk, the same key)
+        public bool SaleCanNgtvStk { get { return Global.GetInstance().CanNgtvStk; } set { Global.GetInstance().CanNgtvStk = value; } }
 
         private static GlobalSale instance;
 

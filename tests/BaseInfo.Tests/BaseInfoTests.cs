@@ -197,12 +197,14 @@ namespace BaseInfo.Tests
             }
         }
 
-        // 参数设置: what the screen saves is what the next start reads, the tracing-code report folder included.
+        // 参数设置: what the screen saves is what the next start reads, the tracing-code report folder and 允许负库存交易
+        // (a key the till's settings share) included.
         [Fact]
         public void SavedSystemParametersAreReadBackAtTheNextStart()
         {
             Global global = Global.GetInstance();
             bool memberSpecial = global.IsMemberSpecial;
+            bool negative = global.CanNgtvStk;
             string folder = global.MCDBuildFilePath;
             string temp = Path.GetTempPath().TrimEnd('/');
             try
@@ -211,16 +213,19 @@ namespace BaseInfo.Tests
                 {
                     form.Show();
                     Client.Field<CheckBox>(form, "cbIsMemberSpecial").Checked = !memberSpecial;
+                    Client.Field<CheckBox>(form, "cbCanNgtvStk").Checked = !negative;
                     Client.Field<Control>(form, "txtMcdPath").Text = temp;
                     Assert.Equal("保存成功！", Dialogs.Answering(() => Client.Call(form, "btnSave_Click", null, EventArgs.Empty)));
                 }
                 Global next = (Global)Activator.CreateInstance(typeof(Global), true);
                 Assert.Equal(!memberSpecial, next.IsMemberSpecial);
+                Assert.Equal(!negative, next.CanNgtvStk);
                 Assert.Equal(temp, next.MCDBuildFilePath);
             }
             finally
             {
                 global.IsMemberSpecial = memberSpecial;
+                global.CanNgtvStk = negative;
                 global.MCDBuildFilePath = folder;
                 global.UpdateList();
             }
