@@ -446,7 +446,6 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
             main.CardPayAmt = 0;
             main.CardType = "";
             main.CardNo = "";
-            main.IsSale = true;
             main.Integral = 0;
             main.Remark = txtRemark.Text.Trim();
 
