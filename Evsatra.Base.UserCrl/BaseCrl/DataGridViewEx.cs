@@ -77,6 +77,30 @@ namespace Evsatra.Base.UserCrl.BaseCrl
             base.OnReadOnlyChanged(e);
         }
 
+        /// <summary>
+        /// WinForms shows a check box bound to a number (047 批次启禁售's if(Status=0,1,0) isForbidden) ticked when it is
+        /// not 0; Mono reads only bool or CheckState and shows it unticked, so a click ticks it again. The grid's check
+        /// box columns read a number as that bool.
+        /// </summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            if (e.Column is DataGridViewCheckBoxColumn && e.Column.CellTemplate.GetType() == typeof(DataGridViewCheckBoxCell))
+            {
+                e.Column.CellTemplate = new NumberCheckBoxCell();
+            }
+            base.OnColumnAdded(e);
+        }
+
+        private class NumberCheckBoxCell : DataGridViewCheckBoxCell
+        {
+            protected override object GetValue(int rowIndex)
+            {
+                object value = base.GetValue(rowIndex);
+                TypeCode code = value == null || value is Enum ? TypeCode.Empty : Type.GetTypeCode(value.GetType());
+                return code >= TypeCode.SByte && code <= TypeCode.Decimal ? (object)(Convert.ToDecimal(value) != 0) : value;
+            }
+        }
+
         protected override void OnDataSourceChanged(EventArgs e)
         {
             GenerateColumns();

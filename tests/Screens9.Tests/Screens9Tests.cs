@@ -73,6 +73,38 @@ namespace Screens9.Tests
             }
         }
 
+        // 批次启禁售: a forbidden batch (its stock already off the good) shows ticked; clicking its box re-enables it and
+        // puts its stock back
+        [Fact]
+        public void ClickingAForbiddenBatchsBoxReEnablesItAndPutsItsStockBack()
+        {
+            string code = "JS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DbParameter[] c = { DBFactory.CreateParameter("?c", DbType.String, code) };
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_BaseInfo(GoodCode,GoodName,StkQty) values (?c,'禁售测试药',0)", CommandType.Text, c);
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_Batch(GoodCode,BatchNo,StkQty,Status) values (?c,'JS1',5,0)", CommandType.Text, c);
+            try
+            {
+                using (frmForbiddenAndEnable form = new frmForbiddenAndEnable())
+                {
+                    form.Show();
+                    form.Controls.Find("txtGoodCode", true)[0].Text = code;
+                    typeof(frmForbiddenAndEnable).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    DataGridView grid = (DataGridView)form.Controls.Find("dgvBatchList", true)[0];
+                    DataGridViewCell box = grid.Rows[0].Cells["Forbidden"];
+                    grid.CurrentCell = box;
+                    typeof(DataGridViewCell).GetMethod("OnContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new DataGridViewCellEventArgs(box.ColumnIndex, 0) });
+                    grid.EndEdit();
+                }
+                Assert.Equal(1, Convert.ToInt32(DBHelper.ExecuteScalar("select Status from JXC_Good_Batch where GoodCode=?c", CommandType.Text, c)));
+                Assert.Equal(5, Convert.ToInt32(DBHelper.ExecuteScalar("select StkQty from JXC_Good_BaseInfo where GoodCode=?c", CommandType.Text, c)));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_Batch where GoodCode=?c", CommandType.Text, c);
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_BaseInfo where GoodCode=?c", CommandType.Text, c);
+            }
+        }
+
         // 清斗复核: a remainder typed in the LastQuantity cell's editor and entered is in its row before the screen moves
         // on to 清斗原因, so the cleaned quantity is what was in the drawer less what remains
         [Fact]
