@@ -106,9 +106,20 @@ namespace Evsatra.Frm.StatisticQuery.Profits
                     ? service.GetCount(query, dtStart, dtEnd, true, RateStart, RateEnd)
                     : service.GetCount(query, dtStart, dtEnd);
                 page_list.PageIndex = 1;
-                DataSet dsSum = service.GetSum(query, dtStart, dtEnd);
-                decimal payment = ToDecimal(dsSum, "Payment");
-                decimal buyIn = ToDecimal(dsSum, "BuyInSum");
+                decimal payment, buyIn;
+                if (chkRate.Checked)
+                {
+                    // the totals of the rows within the rate: the list's rows, all pages
+                    DataTable rows = service.GetList(query, dtStart, dtEnd, 1, 0, "", true, RateStart, RateEnd).Tables[0];
+                    payment = rows.Rows.Count == 0 ? 0 : Convert.ToDecimal(rows.Compute("sum(Payment)", ""));
+                    buyIn = rows.Rows.Count == 0 ? 0 : Convert.ToDecimal(rows.Compute("sum(BuyInSum)", ""));
+                }
+                else
+                {
+                    DataSet dsSum = service.GetSum(query, dtStart, dtEnd);
+                    payment = ToDecimal(dsSum, "Payment");
+                    buyIn = ToDecimal(dsSum, "BuyInSum");
+                }
                 lbSumPayment.Text = payment.ToString("f2");
                 lbSumBuyIn.Text = buyIn.ToString("f2");
                 lbSumProfits.Text = (payment - buyIn).ToString("f2");

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
@@ -81,6 +82,30 @@ namespace Stats.Tests
             DataRow sum = new ProfitsService().GetSum("GoodCode='" + code + "'", now.AddMinutes(-1), now.AddMinutes(1)).Tables[0].Rows[0];
             Assert.Equal(5m, Convert.ToDecimal(sum["Payment"]));
             Assert.Equal(3m, Convert.ToDecimal(sum["BuyInSum"]));
+        }
+
+        // 销售利润查询 with 利润率 ticked: the footer totals are those of the sales within the rate
+        [Fact]
+        public void ProfitTotalsFollowTheRateFilter()
+        {
+            AddGoodWithBatch();
+            // two sales of 10 each: 2 at cost 1 (80% profit) and 1 at cost 9 (10%)
+            foreach (int[] sale in new[] { new[] { 2, 1 }, new[] { 1, 9 } })
+            {
+                DBHelper.ExecuteNonQuery("insert into jxc_trd_salelist (ID,SaleNo,GoodCode,GoodName,BatchNo,Quantity,Price,Payment,Cost,IsRetail,TrdTime,SellerID) values (?no,?no,?code,'统计测试药','B1',?qty,5,10,?cost,0,now(),1)",
+                    CommandType.Text, new[] { DBFactory.CreateParameter("?no", "S" + sale[1] + code), DBFactory.CreateParameter("?code", code), DBFactory.CreateParameter("?qty", sale[0]), DBFactory.CreateParameter("?cost", sale[1]) });
+            }
+            using (frmProfits form = new frmProfits())
+            {
+                form.Show();
+                form.Controls.Find("txtGoodCode", true)[0].Text = code;
+                ((CheckBox)form.Controls.Find("chkRate", true)[0]).Checked = true;
+                form.Controls.Find("txtRateStart", true)[0].Text = "50";
+                form.Controls.Find("txtRateEnd", true)[0].Text = "100";
+                typeof(frmProfits).GetMethod("btnQuery_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal("10.00", form.Controls.Find("lbSumPayment", true)[0].Text);
+                Assert.Equal("8.00", form.Controls.Find("lbSumProfits", true)[0].Text);
+            }
         }
 
         [Fact]
