@@ -17,13 +17,14 @@ namespace Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn
 
             #region 近效期药品
             this.tabRemindCloseUsefulNear = new TabPage("近效期药品");
+            // 105 px apart: Mono keeps a radio button 104 px wide whatever its AutoSize, over the next one's circle and digit
             this.rbOverThree = new RadioButton { Text = "3个月内", Location = new Point(10, 10), AutoSize = true, Checked = true };
-            this.rbOverSix = new RadioButton { Text = "6个月内", Location = new Point(90, 10), AutoSize = true };
-            this.rbOverNine = new RadioButton { Text = "9个月内", Location = new Point(170, 10), AutoSize = true };
-            this.rbRange = new RadioButton { Text = "自定义", Location = new Point(250, 10), AutoSize = true };
-            this.timeSpan1 = new Evsatra.Base.UserCrl.BaseCrl.TimeSpan { Location = new Point(320, 4), Size = new Size(260, 28), Visible = false };
-            this.btnSearch = new Button { Text = "查询", Location = new Point(590, 7), Size = new Size(75, 23) };
-            this.lbTip = new Label { Location = new Point(680, 11), AutoSize = true, ForeColor = Color.Red };
+            this.rbOverSix = new RadioButton { Text = "6个月内", Location = new Point(115, 10), AutoSize = true };
+            this.rbOverNine = new RadioButton { Text = "9个月内", Location = new Point(220, 10), AutoSize = true };
+            this.rbRange = new RadioButton { Text = "自定义", Location = new Point(325, 10), AutoSize = true };
+            this.timeSpan1 = new Evsatra.Base.UserCrl.BaseCrl.TimeSpan { Location = new Point(430, 4), Size = new Size(260, 28), Visible = false };
+            this.btnSearch = new Button { Text = "查询", Location = new Point(700, 7), Size = new Size(75, 23) };
+            this.lbTip = new Label { Location = new Point(790, 11), AutoSize = true, ForeColor = Color.Red };
             this.panelTop = TopPanel(this.rbOverThree, this.rbOverSix, this.rbOverNine, this.rbRange, this.timeSpan1, this.btnSearch, this.lbTip);
             this.dgvStockListNear = Grid(
                 this.GoodCode2 = Col("GoodCode2", "GoodCode", "商品码"),
