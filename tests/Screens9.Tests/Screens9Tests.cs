@@ -102,6 +102,7 @@ namespace Screens9.Tests
             {
                 DBHelper.ExecuteNonQuery("delete from JXC_Good_Batch where GoodCode=?c", CommandType.Text, c);
                 DBHelper.ExecuteNonQuery("delete from JXC_Good_BaseInfo where GoodCode=?c", CommandType.Text, c);
+                DBHelper.ExecuteNonQuery("delete from JXC_S_Log where OperType='PCQJS' and Remark like concat(?c,'|%')", CommandType.Text, c);
             }
         }
 
