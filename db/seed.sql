@@ -274,11 +274,12 @@ INSERT INTO `jxc_b_cambist` (`Code`,`Name`,`ConvRatio`,`IsCard`,`SeqNo`,`CreateT
 -- One row per list the base-setting screen offers (its Up/Dn button names); Type is coded two digits a level
 INSERT INTO `jxc_b_datalibtype` (`DataType`,`IsLevel`,`PreLevelCodeLen`,`CreateTime`) VALUES
 ('AdjRsn',0,0,NOW()),('BillType',0,0,NOW()),('CalcUnit',0,0,NOW()),('Category',0,0,NOW()),('Currency',0,0,NOW()),('Dept',0,0,NOW()),('DeptSet',0,0,NOW()),('DoesType',0,0,NOW()),('FaceCase',0,0,NOW()),('GoodsType',0,0,NOW()),('LoReason',0,0,NOW()),('PackCase',0,0,NOW()),('PayType',0,0,NOW()),('Position',0,0,NOW()),('PostSet',0,0,NOW()),('Pretreatment',0,0,NOW()),('QltyCase',0,0,NOW()),('RcpType',0,0,NOW()),('Result',0,0,NOW()),('RtnRsn',0,0,NOW()),('RtnRst',0,0,NOW()),('StmMode',0,0,NOW()),('Type',1,2,NOW()),('UnqlfRsn',0,0,NOW()),('VerifyRst',0,0,NOW()),('YBBXType',0,0,NOW());
+-- (Dept codes are plain numbers: the prescription and dispensing bills store DeptID as an int and select the list by it)
 INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`CreateTime`) VALUES
 ('Type','01','药品',1,1,NOW()),('Type','0101','处方药',2,1,NOW()),('Type','0102','非处方药',3,1,NOW()),
 ('DoesType','01','片剂',1,1,NOW()),('DoesType','02','胶囊剂',2,1,NOW()),('DoesType','03','颗粒剂',3,1,NOW()),('DoesType','04','注射剂',4,1,NOW()),
 ('DrugWay','01','口服',1,1,NOW()),('DrugWay','02','外用',2,1,NOW()),
-('Client','01','个人',1,1,NOW()),('Client','02','医疗机构',2,1,NOW()),('Dept','01','内科',1,1,NOW()),('Dept','02','外科',2,1,NOW()),('Dept','03','儿科',3,1,NOW()),
+('Client','01','个人',1,1,NOW()),('Client','02','医疗机构',2,1,NOW()),('Dept','1','内科',1,1,NOW()),('Dept','2','外科',2,1,NOW()),('Dept','3','儿科',3,1,NOW()),
 ('Temp','01','10-30℃',1,1,NOW()),('Temp','02','≤20℃',2,1,NOW()),('Temp','03','2-10℃',3,1,NOW()),('Hum','01','35%-75%',1,1,NOW()),
 ('OperType','PCQJS','批次启禁售',1,0,NOW()),('OperType','YWCZ','业务操作',2,0,NOW()),('OperType','GLDLOGION','管理端登录',3,0,NOW()),
 ('OperType','GLDCLOSE','管理端关闭',4,0,NOW()),('OperType','XSDLOGION','销售端登录',5,0,NOW()),('OperType','XSDCLOSE','销售端关闭',6,0,NOW());
