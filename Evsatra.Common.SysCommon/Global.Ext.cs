@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
@@ -79,8 +79,39 @@ namespace Evsatra.Common.SysCommon
             set { this._monCodeUKey = value; }
         }
 
-        //是否连接互联网 (set by the launcher)
-        public bool IsConnectInternet { get; set; }
+        //是否连接互联网: whether the server the client talks to (the elralor_service endpoint of the
+        //config) answers; asked once, on the first read, as GlobalSale asks its server
+        public bool IsConnectInternet
+        {
+            get
+            {
+                if (!_isConnectInternet.HasValue)
+                {
+                    try
+                    {
+                        var client = System.Configuration.ConfigurationManager.GetSection("system.serviceModel/client") as System.ServiceModel.Configuration.ClientSection;
+                        var endpoint = client.Endpoints.Cast<System.ServiceModel.Configuration.ChannelEndpointElement>().First(a => a.Name == "elralor_service");
+                        var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(endpoint.Address);
+                        request.Method = "HEAD";
+                        request.Timeout = 3000;
+                        request.GetResponse().Close();
+                        _isConnectInternet = true;
+                    }
+                    catch (System.Net.WebException ex)
+                    {
+                        // an error status is still an answer
+                        _isConnectInternet = ex.Response != null;
+                    }
+                    catch
+                    {
+                        _isConnectInternet = false;
+                    }
+                }
+                return _isConnectInternet.Value;
+            }
+            set { _isConnectInternet = value; }
+        }
+        private bool? _isConnectInternet;
 
         //程序连接串
         public string AppConnStr { get; set; }
