@@ -1013,6 +1013,8 @@ namespace Elralor.Data.Sync.Center.Jst
         public void OrderSingleQuery()
         {
             MethodBase methodInfo = MethodInfo.GetCurrentMethod();
+            // One window, in the order job's cache file, whatever job's settings call this (the menu passes the stock job's).
+            var Sqlite = new SqliteUtil(ConfigHelper.SyncConfig.Configs.First(x => x.Key == "orders.single.query").CacheDbName);
             // The window starts at the last saved StartTime, or six days back on first use. Pages
             // are numbered from 1.
             DateTime startTime = Sqlite.GetKeyValue("StartTime", "Jst", DateTime.Now.AddDays(-6));

@@ -42,7 +42,8 @@ namespace ServicesB.Tests
                     var c = http.GetContext();
                     string body = new StreamReader(c.Request.InputStream, Encoding.UTF8).ReadToEnd();
                     lock (Posts) Posts.Add(c.Request.QueryString["method"] + " " + body);
-                    byte[] reply = Encoding.UTF8.GetBytes("{\"code\":0,\"issuccess\":true,\"msg\":\"\"}");
+                    byte[] reply = Encoding.UTF8.GetBytes(c.Request.QueryString["method"] == "orders.single.query" ? OrdersModifiedIn(body)
+                        : "{\"code\":0,\"issuccess\":true,\"msg\":\"\"}");
                     c.Response.ContentType = "application/json; charset=utf-8";
                     c.Response.OutputStream.Write(reply, 0, reply.Length);
                     c.Response.Close();
@@ -53,6 +54,15 @@ namespace ServicesB.Tests
             File.WriteAllText(Path.Combine(dir, "App.Config"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
                 $"<add key=\"JstUrl\" value=\"http://127.0.0.1:{port}/api/open/query.aspx\" /></appSettings></configuration>");
             return port;
+        }
+
+        /// <summary>The shop's two sent orders, modified a day and an hour ago: those modified in the asked window.</summary>
+        static string OrdersModifiedIn(string body)
+        {
+            var window = Newtonsoft.Json.Linq.JObject.Parse(body);
+            var orders = new[] { 2400101, 2400102 }.Select((id, i) => new { o_id = id, modified = DateTime.Now.AddHours(i == 0 ? -24 : -1).ToString("yyyy-MM-dd HH:mm:ss") })
+                .Where(o => string.CompareOrdinal(o.modified, (string)window["modified_begin"]) >= 0 && string.CompareOrdinal(o.modified, (string)window["modified_end"]) <= 0);
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new { code = 0, issuccess = true, msg = "", has_next = false, orders });
         }
 
         static SqlConfig Job(string key) => ConfigHelper.SyncConfig.Configs.Single(x => x.Key == key);
@@ -71,7 +81,7 @@ namespace ServicesB.Tests
 
         static void DropSnapshots()
         {
-            foreach (var job in new[] { Goods, Stock })
+            foreach (var job in ConfigHelper.SyncConfig.Configs)
                 File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Cache", "Jst", job.CacheDbName));
         }
 
@@ -90,6 +100,7 @@ namespace ServicesB.Tests
         {
             DBHelper.ExecuteNonQuery("delete from jxc_good_baseinfo where GoodCode in ('JST24A','JST24B')");
             DBHelper.ExecuteNonQuery("delete from jxc_s_keyvalue where T='Jst' and K='Wms' and V='24001'");
+            DBHelper.ExecuteNonQuery("delete from jxc_trd_outordermain where OutOrderNo in (2400101,2400102)");
             DropSnapshots();
         }
 
@@ -126,6 +137,21 @@ namespace ServicesB.Tests
             Assert.Contains("\"wms_co_id\":24001", post);
             Assert.Contains("{\"sku_id\":\"JST24A\",\"qty\":30}", post);
             Assert.Contains("{\"sku_id\":\"JST24B\",\"qty\":45}", post);
+        }
+
+        /// <summary>
+        /// The tray menu's 聚水潭同步 (run with the stock job's settings) after a scheduled order download: it asks
+        /// from where the download stopped, so no order is stored twice.
+        /// </summary>
+        [Fact]
+        public void MenuAfterScheduledRunStoresNoOrderTwice()
+        {
+            new JstDataUtil(Job("orders.single.query")).OrderSingleQuery();
+            Assert.Equal("2", DBHelper.ExecuteScalar("select count(*) from jxc_trd_outordermain where OutOrderNo in (2400101,2400102)").ToString());
+            var cms = new System.Windows.Forms.ContextMenuStrip();
+            new JstDataSync().Init(DBFactory.GetConnStr(), cms);
+            cms.Items.OfType<System.Windows.Forms.ToolStripMenuItem>().Single(x => x.Text == "聚水潭同步").PerformClick();
+            Assert.Equal("2", DBHelper.ExecuteScalar("select count(*) from jxc_trd_outordermain where OutOrderNo in (2400101,2400102)").ToString());
         }
     }
 }
