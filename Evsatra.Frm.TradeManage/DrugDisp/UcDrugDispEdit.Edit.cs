@@ -31,6 +31,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
                     btnSaveGood.Enabled = true;
                 }
                 btnEdit.Enabled = commonHandle.IsPermissionMatch(permissions, "修改");
+                btnAddMain.Enabled = commonHandle.IsPermissionMatch(permissions, "新增");
                 btnDel.Enabled = commonHandle.IsPermissionMatch(permissions, "删除");
                 error.Clear();
                 txtPrice.DecimalPlaces = Global.GetInstance().PrcDcPlaceDigit;

@@ -380,7 +380,7 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
             {
                 if (dgvLOList.RowCount > 0)
                 {
-                    if (CommonUtil.ShowQuestion("抽检单审核后不能修改，是否继续？"))
+                    if (CommonUtil.ShowQuestion(BillName + "单审核后不能修改，是否继续？"))
                     {
                         JXC_Trd_LOMain mainModel = GetMainModelFromFrm();
                         // Stock is checked across all lines before anything is written. Declining
@@ -1841,6 +1841,11 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
         /// 单据类型（单号前缀及库存调整类型）：抽检出库 CJ；销毁单 (UcDestroyEdit) 为 XH
         /// </summary>
         protected virtual string BillType { get { return "CJ"; } }
+
+        /// <summary>
+        /// 单据名称（审核提示）：抽检；销毁单 (UcDestroyEdit) 为 销毁
+        /// </summary>
+        protected virtual string BillName { get { return "抽检"; } }
 
         /// <summary>
         /// 获取编号
