@@ -293,6 +293,10 @@ INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`C
 -- 退货原因 (053 购进退出/销售退入: GetReturnType "RtnRsn"; a bill stores the code as its int ReturnType, so the codes are plain numbers)
 INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`CreateTime`) VALUES
 ('RtnRsn','1','质量问题',1,1,NOW()),('RtnRsn','2','破损',2,1,NOW()),('RtnRsn','3','近效期',3,1,NOW()),('RtnRsn','4','其他',4,1,NOW());
+-- 兑换类型 (048 积分兑换设置: GetPrizeMode "PrizeMode") and 兑换方式 (会员积分兑奖记录: GetChangeMode "ChangeMode"): their filters take
+-- the entry's place as the PrizeMode stored, 1 goods and 2 an other reward, so the order is fixed
+INSERT INTO `jxc_b_datalib` (`DataType`,`Code`,`Name`,`SeqNo`,`CanUserModify`,`CreateTime`) VALUES
+('PrizeMode','1','兑换货品',1,0,NOW()),('PrizeMode','2','其他奖励',2,0,NOW()),('ChangeMode','1','商品兑换',1,0,NOW()),('ChangeMode','2','其他奖励',2,0,NOW());
 INSERT INTO `jxc_b_position` (`Code`,`Name`,`Type`,`SeqNo`,`CreateTime`) VALUES
 ('01','营业员',1,1,NOW()),('02','质量管理员',2,2,NOW());
 
@@ -305,9 +309,9 @@ INSERT INTO `jxc_good_baseinfo` (`GoodCode`,`GoodStdCode`,`GoodType`,`DrugType`,
 ('000002','000002',0,2,'板蓝根颗粒','板蓝根颗粒','BLGKL','颗粒剂','10g*20袋','盒','袋',20,'示例药业有限公司','国药准字Z00000002',9,18,1,17,80,1,1,NOW()),
 ('000003','000003',1,0,'医用口罩','医用口罩','YYKZ','','10只','袋','',1,'示例药业有限公司','械注准00000003',3,6,0,5.5,200,0,1,NOW());
 INSERT INTO `jxc_good_batch` (`GoodCode`,`GoodStdCode`,`BatchNo`,`MftDate`,`UsefulDate`,`MftDateEx`,`UsefulDateEx`,`StkQty`,`RetailsStkQty`,`NewPurcPrice`,`Cost`,`FirstCreateTime`,`LastMdfTime`,`Status`) VALUES
-('000001','000001','A20250101','2025-01-01','2027-12-31','2025-01-01','2027-12-31',100,0,8.5,850,NOW(),NOW(),1),
-('000002','000002','B20250301','2025-03-01','2027-02-28','2025-03-01','2027-02-28',80,0,9,720,NOW(),NOW(),1),
-('000003','000003','C20250501','2025-05-01','2028-04-30','2025-05-01','2028-04-30',200,0,3,600,NOW(),NOW(),1);
+('000001','000001','A20250101','2025-01-01','2027-12-31','2025-01-01','2027-12-31',100,0,8.5,8.5,NOW(),NOW(),1),
+('000002','000002','B20250301','2025-03-01','2027-02-28','2025-03-01','2027-02-28',80,0,9,9,NOW(),NOW(),1),
+('000003','000003','C20250501','2025-05-01','2028-04-30','2025-05-01','2028-04-30',200,0,3,3,NOW(),NOW(),1);
 INSERT INTO `jxc_b_member` (`Name`,`Code`,`CardNo`,`MobileNo`,`sex`,`State`,`DiscountRate`,`InitialIntegral`,`TotalIntegral`,`CurrIntegral`,`CreateTime`) VALUES
 ('王五','M0001','M0001','13900000001',1,1,100,0,0,0,NOW()),
 ('赵六','M0002','M0002','13900000002',0,1,95,0,100,100,NOW());
