@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
+using Evsatra.Common.SysCommon;
 using Evsatra.Common.WCF.TSQL;
 using Evsatra.Frm.MemberManage.Integral;
 using Evsatra.Frm.MemberManage.IntegralSet;
@@ -109,6 +112,36 @@ namespace Member.Tests
                 DBHelper.ExecuteNonQuery("delete from JXC_Good_Batch where GoodCode='" + code + "'");
                 DBHelper.ExecuteNonQuery("delete from JXC_Good_BaseInfo where GoodCode='" + code + "'");
                 DBHelper.ExecuteNonQuery("delete from JXC_B_IntegralList where MemberID='" + m.ID + "'");
+                RemoveMember(m);
+            }
+        }
+
+        [Fact]
+        public void StartingAnExchangeAfterANewOneLeavesTheScreenUp()
+        {
+            // UcIntegralPrize: a member's number + Enter, 新 增 (which empties the member and the prize), 开始兑换
+            new StyleSet(); // the main window sets the styles up before any screen opens
+            Global.GetInstance().UserInfo = new JXC_S_User { ID = 1, UserName = "admin" };
+            JXC_B_Member m = AddMember(100, 0);
+            JXC_B_IntegralSet prize = new JXC_B_IntegralSet { ContentDesp = "测试奖励" + m.ID, PrizeMode = 2, IntegralQty = 50, Quantity = 1, PrizeStartTime = DateTime.Now.AddDays(-1), PrizeEndTime = DateTime.Now.AddDays(1), CreateTime = DateTime.Now, EditTime = DateTime.Now, EditUserID = 1 };
+            Assert.True(new JXC_B_IntegralSetService().Add(prize));
+            try
+            {
+                using (frmIntegral form = new frmIntegral())
+                {
+                    form.Show();
+                    UcIntegralPrize uc = (UcIntegralPrize)form.Controls.Find("ucIntegralPrize1", true)[0];
+                    uc.Controls.Find("txtMember", true)[0].Text = m.ID.ToString();
+                    Action<string, EventArgs> on = (name, e) => typeof(UcIntegralPrize).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { null, e });
+                    on("txtMember_KeyDown", new KeyEventArgs(Keys.Return));
+                    on("btnNewIntegral_Click", EventArgs.Empty);
+                    on("btnPrize_Click", EventArgs.Empty);
+                    Assert.Empty(listService.GetIntegralList("MemberID='" + m.ID + "'", ""));
+                }
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_B_IntegralSet where ContentDesp=?c", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, prize.ContentDesp) });
                 RemoveMember(m);
             }
         }

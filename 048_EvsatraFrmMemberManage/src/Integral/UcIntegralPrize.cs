@@ -130,10 +130,10 @@ namespace Evsatra.Frm.MemberManage.Integral
 
         private void btnPrize_Click(object sender, EventArgs e)
         {
-            JXC_B_IntegralList model = GetModelFromFrm();
             JXC_B_IntegralSet set = dgvPrizeGood.GetModelByRow<JXC_B_IntegralSet>(dgvPrizeGood.CurrentRow);
             if (set != null)
             {
+                JXC_B_IntegralList model = GetModelFromFrm();
                 btnPrize.Enabled = false;
                 if (!set.IsSale || model.PrizeMode == 2)
                 {
