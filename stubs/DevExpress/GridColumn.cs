@@ -235,6 +235,12 @@ namespace DevExpress.XtraGrid.Columns
             : base(columns)
         {
         }
+
+        // An index past the end gives null, as the callers' "SortedColumns[1]?." expect, rather than throwing.
+        public new GridColumn this[int index]
+        {
+            get { return index >= 0 && index < Count ? base[index] : null; }
+        }
     }
 
     public class GridColumnSortInfo

@@ -453,8 +453,8 @@ namespace Evsatra.Frm.TradeManage.Purchase
         public void BindGoodList()
         {
             // With an empty PurNo the grid keeps the current in-memory list; only with a PurNo is
-            // it reloaded. The ordering string reads the first two sorted columns, so the grid
-            // must have at least two sort columns set.
+            // it reloaded. The ordering string reads the first two sorted columns; one the grid
+            // lacks reads as null, and with none the lines come unordered.
             if (!string.IsNullOrEmpty(txtPurNo.Text.Trim()))
             {
                 string where = string.Format(" PurNo ='{0}' ", txtPurNo.Text.Trim().Replace("'", "''"));
