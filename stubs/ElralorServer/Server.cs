@@ -1,6 +1,7 @@
 // Stand-in for the cloud API server that 027's ApiBase.ElralorServerUrl (setting "ElralorServer") points at.
-// It answers /api/Sys/GetSysTime and /api/Sys/GetDicData from ElralorServer.data.json, checking the
-// Key/Token headers the client sends; every other path answers 404.
+// It answers /api/Sys/GetSysTime, /api/Sys/GetDicData and /api/ElralorMainDb/GetProductInfo (the goods catalogue)
+// from ElralorServer.data.json, and keeps (and prints) the goods code pairs /api/ElralorMainDb/AddElralorGoodMap
+// posts, checking the Key/Token headers the client sends; every other path answers 404.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +19,7 @@ namespace ElralorServer.Stub
         private readonly HttpListener listener = new HttpListener();
         private readonly JObject data;
         private readonly Dictionary<string, DateTime> issued = new Dictionary<string, DateTime>();
+        private readonly Dictionary<string, Dictionary<string, string>> goodMaps = new Dictionary<string, Dictionary<string, string>>();
 
         public Server(string prefix, string dataFile)
         {
@@ -75,6 +77,34 @@ namespace ElralorServer.Stub
                         return new { ResultCode = "401", Msg = "invalid token" };
                     string type = req.QueryString["dicType"];
                     return new { ResultCode = "200", Data = data["DicData"].Where(d => (string)d["Type"] == type).ToList() };
+                case "/api/ElralorMainDb/GetProductInfo":
+                    lock (issued) if (secret == null || !issued.TryGetValue(key, out time) || token != Md5(secret + time.ToString("yyyyMMddHHmmss")))
+                        return new { ResultCode = "401", Msg = "invalid token" };
+                    string keyword = req.QueryString["keyword"] ?? "", productName = req.QueryString["productName"] ?? "", factoryName = req.QueryString["factoryName"] ?? "";
+                    int pageIndex, pageSize;
+                    int.TryParse(req.QueryString["pageIndex"], out pageIndex);
+                    int.TryParse(req.QueryString["pageSize"], out pageSize);
+                    var found = data["Products"].Where(p => (keyword == "" || new[] { "GoodBarCode", "GoodStdCode", "ApprovalNo", "B_FullLetter" }.Any(f => ((string)p[f] ?? "").Contains(keyword)))
+                        && ((string)p["GoodName"] ?? "").Contains(productName) && ((string)p["FactoryName"] ?? "").Contains(factoryName)).ToList();
+                    return new { ResultCode = "200", Data = found.Count, Data1 = found.Skip((Math.Max(pageIndex, 1) - 1) * pageSize).Take(pageSize).ToList() };
+                case "/api/ElralorMainDb/AddElralorGoodMap":
+                    lock (issued) if (secret == null || !issued.TryGetValue(key, out time) || token != Md5(secret + time.ToString("yyyyMMddHHmmss")))
+                        return new { ResultCode = "401", Msg = "invalid token" };
+                    string regCode = req.QueryString["regCode"] ?? "";
+                    Dictionary<string, string> pairs;
+                    using (var reader = new StreamReader(req.InputStream, Encoding.UTF8))
+                        pairs = JsonConvert.DeserializeObject<Dictionary<string, string>>(reader.ReadToEnd()) ?? new Dictionary<string, string>();
+                    lock (goodMaps)
+                    {
+                        Dictionary<string, string> map;
+                        if (!goodMaps.TryGetValue(regCode, out map)) goodMaps[regCode] = map = new Dictionary<string, string>();
+                        foreach (var pair in pairs)
+                        {
+                            map[pair.Key] = pair.Value;
+                            Console.WriteLine("AddElralorGoodMap {0}: {1} -> {2} ({3} held)", regCode, pair.Key, pair.Value, map.Count);
+                        }
+                    }
+                    return new { ResultCode = "200", Data = pairs.Count > 0 };
             }
             return null;
         }
