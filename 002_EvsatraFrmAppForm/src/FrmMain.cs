@@ -160,6 +160,7 @@ namespace Evsatra.Frm.AppForm
                 Global.CorpTypeCode = infoList[0].CorpTypeCode;
                 Global.CorpTypeName = infoList[0].CorpTypeName;
                 Global.CorpName = infoList[0].CorpName;
+                Global.CorpCode = infoList[0].CorpCode;
                 Global.CorpStatus = infoList[0].Status;
                 Global.CorpLicense = infoList[0].License;
                 return true;
