@@ -92,7 +92,7 @@ namespace Evsatra.Common.SysCommon
                         var client = System.Configuration.ConfigurationManager.GetSection("system.serviceModel/client") as System.ServiceModel.Configuration.ClientSection;
                         var endpoint = client.Endpoints.Cast<System.ServiceModel.Configuration.ChannelEndpointElement>().First(a => a.Name == "elralor_service");
                         var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(endpoint.Address);
-                        request.Method = "HEAD";
+                        request.Method = "GET";
                         request.Timeout = 3000;
                         request.GetResponse().Close();
                         _isConnectInternet = true;

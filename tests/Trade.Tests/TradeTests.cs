@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
+using System.Net;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -531,6 +534,124 @@ namespace Trade.Tests
             DataGridView grid = (DataGridView)picker.Controls.Find("dgvExSeller", true)[0];
             Assert.Equal("本地医药有限公司", Assert.Single((List<JXC_B_Seller>)grid.DataSource).SupplierName);
             picker.Dispose();
+        }
+
+        // 采购订单's 提取 and 单据编号 go on only while Global.IsConnectInternet: true when the config's elralor_service
+        // endpoint answers at all (here with an error status), false when nothing does (asked again once its answer is cleared).
+        [Fact]
+        public void ConnectedOnlyWhileTheClientsServerAnswers()
+        {
+            FieldInfo asked = typeof(Global).GetField("_isConnectInternet", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                asked.SetValue(Global.GetInstance(), null);
+                Assert.False(Global.GetInstance().IsConnectInternet);
+                using (HttpListener listener = new HttpListener())
+                {
+                    listener.Prefixes.Add("http://127.0.0.1:8089/elralor_service/");
+                    listener.Start();
+                    listener.BeginGetContext(r => { HttpListenerResponse answer = listener.EndGetContext(r).Response; answer.StatusCode = 404; answer.Close(); }, null);
+                    asked.SetValue(Global.GetInstance(), null);
+                    Assert.True(Global.GetInstance().IsConnectInternet);
+                }
+            }
+            finally
+            {
+                asked.SetValue(Global.GetInstance(), null);
+            }
+        }
+
+        // 采购订单 单据编号 against the distributor-order stand-in (stubs/DistributorOrders): the order is listed unpicked
+        // (GetNoPickOrders), double-clicked in the list the button opens (FrmNoPickOrders: the header saved, LoadData taking
+        // its lines through GetOrder), its goods matched (get_spkfk) and its lines saved into the bill as F2 does; it is
+        // listed 已提取 then, and picked again into a new bill it is refused.
+        [Fact]
+        public void DistributorOrderIsPickedIntoTheBillOnce()
+        {
+            string orderNo = NewCode("XS");
+            string dataFile = Path.GetTempFileName();
+            File.WriteAllText(dataFile, (@"{'Distributors':[{'Guid':'D1','Name':'示例药业有限公司','Items':[
+                {'spid':'S1','pid':1,'GoodName':'阿莫西林胶囊','ProductName':'阿莫西林胶囊','Style':'0.25g*24粒','DoesType':'胶囊剂','Unit':'盒','Factory':'示例药业有限公司','ApvNo':'国药准字H00000001'},
+                {'spid':'S2','pid':2,'GoodName':'板蓝根颗粒','ProductName':'板蓝根颗粒','Style':'10g*20袋','DoesType':'颗粒剂','Unit':'盒','Factory':'示例药业有限公司','ApvNo':'国药准字Z00000002'}]}],
+                'Orders':[{'OrderNum':'NO','Distributor':'D1','Customer':'00000001','OrderTime':'" + DateTime.Now.AddHours(-1).ToString("s") + @"','Lines':[
+                {'spid':'S1','Quantity':20,'Price':8.5,'BatchNo':'A1','MftDate':'2026-01-01','UsefulDate':'2028-12-31'},
+                {'spid':'S2','Quantity':10,'Price':9,'BatchNo':'B1','MftDate':'2026-01-01','UsefulDate':'2028-12-31'}]}]}").Replace("'NO'", "'" + orderNo + "'"));
+            Global.GetInstance().CorpInfo = new JXC_S_CorpInfo { CorpCode = "00000001" };
+            typeof(Global).GetField("_isConnectInternet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Global.GetInstance(), null); // asked anew
+            try
+            {
+                // the stand-in as its own process (Mono's WCF host leaves its threads inside a finished TransactionScope)
+                using (Process server = Process.Start(new ProcessStartInfo("mono", "DistributorOrders.Stub.exe http://127.0.0.1:8089/elralor_service/Service.svc \"" + dataFile + "\"")
+                    { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true }))
+                try
+                {
+                    server.StandardOutput.ReadLine();
+                    Evsatra.TelService.TelService tel = new Evsatra.TelService.TelService();
+                    Func<string> status = () => tel.GetNoPickOrders("00000001", "", "", DateTime.Now.AddDays(-7), DateTime.Now).Select("OrderNum='" + orderNo + "'").Single()["Status"].ToString();
+                    Assert.Equal("0", status());
+
+                    string shown;
+                    string purNo = PickOrder(orderNo, out shown);
+                    Assert.Null(shown);
+                    DataTable lines = DBHelper.GetDataTable("select GoodCode,Quantity,BatchNo,SPID from JXC_Trd_PurchaseList where PurNo=?c order by GoodCode", CommandType.Text,
+                        new[] { DBFactory.CreateParameter("?c", DbType.String, purNo) });
+                    Assert.Equal(new[] { "000001 20 A1 S1", "000002 10 B1 S2" }, lines.Rows.Cast<DataRow>().Select(r => $"{r[0]} {Convert.ToDecimal(r[1]):0} {r[2]} {r[3]}"));
+                    Assert.Equal(orderNo, new JXC_Trd_PurchaseService().GetPurchaseMainModel(purNo).OrderNo);
+                    Assert.Equal("100", status());
+
+                    string again = PickOrder(orderNo, out shown);
+                    Assert.Contains("已经提取过", shown);
+                    Assert.Equal(0m, Scalar("select count(*) from JXC_Trd_PurchaseList where PurNo=?c", again));
+                }
+                finally
+                {
+                    server.StandardInput.WriteLine();
+                    server.WaitForExit(5000);
+                }
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_PurchaseList where PurNo in (select PurNo from JXC_Trd_PurchaseMain where OrderNo=?c)", orderNo);
+                Exec("delete from JXC_Trd_PurchaseMain where OrderNo=?c", orderNo);
+                File.Delete(dataFile);
+            }
+        }
+
+        /// <summary>
+        /// A new 采购订单 whose 单据编号 button is pressed, the order double-clicked in the list it opens (FrmNoPickOrders),
+        /// then F2 (match the lines' goods, save them): the bill's number, and the message shown if any.
+        /// </summary>
+        private static string PickOrder(string orderNo, out string shown)
+        {
+            Global.DicBillNo["CG"] = ""; // a new bill's number, as 新增 asks
+            UcPurchaseEditN screen = new UcPurchaseEditN();
+            screen.LoadEdit();
+            Dialogs.Answering(() => { IntPtr handle = screen.Handle; }); // LoadData hands its work to the screen's thread (its Load warns of the styles only the client sets)
+            Func<object, string, object> field = (o, name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            Func<object, string, object[], object> call = (o, name, args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            System.Windows.Forms.Timer picker = new System.Windows.Forms.Timer { Interval = 200 };
+            picker.Tick += (s, e) =>
+            {
+                FrmNoPickOrders list = Application.OpenForms.OfType<FrmNoPickOrders>().FirstOrDefault();
+                DataTable shownOrders = list == null ? null : ((Control)field(list, "gridControlData")).GetType().GetProperty("DataSource").GetValue(field(list, "gridControlData")) as DataTable;
+                if (shownOrders == null || shownOrders == field(list, "dtNoOrders")) return; // until its 筛选 has shown the orders
+                picker.Stop();
+                ((DevExpress.XtraGrid.Views.Grid.GridView)field(list, "gridViewData")).FocusedRowHandle = shownOrders.Rows.IndexOf(shownOrders.Select("OrderNum='" + orderNo + "'").Single());
+                call(list, "gridControlData_MouseDoubleClick", new object[] { null, null });
+                list.Close();
+            };
+            shown = Dialogs.Answering(() =>
+            {
+                picker.Start();
+                call(screen, "txtOrder_ButtonClick", new object[] { null, null });
+                for (DateTime until = DateTime.Now.AddSeconds(5); DateTime.Now < until && ((IList<JXC_Trd_PurchaseList>)field(screen, "listServerOrders")).FirstOrDefault() == null;)
+                {
+                    Application.DoEvents();
+                }
+                call(screen, "ProcessCmdKey", new object[] { new Message(), Keys.F2 });
+            });
+            picker.Dispose();
+            return ((Control)field(screen, "txtPurNo")).Text;
         }
     }
 
