@@ -630,12 +630,14 @@ namespace Trade.Tests
             Func<object, string, object> field = (o, name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
             Func<object, string, object[], object> call = (o, name, args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
             System.Windows.Forms.Timer picker = new System.Windows.Forms.Timer { Interval = 200 };
+            FrmNoPickOrders picked = null;
             picker.Tick += (s, e) =>
             {
                 FrmNoPickOrders list = Application.OpenForms.OfType<FrmNoPickOrders>().FirstOrDefault();
                 DataTable shownOrders = list == null ? null : ((Control)field(list, "gridControlData")).GetType().GetProperty("DataSource").GetValue(field(list, "gridControlData")) as DataTable;
                 if (shownOrders == null || shownOrders == field(list, "dtNoOrders")) return; // until its 筛选 has shown the orders
                 picker.Stop();
+                picked = list;
                 ((DevExpress.XtraGrid.Views.Grid.GridView)field(list, "gridViewData")).FocusedRowHandle = shownOrders.Rows.IndexOf(shownOrders.Select("OrderNum='" + orderNo + "'").Single());
                 call(list, "gridControlData_MouseDoubleClick", new object[] { null, null });
                 list.Close();
@@ -651,6 +653,7 @@ namespace Trade.Tests
                 call(screen, "ProcessCmdKey", new object[] { new Message(), Keys.F2 });
             });
             picker.Dispose();
+            picked?.Dispose(); // closed but not disposed: left to the finalizer, its Dispose fails in GDI+ as the domain unloads
             return ((Control)field(screen, "txtPurNo")).Text;
         }
     }
