@@ -99,8 +99,9 @@ namespace Evsatra.Common.SysCommon
                     }
                     catch (System.Net.WebException ex)
                     {
-                        // an error status is still an answer
+                        // an error status is still an answer (its response is closed, or it holds one of the host's connections)
                         _isConnectInternet = ex.Response != null;
+                        ex.Response?.Close();
                     }
                     catch
                     {

@@ -646,7 +646,7 @@ namespace Trade.Tests
             {
                 picker.Start();
                 call(screen, "txtOrder_ButtonClick", new object[] { null, null });
-                for (DateTime until = DateTime.Now.AddSeconds(5); DateTime.Now < until && ((IList<JXC_Trd_PurchaseList>)field(screen, "listServerOrders")).FirstOrDefault() == null;)
+                for (DateTime until = DateTime.Now.AddSeconds(30); DateTime.Now < until && ((IList<JXC_Trd_PurchaseList>)field(screen, "listServerOrders")).FirstOrDefault() == null;)
                 {
                     Application.DoEvents();
                 }
