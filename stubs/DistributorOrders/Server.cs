@@ -114,6 +114,15 @@ namespace DistributorOrders.Stub
             host.Close();
         }
 
+        // the answer asks the client to close its connection: under Mono a call sent on a connection kept alive from the
+        // one before now and then never reaches this host, and the client waits out its minute
+        private static void CloseAfterAnswer()
+        {
+            var answer = new System.ServiceModel.Channels.HttpResponseMessageProperty();
+            answer.Headers["Connection"] = "close";
+            OperationContext.Current.OutgoingMessageProperties[System.ServiceModel.Channels.HttpResponseMessageProperty.Name] = answer;
+        }
+
         private void Save()
         {
             File.WriteAllText(dataFile, JsonConvert.SerializeObject(data, Formatting.Indented));
@@ -163,6 +172,7 @@ namespace DistributorOrders.Stub
 
         public DataTable GetNoPickOrders(string regcode, string supplierName, string orderNum, DateTime startTime, DateTime endTime)
         {
+            CloseAfterAnswer();
             DataTable dt = Table("Orders", "ID:Int32", "OrderNum", "CustomerGuid", "OrderTime:DateTime", "Status:Int32", "IsAllMap:Boolean",
                 "AmtCount:Decimal", "ProductCount:Decimal", "SpeciesCount:Int32", "CustomerName");
             int id = 0;
@@ -179,6 +189,7 @@ namespace DistributorOrders.Stub
 
         public DataTable GetPickOrderList(string regcode, string customerGuid, string orderNum)
         {
+            CloseAfterAnswer();
             DataTable dt = Table("OrderList", "ID:Int32", "djbh", "spmch", "shl:Decimal", "rq:DateTime", "hshj:Decimal", "pihao", "shpgg", "dw", "pizhwh", "shpchd");
             Distributor d = Find(customerGuid);
             int id = 0;
@@ -196,6 +207,7 @@ namespace DistributorOrders.Stub
         // the order's lines to be taken into the pharmacy's bill: the order counts as picked from then on
         public DataTable GetOrder(string regcode, string supplierName, string orderNum)
         {
+            CloseAfterAnswer();
             DataTable dt = Table("Order", "spid", "Pid", "GoodCode", "GoodName", "ProductName", "Style", "Unit", "Factory", "FactoryAddr", "ApvNo",
                 "DoesType", "GoodStdCode", "BatchNo", "MftDate", "UsefulDate", "Quantity:Decimal", "Price:Decimal", "TotalAmt:Decimal", "Remark", "rq:DateTime");
             Distributor d = Find(supplierName);
@@ -219,6 +231,7 @@ namespace DistributorOrders.Stub
         // the distributor's items of the quoted, comma-separated item ids ('SP1','SP2')
         public DataTable get_spkfk(string ksoaname, string spbh)
         {
+            CloseAfterAnswer();
             DataTable dt = Table("spkfk", "id", "ProductName", "GoodStdCode", "GoodName", "ApvNo", "Factory", "Style", "DoesType", "Unit", "BaseStyle",
                 "ConvertRate:Int32", "GoodBarCode", "FactoryAddr", "DrugType:Int32", "RxType", "GoodType:Int32");
             Distributor d = Find(ksoaname);
@@ -238,6 +251,7 @@ namespace DistributorOrders.Stub
         // the pharmacy's goods for an item (get_spkfk's id): one pair an item and pharmacy
         public bool addpp(string regcode, string zkid, string goodcode)
         {
+            CloseAfterAnswer();
             data.Pairs.RemoveAll(p => p.regcode == regcode && p.pid == zkid);
             data.Pairs.Add(new Pair { regcode = regcode, pid = zkid, GoodCode = goodcode });
             Save();
@@ -247,6 +261,7 @@ namespace DistributorOrders.Stub
         // an order line's item (spid, pid) of the supplier matched by hand to goodCode instead of goodCodePick
         public void ElralorOrderDetialPickChangeHisAdd(string regcode, string spid, string pid, string supplierName, string goodCode, string goodCodePick)
         {
+            CloseAfterAnswer();
             data.PickChanges.RemoveAll(c => c.regcode == regcode && c.spid == spid && c.SupplierName == supplierName);
             data.PickChanges.Add(new PickChange { regcode = regcode, spid = spid, pid = pid, SupplierName = supplierName, GoodCode = goodCode, GoodCodePick = goodCodePick });
             Save();
