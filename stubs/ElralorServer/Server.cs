@@ -63,6 +63,10 @@ namespace ElralorServer.Stub
             string key = req.Headers["Key"] ?? "";
             string secret = (string)data["Apps"][key];
             string token = req.Headers["Token"];
+            // the token of the other paths: the key's secret and the time GetSysTime last gave it
+            DateTime time;
+            bool tokenValid;
+            lock (issued) tokenValid = secret != null && issued.TryGetValue(key, out time) && token == Md5(secret + time.ToString("yyyyMMddHHmmss"));
             switch (req.Url.AbsolutePath)
             {
                 case "/api/Sys/GetSysTime":
@@ -72,14 +76,11 @@ namespace ElralorServer.Stub
                     lock (issued) issued[key] = now;
                     return new { ResultCode = "200", Data = now };
                 case "/api/Sys/GetDicData":
-                    DateTime time;
-                    lock (issued) if (secret == null || !issued.TryGetValue(key, out time) || token != Md5(secret + time.ToString("yyyyMMddHHmmss")))
-                        return new { ResultCode = "401", Msg = "invalid token" };
+                    if (!tokenValid) return new { ResultCode = "401", Msg = "invalid token" };
                     string type = req.QueryString["dicType"];
                     return new { ResultCode = "200", Data = data["DicData"].Where(d => (string)d["Type"] == type).ToList() };
                 case "/api/ElralorMainDb/GetProductInfo":
-                    lock (issued) if (secret == null || !issued.TryGetValue(key, out time) || token != Md5(secret + time.ToString("yyyyMMddHHmmss")))
-                        return new { ResultCode = "401", Msg = "invalid token" };
+                    if (!tokenValid) return new { ResultCode = "401", Msg = "invalid token" };
                     string keyword = req.QueryString["keyword"] ?? "", productName = req.QueryString["productName"] ?? "", factoryName = req.QueryString["factoryName"] ?? "";
                     int pageIndex, pageSize;
                     int.TryParse(req.QueryString["pageIndex"], out pageIndex);
@@ -88,8 +89,7 @@ namespace ElralorServer.Stub
                         && ((string)p["GoodName"] ?? "").Contains(productName) && ((string)p["FactoryName"] ?? "").Contains(factoryName)).ToList();
                     return new { ResultCode = "200", Data = found.Count, Data1 = found.Skip((Math.Max(pageIndex, 1) - 1) * pageSize).Take(pageSize).ToList() };
                 case "/api/ElralorMainDb/AddElralorGoodMap":
-                    lock (issued) if (secret == null || !issued.TryGetValue(key, out time) || token != Md5(secret + time.ToString("yyyyMMddHHmmss")))
-                        return new { ResultCode = "401", Msg = "invalid token" };
+                    if (!tokenValid) return new { ResultCode = "401", Msg = "invalid token" };
                     string regCode = req.QueryString["regCode"] ?? "";
                     Dictionary<string, string> pairs;
                     using (var reader = new StreamReader(req.InputStream, Encoding.UTF8))
