@@ -16,6 +16,7 @@ namespace Evsatra.Common.UserDataCrl.MemberEdit
         public frmMemIntegRecord()
         {
             InitializeComponent();
+            BindDgvHeader();
         }
 
 
