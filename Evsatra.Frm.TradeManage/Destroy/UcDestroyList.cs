@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Evsatra.Frm.TradeManage.SpotCheckOut;
 
 namespace Evsatra.Frm.TradeManage.Destroy
@@ -8,5 +9,15 @@ namespace Evsatra.Frm.TradeManage.Destroy
     public class UcDestroyList : UcSpotCheckList
     {
         protected override string BillType { get { return "XH"; } }
+
+        /// <summary>
+        /// 查询条件与表头的抽检字样换成销毁（表头取自共用的 SpotCheck_dgvLOList 列设定，如 UcDestroyEdit）
+        /// </summary>
+        public UcDestroyList()
+        {
+            Controls.Find("labelBase2", true)[0].Text = "销毁单号:";
+            Controls.Find("labelBase5", true)[0].Text = "销毁日期:";
+            ((DataGridView)Controls.Find("dgvLOList", true)[0]).ColumnAdded += (s, e) => e.Column.HeaderText = e.Column.HeaderText.Replace("抽检", "销毁");
+        }
     }
 }
