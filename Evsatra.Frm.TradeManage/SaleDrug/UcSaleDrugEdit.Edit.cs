@@ -98,6 +98,7 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                     ucMonCode1.BindMonCode();
                 }
                 ResetFrm();
+                UcSaleDrugEdit_Load(this, EventArgs.Empty); // 结账/取消结账 and 修改结账信息 follow the bill now loaded
             }
             catch (Exception ex)
             {

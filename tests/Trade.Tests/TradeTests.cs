@@ -25,6 +25,7 @@ using Evsatra.Frm.TradeManage.SupplierPayMain;
 using Evsatra.Frm.TradeManage.LO;
 using Evsatra.Frm.TradeManage.Purchase;
 using Evsatra.Frm.TradeManage.RtnOut;
+using Evsatra.Frm.TradeManage.SaleDrug;
 using Xunit;
 
 namespace Trade.Tests
@@ -327,6 +328,34 @@ namespace Trade.Tests
                 {
                     Exec("delete from JXC_Trd_LOMain where LoNo=?c", edit.Model.LoNo);
                 }
+            }
+        }
+
+        // 开方售药: opened on the latest bill, a settled one, the button offers 取消结账 (and 修改结账信息); 新增单据 gives a bill to settle
+        [Fact]
+        public void SaleDrugsButtonFollowsTheBillOnScreen()
+        {
+            string no = NewCode("CF");
+            Exec("insert into JXC_Trd_RcpMain(RcpNo,Times,IsSale,ChkState,MakeTime) values(?c,1,1,1,now())", no);
+            new StyleSet(); // the main window sets the styles up before any screen opens
+            try
+            {
+                using (frmSaleDrug screen = new frmSaleDrug())
+                {
+                    Assert.Null(Dialogs.Answering(screen.Show));
+                    Func<object, string, object> field = (o, name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+                    UcSaleDrugEdit edit = (UcSaleDrugEdit)field(screen, "ucSaleDrugEdit1");
+                    Assert.Equal(no, edit.mainModel.RcpNo);
+                    Assert.Equal("取消结账", ((Button)field(edit, "btnCash")).Text);
+                    Assert.True(((Button)field(edit, "btnEditCash")).Enabled);
+                    Dialogs.Answering(() => typeof(UcSaleDrugEdit).GetMethod("btnAddMain_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty }));
+                    Assert.Equal("结 账", ((Button)field(edit, "btnCash")).Text);
+                    Assert.False(((Button)field(edit, "btnEditCash")).Enabled);
+                }
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_RcpMain where RcpNo=?c", no);
             }
         }
 
