@@ -304,10 +304,10 @@ INSERT INTO `jxc_b_position` (`Code`,`Name`,`Type`,`SeqNo`,`CreateTime`) VALUES
 INSERT INTO `jxc_b_seller` (`ID`,`SupplierName`,`SupplierShotName`,`SupplierType`,`ContactPerson`,`MobileNumber`,`State`,`ChkState`,`CreateTime`) VALUES
 ('1','本地医药有限公司','本地医药','121000','张三','13800000001',1,1,NOW()),
 ('2','示例药业有限公司','示例药业','110000','李四','13800000002',1,1,NOW());
-INSERT INTO `jxc_good_baseinfo` (`GoodCode`,`GoodStdCode`,`GoodType`,`DrugType`,`GoodName`,`ProductName`,`DoCode`,`DoesType`,`Style`,`Unit`,`RetailUnit`,`RetailRate`,`Factory`,`ApvNo`,`NewPurcPrice`,`SalePrice`,`RetailPrice`,`MemberPrice`,`StkQty`,`IsCanRetail`,`State`,`CreateTime`) VALUES
-('000001','000001',0,1,'阿莫西林胶囊','阿莫西林胶囊','AMXLJN','胶囊剂','0.25g*24粒','盒','粒',24,'示例药业有限公司','国药准字H00000001',8.5,15,0.7,14,100,1,1,NOW()),
-('000002','000002',0,2,'板蓝根颗粒','板蓝根颗粒','BLGKL','颗粒剂','10g*20袋','盒','袋',20,'示例药业有限公司','国药准字Z00000002',9,18,1,17,80,1,1,NOW()),
-('000003','000003',1,0,'医用口罩','医用口罩','YYKZ','','10只','袋','',1,'示例药业有限公司','械注准00000003',3,6,0,5.5,200,0,1,NOW());
+INSERT INTO `jxc_good_baseinfo` (`GoodCode`,`GoodStdCode`,`GoodType`,`DrugType`,`GoodName`,`ProductName`,`DoCode`,`DoesType`,`Style`,`Unit`,`RetailUnit`,`RetailRate`,`Factory`,`ApvNo`,`NewPurcPrice`,`Cost`,`SalePrice`,`RetailPrice`,`MemberPrice`,`StkQty`,`IsCanRetail`,`State`,`CreateTime`) VALUES
+('000001','000001',0,1,'阿莫西林胶囊','阿莫西林胶囊','AMXLJN','胶囊剂','0.25g*24粒','盒','粒',24,'示例药业有限公司','国药准字H00000001',8.5,8.5,15,0.7,14,100,1,1,NOW()),
+('000002','000002',0,2,'板蓝根颗粒','板蓝根颗粒','BLGKL','颗粒剂','10g*20袋','盒','袋',20,'示例药业有限公司','国药准字Z00000002',9,9,18,1,17,80,1,1,NOW()),
+('000003','000003',1,0,'医用口罩','医用口罩','YYKZ','','10只','袋','',1,'示例药业有限公司','械注准00000003',3,3,6,0,5.5,200,0,1,NOW());
 INSERT INTO `jxc_good_batch` (`GoodCode`,`GoodStdCode`,`BatchNo`,`MftDate`,`UsefulDate`,`MftDateEx`,`UsefulDateEx`,`StkQty`,`RetailsStkQty`,`NewPurcPrice`,`Cost`,`FirstCreateTime`,`LastMdfTime`,`Status`) VALUES
 ('000001','000001','A20250101','2025-01-01','2027-12-31','2025-01-01','2027-12-31',100,0,8.5,8.5,NOW(),NOW(),1),
 ('000002','000002','B20250301','2025-03-01','2027-02-28','2025-03-01','2027-02-28',80,0,9,9,NOW(),NOW(),1),
