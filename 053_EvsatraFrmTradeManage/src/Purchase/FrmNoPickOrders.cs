@@ -67,12 +67,10 @@ namespace Evsatra.Frm.TradeManage.Purchase
             {
                 System.Threading.Thread thd = new System.Threading.Thread(() =>
                 {
-                    // The fetch runs on a worker thread so the wait dialog stays responsive. The
-                    // combo box and the query click are marshalled back with Invoke.
+                    // The fetch runs on a worker thread so the wait dialog stays responsive. The grid,
+                    // the combo box, the query click and the close are marshalled back with the dialog's
+                    // Invoke: it lives until it is closed here, even when the list is closed first.
                     this.dtNoOrders = this.telService.GetNoPickOrders(Global.GetInstance().CorpInfo?.CorpCode, this.supplierName, this.queryOrderNo, this.dtpStartTime.Value, this.dtpEndTime.Value);
-
-                    this.gridControlData.DataSource = null;
-                    this.gridControlData.DataSource = this.dtNoOrders;
 
                     if (this.dtNoOrders != null)
                     {
@@ -90,8 +88,10 @@ namespace Evsatra.Frm.TradeManage.Purchase
                             lst.Add(name);
                         }
 
-                        this.Invoke(new Action(() =>
+                        wdf.Invoke(new Action(() =>
                         {
+                            this.gridControlData.DataSource = null;
+                            this.gridControlData.DataSource = this.dtNoOrders;
                             this.cmbSupplier.DataSource = lst;
                             // This applies the 全部 defaults set above, so the grid shows the cached
                             // table through the same path as a manual filter.
@@ -99,7 +99,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                         }));
                     }
 
-                    wdf.Close();
+                    wdf.Invoke(new Action(wdf.Close));
                 });
 
                 thd.IsBackground = true;
