@@ -607,6 +607,12 @@ namespace Trade.Tests
                 {'spid':'S2','Quantity':10,'Price':9,'BatchNo':'B1','MftDate':'2026-01-01','UsefulDate':'2028-12-31'}]}]}").Replace("'NO'", "'" + orderNo + "'"));
             Global.GetInstance().CorpInfo = new JXC_S_CorpInfo { CorpCode = "00000001" };
             typeof(Global).GetField("_isConnectInternet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Global.GetInstance(), null); // asked anew
+            // Mono's System.Net awaits without leaving the caller's context: a service call made on the screen's thread now
+            // and then posts its own completion to that thread's WinForms context, which the call blocks, and waits out its
+            // timeout (a fault of the runtime, not of the screens); the screens run here with no such context
+            SynchronizationContext context = SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 // the stand-in as its own process (Mono's WCF host leaves its threads inside a finished TransactionScope)
@@ -643,6 +649,8 @@ namespace Trade.Tests
                 Exec("delete from JXC_Trd_PurchaseList where PurNo in (select PurNo from JXC_Trd_PurchaseMain where OrderNo=?c)", orderNo);
                 Exec("delete from JXC_Trd_PurchaseMain where OrderNo=?c", orderNo);
                 File.Delete(dataFile);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
 
