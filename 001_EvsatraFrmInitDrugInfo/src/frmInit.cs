@@ -195,7 +195,7 @@ namespace Evsatra.Frm.InitDrugInfo
         {
             try
             {
-                ImportDurg();
+                this.Invoke(new MethodInvoker(ImportDurg));
             }
             catch (Exception ex)
             {
@@ -318,7 +318,7 @@ namespace Evsatra.Frm.InitDrugInfo
         }
 
         /// <summary>
-        /// Runs on the worker thread from bgwImport. Only ticked rows are imported. Duplicates are
+        /// Invoked on the UI thread from bgwImport. Only ticked rows are imported. Duplicates are
         /// judged on DRUG_ID against codes already in the counter stock, and also against codes
         /// added earlier in the same run.
         /// </summary>
