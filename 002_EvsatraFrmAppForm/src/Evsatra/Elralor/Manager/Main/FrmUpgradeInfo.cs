@@ -66,28 +66,37 @@ namespace EvsaTra.Elralor.Manager.Main
 
                     UpgradeFuns.UpdateInstance.DownloadApp((result, currCount, totalCount) =>
                     {
-                        this.pbMain.Invoke(new Action(() =>
+                        try
                         {
-                            this.pbMain.Maximum = totalCount;
-                            this.pbMain.Value = currCount;
-                        }));
+                            this.pbMain.Invoke(new Action(() =>
+                            {
+                                this.pbMain.Maximum = totalCount;
+                                this.pbMain.Value = currCount;
+                            }));
 
-                        this.lblCurrDownCount.Invoke(new Action(() =>
-                        {
-                            this.lblCurrDownCount.Text = string.Format("已下载文件数/总文件数：{0}/{1}", currCount, totalCount);
-                        }));
+                            this.lblCurrDownCount.Invoke(new Action(() =>
+                            {
+                                this.lblCurrDownCount.Text = string.Format("已下载文件数/总文件数：{0}/{1}", currCount, totalCount);
+                            }));
 
-                        this.lblDownRate.Invoke(new Action(() =>
+                            this.lblDownRate.Invoke(new Action(() =>
+                            {
+                                this.lblDownRate.Text = (((1.0 * currCount) / totalCount) * 100).ToString("N2") + "%";
+                            }));
+                        }
+                        catch (InvalidOperationException)
                         {
-                            this.lblDownRate.Text = (((1.0 * currCount) / totalCount) * 100).ToString("N2") + "%";
-                        }));
+                            // 窗体已关闭
+                        }
 
                         downRes = result;
                     });
                 }
 
-                if (downRes)
+                if (downRes && !this.IsDisposed)
                 {
+                    try
+                    {
                     this.Invoke(new Action(() =>
                     {
                         this.lblDownRate.Text = "100%";
@@ -101,6 +110,11 @@ namespace EvsaTra.Elralor.Manager.Main
             
                         this.Activate();
                     }));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // 窗体已关闭
+                    }
                 }
             });
 

@@ -86,6 +86,8 @@ namespace EvsaTra.Elralor.Manager.Main
                     {
                         // The download callback runs on the worker thread, so each control update
                         // is marshalled to the UI thread with Invoke.
+                        try
+                        {
                         pbMain.Invoke(new Action(() =>
                         {
                             // Maximum must be set before Value, because ProgressBar throws when
@@ -103,6 +105,11 @@ namespace EvsaTra.Elralor.Manager.Main
                             // totalCount of 0 gives NaN text instead of an exception.
                             lblDownRate.Text = (1.0 * currCount / totalCount * 100).ToString("N2") + "%";
                         }));
+                        }
+                        catch (InvalidOperationException)
+                        {
+                            // 窗体已关闭
+                        }
                         // Only the res of the latest callback reaches the completion check below.
                         result = res;
                     });
@@ -110,8 +117,10 @@ namespace EvsaTra.Elralor.Manager.Main
 
                 // When result is false, the upgrade and later buttons stay hidden and the close
                 // box stays disabled.
-                if (result)
+                if (result && !this.IsDisposed)
                 {
+                    try
+                    {
                     this.Invoke(new Action(() =>
                     {
                         /*直接更新*/
@@ -126,6 +135,11 @@ namespace EvsaTra.Elralor.Manager.Main
                         this.picCloseBox.Cursor= System.Windows.Forms.Cursors.Hand;
                         this.Activate();
                     }));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // 窗体已关闭
+                    }
                 }
             })).Start();
         }
