@@ -526,6 +526,7 @@ namespace Evsatra.Frm.AppForm
                                 }
                                 // The chosen path is persisted so the user is not asked again.
                                 Evsatra.Common.SysCommon.Global.GetInstance().UpdateList();
+                                strMonCodeDir = Global.GetInstance().MCDPath;
                             }
                             else
                             {
