@@ -278,6 +278,10 @@ namespace Evsatra.Frm.AppForm
                     strSql = string.Format(" update jxc_trd_salepay set PayAmt = {0} where PayCode = '{1}' and SaleNo = ?SaleNo ", model.Payment - model.Integral, Enumstruct.PayCode.RMB);
                 }
             }
+            if (string.IsNullOrEmpty(strSql))
+            {
+                return false;
+            }
             // Only SaleNo is a parameter. The amount and pay code are formatted into the text
             // above.
             DbParameter[] param = new DbParameter[] { DBFactory.CreateParameter("?SaleNo", DbType.String, model.SaleNo) };
