@@ -541,12 +541,12 @@ namespace Evsatra.Frm.AppForm
                             {
                                 FileInfo areFileDetail = smonfi[i];
                                 // A file is taken as the program only when its name ends in ".exe"
-                                // and is longer than seven characters; every match is appended to
-                                // the folder path, so the folder is expected to hold exactly one
-                                // such file.
+                                // and is longer than seven characters; the first match is appended
+                                // to the folder path.
                                 if (areFileDetail.Name.ToString().Substring(areFileDetail.Name.Length - 4).Equals(".exe") && areFileDetail.Name.Length > 7)
                                 {
                                     strMonCodeDir = strMonCodeDir + "\\" + areFileDetail.Name;
+                                    break;
                                 }
                             }
                             // The resolved executable path is stored and persisted so later runs

@@ -473,7 +473,7 @@ namespace Evsatra.Frm.AppForm
                         }
                         else
                         {
-                            // The registry path is a folder. The name of each .exe longer than 7
+                            // The registry path is a folder. The name of the first .exe longer than 7
                             // characters is appended to it, and the result is saved as MCDPath.
                             DirectoryInfo folder = new DirectoryInfo(path);
                             FileInfo[] files = folder.GetFiles();
@@ -483,6 +483,7 @@ namespace Evsatra.Frm.AppForm
                                 if (file.Name.ToString().Substring(file.Name.Length - 4).Equals(".exe") && file.Name.Length > 7)
                                 {
                                     path = path + "\\" + file.Name;
+                                    break;
                                 }
                             }
                             Common.SysCommon.Global.GetInstance().MCDPath = path;
