@@ -266,7 +266,7 @@ namespace Evsatra.Frm.AppForm
             {
                 // A paid sum of exactly twice the payment, such as 200 against 100, is treated as
                 // cash recorded on top of a full payment. All cash rows of that sale are removed.
-                if (model.Price/model.Payment ==2)
+                if (model.Payment != 0 && model.Price/model.Payment ==2)
                 {
                     strSql = string.Format(" delete from jxc_trd_salepay where PayCode = '{0}' and SaleNo = ?SaleNo ", Enumstruct.PayCode.RMB);
 
@@ -723,7 +723,6 @@ namespace Evsatra.Frm.AppForm
             Evsatra.Frm.GSPManage.OtherFiles.frmOtherFiles frmOF = new Evsatra.Frm.GSPManage.OtherFiles.frmOtherFiles();
             BaseForm g = new BaseForm();
             g.LoadFormToPanel(frmOF);
-            frmOF.Dispose();
         }
 
         #endregion

@@ -141,7 +141,7 @@ namespace Evsatra.Frm.AppForm
                      DBFactory.CreateParameter("?ID",            DbType.String, Convert.ToString(model.ID) ?? string.Empty),
                      DBFactory.CreateParameter("?GoodCode",      DbType.String, Convert.ToString(model.GoodCode) ?? string.Empty),
                      DBFactory.CreateParameter("?GoodStdCode",   DbType.String, Convert.ToString(model.GoodStdCode) ?? string.Empty),
-                     DBFactory.CreateParameter("?BatchNo",       DbType.String, Convert.ToString(model.BatchNoOld) ?? string.Empty),
+                     DBFactory.CreateParameter("?BatchNo",       DbType.String, Convert.ToString(model.BatchNo) ?? string.Empty),
                      DBFactory.CreateParameter("?DiffQty",       DbType.String, Convert.ToString(model.DiffQty) ?? string.Empty),
                      DBFactory.CreateParameter("?DiffRetailQty", DbType.String, Convert.ToString(model.DiffRetailQty) ?? string.Empty),
                      DBFactory.CreateParameter("?ChkTime",       DbType.String, Convert.ToString(model.ChkTime) ?? string.Empty)
@@ -211,7 +211,7 @@ namespace Evsatra.Frm.AppForm
             string strSql = string.Empty;
             if (model.Price >= 0 && model.Payment >= 0)
             {
-                if (model.Price / model.Payment == 2)
+                if (model.Payment != 0 && model.Price / model.Payment == 2)
                 {
                     strSql=string.Format(" delete from jxc_trd_salepay where PayCode = '{0}' and SaleNo = ?SaleNo ",
                         "RMB");
@@ -592,7 +592,6 @@ namespace Evsatra.Frm.AppForm
             Frm.GSPManage.OtherFiles.frmOtherFiles openForm = new Frm.GSPManage.OtherFiles.frmOtherFiles();
             BaseForm from = new BaseForm();
             from.LoadFormToPanel(openForm);
-            openForm.Dispose();
         }
         #endregion
         #endregion

@@ -61,5 +61,34 @@ namespace AppForm.Tests
                 }
             }
         }
+
+        // 启动时的数据修复 (bgwBug): a sale whose payment is 0 but whose cash rows hold 10 gets its cash set to what is left
+        // after the insurance part (0), and the run goes on past it
+        [Fact]
+        public void AStartRepairSetsTheCashOfASaleWithNoPayment()
+        {
+            DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
+            using (frmLogin login = LoginTests.Typed("admin", "123456"))
+            {
+                Assert.Null(Dialogs.Answering(login.Login));
+            }
+            System.Data.Common.DbParameter[] no = { DBFactory.CreateParameter("?SaleNo", DbType.String, "YB" + Guid.NewGuid().ToString("N").Substring(0, 8)) };
+            DBHelper.ExecuteNonQuery("insert into jxc_trd_salemain(SaleNo,Payment,SBPayAmt) values(?SaleNo,0,0)", CommandType.Text, no);
+            DBHelper.ExecuteNonQuery("insert into jxc_trd_salepay(SaleNo,PayCode,PayAmt) values(?SaleNo,'RMB',10)", CommandType.Text, no);
+            try
+            {
+                using (FrmMain main = new FrmMain())
+                {
+                    typeof(FrmMain).GetMethod("bgwBug_DoWork", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(main, new object[] { null, new System.ComponentModel.DoWorkEventArgs(1) });
+                }
+                Assert.Equal(0m, Convert.ToDecimal(DBHelper.ExecuteScalar("select PayAmt from jxc_trd_salepay where SaleNo=?SaleNo", CommandType.Text, no)));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_trd_salepay where SaleNo=?SaleNo", CommandType.Text, no);
+                DBHelper.ExecuteNonQuery("delete from jxc_trd_salemain where SaleNo=?SaleNo", CommandType.Text, no);
+            }
+        }
     }
 }
