@@ -79,6 +79,7 @@ namespace Evsatra.Frm.AppForm
             // The file is rebuilt from the tree. Every child of the root is dropped, then one
             // element is re-added per checked node.
             root.RemoveAll();
+            lsttn.Clear();
             for (int i = 0; i < tn.Nodes.Count; i++)
             {
                 if (tn.Nodes[i].Checked)
