@@ -308,7 +308,7 @@ namespace Evsatra.Frm.AppForm
             // Returns true only if a row was affected.
             if (!string.IsNullOrWhiteSpace(model?.ConfigName))
             {
-                sql = $"update jxc_s_localConfig set ConfigName=?ConfigName,Remark=?Remark,ModifyTime=NOW() where Id={config.Id};";
+                sql = $"update jxc_s_localConfig set ConfigName=?ConfigName,ConfigContent=?ConfigContent,Remark=?Remark,ModifyTime=NOW() where Id={config.Id};";
             }
             DbParameter[] sqlParams =
             {

@@ -344,7 +344,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             string sql = "insert into jxc_s_localConfig(ConfigName,ConfigContent,Remark,CreateTime,ModifyTime)values(?ConfigName,?ConfigContent,?Remark,NOW(),NOW());";
             if (!string.IsNullOrWhiteSpace(_config?.ConfigName))
             {
-                sql = string.Format("update jxc_s_localConfig set ConfigName=?ConfigName,Remark=?Remark,ModifyTime=NOW() where Id={0};", config.Id);
+                sql = string.Format("update jxc_s_localConfig set ConfigName=?ConfigName,ConfigContent=?ConfigContent,Remark=?Remark,ModifyTime=NOW() where Id={0};", config.Id);
             }
             DbParameter[] parameters =
             {
