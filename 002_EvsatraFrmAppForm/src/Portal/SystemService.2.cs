@@ -209,7 +209,7 @@ namespace Evsatra.Frm.AppForm.Portal
                             {
                                 sw.Write("/>");
                             }
-                            else if (monModel.Name.Equals("205"))
+                            else if (monModel.Name.Equals("205") || monModel.Name.Equals("206"))
                             {
                                 sw.Write("/>");
                             }
