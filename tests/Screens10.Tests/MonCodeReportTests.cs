@@ -89,5 +89,27 @@ namespace Screens10.Tests
                 DBHelper.ExecuteNonQuery("delete from JXC_Trd_SaleMain where SaleNo=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, saleNo) });
             }
         }
+
+        // 抽检调整单 (206): its file is well-formed, each code's Data element closed
+        [Fact]
+        public void ASpotCheckBillIsBuiltIntoAWellFormedFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mcd" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(dir);
+            Global.GetInstance().MCDBuildFilePath = dir;
+            try
+            {
+                var bill = new MainMonCodeInfo { EventID = "StockOut", Name = "206", CorpOrderID = "CJ" + Guid.NewGuid().ToString("N").Substring(0, 12), Actor = "张三", ActDate = "2026-12-14 10:00:00" };
+                string path, fileName;
+                Assert.True(service.BuildMonCodeFile(bill, new List<MonCodeInfo> { new MonCodeInfo { Code = "81000001" }, new MonCodeInfo { Code = "81000002" } }, out path, out fileName));
+                var doc = new System.Xml.XmlDocument();
+                doc.Load(path);
+                Assert.Equal(2, doc.SelectNodes("/Document/Event/Bill/DataField/Data").Count);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -182,7 +182,7 @@ namespace Evsatra.Frm.AppForm.Portal
                             {
                                 swDocWriter.Write(string.Format("/>"));
                             }
-                            else if (monModel.Name.Equals("205"))
+                            else if (monModel.Name.Equals("205") || monModel.Name.Equals("206"))
                             {
                                 swDocWriter.Write(string.Format("/>"));
                             }

@@ -377,6 +377,10 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                             sw.Write(string.Format("DestoryType=\"{0}\" DestoryCase=\"{1}\" DestructionExecutor=\"{2}\" DestrExecutorCID=\"{3}\" DestructionSupervisor=\"{4}\" DestrSupervisorCID=\"{5}\"  Actor=\"{6}\"  ActDate=\"{7}\">",
                                 monModel.DestoryType, monModel.ReturnCase, monModel.DestructionExecutor, monModel.DestrExecutorCID, monModel.DestructionSupervisor, monModel.DestrSupervisorCID, monModel.Actor, monModel.ActDate));
                         }
+                        else if (CodeType.Equals("206"))
+                        {
+                            sw.Write(string.Format("Actor=\"{0}\" ActDate=\"{1}\" >", monModel.Actor, monModel.ActDate));
+                        }
                         else if (CodeType.Equals("321"))
                         {
                             sw.Write(string.Format("Actor=\"{0}\" ActDate=\"{1}\">",
@@ -400,7 +404,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                             {
                                 sw.Write("/>");
                             }
-                            else if (CodeType.Equals("205"))
+                            else if (CodeType.Equals("205") || CodeType.Equals("206"))
                             {
                                 sw.Write("/>");
                             }
