@@ -488,6 +488,7 @@ namespace Evsatra.Frm.AppForm.Portal
                                     && NextFile.Name.Length > 7)
                                 {
                                     str = str + "\\" + NextFile.Name;
+                                    break;
                                 }
                             }
                             Global.GetInstance().MCDPath = str;
