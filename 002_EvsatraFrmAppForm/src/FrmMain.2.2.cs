@@ -672,7 +672,7 @@ namespace Evsatra.Frm.AppForm
                         // Restore replaces the open database, so the application is flagged to
                         // close without prompts and restarted, forcing a fresh login.
                         Global.isImmediateClose = true;
-                        Application.Restart();
+                        e.Result = true;
                     }
                 }
                 else
@@ -685,7 +685,7 @@ namespace Evsatra.Frm.AppForm
                     {
                         CommonUtil.ShowInformation("还原数据库成功，需要重新登陆系统！");
                         Global.isImmediateClose = true;
-                        Application.Restart();
+                        e.Result = true;
                     }
                 }
             }
@@ -699,6 +699,10 @@ namespace Evsatra.Frm.AppForm
         private void bgwRestore_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             gifProcess.DialogResult = System.Windows.Forms.DialogResult.OK;
+            if (e.Error == null && e.Result is bool && (bool)e.Result)
+            {
+                Application.Restart();
+            }
         }
 
 

@@ -608,7 +608,7 @@ namespace Evsatra.Frm.AppForm
                         // The flag is set before restarting so the application closes at once
                         // rather than through its normal exit.
                         Global.isImmediateClose = true;
-                        Application.Restart();
+                        e.Result = true;
                     }
                 } else {
                     if (!DataBaseControl.Restore(filename, DbConst.GetInstance().HostName, DbConst.GetInstance().DbName)) {
@@ -617,7 +617,7 @@ namespace Evsatra.Frm.AppForm
                     } else {
                         CommonUtil.ShowInformation("还原数据库成功，需要重新登陆系统！");
                         Global.isImmediateClose = true;
-                        Application.Restart();
+                        e.Result = true;
                     }
                 }
             } catch (Exception ex) {
@@ -629,6 +629,9 @@ namespace Evsatra.Frm.AppForm
 
         private void bgwRestore_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             gifProcess.DialogResult = DialogResult.OK;
+            if (e.Error == null && e.Result is bool && (bool)e.Result) {
+                Application.Restart();
+            }
         }
 
         #endregion

@@ -147,7 +147,7 @@ namespace Evsatra.Frm.AppForm.Portal
                         // Set before Restart so the flag is already in place while the application
                         // shuts down.
                         Global.isImmediateClose = true;
-                        Application.Restart();
+                        e.Result = true;
                     }
                 }
                 else
@@ -161,7 +161,7 @@ namespace Evsatra.Frm.AppForm.Portal
                     {
                         CommonUtil.ShowInformation("还原数据库成功，需要重新登陆系统！");
                         Global.isImmediateClose = true;
-                        Application.Restart();
+                        e.Result = true;
                     }
                 }
             }
@@ -181,6 +181,10 @@ namespace Evsatra.Frm.AppForm.Portal
             // Setting DialogResult on the modal progress form ends the ShowDialog call in
             // showProcess. BackgroundWorker raises this event on the thread that started it.
             gifProcess.DialogResult = DialogResult.OK;
+            if (e.Error == null && e.Result is bool && (bool)e.Result)
+            {
+                Application.Restart();
+            }
         }
         #endregion
 

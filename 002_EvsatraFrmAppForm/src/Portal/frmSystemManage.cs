@@ -149,7 +149,7 @@ namespace Evsatra.Frm.AppForm.Portal
                         // The flag is set before Restart is called, so it is already true while
                         // the application shuts down.
                         Global.isImmediateClose = true;
-                        System.Windows.Forms.Application.Restart();
+                        e.Result = true;
                     }
                 }
                 else
@@ -162,7 +162,7 @@ namespace Evsatra.Frm.AppForm.Portal
                     {
                         CommonUtil.ShowInformation("还原数据库成功，需要重新登陆系统！");
                         Global.isImmediateClose = true;
-                        System.Windows.Forms.Application.Restart();
+                        e.Result = true;
                     }
                 }
             }
@@ -176,6 +176,10 @@ namespace Evsatra.Frm.AppForm.Portal
         private void bgwRestore_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             gifProcess.DialogResult = DialogResult.OK;
+            if (e.Error == null && e.Result is bool && (bool)e.Result)
+            {
+                System.Windows.Forms.Application.Restart();
+            }
         }
 
         /// <summary>
@@ -458,13 +462,14 @@ namespace Evsatra.Frm.AppForm.Portal
                             foreach (FileInfo NextFile in thefileInfo)// 遍历文件    
                             {
                                 // This matches names that end in the lowercase ".exe" and are
-                                // longer than seven characters. Each match is appended to path2,
+                                // longer than seven characters. The first match is appended to path2,
                                 // which turns the folder into the executable that is launched at
                                 // the end. If nothing matches, path2 stays a folder, and
                                 // Process.Start opens that folder instead.
                                 if (NextFile.Name.ToString().Substring(NextFile.Name.Length - 4).Equals(".exe") && NextFile.Name.Length > 7)// 取文件后缀名     
                                 {
                                     path2 = path2 + "\\" + NextFile.Name;
+                                    break;
                                 }
                             }
                             Global.GetInstance().MCDPath = path2;
