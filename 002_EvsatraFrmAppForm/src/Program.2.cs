@@ -116,6 +116,7 @@ namespace Evsatra.Frm.AppForm
                     if (selectresult != DialogResult.OK)
                     {
                         Application.Exit();
+                        return;
                     }
                 }
                 frmLogin2 login = new frmLogin2();
