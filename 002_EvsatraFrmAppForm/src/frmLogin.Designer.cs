@@ -98,7 +98,7 @@ namespace Evsatra.Frm.AppForm
             this.txt_password.SkinTxt.PasswordChar = '*';
             this.txt_password.SkinTxt.Size = new System.Drawing.Size(253, 37);
             this.txt_password.SkinTxt.TabIndex = 1;
-            this.txt_password.SkinTxt.Text = "123";
+            this.txt_password.SkinTxt.Text = "";
             this.txt_password.SkinTxt.WaterColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(127)))), ((int)(((byte)(127)))));
             this.txt_password.SkinTxt.WaterText = "";
             this.txt_password.SkinTxt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_password_SkinTxt_KeyDown);
