@@ -837,7 +837,6 @@ namespace Evsatra.Frm.AppForm
                     {
                         gifProcess.Text = "程序升级，数据库文件更新......";
                     }
-                    Process.GetCurrentProcess().Kill();
                     ErrorHandler.LogErrorBy($"frmlogin bgwBak_DoWork 032");
                 }
                 ErrorHandler.LogErrorBy($"frmlogin bgwBak_DoWork 04");

@@ -691,7 +691,6 @@ namespace Evsatra.Frm.AppForm
                     {
                         gifProcess.Text = "程序升级，数据库文件更新......";
                     }
-                    System.Diagnostics.Process.GetCurrentProcess().Kill();
                 }
             }
             catch (Exception ex)
