@@ -396,6 +396,46 @@ namespace Sale.Tests
             Assert.Equal("测试会员", history.Single().MemberName);
         }
 
+        /// <summary>Two lines of one good without a batch number: the second takes the next-expiring batch once the first is used up.</summary>
+        [Fact]
+        public void TwoLinesOfOneGoodTakeTheNextBatch()
+        {
+            string saleNo = "XSTEST" + DateTime.Now.Ticks;
+            int stock = Stock("000001", "A20250101");
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_Batch(GoodCode,GoodStdCode,BatchNo,UsefulDate,StkQty,NewPurcPrice,Cost,Status) values ('000001','000001','ATEST2','2028-12-31',10,8.5,8.5,1)");
+            DBHelper.ExecuteNonQuery("update JXC_Good_Batch set StkQty=3 where GoodCode='000001' and BatchNo='A20250101'");
+            sql.Add("delete from JXC_Good_Batch where GoodCode='000001' and BatchNo='ATEST2'");
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock + " where GoodCode='000001' and BatchNo='A20250101'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+4 where GoodCode='000001'");
+            string error;
+            Assert.True(Post(saleNo, new List<SaleInfo> { Line("000001", "", 2), Line("000001", "", 2) }, new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 48, false) }, null, out error), error);
+            Assert.Equal(0, Stock("000001", "A20250101"));
+            Assert.Equal(9, Stock("000001", "ATEST2"));
+        }
+
+        /// <summary>With batch-number selling on, a line without a batch number still posts, at its first batch's cost.</summary>
+        [Fact]
+        public void BatchNumberSellingPostsALineWithoutBatch()
+        {
+            string saleNo = "XSTEST" + DateTime.Now.Ticks;
+            int stock = Stock("000002", "B20250301");
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock + " where GoodCode='000002' and BatchNo='B20250301'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+1 where GoodCode='000002'");
+            bool sltBatch = GlobalSale.GetInstance().IsSltBatchNoSale;
+            GlobalSale.GetInstance().IsSltBatchNoSale = true;
+            try
+            {
+                string error;
+                Assert.True(Post(saleNo, new List<SaleInfo> { Line("000002", "", 1) }, new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 18, false) }, null, out error), error);
+                Assert.Equal(9m, new frmSaleMainService().GetListSaleList("SaleNo='" + saleNo + "'", "").Single().Cost);
+                Assert.Equal(stock - 1, Stock("000002", "B20250301"));
+            }
+            finally
+            {
+                GlobalSale.GetInstance().IsSltBatchNoSale = sltBatch;
+            }
+        }
+
         /// <summary>Without negative stock a line over the stock stops the checkout and nothing is written.</summary>
         [Fact]
         public void CheckoutOverStockIsRefused()

@@ -443,7 +443,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
             strSql.Append(") values (");
             strSql.Append("?BusiNumber,?SSNumber,?OpTime,?OpPerson,?SaleNo,?SaleAmt,?YbAmt,?State");
             strSql.Append(") ");
-            strSql.Append(" ON DUPLICATE KEY UPDATE BusiNumber=sysdate() ");
+            strSql.Append(" ON DUPLICATE KEY UPDATE OpTime=sysdate() ");
             DbParameter[] parameters = new DbParameter[] {
                     DBFactory.CreateParameter("?BusiNumber", DbType.String, 64,model.BusiNumber),
                     DBFactory.CreateParameter("?SSNumber", DbType.String, 64,model.SsNumber),
@@ -614,6 +614,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
 
                 ////    退货记录
                 List<JXC_Good_RetailHistory> GoodNetailHistoryall = GetRetailHistoryRetailSumAll();
+                if (GoodNetailHistoryall != null) GoodNetailHistoryall.ForEach(p => { p.IsOperEnd = true; });
 
                 //销售明细
                 foreach (SaleInfo md in saleList)
@@ -752,7 +753,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
                 }
 
                 //单品扣库存
-                foreach (SaleInfo sale in saleList)
+                foreach (SaleInfo sale in saleLists)
                 {
                     List<string> list = new List<string>();
                     if (sale.SaleRetail)
@@ -1117,7 +1118,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
                                 Little = -1 * Little;
                             }
                             batchSql.Add(string.Format("update JXC_Good_Batch set StkQty = StkQty -{3},RetailsStkQty= RetailsStkQty+{4} where GoodCode='{1}' and BatchNo='{2}'", saleNum, batch.GoodCode, batch.BatchNo, Big, Little));
-                            batchSql.Add(@"insert into JXC_S_SaleBatch(ListID,GoodCode,BatchNo,Quantity,IsRetail) value('" + sale.ID + @"','" + sale.GoodCode + @"','" + batch.BatchNo + @"','" + saleNum * good.RetailRate + @"'," + sale.IsCanRetail + ")");
+                            batchSql.Add(@"insert into JXC_S_SaleBatch(ListID,GoodCode,BatchNo,Quantity,IsRetail) value('" + sale.ID + @"','" + sale.GoodCode + @"','" + batch.BatchNo + @"','" + saleNum + @"'," + sale.IsCanRetail + ")");
                             batchSql.Add(string.Format("update JXC_Good_Batch set LastMdfTime = NOW(),LatelySaleTime=NOW() where GoodCode='{0}' and BatchNo='{1}'", batch.GoodCode, batch.BatchNo));
                         }
                         else
@@ -1236,7 +1237,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
             strSql.Append(" " + salemain.RptFileName + "','" + salemain.DealType + "','");
             strSql.Append(salemain.TrdTime + "','" + salemain.RcpNo + "','" + salemain.DueAmt + "','" + salemain.FavorableAmt + "','");
             strSql.Append(salemain.Payment + "','" + salemain.PayType + "','" + salemain.SBPayAmt + "','" + salemain.Integral.ToString("f2") + "','" +
-                salemain.RevAmt + "','" + salemain.BusiNumber + "','" + salemain.SsNumber + "','" + salemain.IDType + "','" + salemain.ClientCard + "','" + salemain.RxSaleName + "'," + salemain.IsMonCode + "," + salemain.Discount + "," + salemain.MalingAmt + ",'" + salemain.HospitalNumber + "'");
+                salemain.RevAmt + "','" + salemain.BusiNumber + "','" + salemain.SsNumber + "','" + salemain.IDType + "','" + EscapeSqlText(salemain.ClientCard) + "','" + EscapeSqlText(salemain.RxSaleName) + "'," + salemain.IsMonCode + "," + salemain.Discount + "," + salemain.MalingAmt + ",'" + salemain.HospitalNumber + "'");
             strSql.Append(")");
             return strSql.ToString();
         }
@@ -1307,6 +1308,12 @@ namespace Evsatra.Frm.AppSale.CheckOut
                         Cost = (batch.Cost == 0 ? batch.NewPurcPrice : batch.Cost);
                     }
                 }
+                else
+                {
+                    JXC_Good_Batch consumeBatch = GetBatchNo(sale);
+                    Cost = sale.SaleRetail ? (consumeBatch.RetailCost == 0 ? consumeBatch.NewRetailsPurcPrice : consumeBatch.RetailCost) : (consumeBatch.Cost == 0 ? consumeBatch.NewPurcPrice : consumeBatch.Cost);
+                    strSql.Append("'" + Cost + "',");
+                }
             }
             else
             {
@@ -1355,8 +1362,8 @@ namespace Evsatra.Frm.AppSale.CheckOut
             strSql.Append(good.RetailRate + ",");
             strSql.Append(sale.IsYBDrug + ",");
             strSql.Append(sale.DiscountIntegralState + ",");
-            strSql.Append("'" + sale.RxSaleName + "',");
-            strSql.Append("'" + sale.IdentityCard + "'");
+            strSql.Append("'" + EscapeSqlText(sale.RxSaleName) + "',");
+            strSql.Append("'" + EscapeSqlText(sale.IdentityCard) + "'");
             strSql.Append(") ");
 
             return strSql.ToString();
@@ -1372,7 +1379,6 @@ namespace Evsatra.Frm.AppSale.CheckOut
         {
             retailSql = new List<string>();
             int Num = sale.SaleNum;
-            items.ForEach(p => { p.IsOperEnd = true; });
             List<JXC_Good_RetailHistory> list = new List<JXC_Good_RetailHistory>();
 
             while (Num > 0)
@@ -1395,7 +1401,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
                 {
                     sql = RetailHistoryChange(itemmodel, itemmodel.RetailSum - Num, System.DateTime.Now, false);
                     item.RetailSum = itemmodel.RetailSum - Num;
-                    itemmodel.RetailSum = Num;
+                    itemmodel = new JXC_Good_RetailHistory { ID = item.ID, RetailSum = Num };
                     Num = 0;
                 }
                 retailSql.Add(sql);
@@ -1543,12 +1549,17 @@ namespace Evsatra.Frm.AppSale.CheckOut
             strSql.Append(") values (");
             strSql.Append("'" + CommonUtil.CreateGUID() + "',");
             strSql.Append("" + member.ID + ",");
-            strSql.Append("'" + member.Name + "',");
+            strSql.Append("'" + EscapeSqlText(member.Name) + "',");
             strSql.Append("'" + model.PayTime + "',");
             strSql.Append("" + model.PayAmt + ",");
             strSql.Append("1,");
             strSql.Append("'" + model.SaleNo + "')");
             return strSql.ToString();
+        }
+
+        private static string EscapeSqlText(string value)
+        {
+            return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
         }
 
         public JXC_Good_Batch GetBatchNo(SaleInfo sale)
