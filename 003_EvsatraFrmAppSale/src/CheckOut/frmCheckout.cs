@@ -117,6 +117,8 @@ namespace Evsatra.Frm.AppSale.CheckOut
         /// True once another payment mode has filled salePaylist, so btnOK adds no cash row.
         /// </summary>
         bool isMultiCur = false;
+        bool isRatioApplied = false;
+        bool isIntegralAdded = false;
         List<JXC_Trd_SalePay> salePaylist = new List<JXC_Trd_SalePay>();
 
         Decimal _Receivables = 0;
@@ -349,6 +351,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
 
             lblReceivable.Text = Money.ToString();
             decimal oyAmt = 0;
+            MalingAmt = Money;
 
             // Rounds the receivable. MalingType 0 or -1 turns rounding off, 1 rounds to whole
             // yuan, and any other value rounds to one decimal place. Within each, MalingMethod 1
@@ -445,7 +448,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
                         string num = mAmt[1].Substring(1, 1);
                         if (Convert.ToDecimal(num) <= 4)
                         {
-                            mAmt[1] = mAmt[1].Replace(num, "0");
+                            mAmt[1] = mAmt[1].Substring(0, 1) + "0";
                             MalingAmt = Convert.ToDecimal(mAmt[0] + "." + mAmt[1]);
                             lbMalingAmt.Text = Convert.ToString(Money - MalingAmt);
                         }
@@ -578,11 +581,11 @@ namespace Evsatra.Frm.AppSale.CheckOut
             {
                 receivables = Convert.ToDecimal(lblReceivable.Text);
             }    
-            // For these client codes the threshold is the part of the receivable not covered by
-            // the personal and insurance shares shown.
+            // For these client codes the threshold is the personal share shown, or the rounded
+            // amount when that is lower.
             if (GlobalSale.IsFixedCorp && (GlobalConst.GetInstance().clientName == "65000000" 
                 || GlobalConst.GetInstance().clientName == "XJ" || GlobalConst.GetInstance().clientName == "65320000" || GlobalConst.GetInstance().clientName == "XJNCYD"))  // 新疆地区 标志判断
-            receivables = Convert.ToDecimal(lblReceivable.Text) -(Convert.ToDecimal(lblGRZF.Text) + Convert.ToDecimal(lblYBZF.Text));
+            receivables = Math.Min(receivables, Convert.ToDecimal(lblGRZF.Text));
 
 
             if (Convert.ToDouble(txtCashier.Text) >= Convert.ToDouble(receivables))
@@ -602,13 +605,14 @@ namespace Evsatra.Frm.AppSale.CheckOut
                         // quantities of GoodType 5 lines, and the limits must see the final
                         // quantities. Cancelling the ratio dialog closes the checkout. A modal
                         // form closed this way returns Cancel.
-                        if (GlobalSale.GetInstance().IsRatioSale)
+                        if (GlobalSale.GetInstance().IsRatioSale && !isRatioApplied)
                         {
                             if (!RateSale())
                             {
                                 this.Close();
                                 return;
                             }
+                            isRatioApplied = true;
                         }
                         // IsSpecialDrugType chooses the history the daily limit is checked
                         // against: special-drug sales only, or all sales under this ID.
@@ -906,7 +910,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
                                 string num1 = mAmt[1].Substring(1, 1);
                                 if (Convert.ToDecimal(num1) <= 4)
                                 {
-                                    mAmt[1] = mAmt[1].Replace(num1, "0");
+                                    mAmt[1] = mAmt[1].Substring(0, 1) + "0";
                                     MalingAmt = Convert.ToDecimal(mAmt[0] + "." + mAmt[1]);
                                     lbMalingAmt.Text = Convert.ToString(sumPrice - MalingAmt);
                                 }
@@ -1102,6 +1106,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
         /// </summary>
         private void InstallSaleList()
         {
+            salePaylist.Clear();
             // A cash row is written only when the personal share is above 0. An insurance-only
             // sale gets its payment row in checkOut.
             if (Convert.ToDecimal(lblGRZF.Text) > 0)//收取金额为0有写入数据
@@ -1225,12 +1230,13 @@ namespace Evsatra.Frm.AppSale.CheckOut
 
             // IntegraiWay 1 adds the line points onto saleMain.Integral. IntegraiWay 2 derives
             // points from Payment and clears the line points.
-            if (GlobalSale.GetInstance().IntegraiWay == 1)
+            if (GlobalSale.GetInstance().IntegraiWay == 1 && !isIntegralAdded)
             {
                 foreach (SaleInfo info in saleList)
                 {
                     saleMain.Integral += info.Integral;
                 }
+                isIntegralAdded = true;
             }
             else if (GlobalSale.GetInstance().IntegraiWay == 2)
             {
@@ -1594,6 +1600,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
                     saleList.SaleNo = saleNo;
                     saleList.IsCard = true;
                     saleList.CashID = GlobalSale.GetInstance().CashRegisterNO.ToString();
+                    salePaylist.RemoveAll(p => p.PayCode == "YBK");
                     salePaylist.Add(saleList);
                     // The month bill is filled only for insurance sales. Otherwise PostBill
                     // receives an unfilled one.
@@ -1643,11 +1650,11 @@ namespace Evsatra.Frm.AppSale.CheckOut
                 {
                     try
                     {
-                        // State 4 marks a failed post. When perPay is above 0 the settlement is
+                        // State 4 marks a failed post. When sbPay is above 0 the settlement is
                         // undone and state 5 is written. If the undo throws, state 6 is written
                         // and the warning below is skipped.
                         bll.UpdateOPLogState(businessNo, 4);//添加医保操作日志
-                        if (perPay > 0)
+                        if (sbPay > 0)
                         {   //调用医保撤销冲正交易
                             YBUtility.SGetInstance().CalcSaleDrugAmountUnDo(Global.GetInstance().UserInfo.UserName, this.saleNo, this.businessNo, saleMain.HospitalNumber);//医保结算撤消
                             bll.UpdateOPLogState(businessNo, 5);//添加医保操作日志
