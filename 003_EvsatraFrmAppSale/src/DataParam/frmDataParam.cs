@@ -72,7 +72,7 @@ namespace Evsatra.Frm.AppSale.DataParam
             ControlEnable();
             //选择批号销售则不允许负库存
             cbCanNgtvStk.Enabled = !GlobalSale.GetInstance().IsSltBatchNoSale;
-            cbCanNgtvStk.Checked = false;
+            if (GlobalSale.GetInstance().IsSltBatchNoSale) cbCanNgtvStk.Checked = false;
             //不选择批号销售打印小票无法打印批号及有效期
             if (list == null || list.Count == 0)
             {
