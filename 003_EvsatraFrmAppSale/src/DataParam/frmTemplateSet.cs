@@ -172,8 +172,8 @@ namespace Evsatra.Frm.AppSale.DataParam
         {
             // A default paper name containing "(" marks a receipt printer. The text before the
             // first "(" is parsed as the standard width, and the paper width in millimetres fills
-            // the print width. A prefix that does not parse as a decimal makes Convert.ToDecimal
-            // throw.
+            // the print width. A prefix that does not parse as a decimal is treated like a name
+            // without "(".
             PrinterSettings settings = new PrinterSettings();
             settings.PrinterName = cmbPrinter.Text;//获取选定的打印机
 
@@ -181,7 +181,15 @@ namespace Evsatra.Frm.AppSale.DataParam
             {
                 int index = settings.DefaultPageSettings.PaperSize.PaperName.IndexOf("(");
                 /*填充文本框样式规格*/
-                decWidth = Convert.ToDecimal(settings.DefaultPageSettings.PaperSize.PaperName.Substring(0, index));
+                decimal parsedWidth;
+                if (!decimal.TryParse(settings.DefaultPageSettings.PaperSize.PaperName.Substring(0, index), out parsedWidth))
+                {
+                    lblInfo.Visible = true;
+                    lblInfo.Text = "选择小票打印机可自动获取相应格式！";
+                    lblInfo.ForeColor = Color.Red;
+                    return;
+                }
+                decWidth = parsedWidth;
                 decTWidth = getCm(settings.DefaultPageSettings.PaperSize.Width);
                 // Setting numTWitdh rebuilds the preview through its ValueChanged handler.
                 numTWitdh.Value = getCm(settings.DefaultPageSettings.PaperSize.Width);
