@@ -373,6 +373,7 @@ namespace Evsatra.Frm.AppSale.Gifts
             // twice.
             foreach (JXC_Good_BatchMon batch in batchList) {
                
+                if (("," + iffyStopSale).IndexOf("," + batch.BatchNo + ",") >= 0) { continue; }
                 // Unless notWorking is set, the current line is not yet in saleList. Its quantity
                 // is taken off the batch it sells from, so that stock is not offered again as a
                 // gift.
@@ -382,9 +383,9 @@ namespace Evsatra.Frm.AppSale.Gifts
                         // Retail sales count in the smallest unit, so the batch is first converted
                         // to that unit. With StkQty 2, RetailRate 10 and SaleNum 13, 20-13=7
                         // remains, which gives StkQty 0 and RetailsStkQty 7.
-                        if (batch.StkQty * gifts.RetailRate - saleInfo.SaleNum > 0)
+                        if (batch.StkQty * gifts.RetailRate + batch.RetailsStkQty - saleInfo.SaleNum > 0)
                         {
-                            int remainNum = batch.StkQty * gifts.RetailRate - saleInfo.SaleNum;
+                            int remainNum = batch.StkQty * gifts.RetailRate + batch.RetailsStkQty - saleInfo.SaleNum;
                             batch.StkQty = remainNum / gifts.RetailRate;
                             batch.RetailsStkQty = remainNum % gifts.RetailRate;
 
@@ -1312,7 +1313,7 @@ namespace Evsatra.Frm.AppSale.Gifts
         {
             try
             {
-                if (e.RowIndex >= 0)
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && dgvExBatch.Columns[e.ColumnIndex].Name.Equals("btnMonCode"))
                 {
                     // Opens the scan dialog for this batch only. That dialog gets the ticket's
                     // codes, all gift codes, and this batch's codes through a local list that
