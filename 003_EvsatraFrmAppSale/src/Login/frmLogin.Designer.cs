@@ -128,7 +128,7 @@ namespace Evsatra.Frm.AppSale.Login
             this.txt_password.SkinTxt.PasswordChar = '*';
             this.txt_password.SkinTxt.Size = new System.Drawing.Size(253, 29);
             this.txt_password.SkinTxt.TabIndex = 1;
-            this.txt_password.SkinTxt.Text = "123456";
+            this.txt_password.SkinTxt.Text = "";
             this.txt_password.SkinTxt.WaterColor = System.Drawing.Color.FromArgb(127, 127, 127);
             this.txt_password.SkinTxt.WaterText = "";
             this.txt_password.SkinTxt.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_password_SkinTxt_KeyDown);
