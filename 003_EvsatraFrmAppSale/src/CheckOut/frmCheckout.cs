@@ -1127,6 +1127,10 @@ namespace Evsatra.Frm.AppSale.CheckOut
                 {
                     saleList.PayAmt = Convert.ToDecimal(txtCashier.Text);
                 }
+                else
+                {
+                    saleList.PayAmt = Convert.ToDecimal(txtCashier.Text);
+                }
                 saleList.PayCode = "RMB";
                 saleList.PayTime = CommonService.GetInstance().GetNow();
                 saleList.SaleNo = saleNo;

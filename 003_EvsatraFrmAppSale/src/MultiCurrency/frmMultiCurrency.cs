@@ -1072,6 +1072,10 @@ namespace Evsatra.Frm.AppSale.MultiCurrency
                 {
                     salePayInfo.PayAmt = numRMB.Value;
                 }
+                else
+                {
+                    salePayInfo.PayAmt = numRMB.Value;
+                }
                 salePayInfo.PayCode = "RMB";
                 salePayInfo.CashID = GlobalSale.GetInstance().CashRegisterNO.ToString();
                 salePayInfo.PayTime = CommonService.GetInstance().GetNow();
