@@ -83,7 +83,7 @@ namespace Evsatra.Frm.AppSale.RcpForSale
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select * ");
-            strSql.Append("  from jxc_trd_rcpforsale WHERE CREATETIMe=(SELECT MAX(CREATETIME) FROM jxc_trd_rcpforsale) ");
+            strSql.Append("  from jxc_trd_rcpforsale WHERE CREATETIMe=(SELECT MAX(CREATETIME) FROM jxc_trd_rcpforsale" + (string.IsNullOrEmpty(query) ? "" : " WHERE " + query) + ") ");
 
             if (!string.IsNullOrEmpty(query))
             {
