@@ -203,7 +203,7 @@ namespace Evsatra.Frm.AppSale.RcpForSale
 
                         // A pharmacist name passed to the constructor wins over the one from the
                         // last record.
-                        if (!string.IsNullOrEmpty(Entity.DoctID.ToString())&&string.IsNullOrEmpty(cbDoct.Text))
+                        if (!string.IsNullOrEmpty(Entity.DoctID.ToString())&&string.IsNullOrEmpty(strName))
                         {
                              cbDoct.SelectedValueEX_Int = Entity.DoctID;
                              cbDoct.Text = Entity.DoctName;
