@@ -436,6 +436,24 @@ namespace Sale.Tests
             }
         }
 
+        /// <summary>Splitting a pack (frmRetail) off a batch of which packs are in the sale takes one pack off the stored stock, not off the stock left after the sale.</summary>
+        [Fact]
+        public void SplittingABatchWithPacksInTheSaleTakesOnePack()
+        {
+            int stock = Stock("000002", "B20250301");
+            int history = Convert.ToInt32(DBHelper.ExecuteScalar("select ifnull(max(ID),0) from JXC_Good_RetailHistory"));
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock + ",RetailsStkQty=0,NewRetailsPurcPrice=0 where GoodCode='000002' and BatchNo='B20250301'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+1,RetailStkQty=RetailStkQty-20 where GoodCode='000002'");
+            sql.Add("delete from JXC_Good_RetailHistory where ID>" + history);
+            JXC_Good_BaseInfo good = new CheckOutService().GetModelGood("000002");
+            using (Evsatra.Frm.AppSale.Retail.frmRetail form = new Evsatra.Frm.AppSale.Retail.frmRetail(good, new JXC_S_User { ID = 1, UserName = "admin" }, new List<SaleInfo> { Line("000002", "B20250301", 2) }, ""))
+            {
+                form.Show();
+                Assert.Equal("拆零成功！", Answering(() => typeof(Evsatra.Frm.AppSale.Retail.frmRetail).GetMethod("btnRetail_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null })));
+            }
+            Assert.Equal(stock - 1, Stock("000002", "B20250301"));
+        }
+
         /// <summary>Without negative stock a line over the stock stops the checkout and nothing is written.</summary>
         [Fact]
         public void CheckoutOverStockIsRefused()

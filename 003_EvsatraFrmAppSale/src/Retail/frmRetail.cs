@@ -80,12 +80,24 @@ namespace Evsatra.Frm.AppSale.Retail
                 // Otherwise it is set to NewPurcPrice / RetailRate, so a price of 20 with a rate
                 // of 10 gives 2.
                 goodBatch = dgvExBatch.GetModelByRow<JXC_Good_Batch>(dgvExBatch.CurrentRow);
+                //显示的库存已减去本次销售数量，写回前加回
+                var stkQty = goodBatch.StkQty;
+                if (this.saleList != null)
+                {
+                    foreach (var s in saleList)
+                    {
+                        if (goodBatch.GoodCode.Equals(s.GoodCode) && goodBatch.BatchNo.Equals(s.BatchNo) && !s.SaleRetail)
+                        {
+                            stkQty += s.SaleNum;
+                        }
+                    }
+                }
                
                 //判断是否有拆零价格
                 if (goodBatch.NewRetailsPurcPrice > 0)
                 {
                     //更新批次表和基础信息表
-                    if (bll.UpdateBatch(goodBatch.GoodCode, goodBatch.BatchNo, goodBatch.StkQty - 1, goodBatch.RetailsStkQty + model.RetailRate, CommonService.GetInstance().GetNow())
+                    if (bll.UpdateBatch(goodBatch.GoodCode, goodBatch.BatchNo, stkQty - 1, goodBatch.RetailsStkQty + model.RetailRate, CommonService.GetInstance().GetNow())
                         && bll.UpdateBaseInfo(model.GoodCode, 1, model.RetailRate))
                     {
                         //添加拆零记录表
@@ -103,7 +115,7 @@ namespace Evsatra.Frm.AppSale.Retail
                 else
                 {             
                     //分摊到每个零售单位的进价
-                    if (bll.UpdateBatchPrice(goodBatch.GoodCode, goodBatch.BatchNo, goodBatch.StkQty - 1, goodBatch.RetailsStkQty + model.RetailRate, goodBatch.NewPurcPrice / model.RetailRate, CommonService.GetInstance().GetNow())
+                    if (bll.UpdateBatchPrice(goodBatch.GoodCode, goodBatch.BatchNo, stkQty - 1, goodBatch.RetailsStkQty + model.RetailRate, goodBatch.NewPurcPrice / model.RetailRate, CommonService.GetInstance().GetNow())
                       && bll.UpdateBaseInfo(model.GoodCode, 1, model.RetailRate))
                     {                        
                         //添加拆零记录表
