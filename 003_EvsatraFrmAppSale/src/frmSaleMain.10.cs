@@ -312,7 +312,7 @@ namespace Evsatra.Frm.AppSale
                                         // unchanged, so the row is just updated. The gift lines
                                         // are rebuilt only when the entitlement falls and the
                                         // gifts on the bill now exceed it.
-                                        if ((saleNum * presentModel.PresentQty / presentModel.BuyQty) != ((saleNum - num) * presentModel.PresentQty / presentModel.BuyQty) && saleNum1 > ((saleNum - num) * presentModel.PresentQty / presentModel.BuyQty))
+                                        if (presentModel != null && (saleNum * presentModel.PresentQty / presentModel.BuyQty) != ((saleNum - num) * presentModel.PresentQty / presentModel.BuyQty) && saleNum1 > ((saleNum - num) * presentModel.PresentQty / presentModel.BuyQty))
                                         {//如果赠品数量大于可赠送数量时，需调劲赠品数量
                                             //后删除赠品
                                             for (int i = 0; i < dataSourceList.Count; i++)
@@ -387,6 +387,7 @@ namespace Evsatra.Frm.AppSale
                                         if (tempInfo.IsGifts && tempInfo.GiftsParentCode.Equals(saleInfo.GoodCode))
                                         {
                                             tmpInfo = tempInfo;
+                                            tmpInfoIndex = dataSourceList.IndexOf(tmpInfo);
                                             List<JXC_B_PresentSet> presentList = bll.GetListPresent("GiftCode = '" + EscapeSql(tempInfo.GoodCode) + "' and goodcode='" + EscapeSql(tempInfo.GiftsParentCode) + "' and StartDate<= DATE(NOW()) and EndDated>=DATE(NOW())", "");
                                             if (presentList != null && presentList.Count > 0)
                                             {
@@ -517,13 +518,13 @@ namespace Evsatra.Frm.AppSale
                                 }
                             }
                             // parentQty counts the non-gift lines of this gift's parent product,
-                            // and giftQty counts the lines tied to this product as a parent. Both
+                            // and giftQty counts the gift lines of this gift under the same parent. Both
                             // are used by the gift allowance check.
                             if (saleInfo.GiftsParentCode != null && tempInfo.GoodCode.Equals(saleInfo.GiftsParentCode) && !tempInfo.IsGifts)
                             {
                                 parentQty += tempInfo.SaleNum;
                             }
-                            if (saleInfo.GiftsParentCode != null && tempInfo.GiftsParentCode != null && tempInfo.GiftsParentCode.Equals(saleInfo.GoodCode))
+                            if (saleInfo.GiftsParentCode != null && tempInfo.GiftsParentCode != null && tempInfo.IsGifts && tempInfo.GoodCode.Equals(saleInfo.GoodCode) && tempInfo.GiftsParentCode.Equals(saleInfo.GiftsParentCode))
                             {
                                 giftQty += tempInfo.SaleNum;
                             }
