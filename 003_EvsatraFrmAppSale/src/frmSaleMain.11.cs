@@ -78,7 +78,7 @@ namespace Evsatra.Frm.AppSale
                                 // Gift count uses integer division, so leftovers are dropped. For
                                 // example, 7 bought with a "buy 3 get 1" rule gives 7 / 3 * 1 = 2
                                 // gifts.
-                                int finalPresentNum = buyNum / present.BuyQty * present.PresentQty;
+                                int finalPresentNum = present == null ? 0 : buyNum / present.BuyQty * present.PresentQty;
                                 // In batch mode gifts may sit on several batch lines. So when the
                                 // entitlement shrinks but stays above zero, every gift line of
                                 // this good is dropped and rebuilt through getGiftsList. When it
@@ -139,7 +139,7 @@ namespace Evsatra.Frm.AppSale
                                 {
                                     present = psList[0];
                                 }
-                                int finalPresentNum = buyNum / present.BuyQty * present.PresentQty;
+                                int finalPresentNum = present == null ? 0 : buyNum / present.BuyQty * present.PresentQty;
                                 // Without batch sale there is a single gift line, so it is
                                 // adjusted in place. It is cut to the new count, or removed when
                                 // the count reaches zero. The gift count is never raised here.
