@@ -369,10 +369,11 @@ namespace Evsatra.Frm.AppSale
                 isBarCode = true;
                 return goodModel;
             }
-            // A DoCode match leaves isBarCode at the value set by the previous lookup.
+            // A DoCode match clears isBarCode.
             goodModel = getGoodsInfoByQueryField("DoCode", sQueryValue);
             if (goodModel != null)
             {
+                isBarCode = false;
                 return goodModel;
             }
             goodModel = getGoodsInfoByQueryField("ApvNo", sQueryValue);
