@@ -89,7 +89,7 @@ namespace Evsatra.Frm.AppSale
                             {
                                 if (saleinfo.Integral == 0)
                                 {
-                                    if (sale.Allprice + saleinfo.Allprice > GlobalSale.GetInstance().GradeRateYuan)
+                                    if (sale.Allprice > GlobalSale.GetInstance().GradeRateYuan)
                                         sale.Integral = Convert.ToSingle(GlobalSale.GetInstance().GradeRateFen);
                                 }
                             }
