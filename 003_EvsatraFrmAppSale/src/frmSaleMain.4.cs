@@ -463,6 +463,11 @@ namespace Evsatra.Frm.AppSale
                             }
                             #endregion
                         }
+                        this.getAllPrice();
+                        if (this.dgvExGoodsList.RowCount == 0)
+                        {
+                            this.dgvDelAll();
+                        }
                     }
                     else
                     {
@@ -560,7 +565,7 @@ namespace Evsatra.Frm.AppSale
                             }
 
                             int fnum = num / present.BuyQty * present.PresentQty;
-                            int lnum = (num - sale.SaleNum) / present.BuyQty * present.PresentQty;
+                            int lnum = (num - (int)monCode.Quantity) / present.BuyQty * present.PresentQty;
 
 
                             if (fnum != lnum)
@@ -611,16 +616,17 @@ namespace Evsatra.Frm.AppSale
                             }
                             else
                             {
-                                // With no change in gifts owed, the gift rows are still removed.
-                                // Their tracked codes are left in listMon, and the code grid is
-                                // not rebound here.
+                                // With no change in gifts owed, the gift rows are kept and only
+                                // the row is reduced by the code's quantity.
                                 for (int i = 0; i < saleList.Count; i++)
                                 {
-                                    if (saleList[i].GiftsParentCode != null
-                                        && saleList[i].GiftsParentCode.Equals(sale.GoodCode) && saleList[i].IsGifts)
+                                    if (saleList[i].ID.Equals(sale.ID)
+                                        && monCode.MonCode.Equals(goodsValue)
+                                        && monCode.TrdID.Equals(sale.ID))
                                     {
-                                        saleList.RemoveAt(i);
-                                        i--;
+                                        saleList[i].SaleNum = saleList[i].SaleNum - (int)monCode.Quantity;
+                                        saleList[i].Allprice = saleList[i].Allprice - (decimal)monCode.Quantity * saleList[i].SalePrice;
+                                        break;
                                     }
                                 }
 
