@@ -360,17 +360,23 @@ namespace Evsatra.Frm.AppSale
                                     {
                                         // Here the drug type is joined onto the name in a single
                                         // WriteLine, instead of being written after it. When
-                                        // IsPrtRX is on, the name line is written only inside the
-                                        // matching branch of the loop.
+                                        // IsPrtRX is on and no drug type matches, the name line
+                                        // is written alone.
                                         if (gs.IsPrtRX)
                                         {
+                                            bool rxFound = false;
                                             foreach (JXC_B_GoodsType ni in Global.GoodsTypeList)
                                             {
                                                 if (item.DrugType.Equals(ni.Code))
                                                 {
                                                     lp.WriteLine(GetString("GoodName", item) + string.Format("({0})", ni.Name), LPTPrintIO.HorPos.Left);
+                                                    rxFound = true;
                                                     break;
                                                 }
+                                            }
+                                            if (!rxFound)
+                                            {
+                                                lp.WriteLine(GetString("GoodName", item), LPTPrintIO.HorPos.Left);
                                             }
                                         }
                                         else
@@ -421,13 +427,19 @@ namespace Evsatra.Frm.AppSale
                                     {
                                         if (gs.IsPrtRX)
                                         {
+                                            bool rxFound = false;
                                             foreach (JXC_B_GoodsType ni in Global.GoodsTypeList)
                                             {
                                                 if (item.DrugType.Equals(ni.Code))
                                                 {
                                                     lp.WriteLine("货品名称:" + GetString("GoodName", item) + string.Format("({0})", ni.Name), LPTPrintIO.HorPos.Left);
+                                                    rxFound = true;
                                                     break;
                                                 }
+                                            }
+                                            if (!rxFound)
+                                            {
+                                                lp.WriteLine("货品名称:" + GetString("GoodName", item), LPTPrintIO.HorPos.Left);
                                             }
                                         }
                                         else
@@ -905,10 +917,12 @@ namespace Evsatra.Frm.AppSale
                             int curLine = 0;
                             int curWords = 0;
                             drawinfo.Add(GetDrawInfo(strE, gs.SubjectFontStyle, gs.SubjectFontSize, DrawAlgin.vbPrntCtr));
-                            // curLine and curWords are declared outside the item loop and are not
+                            // curLine and curWords are declared outside the item loop and are
                             // reset for each item.
                             foreach (SaleInfo item in (List<SaleInfo>)(dgvExGoodsList.DataSource))
                             {
+                                curLine = 0;
+                                curWords = 0;
                                 for (var k = 0; k < tp.Count; k++)
                                 {
                                     // The caption is the text before the full-width colon in

@@ -345,17 +345,22 @@ namespace Evsatra.Frm.AppSale
                                     if (info.GoodType == 0) //药品
                                     {
                                         // When IsPrtRX is on and no goods type matches DrugType,
-                                        // no name line is printed at all. The plain name appears
-                                        // only when IsPrtRX is off.
+                                        // the plain name line is printed.
                                         if (globalSale.IsPrtRX)
                                         {
+                                            bool rxFound = false;
                                             foreach (JXC_B_GoodsType gt in Global.GoodsTypeList)
                                             {
                                                 if (info.DrugType.Equals(gt.Code))
                                                 {
                                                     lp.WriteLine(GetString("GoodName", info) + String.Format("({0})", gt.Name), LPTPrintIO.HorPos.左);
+                                                    rxFound = true;
                                                     break;
                                                 }
+                                            }
+                                            if (!rxFound)
+                                            {
+                                                lp.WriteLine(GetString("GoodName", info), LPTPrintIO.HorPos.左);
                                             }
                                         }
                                         else
@@ -383,18 +388,22 @@ namespace Evsatra.Frm.AppSale
                                 {
                                     if (info.GoodType == 0) //药品
                                     {
-                                        // Same rule as above for the multi-label layout: with
-                                        // IsPrtRX on, the name line appears only when a goods type
-                                        // matches.
+                                        // Same rule as above for the multi-label layout.
                                         if (globalSale.IsPrtRX)
                                         {
+                                            bool rxFound = false;
                                             foreach (JXC_B_GoodsType gt in Global.GoodsTypeList)
                                             {
                                                 if (info.DrugType.Equals(gt.Code))
                                                 {
                                                     lp.WriteLine("货品名称:" + GetString("GoodName", info) + String.Format("({0})", gt.Name), LPTPrintIO.HorPos.左);
+                                                    rxFound = true;
                                                     break;
                                                 }
+                                            }
+                                            if (!rxFound)
+                                            {
+                                                lp.WriteLine("货品名称:" + GetString("GoodName", info), LPTPrintIO.HorPos.左);
                                             }
                                         }
                                         else
