@@ -268,8 +268,8 @@ namespace Evsatra.Frm.AppSale
                             {
                                 lp.WriteLine("会员姓名：" + member.Name);
                             }
-                            // This mode prints txtPayAmt as the total amount. The I/O and POS
-                            // modes print txtPerPayAmt.
+                            // This mode prints txtPayAmt as the total amount, as the I/O and
+                            // POS modes do.
                             lp.WriteLine("总数：  " + lblSaleAllNum.Text + "          总金额：" + txtPayAmt.Text, LPTPrint.HorPos.Left);
                             if (!string.IsNullOrEmpty(gs.AdMsg))
                             {
@@ -500,9 +500,9 @@ namespace Evsatra.Frm.AppSale
                             {
                                 lp.WriteLine("会员姓名：" + member.Name, LPTPrintIO.HorPos.Left);
                             }
-                            // This mode, like the POS mode, prints txtPerPayAmt as the total
+                            // This mode, like the POS mode, prints txtPayAmt as the total
                             // amount.
-                            lp.WriteLine("总数： " + lblSaleAllNum.Text + "        总金额：" + txtPerPayAmt.Text, LPTPrintIO.HorPos.Left);
+                            lp.WriteLine("总数： " + lblSaleAllNum.Text + "        总金额：" + txtPayAmt.Text, LPTPrintIO.HorPos.Left);
                             if (!string.IsNullOrEmpty(gs.AdMsg))
                             {
                                 lp.WriteLine(gs.AdMsg, LPTPrintIO.HorPos.Left);
@@ -703,7 +703,7 @@ namespace Evsatra.Frm.AppSale
                             {
                                 pp.WriteLine("会员姓名：" + member.Name, PosPrint.HorPos.Left);
                             }
-                            pp.WriteLine("总数： " + lblSaleAllNum.Text + "        总金额：" + txtPerPayAmt.Text, PosPrint.HorPos.Left);
+                            pp.WriteLine("总数： " + lblSaleAllNum.Text + "        总金额：" + txtPayAmt.Text, PosPrint.HorPos.Left);
                             if (!string.IsNullOrEmpty(gs.AdMsg))
                             {
                                 pp.WriteLine(gs.AdMsg, PosPrint.HorPos.Left);

@@ -440,8 +440,8 @@ namespace Evsatra.Frm.AppSale
                             if (globalSale.IsPrtMemberCardNo) lp.WriteLine("会员卡号：" + this.member.CardNo, LPTPrintIO.HorPos.左);
                             if (globalSale.IsPrtMemberName) lp.WriteLine("会员姓名：" + this.member.Name, LPTPrintIO.HorPos.左);
 
-                            // This style prints txtPerPayAmt as the total amount.
-                            lp.WriteLine("总数： " + this.lblSaleAllNum.Text + "        总金额：" + this.txtPerPayAmt.Text, LPTPrintIO.HorPos.左);
+                            // This style prints txtPayAmt as the total amount.
+                            lp.WriteLine("总数： " + this.lblSaleAllNum.Text + "        总金额：" + this.txtPayAmt.Text, LPTPrintIO.HorPos.左);
                             if (Evsatra.Common.SysCommon.GlobalSale.IsFixedCorp)
                             {
                                 lp.WriteLine("医保：" + this.txtYBPayAmt.Text + "            个人：" + this.txtPerPayAmt.Text, LPTPrintIO.HorPos.左);
@@ -616,8 +616,8 @@ namespace Evsatra.Frm.AppSale
                             if (globalSale.IsPrtMemberCardNo) lp.WriteLine("会员卡号：" + this.member.CardNo, PosPrint.HorPos.左);
                             if (globalSale.IsPrtMemberName) lp.WriteLine("会员姓名：" + this.member.Name, PosPrint.HorPos.左);
 
-                            // This style also prints txtPerPayAmt as the total amount.
-                            lp.WriteLine("总数： " + this.lblSaleAllNum.Text + "        总金额：" + this.txtPerPayAmt.Text, PosPrint.HorPos.左);
+                            // This style also prints txtPayAmt as the total amount.
+                            lp.WriteLine("总数： " + this.lblSaleAllNum.Text + "        总金额：" + this.txtPayAmt.Text, PosPrint.HorPos.左);
                             if (Evsatra.Common.SysCommon.GlobalSale.IsFixedCorp)
                             {
                                 lp.WriteLine("医保：" + this.txtYBPayAmt.Text + "            个人：" + this.txtPerPayAmt.Text, PosPrint.HorPos.左);
@@ -869,9 +869,10 @@ namespace Evsatra.Frm.AppSale
                             foreach (SaleInfo info in (List<SaleInfo>)dgvExGoodsList.DataSource)
                             {
 
-                                // nline and nStart are not reset between goods lines here. A goods
-                                // line therefore continues from the offset the previous one ended
-                                // at, unless its first part is on a different template line.
+                                // The offsets are reset for each goods line, so every goods line
+                                // starts on a new row at x 0.
+                                nline = 0;
+                                nStart = 0;
                                 for (int j = 0; j < _templateListS.Count; j++)
                                 {
                                     string[] strName = Regex.Split(_templateListS[j].TPContent, "：");
