@@ -696,6 +696,7 @@ namespace Evsatra.Frm.AppSale
                         if (CommonUtil.ShowQuestion("是否退出系统！").Equals(false))
                         {
                             e.Cancel = true;
+                            return;
                         }
                     }
                     //增加退出日志
@@ -708,11 +709,13 @@ namespace Evsatra.Frm.AppSale
             {
                 ErrorHandler.LogError("Evsatra.Frm.AppSale", "frmSaleMain_FormClosing", ex, false);
             }
-            // This runs outside the try and whether or not closing was cancelled. A cancelled
-            // close still stops the UDP listener, and Thread.Abort is unsupported on some
-            // runtimes.
-            is_run = false;
-            udpListenThread.Abort();
+            // This runs outside the try and only when closing was not cancelled. Thread.Abort is
+            // unsupported on some runtimes.
+            if (!e.Cancel)
+            {
+                is_run = false;
+                udpListenThread.Abort();
+            }
         }
 
         /// <summary>
