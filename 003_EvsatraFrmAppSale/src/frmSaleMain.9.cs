@@ -64,10 +64,9 @@ namespace Evsatra.Frm.AppSale
                 if (listLogin != null && listLogin.Count > 0)
                 {
                     dLoginTime = listLogin[0].LoginDate;
-                    // The list is ordered by ID descending. LoginDate comes from the newest login,
-                    // but LoginID comes from the last element, which is the oldest login at this
-                    // register.
-                    iLoginID = listLogin[listLogin.Count-1].ID;
+                    // The list is ordered by ID descending. LoginDate and LoginID both come from
+                    // the newest login at this register.
+                    iLoginID = listLogin[0].ID;
                 }
 
                 JXC_Trd_ShiftDuty model1 = new JXC_Trd_ShiftDuty();
@@ -284,11 +283,15 @@ namespace Evsatra.Frm.AppSale
                 List<SaleInfo> lstNew = new List<SaleInfo>();
                 foreach (SaleInfo sale in list)
                 {
-                    // memberID is only overwritten when a member is set. Clearing the member
-                    // leaves the previous ID on the lines.
+                    // memberID takes the current member's ID. Clearing the member resets it to 0
+                    // on the lines.
                     if (member.ID > 0)
                     {
                         sale.memberID = member.ID;
+                    }
+                    else
+                    {
+                        sale.memberID = 0;
                     }
                     if (sale.IsGifts || sale.SaleRetail)
                     {
@@ -319,7 +322,7 @@ namespace Evsatra.Frm.AppSale
                         //SaleRetail方式下不能调整价格
                         if (GetDiscountIntegralState() == 1)
                         {
-                            if (good.CommMethod == 1)
+                            if (good.CommMethod == 1 && sale.SalePrice != 0)
                             {
                                 // When CommMethod is 1, commission scales with price. Going from
                                 // 10 to 8 turns a commission of 2 into 1.6. The ratio uses the old
@@ -357,7 +360,7 @@ namespace Evsatra.Frm.AppSale
                             }
                             else if ((sale.SaleType.Equals("1Z") && sale.SalePrice != price))
                             {
-                                if (good.CommMethod == 1)
+                                if (good.CommMethod == 1 && sale.SalePrice != 0)
                                 {
                                     sale.CommAmt = sale.CommAmt * price / sale.SalePrice;
                                 }

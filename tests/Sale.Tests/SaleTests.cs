@@ -302,6 +302,55 @@ namespace Sale.Tests
             }
         }
 
+        /// <summary>The sale screen with one open line in its grid, as the till holds it while a sale is under way.</summary>
+        private static void OnTheGrid(Action<frmSaleMain, SaleInfo> step, SaleInfo line)
+        {
+            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+            bool needNew = GlobalSale.GetInstance().ISNeedNewSale;
+            try
+            {
+                using (frmSaleMain form = new frmSaleMain())
+                {
+                    GlobalSale.GetInstance().ISNeedNewSale = false;
+                    ((DataGridView)typeof(frmSaleMain).GetField("dgvExGoodsList", f).GetValue(form)).DataSource = new List<SaleInfo> { line };
+                    step(form, line);
+                }
+            }
+            finally
+            {
+                GlobalSale.GetInstance().ISNeedNewSale = needNew;
+            }
+        }
+
+        /// <summary>Clearing the member (Delete in the member box) during a sale takes the member off its lines, which checkout saves.</summary>
+        [Fact]
+        public void ClearedMemberLeavesTheSaleLines()
+        {
+            SaleInfo line = Line("000002", "B20250301", 1);
+            line.memberID = 2;
+            OnTheGrid((form, l) =>
+            {
+                Control code = (Control)typeof(frmSaleMain).GetField("txtMemberCode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                typeof(frmSaleMain).GetMethod("txtMemberCode_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { code, new KeyEventArgs(Keys.Delete) });
+            }, line);
+            Assert.Equal(0, line.memberID);
+        }
+
+        /// <summary>A line at price 0 of a good whose commission follows the amount (CommMethod 1) is priced again (积分不打折) without failing.</summary>
+        [Fact]
+        public void ZeroPriceLineWithAmountCommissionIsPricedAgain()
+        {
+            int comm = Convert.ToInt32(DBHelper.ExecuteScalar("select CommMethod from JXC_Good_BaseInfo where GoodCode='000001'"));
+            sql.Add("update JXC_Good_BaseInfo set CommMethod=" + comm + " where GoodCode='000001'");
+            DBHelper.ExecuteNonQuery("update JXC_Good_BaseInfo set CommMethod=1 where GoodCode='000001'");
+            SaleInfo line = Line("000001", "A20250101", 2);
+            line.SalePrice = 0;
+            line.Allprice = 0;
+            OnTheGrid((form, l) => ((RadioButton)typeof(frmSaleMain).GetField("rbIntegral", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Checked = true, line);
+            Assert.Equal(15m, line.SalePrice);
+            Assert.Equal(30m, line.Allprice);
+        }
+
         /// <summary>With prescription sales off (CanSaleRcpDrg 0) a good of a type that is no prescription type (西药) still sells.</summary>
         [Fact]
         public void NonPrescriptionGoodSellsWithPrescriptionSalesOff()
