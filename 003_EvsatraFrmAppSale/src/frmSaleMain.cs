@@ -389,11 +389,11 @@ namespace Evsatra.Frm.AppSale
                 }
             }
             else if (control.GetType().Name.Equals("TextBoxEx")) {
-                ((TextBoxEx)control).Height = (int)(this.Height * height);
+                ((TextBoxEx)control).Height = (int)(control.Height * height);
                 ((TextBoxEx)control).Font = new System.Drawing.Font(((TextBoxEx)control).Font.FontFamily, control.Font.Size * width);
             }
             else if (control.GetType().Name.Equals("CheckBox")) {
-                ((CheckBox)control).Height = (int)(this.Height * height);
+                ((CheckBox)control).Height = (int)(control.Height * height);
                 if (boldControls.Contains(control.Name)) {
                     ((CheckBox)control).Font = new System.Drawing.Font(((CheckBox)control).Font.FontFamily, control.Font.Size * width, System.Drawing.FontStyle.Bold);
                 }
@@ -402,11 +402,11 @@ namespace Evsatra.Frm.AppSale
                 }
             }
             else if (control.GetType().Name.Equals("RadioButton")) {
-                ((RadioButton)control).Height = (int)(this.Height * height);
+                ((RadioButton)control).Height = (int)(control.Height * height);
                 ((RadioButton)control).Font = new System.Drawing.Font(((RadioButton)control).Font.FontFamily, control.Font.Size * width);
             }
             else if (control.GetType().Name.Equals("NumTextBox")) {
-                ((NumTextBox)control).Height = (int)(this.Height * height);
+                ((NumTextBox)control).Height = (int)(control.Height * height);
                 ((NumTextBox)control).Font = new System.Drawing.Font(((NumTextBox)control).Font.FontFamily, control.Font.Size * width, System.Drawing.FontStyle.Bold);
             }
             else if (control.GetType().Name.Equals("GroupBox")) {
