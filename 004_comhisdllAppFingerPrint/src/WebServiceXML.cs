@@ -263,7 +263,6 @@ namespace com.his.dll.AppFingerPrint
             }
 
             doc.AppendChild(root);
-            doc.Save(System.Guid.NewGuid().ToString() + ".xml");
             return doc.InnerXml;
         }
 
