@@ -49,6 +49,7 @@ namespace EvsaTra.Elralor.Wpf.UserCrls {
             Title title = new Title();
             title.Text = name;
             title.Padding = new Thickness(0, 10, 5, 0);
+            chart.Titles.Add(title);
             ///设置Y轴
             Axis yAxis = new Axis();
             yAxis.AxisMinimum = 0;

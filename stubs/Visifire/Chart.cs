@@ -20,6 +20,7 @@ namespace Visifire.Charts
     {
         public Chart()
         {
+            Titles = new Collection<Title>();
             AxesY = new Collection<Axis>();
             Series = new Collection<DataSeries>();
         }
@@ -29,6 +30,8 @@ namespace Visifire.Charts
         public bool ScrollingEnabled { get; set; }
 
         public bool View3D { get; set; }
+
+        public Collection<Title> Titles { get; private set; }
 
         public Collection<Axis> AxesY { get; private set; }
 
