@@ -16,15 +16,15 @@ namespace Evsatra.CRM.Busi.Api.WdzFace.Result
     }
 
     /// <summary>
-    /// One entry of the selected-devices reply. Every field is a nullable int, so a value that is
-    /// not a number will not deserialise into it.
+    /// One entry of the selected-devices reply. The count and time fields are nullable ints, so a
+    /// value that is not a number will not deserialise into them; the device fields are text.
     /// </summary>
     public class Fr3SelectDailyPassengersData
     {
         public int? workerNum { get; set; }
         public int? customerNum { get; set; }
-        public int? deviceMac { get; set; }
-        public int? deviceName { get; set; }
+        public string deviceMac { get; set; }
+        public string deviceName { get; set; }
         public int? time { get; set; }
     }
 
