@@ -140,7 +140,7 @@ namespace Evsatra.Common.SysCommon
         {
             return new List<ComboBoxItem>
                 {
-                   new ComboBoxItem { Text = "退货", Value = "0"},
+                   new ComboBoxItem { Text = "退货", Value = 0},
                    new ComboBoxItem { Text = "收银销售", Value = 1},
                    new ComboBoxItem { Text = "处方销售", Value = 2},
                     new ComboBoxItem { Text = "积分兑换", Value = 3},
