@@ -51,9 +51,9 @@ namespace Evsatra.Common.SysCommon
         /// </summary>
         public static int DecimalToInt(this decimal obj)
         {
-            // decimal.ToString keeps trailing zeros from the value's scale, so 3.00m gives "3.00",
-            // which int.TryParse rejects, and the result is 0 instead of 3.
-            string strTemp = obj.ToString();
+            // The "G29" format drops trailing zeros from the value's scale, so 3.00m gives "3",
+            // which int.TryParse accepts, and the result is 3.
+            string strTemp = obj.ToString("G29");
             int result;
             int.TryParse(strTemp, out result);
             return result;
@@ -66,7 +66,7 @@ namespace Evsatra.Common.SysCommon
         {
             // A boxed decimal or double is converted through its text, so 7.5 gives "7.5", which
             // is rejected, and the result is 0 rather than 7.
-            string strTemp = (obj ?? "0").ToString();
+            string strTemp = obj is decimal ? ((decimal)obj).ToString("G29") : (obj ?? "0").ToString();
             int result;
             int.TryParse(strTemp, out result);
             return result;

@@ -281,6 +281,17 @@ namespace Trade.Tests
             Assert.True(service.GetRtnOutMainModel(no).ChkState);
         }
 
+        // 连锁退货 (UcChainRtnOutEdit): a waiting line's quantity, which its DECIMAL(18,4) column gives as 3.0000,
+        // becomes the batch's stock in whole units.
+        [Fact]
+        public void ChainReturnBatchTakesTheLineQuantity()
+        {
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 20);
+            jxc_trd_rtnoutwaitelist line = new jxc_trd_rtnoutwaitelist { spbh = good, pihao = batchNo, shl = 3.0000m, hshj = 2m, sxrq = "2028-01-01" };
+            Assert.Equal(3, new UcChainRtnOutEdit().GetBatchModel(line, 3).StkQty);
+        }
+
         // The return's stock check (UcRtnOutEdit.ValidateGoodQuanty over TradeService's): two lines of one batch
         // are summed, and more than the batch holds stops the audit with the message box naming it where
         // negative stock is barred; loose stock and a missing batch are named too.
