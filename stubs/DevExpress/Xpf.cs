@@ -9,6 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Markup;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 
 [assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/grid", "DevExpress.Xpf.Grid")]
 
@@ -70,7 +71,17 @@ namespace DevExpress.Xpf.Grid
         /// <summary>Writes the column names and the rows of the grid to an xls workbook.</summary>
         public void ExportToXls(string filePath)
         {
-            IWorkbook workbook = new HSSFWorkbook();
+            Export(filePath, new HSSFWorkbook());
+        }
+
+        /// <summary>Writes the column names and the rows of the grid to an xlsx workbook.</summary>
+        public void ExportToXlsx(string filePath)
+        {
+            Export(filePath, new XSSFWorkbook());
+        }
+
+        private void Export(string filePath, IWorkbook workbook)
+        {
             ISheet sheet = workbook.CreateSheet("Sheet1");
             IEnumerable rows = Grid?.ItemsSource;
             if (rows != null)

@@ -252,8 +252,8 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
                 query = condition;
                 if (chkQueryByBatch.IsChecked == true)
                 {
-                    string yxqStart = dpStartDate.DisplayDate.ToString("yyyy-MM-dd");
-                    string yxqEnd = dpEndDate.DisplayDate.ToString("yyyy-MM-dd");
+                    string yxqStart = (dpStartDate.SelectedDate ?? dpStartDate.DisplayDate).ToString("yyyy-MM-dd");
+                    string yxqEnd = (dpEndDate.SelectedDate ?? dpEndDate.DisplayDate).ToString("yyyy-MM-dd");
                     string strWhere = string.Empty;
                     if(!string.IsNullOrWhiteSpace(query))
                     strWhere = query + " and ";
@@ -298,8 +298,8 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
 
                 if (chkQueryByBatch.IsChecked == true)
                 {
-                    string yxqStart = dpStartDate.DisplayDate.ToString("yyyy-MM-dd");
-                    string yxqEnd = dpEndDate.DisplayDate.ToString("yyyy-MM-dd");
+                    string yxqStart = (dpStartDate.SelectedDate ?? dpStartDate.DisplayDate).ToString("yyyy-MM-dd");
+                    string yxqEnd = (dpEndDate.SelectedDate ?? dpEndDate.DisplayDate).ToString("yyyy-MM-dd");
                     string strWhere = string.Empty;
                     if (!string.IsNullOrWhiteSpace(query))
                         strWhere = query + " and ";
@@ -436,10 +436,17 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
             if (result == System.Windows.Forms.DialogResult.OK)
             {
                 DevExpress.XtraPrinting.XlsExportOptions opt = new DevExpress.XtraPrinting.XlsExportOptions();
+                bool isXlsx = System.IO.Path.GetExtension(dlg.FileName).Equals(".xlsx", StringComparison.OrdinalIgnoreCase);
                 if (dgvListSimple.Visibility == Visibility.Visible)
-                    dgvListSimpleTV.ExportToXls(dlg.FileName);
+                {
+                    if (isXlsx) dgvListSimpleTV.ExportToXlsx(dlg.FileName);
+                    else dgvListSimpleTV.ExportToXls(dlg.FileName);
+                }
                 else
-                    dgvListDetailTV.ExportToXls(dlg.FileName);
+                {
+                    if (isXlsx) dgvListDetailTV.ExportToXlsx(dlg.FileName);
+                    else dgvListDetailTV.ExportToXls(dlg.FileName);
+                }
                 DevExpress.XtraEditors.XtraMessageBox.Show("保存成功！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             }
         }
