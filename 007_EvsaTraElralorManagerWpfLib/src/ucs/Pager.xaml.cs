@@ -128,27 +128,21 @@ namespace EvsaTra.Elralor.Manager.WpfLib.ucs
         private void btnFirst_Click(object sender, RoutedEventArgs e)
         {
             this.PageIndex = 1;
-            // The PageIndex setter has already raised PageChanged when the index moved, so the
-            // host may receive this event twice per click.
-            this.OnPageChanged(new PageChangedEventArgs(_PageIndex));
         }
 
         private void btnPrev_Click(object sender, RoutedEventArgs e)
         {
             this.PageIndex -= 1;
-            this.OnPageChanged(new PageChangedEventArgs(_PageIndex));
         }
 
         private void btnNext_Click(object sender, RoutedEventArgs e)
         {
             this.PageIndex += 1;
-            this.OnPageChanged(new PageChangedEventArgs(_PageIndex));
         }
 
         private void btnLast_Click(object sender, RoutedEventArgs e)
         {
             this.PageIndex = this.PageCount;
-            this.OnPageChanged(new PageChangedEventArgs(_PageIndex));
         }
 
         private void btnGoTo_Click(object sender, RoutedEventArgs e)
@@ -156,7 +150,6 @@ namespace EvsaTra.Elralor.Manager.WpfLib.ucs
             // Convert.ToInt32 throws on empty text; the key filter and TextChanged handler are
             // what keep the box numeric.
             this.PageIndex = Convert.ToInt32(this.txtPageIndex.Text);
-            this.OnPageChanged(new PageChangedEventArgs(_PageIndex));
         }
 
         private void ChangeNavigationButtonState()
