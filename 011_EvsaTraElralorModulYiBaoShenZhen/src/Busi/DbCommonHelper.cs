@@ -31,7 +31,7 @@ namespace EvsaTra.Elralor.Modul.YiBao.ShenZhen.Busi
                     sql = @"select DATE_FORMAT(NOW(),'%Y%m%d')";
                     string currentDate = server.ExecuteScalar(sql, CommandType.Text).ToString();
 
-                    sql = "select * from jxc_s_keyvalue where T='" + t + "' and K='" + k + "';";
+                    sql = "select * from jxc_s_keyvalue where T='" + t + "' and K='" + k + "' for update;";
                     JXC_S_KeyValue model = server.ReaderToModel<JXC_S_KeyValue>(sql, CommandType.Text);
                     // There is no row yet, or V is blank, so a new row is inserted starting at 1.
                     if (model == null || string.IsNullOrWhiteSpace(model.V))
