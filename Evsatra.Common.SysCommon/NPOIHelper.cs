@@ -336,10 +336,11 @@ namespace Evsatra.Common.SysCommon
                             case 1:
 
                                 DateTime dateV;
-                                // A failed parse leaves DateTime.MinValue, so an empty or DBNull
-                                // date still writes a value, not a blank cell.
-                                DateTime.TryParse(drValue, out dateV);
-                                newCell.SetCellValue(dateV);
+                                // An empty or DBNull date fails the parse and writes a blank cell.
+                                if (DateTime.TryParse(drValue, out dateV))
+                                    newCell.SetCellValue(dateV);
+                                else
+                                    newCell.SetCellValue("");
 
                                 newCell.CellStyle = cellStyle;//格式化显示  
                                 break;
@@ -353,10 +354,10 @@ namespace Evsatra.Common.SysCommon
                             case 5:
                             case 6:
                             case 7:
-                                // Every integer type, including Int64, goes through int.TryParse;
-                                // values outside Int32 range fail the parse and write 0.
-                                int intV = 0;
-                                int.TryParse(drValue, out intV);
+                                // Every integer type, including Int64, goes through long.TryParse;
+                                // a failed or empty parse writes 0.
+                                long intV = 0;
+                                long.TryParse(drValue, out intV);
                                 newCell.SetCellValue(intV);
                                 break;
                             case 8:
@@ -473,8 +474,9 @@ namespace Evsatra.Common.SysCommon
             for (int i = (sheet.FirstRowNum + 1); i <= sheet.LastRowNum; i++)
             {
                 // GetRow returns null for a row that does not exist, so a blank row in the middle
-                // throws on row.FirstCellNum.
+                // is skipped.
                 HSSFRow row = (HSSFRow)sheet.GetRow(i);
+                if (row == null) continue;
                 DataRow dataRow = dt.NewRow();
 
                 // Cells to the right of the header width are ignored; missing cells stay DBNull.
@@ -520,7 +522,7 @@ namespace Evsatra.Common.SysCommon
             columnTitlestrList.Add("Column1");
             for (int i = 0; i < dgv.Columns.Count; i++)
             {
-                if (dgv.Columns[i].Visible)
+                if (dgv.Columns[i].Visible && ds.Columns.Contains(dgv.Columns[i].DataPropertyName))
                 {
                     columnstrList.Add(dgv.Columns[i].HeaderText.ToString());
                     columnTitlestrList.Add(dgv.Columns[i].DataPropertyName);
@@ -531,8 +533,8 @@ namespace Evsatra.Common.SysCommon
             {
                 for (int k = 0; k < ds.Columns.Count; k++)
                 {
-                    // Matching is case-insensitive; a visible grid column with no matching table
-                    // column keeps its header text, so headers and data columns shift out of line.
+                    // Matching is case-insensitive; only visible grid columns with a matching
+                    // table column are listed, so headers and data columns stay in line.
                     if (ds.Columns[k].ColumnName.ToUpper().Equals(columnTitlestrList[j].ToUpper()))
                     {
                         ds.Columns[k].SetOrdinal(j);
