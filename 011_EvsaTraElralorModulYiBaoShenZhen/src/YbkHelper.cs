@@ -37,7 +37,7 @@ namespace EvsaTra.Elralor.Modul.YiBao.ShenZhen
         /// </returns>
         public static string[] VerifyCode(string input)
         {
-            StringBuilder output = new StringBuilder();
+            StringBuilder output = new StringBuilder(2048);
             // The input is copied into a new StringBuilder to fit the native signature, and is
             // marshalled as ANSI per the DllImport. The output builder gets whatever the driver
             // writes back.
@@ -149,13 +149,14 @@ namespace EvsaTra.Elralor.Modul.YiBao.ShenZhen
             }
             else
             {
-                // The whole 2048-byte buffer is decoded, so the trailing zero bytes become '\0'
-                // characters. Because only '|' splits, they stay attached to the last entry:
-                // "0|OK|123|" plus zeros gives ["0","OK","123","\0\0…"].
-                string s = Encoding.Default.GetString(output);
-                // Empty Extend fields are removed by the split. Array positions therefore follow
-                // only the non-empty fields, not the {0}–{17} layout listed above.
-                return s.ToString().Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                // Only the bytes before the first zero byte are decoded, so the unused tail of
+                // the buffer does not become part of the reply.
+                int len = Array.IndexOf(output, (byte)0);
+                if (len < 0) len = output.Length;
+                string s = Encoding.Default.GetString(output, 0, len);
+                // Empty Extend fields are kept by the split, so array positions follow the
+                // {0}–{17} layout listed above.
+                return s.ToString().Split(new char[] { '|' }, StringSplitOptions.None);
             }
         }
 
