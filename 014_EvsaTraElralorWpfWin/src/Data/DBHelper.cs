@@ -442,8 +442,8 @@ namespace EvsaTra.Elralor.Wpf.Win.Data
                 }
                 catch
                 {
-                    if (int.Parse(value.ToString()) == 0) return true;
-                    else if (int.Parse(value.ToString()) == 1) return false;
+                    if (int.Parse(value.ToString()) == 0) return false;
+                    else if (int.Parse(value.ToString()) == 1) return true;
                     else return false;
                 }
             }
