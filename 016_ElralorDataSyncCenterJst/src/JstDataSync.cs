@@ -71,9 +71,9 @@ namespace Elralor.Data.Sync.Center.Jst
                 ConfigHelper.CnnStr = cnnStr;
                 this.cms = cms;
                 Mysql=new DbUtil(cnnStr);
-                // Cast throws if the menu holds a separator or any non-ToolStripMenuItem item; the
-                // exception is caught and logged below and the menu is not added.
-                if (cms.Items.Cast<ToolStripMenuItem>().All(x => x.Text != TopMenuText))
+                // Items that are not ToolStripMenuItem, such as separators, are skipped when
+                // looking for the top item.
+                if (cms.Items.OfType<ToolStripMenuItem>().All(x => x.Text != TopMenuText))
                 {
                     if (cms.Items.Count > 0)
                     {
@@ -86,7 +86,7 @@ namespace Elralor.Data.Sync.Center.Jst
                 {
                     // Reusing an existing top item means each Init call adds another Click handler
                     // and another ConfigSet entry to it.
-                    TopMenu = cms.Items.Cast<ToolStripMenuItem>().First(x => x.Text == TopMenuText);
+                    TopMenu = cms.Items.OfType<ToolStripMenuItem>().First(x => x.Text == TopMenuText);
 
                 }
                 InitConfig();
