@@ -169,7 +169,7 @@ namespace Elralor.Data.Sync.Center.Jst.Util
                                 object value = reader[i];
                                 // Column names must be unique in the result; a repeated name makes
                                 // Add throw.
-                                row.Add(name, HackType(value, type));
+                                row.Add(name, value is DBNull && type != typeof(string) ? null : HackType(value, type));
                             }
                             list.Add(row);
                         }
