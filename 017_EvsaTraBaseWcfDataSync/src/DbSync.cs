@@ -292,6 +292,8 @@ namespace EvsaTra.Base.Wcf.DataSync
                     }));
                         }
                     }
+                    if (code.Length < r.Count)
+                        break;
                     start = 0;
                 }
                 catch (Exception ex)
@@ -351,6 +353,8 @@ namespace EvsaTra.Base.Wcf.DataSync
                     }));
                         }
                     }
+                    if (code.Length < r.Count)
+                        break;
                     start = 0;
                 }
                 catch (Exception ex)
@@ -410,6 +414,8 @@ namespace EvsaTra.Base.Wcf.DataSync
                     }));
                         }
                     }
+                    if (code.Length < r.Count)
+                        break;
                     start = 0;
                 }
                 catch (Exception ex)
@@ -469,6 +475,8 @@ namespace EvsaTra.Base.Wcf.DataSync
                     }));
                         }
                     }
+                    if (code.Length < r.Count)
+                        break;
                     start = 0;
                 }
                 catch (Exception ex)
@@ -528,6 +536,8 @@ namespace EvsaTra.Base.Wcf.DataSync
                     }));
                         }
                     }
+                    if (code.Length < r.Count)
+                        break;
                     start = 0;
                 }
                 catch (Exception ex)
@@ -586,6 +596,8 @@ namespace EvsaTra.Base.Wcf.DataSync
                     }));
                         }
                     }
+                    if (code.Length < r.Count)
+                        break;
                     start = 0;
                 }
                 catch (Exception ex)
@@ -660,8 +672,6 @@ namespace EvsaTra.Base.Wcf.DataSync
         {
             foreach (var item in SyncData.DelayDatas)
             {
-                if (string.IsNullOrWhiteSpace(item.SqlForUpdateStatus) || !item.SqlForUpdateStatus.Contains("jxc_trd_tranoutreceivemain"))
-                    continue;
                 switch (item.MethodIndex)
                 {
                     case 0:

@@ -83,7 +83,13 @@ namespace PartsB.Tests
                         SqlForMaxTime = "select max(Id) from jxc_trd_tranoutreceivemain",
                         SqlForSyncData = "select Id,TranNo from jxc_trd_tranoutreceivemain where TranNo like 'PB017%' and rptstatus<>20 and Id <= {0} limit {1},{2}",
                         UpdateCheckColumn = "TranNo",
-                        SqlForUpdateStatus = "update jxc_trd_tranoutreceivemain set rptstatus=20 where TranNo in ({0})" } }
+                        SqlForUpdateStatus = "update jxc_trd_tranoutreceivemain set rptstatus=20 where TranNo in ({0})" },
+                      new {
+                        Key = "", Count = 50, RemoteTable = "jxc_trd_tranoutsendmain", RemoteCheckColumns = new[] { "TranNo" }, MethodIndex = 0,
+                        SqlForMaxTime = "select max(Id) from jxc_trd_tranoutsendmain",
+                        SqlForSyncData = "select Id,TranNo from jxc_trd_tranoutsendmain where TranNo like 'PB017%' and rptstatus<>20 and Id <= {0} limit {1},{2}",
+                        UpdateCheckColumn = "TranNo",
+                        SqlForUpdateStatus = "update jxc_trd_tranoutsendmain set rptstatus=20 where TranNo in ({0})" } }
                 })
             };
             http.Prefixes.Add(web + "/");
@@ -174,6 +180,28 @@ namespace PartsB.Tests
                 Assert.Equal(20, BillStatus(bill));
             }
             finally { Clean(); }
+        }
+
+        /// <summary>Every delayed table of the config goes up, not only the transfer receipts.</summary>
+        [Fact]
+        public void DayEndSyncUploadsEveryDelayedTable()
+        {
+            string bill = "PB017" + Run + "s";
+            try
+            {
+                Clean();
+                DBHelper.ExecuteNonQuery("insert into jxc_trd_tranoutsendmain(TranNo,rptstatus) values(?n,0)", CommandType.Text, new[] { DBFactory.CreateParameter("?n", bill) });
+
+                Sync();
+
+                Assert.Equal(new[] { bill }, f.Service.Values("jxc_trd_tranoutsendmain", "TranNo"));
+                Assert.Equal("20", DBHelper.ExecuteScalar("select rptstatus from jxc_trd_tranoutsendmain where TranNo=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", bill) })?.ToString());
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_trd_tranoutsendmain where TranNo like 'PB017%'");
+                Clean();
+            }
         }
 
         /// <summary>A batch the server refuses stays pending and goes again; what it took is not sent twice.</summary>
