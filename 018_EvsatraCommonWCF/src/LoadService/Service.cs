@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using Evsatra.Base.DBUtility;
 using System.Data;
 using System.Data.SqlClient;
@@ -32,7 +33,7 @@ namespace Evsatra.Common.WCF.LoadService
         /// <summary>
         /// ELRALOR_UpLoadData数据库连接字符串
         /// </summary>
-        private static string ELRALOR_UpLoadDataCnnStr = ConfigurationManager.ConnectionStrings["Evsatra_ELRALORCnnStr"].ConnectionString;
+        private static string ELRALOR_UpLoadDataCnnStr = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["Evsatra_ELRALORCnnStr"].ConnectionString) { InitialCatalog = "ELRALOR_UpLoadData" }.ConnectionString;
         /// <summary>
         /// 数据库操作对象
         /// </summary>
@@ -374,8 +375,8 @@ namespace Evsatra.Common.WCF.LoadService
             else
             {
                 #region 判断是否存在相同数据
-                string str = dbOperate.ExecuteScalar(sql, CommandType.Text, Parameters).ToString();
-                if (int.Parse(str) > 0) return true;
+                int str = dbOperate.ExecuteNonQuery(sql, CommandType.Text, Parameters);
+                if (str > 0) return true;
                 else return false;
                 #endregion
             }
@@ -393,9 +394,9 @@ namespace Evsatra.Common.WCF.LoadService
             writesql("未知", "delpp(int id)");
             #region 删除数据
             string deletestr = "delete FROM [Evsatra_ELRALOR].[dbo].[L_ELRALOR2SVR] where id=@id";
-            string rs = dbOperate.ExecuteScalar(deletestr, CommandType.Text, new SqlParameter("@id", SqlDbType.VarChar) { Value = id }
-         ).ToString();
-            if (int.Parse(rs) > 0) return true;
+            int rs = dbOperate.ExecuteNonQuery(deletestr, CommandType.Text, new SqlParameter("@id", SqlDbType.VarChar) { Value = id }
+         );
+            if (rs > 0) return true;
             else return false;
             #endregion
 
@@ -635,11 +636,12 @@ namespace Evsatra.Common.WCF.LoadService
                 sb.Append(" FROM [Evsatra_ELRALOR].[dbo].[L_mx] a join [Evsatra_ELRALOR].[dbo].[L_KSOA2SVR] b ");
                 sb.Append(" on a.Pid=b.pid where b.ksoa_name in ");
                 sb.Append(" (select KSOA_CODE from [Evsatra_ELRALOR].[dbo].[KSOA_INFO] where [KSOA_NAME]             =@ksoaname)");
-                sb.Append(" and b.ksoa_id in (" + spbh + ") ");
+                List<SqlParameter> spbhParameters = new List<SqlParameter>();
+                sb.Append(" and b.ksoa_id in (" + BuildInParameters(spbh, "@spbh", spbhParameters) + ") ");
                 SqlParameter[] Parameters = { 
                                     new SqlParameter("@ksoaname", SqlDbType.VarChar) { Value = ksoaname ?? "" }
                                   };
-                DataSet ds = dbOperate.GetDataDataSet(sb.ToString(), CommandType.Text, Parameters);
+                DataSet ds = dbOperate.GetDataDataSet(sb.ToString(), CommandType.Text, Parameters.Concat(spbhParameters).ToArray());
                 if (ds != null)
                 {
                     if (ds.Tables.Count > 0)
@@ -922,19 +924,19 @@ namespace Evsatra.Common.WCF.LoadService
             dbOperate.ExecuteNonQuery(cdb, CommandType.Text);
             DbOperate _dbOperate = new DbOperate(ELRALOR_UpLoadDataCnnStr, "System.Data.Sqlclient", true);
             int tcount = 0;
-            string cword = " select count(*) from sysobjects where id = object_id(N'[" + TableName.Trim().ToUpper() + "]') and OBJECTPROPERTY(id, N'IsUserTable') = 1";
-            tcount = int.Parse(_dbOperate.ExecuteScalar(cword, CommandType.Text).ToString().TrimEnd());
+            string cword = " select count(*) from sysobjects where id = object_id(@name) and OBJECTPROPERTY(id, N'IsUserTable') = 1";
+            tcount = int.Parse(_dbOperate.ExecuteScalar(cword, CommandType.Text, new SqlParameter("@name", SqlDbType.NVarChar) { Value = QuoteName(TableName.Trim().ToUpper()) }).ToString().TrimEnd());
             result = dt.Rows.Count.ToString();
             try
             {
                 if (tcount == 0)
                 {
                     string createTable;
-                    createTable = "Create Table  ELRALOR_UpLoadData.." + TableName.Trim().ToUpper() + " ( ";
+                    createTable = "Create Table  ELRALOR_UpLoadData.." + QuoteName(TableName.Trim().ToUpper()) + " ( ";
 
                     for (int i = 0; i < list.Count; i++)
                     {
-                        createTable = createTable + list[i].COLUMN_Name.ToString().TrimEnd() + " " + list[i].COLUMN_TYPE.ToString().TrimEnd() + " null,";
+                        createTable = createTable + QuoteName(list[i].COLUMN_Name.ToString().TrimEnd()) + " " + CheckColumnType(list[i].COLUMN_TYPE.ToString().TrimEnd()) + " null,";
                     }
                     createTable += " UpdateTime varchar(20) null ,Core varchar(30) null) ";
                     dbOperate.ExecuteNonQuery(createTable, CommandType.Text);
@@ -947,7 +949,7 @@ namespace Evsatra.Common.WCF.LoadService
             string sql = "";
             if (TableName.Trim().ToUpper().Substring(0, 2) == "V_")
             {
-                sql = "truncate table ELRALOR_UpLoadData.." + TableName.Trim().ToUpper();
+                sql = "truncate table ELRALOR_UpLoadData.." + QuoteName(TableName.Trim().ToUpper());
                 dbOperate.ExecuteNonQuery(sql, CommandType.Text);
             }
             return result;
@@ -970,12 +972,12 @@ namespace Evsatra.Common.WCF.LoadService
             {
 
                 string tableName = dtMain.TableName.TrimEnd();
-                string insertSql = "insert into [ELRALOR_UpLoadData].[dbo].[" + tableName + "](";
+                string insertSql = "insert into [ELRALOR_UpLoadData].[dbo]." + QuoteName(tableName) + "(";
                 string feild = string.Empty;
                 string values = string.Empty;
                 for (int j = 0; j < dtMain.Columns.Count; j++)
                 {
-                    feild = feild + "," + dtMain.Columns[j].ColumnName.TrimEnd();
+                    feild = feild + "," + QuoteName(dtMain.Columns[j].ColumnName.TrimEnd());
                     if (dtMain.Rows[i][j] != null)
                     {
                         values = values + ",'" + dtMain.Rows[i][j].ToString().TrimEnd().Replace("'", "''") + "'";
@@ -1001,12 +1003,12 @@ namespace Evsatra.Common.WCF.LoadService
             {
 
                 string tableName = dtList.TableName.TrimEnd();
-                string insertSql = "insert into [ELRALOR_UpLoadData].[dbo].[" + tableName + "](";
+                string insertSql = "insert into [ELRALOR_UpLoadData].[dbo]." + QuoteName(tableName) + "(";
                 string feild = string.Empty;
                 string values = string.Empty;
                 for (int j = 0; j < dtList.Columns.Count; j++)
                 {
-                    feild = feild + "," + dtList.Columns[j].ColumnName.TrimEnd();
+                    feild = feild + "," + QuoteName(dtList.Columns[j].ColumnName.TrimEnd());
                     if (dtList.Rows[i][j] != null)
                     {
                         values = values + ",'" + dtList.Rows[i][j].ToString().TrimEnd().Replace("'", "''") + "'";
@@ -1031,6 +1033,7 @@ namespace Evsatra.Common.WCF.LoadService
             {
                 dbOperate.ExecuteNonQuery(string.Join(";", sql), CommandType.Text);
             });
+            b = true;
 
             return b;
         }
@@ -1054,18 +1057,18 @@ namespace Evsatra.Common.WCF.LoadService
             dbOperate.ExecuteNonQuery(cdb, CommandType.Text);
             DbOperate _dbOperate = new DbOperate(ELRALOR_UpLoadDataCnnStr, "System.Data.Sqlclient", true);
             int tcount = 0;
-            string cword = " select count(*) from sysobjects where id = object_id(N'[" + TableName.Trim().ToUpper() + "]') and OBJECTPROPERTY(id, N'IsUserTable') = 1";
-            tcount = int.Parse(_dbOperate.ExecuteScalar(cword, CommandType.Text).ToString().TrimEnd());
+            string cword = " select count(*) from sysobjects where id = object_id(@name) and OBJECTPROPERTY(id, N'IsUserTable') = 1";
+            tcount = int.Parse(_dbOperate.ExecuteScalar(cword, CommandType.Text, new SqlParameter("@name", SqlDbType.NVarChar) { Value = QuoteName(TableName.Trim().ToUpper()) }).ToString().TrimEnd());
             try
             {
                 if (tcount == 0)
                 {
                     string createTable;
-                    createTable = "Create Table  ELRALOR_UpLoadData.." + TableName.Trim().ToUpper() + " ( ";
+                    createTable = "Create Table  ELRALOR_UpLoadData.." + QuoteName(TableName.Trim().ToUpper()) + " ( ";
 
                     for (int i = 0; i < list.Count; i++)
                     {
-                        createTable = createTable + list[i].COLUMN_Name.ToString().TrimEnd() + " " + list[i].COLUMN_TYPE.ToString().TrimEnd() + " null,";
+                        createTable = createTable + QuoteName(list[i].COLUMN_Name.ToString().TrimEnd()) + " " + CheckColumnType(list[i].COLUMN_TYPE.ToString().TrimEnd()) + " null,";
                     }
                     createTable += " UpdateTime varchar(20) null ,Core varchar(30) null) ";
                     dbOperate.ExecuteNonQuery(createTable, CommandType.Text);
@@ -1078,7 +1081,7 @@ namespace Evsatra.Common.WCF.LoadService
             string sql = "";
             if (TableName.Trim().ToUpper().Substring(0, 2) == "V_")
             {
-                sql = "truncate table ELRALOR_UpLoadData.." + TableName.Trim().ToUpper();
+                sql = "truncate table ELRALOR_UpLoadData.." + QuoteName(TableName.Trim().ToUpper());
                 dbOperate.ExecuteNonQuery(sql, CommandType.Text);
             }
 
@@ -1087,12 +1090,12 @@ namespace Evsatra.Common.WCF.LoadService
             {
                 StringBuilder sb = new StringBuilder();
                 sb.Append(" insert into ELRALOR_UpLoadData..");
-                sb.Append(TableName.Trim().ToUpper() + " ( ");
+                sb.Append(QuoteName(TableName.Trim().ToUpper()) + " ( ");
                 string str1 = string.Empty;
                 string str2 = string.Empty;
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {
-                    str1 = str1 + "," + dt.Columns[j].ColumnName.ToString().TrimEnd();
+                    str1 = str1 + "," + QuoteName(dt.Columns[j].ColumnName.ToString().TrimEnd());
                     str2 = str2 + ",'" + dt.Rows[i][j].ToString().TrimEnd().Replace("'", "''") + "'";
                 }
                 if (!string.IsNullOrEmpty(str1) && !string.IsNullOrEmpty(str2))
@@ -1119,7 +1122,7 @@ namespace Evsatra.Common.WCF.LoadService
 
             }
             #endregion
-            return flag;
+            return string.IsNullOrEmpty(result) ? flag : result;
         }
         /// <summary>
         /// 反序列化
@@ -1207,6 +1210,42 @@ namespace Evsatra.Common.WCF.LoadService
             return ds;
 
         }
+        /// <summary>
+        /// 以方括号包裹标识符
+        /// </summary>
+        private static string QuoteName(string name)
+        {
+            return "[" + name.Replace("]", "]]") + "]";
+        }
+
+        /// <summary>
+        /// 校验列类型
+        /// </summary>
+        private static string CheckColumnType(string type)
+        {
+            if (!Regex.IsMatch(type, @"^\s*[A-Za-z][A-Za-z0-9_ ]*(\(\s*(\d+|max)\s*(,\s*\d+\s*)?\))?\s*$", RegexOptions.IgnoreCase))
+                throw new ArgumentException("Invalid column type: " + type);
+            return type;
+        }
+
+        /// <summary>
+        /// 将逗号分隔的值列表转换为参数列表
+        /// </summary>
+        private static string BuildInParameters(string list, string prefix, List<SqlParameter> parameters)
+        {
+            string[] items = list.Split(',');
+            string[] names = new string[items.Length];
+            for (int i = 0; i < items.Length; i++)
+            {
+                string item = items[i].Trim();
+                if (item.Length >= 2 && item.StartsWith("'") && item.EndsWith("'"))
+                    item = item.Substring(1, item.Length - 2).Replace("''", "'");
+                names[i] = prefix + i;
+                parameters.Add(new SqlParameter(names[i], SqlDbType.VarChar) { Value = item });
+            }
+            return string.Join(",", names);
+        }
+
         /// <summary>
         /// 设置数据类型
         /// </summary>
