@@ -20,7 +20,7 @@ namespace Evsatra.Common.WCF
                 {
                     try
                     {
-                        return Convert.ToInt32(ConfigurationManager.AppSettings["WCFPort"]);
+                        return int.Parse(ConfigurationManager.AppSettings["WCFPort"]);
                     }
                     catch { return 12321; }
                 }
@@ -40,7 +40,7 @@ namespace Evsatra.Common.WCF
                     {
                         try
                         {
-                            return Convert.ToInt32(ConfigurationManager.AppSettings["WCFPortChain"]);
+                            return int.Parse(ConfigurationManager.AppSettings["WCFPortChain"]);
                         }
                         catch { return 12321; }
                     }
