@@ -35,7 +35,7 @@ namespace Evsatra.Common.WCF
                 if (info != null)
                 {
                     string p = info.Name;
-                    string v = info.GetValue(obj, null) == null ? "" : info.GetValue(obj, null).ToString();
+                    object v = info.GetValue(obj, null) ?? DBNull.Value;
                     list.Add(Set(p, v));
                 }
             }
