@@ -15,7 +15,7 @@ namespace UploadDrug
         {
 
             int drugcount = goodinfo.GetCount("");
-            pageNum = drugcount / 100 ;
+            pageNum = (drugcount + 99) / 100 ;
 
 
             // pageNum is read again on every pass, so a SUCCESS reply that resets it to 0 stops
@@ -27,7 +27,7 @@ namespace UploadDrug
                 WebClient wc = new WebClient();
                 wc.UploadDataCompleted += new UploadDataCompletedEventHandler(wc_UploadDataCompleted);
 
-                var juan = getDrug(i + 1, 1);
+                var juan = getDrug(i + 1, 100);
                 var drugstr = Evsatra.Base.Utility.JsonHelper.JsonSerializer(juan);
 
                 byte[] data = System.Text.Encoding.UTF8.GetBytes(drugstr);
