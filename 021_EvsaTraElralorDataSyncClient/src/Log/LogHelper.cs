@@ -24,11 +24,13 @@ namespace EvsaTra.Elralor.Data.Sync.Client.Log
             {
                 while (true)
                 {
+                    bool idle = true;
                     lock (errorMsgQueue)
                     {
 
                         if (errorMsgQueue.Count > 0)
                         {
+                            idle = false;
                             var msg = errorMsgQueue.Dequeue();
                             // A newline is appended only when the message does not already end
                             // with one.
@@ -43,6 +45,7 @@ namespace EvsaTra.Elralor.Data.Sync.Client.Log
                     {
                         if (infoMsgQueue.Count > 0)
                         {
+                            idle = false;
                             var msg = infoMsgQueue.Dequeue();
                             msg = msg.EndsWith("\n") ? msg : msg + "\n";
                             foreach (var temp in logWriters)
@@ -50,13 +53,11 @@ namespace EvsaTra.Elralor.Data.Sync.Client.Log
                                 temp.Info(msg);
                             }
                         }
-                        else
-                        {
-                            // The loop sleeps only when the info queue is empty. With no info
-                            // traffic, errors are therefore written at about one per second.
-                            Thread.Sleep(1000);
-                        }
-
+                    }
+                    if (idle)
+                    {
+                        // The loop sleeps, outside any lock, only when both queues are empty.
+                        Thread.Sleep(1000);
                     }
                 }
             });
