@@ -45,9 +45,10 @@ namespace EvsaTra.BDM
             }
             catch (Exception ex)
 			{
-                // Errors are swallowed here and no callback follows.
+                // Errors are passed on to the caller and no callback follows.
                 if (conn != null)
                     conn.Close();
+                throw;
             }
         }
         #endregion
