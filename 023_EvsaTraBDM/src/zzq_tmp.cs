@@ -50,8 +50,8 @@ namespace EvsaTra.BDM
                                 'last_update_stockin_time', max(kc.gprice6) 'sample_remark' 
                                 from dim_shangp spp join (select * from dincun where spid in (select spid from info_shangp where status='上传成功')) dincun    --20131010修改条件只查询有效的上传成功的商品信息
                                 on spp.spid=
-                                dincun.spid left join (select * from pur_plan_price where is_enable='1')      --删除仓库ID和时间的不必要过滤
-                                kc on dincun.spid=kc.spid left join re_shangp_childcompany rsc on 
+                                dincun.spid left join (select spid, max(isresample) isresample, max(last_update_stockin_time) last_update_stockin_time, max(gprice6) gprice6 from pur_plan_price where is_enable='1' group by spid)      --删除仓库ID和时间的不必要过滤
+                                kc on dincun.spid=kc.spid left join (select distinct spid from re_shangp_childcompany) rsc on 
                                 dincun.spid = rsc.spid group by dincun.spid,spmch,spnm)dincun 
                                 left join dim_unitinfo sup on dincun.spid=sup.rid 
                                 group by dincun.spid,spmch,spnm,weidaohsl,weishdhsl,caigouhsl,dinkhsl,
@@ -92,10 +92,10 @@ namespace EvsaTra.BDM
         {
             // ERP rows are scaled by exchange rate and 0.35 before averaging, e.g. price 10 at
             // rate 2 counts as 7. With no matching rows the single cell is NULL.
-            string sql = @"select round(avg(case erp_type when 'erp' then unit_price * arch_exchange_rate*0.35 else unit_price end) * 
-                            (select  case erp_type when 'erp' then hkbjbl/1000 else 0 Return_RULE end from yangpbj where unitid=f.unitid),ExchangeRate_point()) 
+            string sql = @"select round(avg(v),ExchangeRate_point()) from (select (case erp_type when 'erp' then unit_price * arch_exchange_rate*0.35 else unit_price end) * 
+                            (select  case erp_type when 'erp' then hkbjbl/1000 else 0 end from yangpbj where unitid=f.unitid) v
                             from fact_shangp_delv_warehouse f where is_rejected='否' and spid='" + (spid ?? "").Replace("'", "''") + @"'
-                            and yingfkzfshje!=0 and unitype='寄售供应商'";
+                            and yingfkzfshje!=0 and unitype='寄售供应商') t";
             return DbHelperSQL.Query(sql).Tables[0];
         }
 
