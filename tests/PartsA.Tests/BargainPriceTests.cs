@@ -146,6 +146,18 @@ namespace PartsA.Tests
         }
     
         [Fact]
+        public void SavingAClearedListWarnsThatNoBatchIsChosen()
+        {
+            using (frmBBPDetail form = NewActivity("清空" + code, Line()))
+            {
+                DataGridViewEx grid = Client.Field<DataGridViewEx>(form, "dgvE_goodList");
+                for (int n = grid.RowCount; n > 0; n--)
+                    grid.RemoveRow(0);
+                Assert.Equal("请选择批次特价商品记录！", Save(form));
+            }
+        }
+
+        [Fact]
         public void EnterInTheGoodsGridGoesOnToTheNextCell()
         {
             using (frmBBPDetail form = NewActivity("回车" + code, Line()))

@@ -669,8 +669,8 @@ namespace Evsatra.Frm.BusinessMM.BatchBargainPrice.BargainPrice
                     }
                 }
                 // The trailing entry row is removed here so it is neither validated nor saved.
-                jxc_good_bargainprice_list newInfo = dgvE_goodList.GetModelByRow<jxc_good_bargainprice_list>(dgvE_goodList.Rows[dgvE_goodList.RowCount - 1]);
-                if (string.IsNullOrEmpty(newInfo.ID))
+                jxc_good_bargainprice_list newInfo = dgvE_goodList.RowCount > 0 ? dgvE_goodList.GetModelByRow<jxc_good_bargainprice_list>(dgvE_goodList.Rows[dgvE_goodList.RowCount - 1]) : null;
+                if (newInfo != null && string.IsNullOrEmpty(newInfo.ID))
                 {
                     dgvE_goodList.RemoveRow(dgvE_goodList.RowCount - 1);
                 }
@@ -1233,7 +1233,7 @@ namespace Evsatra.Frm.BusinessMM.BatchBargainPrice.BargainPrice
 
             if (keyData == Keys.Return)
             {
-                if (dgvE_goodList.CurrentCell.IsInEditMode || dgvE_goodList.Focused)
+                if (dgvE_goodList.CurrentCell != null && (dgvE_goodList.CurrentCell.IsInEditMode || dgvE_goodList.Focused))
                 {
 
 
