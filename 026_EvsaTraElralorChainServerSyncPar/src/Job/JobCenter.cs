@@ -50,14 +50,15 @@ namespace EvsaTra.Elralor.Chain.Server.SyncParser.Job
                 {
                     return;
                 }
-                // An empty or unparsable record returns here without being deleted or flagged, so
-                // the same id stays at the head of the queue.
+                // An empty or unparsable record is flagged as failed here, so the next run's
+                // "IsError=0" query skips it and the queue can move on.
                 if (mysqlData.Item3 != null)
                 {
                     redisData = mysqlData.Item3;
                 }
                 else
                 {
+                    SetMysqlDataStatus(mysqlData.Item2, mysqlData.Item4, true);
                     return;
                 }
 
@@ -149,10 +150,10 @@ namespace EvsaTra.Elralor.Chain.Server.SyncParser.Job
                                 cmd.ExecuteNonQuery();
                             }
 
-                            // The record is deleted or flagged before Commit; this write goes to
-                            // MySQL and does not roll back if the commit fails.
-                            SetMysqlDataStatus(mysqlData.Item2, mysqlData.Item4, redisData == null || !string.IsNullOrWhiteSpace(mysqlData.Item4));
+                            // The record is deleted or flagged only after Commit succeeds; a failed
+                            // commit leaves it in place to be flagged below.
                             tran.Commit();
+                            SetMysqlDataStatus(mysqlData.Item2, mysqlData.Item4, redisData == null || !string.IsNullOrWhiteSpace(mysqlData.Item4));
                         }
                         catch (Exception ex)
                         {
@@ -389,7 +390,7 @@ namespace EvsaTra.Elralor.Chain.Server.SyncParser.Job
 
         /// <summary>
         /// Turns a cell into a value of the target column's SQL type, taken from columnInfos; a
-        /// column with no info is sent as a quoted string.
+        /// column with no info is sent as its text.
         /// </summary>
         private object GetDataTableCellValue(DataTable table, DataRow row, string columnName, List<ColumnInfo> columnInfos)
         {
@@ -400,7 +401,7 @@ namespace EvsaTra.Elralor.Chain.Server.SyncParser.Job
             var info = columnInfos.FirstOrDefault(x => x.ColumnName.Equals(columnName));
             if (info == null)
             {
-                return $"'{row[columnName]?.ToString().Replace("'", "''").Replace("0001-01-01 00:00:00", "1900-01-01")}'";
+                return row[columnName]?.ToString().Replace("0001-01-01 00:00:00", "1900-01-01");
             }
 
             string dataType = info.DataType;
@@ -468,7 +469,7 @@ namespace EvsaTra.Elralor.Chain.Server.SyncParser.Job
             }
 
             // Replaces the default .NET min date text with 1900-01-01.
-            return $"'{row[columnName]?.ToString().Replace("'", "''").Replace("0001-01-01 00:00:00", "1900-01-01")}'";
+            return row[columnName]?.ToString().Replace("0001-01-01 00:00:00", "1900-01-01");
 
         }
     }
