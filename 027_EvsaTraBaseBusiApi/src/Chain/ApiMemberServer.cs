@@ -158,8 +158,8 @@ namespace EvsaTra.Base.Busi.Api.Chain
                 {"Key",ApiBase.Token.ElralorServerApk },
                 {"Token",ApiBase.Token.ElralorServerToken }
             });
-            // When the call succeeds with "200", the server's Data flag is returned. Otherwise b
-            // is returned, so a transport success with a non-200 code still yields true. Callers
+            // When the call succeeds with "200", the server's Data flag is returned. Otherwise
+            // false is returned, including for a transport success with a non-200 code. Callers
             // that need certainty should check backResult.ResultCode.
             if (b&& backResult.ResultCode == "200")
             {
@@ -168,7 +168,7 @@ namespace EvsaTra.Base.Busi.Api.Chain
                 return backResult.Data;
             }
             else
-                return b;
+                return false;
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace EvsaTra.Base.Busi.Api.Chain
                 {"Key",ApiBase.Token.ElralorServerApk },
                 {"Token",ApiBase.Token.ElralorServerToken }
             });
-            // The return value follows the same rule as AddMember. The saved entity, including any
+            // A non-200 reply with a working transport returns true. The saved entity, including any
             // server-assigned fields, is in backResult.Data's second slot, not in model.
             if (b && backResult.ResultCode == "200")
             {
@@ -205,7 +205,7 @@ namespace EvsaTra.Base.Busi.Api.Chain
                 {"Key",ApiBase.Token.ElralorServerApk },
                 {"Token",ApiBase.Token.ElralorServerToken }
             });
-            // Same return rule as AddMember: a non-200 reply with a working transport returns
+            // A non-200 reply with a working transport returns
             // true.
             if (b && backResult.ResultCode == "200")
             {
@@ -229,7 +229,7 @@ namespace EvsaTra.Base.Busi.Api.Chain
                 {"Key",ApiBase.Token.ElralorServerApk },
                 {"Token",ApiBase.Token.ElralorServerToken }
             });
-            // Same return rule as AddMember. One bool covers the whole batch, so a partial result
+            // Same return rule as UpdateMember. One bool covers the whole batch, so a partial result
             // cannot be told apart here.
             if (b && backResult.ResultCode == "200")
             {
@@ -257,7 +257,7 @@ namespace EvsaTra.Base.Busi.Api.Chain
                 return backResult.Data;
             }
             else
-                return b;
+                return false;
         }
 
         /// <summary>
@@ -265,8 +265,8 @@ namespace EvsaTra.Base.Busi.Api.Chain
         /// </summary>
         public static bool GetMaxIdMember(string query, string corpCode,string corpMainCode, out BackResult<int> backResult)
         {
-            // The query is concatenated without encoding here, unlike GetCount and GetList.
-            var url = ApiBase.Chain.ApiUrl + "/api/Member/GetMaxIdMember?query="+query+"&corpCode="+corpCode+"&corpMainCode="+corpMainCode;
+            // The query is URL-encoded here, as in GetCount and GetList.
+            var url = ApiBase.Chain.ApiUrl + "/api/Member/GetMaxIdMember?query="+System.Web.HttpUtility.UrlEncode(query)+"&corpCode="+corpCode+"&corpMainCode="+corpMainCode;
             var postData = "";
             var b = WebHelper.Instrance.RequestPostDataShaderJson(url, postData, out backResult,"utf-8",new Dictionary<string,string>
             {
@@ -295,8 +295,8 @@ namespace EvsaTra.Base.Busi.Api.Chain
                 {"Key",ApiBase.Token.ElralorServerApk },
                 {"Token",ApiBase.Token.ElralorServerToken }
             });
-            // From here on, the write methods return false on any non-200 reply. AddMember through
-            // DeleteMember return b in that case.
+            // From here on, the write methods return false on any non-200 reply. AddMemberResult,
+            // UpdateMember and UpdateMemberList return b in that case.
             if (b && backResult.ResultCode == "200")
             {
                 return backResult.Data;

@@ -70,8 +70,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         }
 
         /// <summary>
-        /// A completed request with a ResultCode other than "200" still returns true. Callers must
-        /// check backResult.ResultCode as well as the return value.
+        /// A completed request with a ResultCode other than "200" returns false, as a failed one does.
         /// </summary>
         public static bool AddMember(jxc_b_Member model, bool isImport, string corpCode, string corpMainCode, out BackResult<bool> backResult)
         {
@@ -89,7 +88,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 return backResult.Data;
             }
-            return isOk;
+            return false;
         }
 
         public static bool UpdateMember(jxc_b_Member model, string corpCode, string corpMainCode, out BackResult<bool> backResult)
@@ -166,7 +165,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         }
 
         /// <summary>
-        /// The return rule is the same as AddMember: a completed request with a non-200 code
+        /// The return rule is the same as UpdateMember: a completed request with a non-200 code
         /// returns true.
         /// </summary>
         public static bool SyncLocalDataToServer(List<SyncData> list, string corpCode, string corpMainCode, out BackResult<bool> backResult)
