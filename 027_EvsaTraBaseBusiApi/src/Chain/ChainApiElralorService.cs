@@ -225,7 +225,7 @@ namespace EvsaTra.Base.Busi.Api.Chain
 
         public static bool QueryNewGoods(string corpCode, string goodName, DateTime startDate, DateTime endDate, int pageIndex, int pageSize, out BackResult<DataSet> data)
         {
-            var ApiUrl = string.Format("{0}/api/Chain/QueryNewGoods?corpCode=YQ&startDate={1}&endDate={2}&goodName={3}&pageIndex={4}&pageSize={5}", apiUrl, startDate, endDate, goodName, pageIndex, pageSize);
+            var ApiUrl = string.Format("{0}/api/Chain/QueryNewGoods?corpCode={1}&startDate={2}&endDate={3}&goodName={4}&pageIndex={5}&pageSize={6}", apiUrl, corpCode, startDate, endDate, goodName, pageIndex, pageSize);
             string returnString;
             var result = WebHelper.Instrance.RequestPostData(ApiUrl, "", out returnString, "utf-8");
             // Newtonsoft is used instead of the shared JavaScriptSerializer because its built-in
@@ -254,9 +254,9 @@ namespace EvsaTra.Base.Busi.Api.Chain
             // Newtonsoft writes a DataTable as an array of row objects keyed by column name, so
             // the column names become the field names the service reads.
             string listJson = JsonConvert.SerializeObject(list);
-            // Only the list JSON is URL-encoded so it stays one form field; mainJson is appended
-            // as is.
+            // Both JSON texts are URL-encoded so each stays one form field.
             listJson = HttpUtility.UrlEncode(listJson);
+            mainJson = HttpUtility.UrlEncode(mainJson);
             var ApiUrl = apiUrl + "/Home/OrderSubmit";
             var data = "mainJson=" + mainJson + "&listJson=" + listJson;
             string returnString;
@@ -287,6 +287,7 @@ namespace EvsaTra.Base.Busi.Api.Chain
             string mainJson = JsonConvert.SerializeObject(main);
             string listJson = JsonConvert.SerializeObject(list);
             listJson = HttpUtility.UrlEncode(listJson);
+            mainJson = HttpUtility.UrlEncode(mainJson);
 
             // 以前：/Home/OrderSubmit
             var ApiUrl = apiUrl + "/Home/OrderAdd20191106";
