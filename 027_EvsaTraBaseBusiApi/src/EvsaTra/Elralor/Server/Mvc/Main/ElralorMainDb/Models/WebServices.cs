@@ -824,10 +824,13 @@ namespace EvsaTra.Base.Busi.Api
             // Answers come from the process-wide cache first. A cached entry is never refreshed or
             // removed, so server changes to a head office's branch list are not seen until the
             // process restarts.
-            if (ChainLists.Keys.Contains(mainCode))
+            lock (ChainListsLock)
             {
-                backResult = ChainLists[mainCode];
-                return true;
+                if (ChainLists.Keys.Contains(mainCode))
+                {
+                    backResult = ChainLists[mainCode];
+                    return true;
+                }
             }
             backResult = new BackResult<DataTable>();
             var url = apiUrl + "/TranOut/GetChainListByMainCode";
@@ -845,7 +848,10 @@ namespace EvsaTra.Base.Busi.Api
                 // on the next call.
                 if (backResult.Data != null)
                 {
-                    ChainLists.Add(mainCode, backResult);
+                    lock (ChainListsLock)
+                    {
+                        ChainLists[mainCode] = backResult;
+                    }
                 }
             }
             return ok;
@@ -855,6 +861,7 @@ namespace EvsaTra.Base.Busi.Api
         /// Keyed by head office code. Filled only by GetChainListByMainCode.
         /// </summary>
         public static Dictionary<string, BackResult<DataTable>> ChainLists = new Dictionary<string, BackResult<DataTable>>();
+        private static readonly object ChainListsLock = new object();
         /// <summary>
         /// 添加待发送流向单主表
         /// </summary>
