@@ -136,7 +136,7 @@ namespace EvsaTra.Base.Busi.Api.PurchasePlan
             string order = string.IsNullOrWhiteSpace(sort) ? "" : "&sort=" + sort;
 
             string url = ApiBase.SpecialShopUrl + "/api/goods";
-            string param = "page=" + pageIndex + "&rows=" + pageSize + "&keyword=" + keyWord + "&Sort=" + order + "&supplier=" + supplierID + search;
+            string param = "page=" + pageIndex + "&rows=" + pageSize + "&keyword=" + keyWord + order + "&supplier=" + supplierID + search;
             QualityControlResultModel<List<GoodsCartInfo>> result;
             // The return flag is ignored, so a failed call returns whatever result holds.
             WebHelper.Instrance.RequestPostDataShaderJson(url, param, out result, "utf-8", null, "application/x-www-form-urlencoded");
