@@ -44,7 +44,7 @@ namespace Evsatra.Frm.AppSale
             {
                 // Stopping the timer before loading and restarting it in finally keeps a slow
                 // query from overlapping the next tick. Exceptions are swallowed so the timer
-                // keeps running.
+                // keeps running until Dispose.
                 timer.Stop();
                 try
                 {
@@ -55,7 +55,10 @@ namespace Evsatra.Frm.AppSale
                 }
                 finally
                 {
-                    timer.Start();
+                    if (isContinueSend)
+                    {
+                        timer.Start();
+                    }
                 }
 
             });
@@ -105,8 +108,10 @@ namespace Evsatra.Frm.AppSale
 
         public void Dispose()
         {
-            // Clearing the flag ends the send loop after its current pass.
+            // Clearing the flag ends the send loop after its current pass; the timer is stopped.
             isContinueSend = false;
+            timer.Stop();
+            timer.Dispose();
         }
 
         private void LoadDbSyncData()

@@ -159,8 +159,8 @@ namespace Evsatra.Base.DBUtility
             DBHelper.ExecuteNonQuery(sql);
             timer = new System.Timers.Timer() { Interval = 1000 * 30 };
             timer.Elapsed += (obj, arg) => {
-                // The timer is stopped during the load and restarted in finally, so loads never
-                // overlap and an exception does not end the polling.
+                // The timer is stopped during the load and restarted in finally unless disposed, so
+                // loads never overlap and an exception does not end the polling.
                 timer.Stop();
                
                 try
@@ -173,7 +173,10 @@ namespace Evsatra.Base.DBUtility
                    
                 }
                 finally {
-                    timer.Start();
+                    if (isContinueSend)
+                    {
+                        timer.Start();
+                    }
                 }
             };
             timer.Start();
@@ -223,8 +226,10 @@ namespace Evsatra.Base.DBUtility
 
         public void Dispose()
         {
-            // Only ends the worker loop after its current pass; the timer keeps running.
+            // Ends the worker loop after its current pass and stops the timer.
             this.isContinueSend = false;
+            timer.Stop();
+            timer.Dispose();
         }
         /// <summary>
         /// 加载数据库待上传数据
