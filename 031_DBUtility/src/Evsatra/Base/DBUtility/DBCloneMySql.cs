@@ -24,7 +24,7 @@ namespace Evsatra.Base.DBUtility
         /// </summary>
         public static string DBSql(string dbName= "jxc")
         {
-            string tableSql = "select * from information_schema.`TABLES` where  TABLE_SCHEMA='" + EscapeSqlValue(dbName) + "'; ";
+            string tableSql = "select * from information_schema.`TABLES` where  TABLE_SCHEMA='" + EscapeSqlValue(dbName) + "' and TABLE_TYPE='BASE TABLE'; ";
             List<string> sqlList = new List<string>();
 
             DataTable tableTable = DBHelper.GetDataTable(tableSql);
@@ -62,7 +62,7 @@ namespace Evsatra.Base.DBUtility
         private static string CreateTableSql(DataRow tableRow, DataTable colTable)
         {
             StringBuilder tsql = new StringBuilder();
-            tsql.Append(string.Format("CREATE TABLE IF NOT EXISTS {0}(", tableRow["TABLE_NAME"]));
+            tsql.Append(string.Format("CREATE TABLE IF NOT EXISTS `{0}`(", tableRow["TABLE_NAME"]));
             int rowIndex = 0;
             List<string> priKeyList = new List<string>();
             List<string> unikeyList = new List<string>();
@@ -81,18 +81,26 @@ namespace Evsatra.Base.DBUtility
                 }
                 tsql.Append(" " + colName + " ");
                 string type = row["DATA_TYPE"]?.ToString()??"";
-                // Only these types take COLUMN_TYPE, which keeps length or precision such as
-                // varchar(50) or decimal(18,2). The rest emit DATA_TYPE alone, so int(11) becomes
-                // int.
+                // Only these types take COLUMN_TYPE, which keeps length, precision or value list
+                // such as varchar(50), decimal(18,2) or enum('a','b'). The rest emit DATA_TYPE
+                // alone plus unsigned where present, so int(11) becomes int.
                 switch (type)
                 {
                     case "varchar":
                     case "char":
                     case "decimal":
+                    case "enum":
+                    case "set":
+                    case "datetime":
+                    case "timestamp":
                         tsql.Append(string.Format(" {0} ", row["COLUMN_TYPE"]));
                         break;
                     default:
                         tsql.Append(" " + type + " ");
+                        if ((row["COLUMN_TYPE"]?.ToString() ?? "").Contains("unsigned"))
+                        {
+                            tsql.Append(" unsigned ");
+                        }
                         break;
                 }
                 //primary key
@@ -130,7 +138,7 @@ namespace Evsatra.Base.DBUtility
                     {
                         // CURRENT_TIMESTAMP must stay unquoted to remain a function call. Any
                         // other date default is written as a quoted literal.
-                        if (defValue.ToUpper() == "CURRENT_TIMESTAMP")
+                        if (defValue.ToUpper().StartsWith("CURRENT_TIMESTAMP"))
                         {
                             tsql.Append(" default " + defValue);
                         }
@@ -151,7 +159,7 @@ namespace Evsatra.Base.DBUtility
                 //comment
                 if (!string.IsNullOrWhiteSpace(row["COLUMN_COMMENT"]?.ToString()))
                 {
-                    tsql.Append(string.Format(" COMMENT '{0}'", row["COLUMN_COMMENT"]));
+                    tsql.Append(string.Format(" COMMENT '{0}'", EscapeSqlValue(row["COLUMN_COMMENT"].ToString())));
                 }
                 // The comma goes only between columns, because the key clauses below bring their
                 // own leading comma.
@@ -168,7 +176,10 @@ namespace Evsatra.Base.DBUtility
             }
             if (unikeyList.Count > 0)
             {
-                tsql.Append(", UNIQUE KEY (" + (string.Join(",", unikeyList)) + ")");
+                foreach (var uniKey in unikeyList)
+                {
+                    tsql.Append(", UNIQUE KEY (" + uniKey + ")");
+                }
             }
             tsql.Append(")");
             //engine
@@ -179,7 +190,7 @@ namespace Evsatra.Base.DBUtility
             //table comment
             if (!string.IsNullOrWhiteSpace(tableRow["TABLE_COMMENT"]?.ToString()))
             {
-                tsql.Append(string.Format(" COMMENT='{0}' ", tableRow["TABLE_COMMENT"]));
+                tsql.Append(string.Format(" COMMENT='{0}' ", EscapeSqlValue(tableRow["TABLE_COMMENT"].ToString())));
             }
             tsql.Append("; ");
             return tsql.ToString();
