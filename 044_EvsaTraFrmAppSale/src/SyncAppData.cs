@@ -83,8 +83,8 @@ namespace Evsatra.Frm.AppSale
             return model;
         }
         /// <summary>
-        /// Same as the overload without a transaction, plus the serialized transaction in Params4
-        /// and a fourth ParamsType entry.
+        /// Same as the overload without a transaction, plus a fourth ParamsType entry; Params4 stays
+        /// empty.
         /// </summary>
         public static SyncMember GetJsonByExecSql(string methodName, string sqlText, System.Data.CommandType cmdType, DbParameter[] paras, DbTransaction tran)
         {
@@ -103,7 +103,7 @@ namespace Evsatra.Frm.AppSale
                 DBFactory.CreateParameter("?Parmas1", DbType.String, sqlText),
                 DBFactory.CreateParameter("?Params2", DbType.String, JsonConvert.SerializeObject(cmdType)),
                 DBFactory.CreateParameter("?Params3", DbType.String, JsonConvert.SerializeObject(dbPara)),
-                DBFactory.CreateParameter("?Params4", DbType.String, JsonConvert.SerializeObject(tran)),
+                DBFactory.CreateParameter("?Params4", DbType.String, ""),
                 DBFactory.CreateParameter("?ParamsType", DbType.String, paramsType),
             };
 
@@ -116,8 +116,8 @@ namespace Evsatra.Frm.AppSale
                     MethodName = methodName,
                     Parmas1 = sqlText,
                     Params2 = JsonConvert.SerializeObject(cmdType),
-                    Params3 = JsonConvert.SerializeObject(paras),
-                    Params4 = JsonConvert.SerializeObject(tran),
+                    Params3 = JsonConvert.SerializeObject(dbPara),
+                    Params4 = "",
                     ParamsType = paramsType,
                     ModifyFlag = DateTime.Now,
                     IsUpload = 0,
@@ -238,7 +238,7 @@ namespace Evsatra.Frm.AppSale
                 {
                     MethodName = methodName,
                     Parmas1 = sqlText,
-                    Params2 = JsonConvert.SerializeObject(list),
+                    Params2 = JsonConvert.SerializeObject(dbPara),
                     Params3 = "",
                     Params4 = "",
                     ParamsType = paramsType,

@@ -145,7 +145,7 @@ namespace Evsatra.Base.DBUtility
                     DBFactory.CreateParameter("?Parmas1",DbType.String, sqlText),
                     DBFactory.CreateParameter("?Params2",DbType.String, JsonConvert.SerializeObject(cmdType)),
                     DBFactory.CreateParameter("?Params3",DbType.String, JsonConvert.SerializeObject(paraTmp)) ,
-                    DBFactory.CreateParameter("?Params4",DbType.String, JsonConvert.SerializeObject(tran)),
+                    DBFactory.CreateParameter("?Params4",DbType.String, ""),
                     DBFactory.CreateParameter("?ParamsType",DbType.String, paraType),
             };
 
@@ -158,8 +158,8 @@ namespace Evsatra.Base.DBUtility
                     MethodName = methodName,
                     Parmas1 = sqlText,
                     Params2 = JsonConvert.SerializeObject(cmdType),
-                    Params3 = JsonConvert.SerializeObject(paras),
-                    Params4 = JsonConvert.SerializeObject(tran),
+                    Params3 = JsonConvert.SerializeObject(paraTmp),
+                    Params4 = "",
                     ParamsType = paraType,
                     ModifyFlag = DateTime.Now,
                     IsUpload = Convert.ToByte(0),
@@ -372,7 +372,7 @@ namespace Evsatra.Base.DBUtility
                 {
                     MethodName = methodName,
                     Parmas1 = sqlText,
-                    Params2 = JsonConvert.SerializeObject(list),
+                    Params2 = JsonConvert.SerializeObject(listParaInfos),
                     Params3 = "",
                     Params4 = "",
                     ParamsType = paraType,
