@@ -107,7 +107,10 @@ namespace Evsatra.Base.DBUtility.SyncDataToServer
                 }
                 if (!string.IsNullOrEmpty(uniqueKeys))
                 {
-                    sbsql.Append(",UNIQUE KEY " + uniqueKeys.TrimEnd(',') + "(" + uniqueKeys.TrimEnd(',') + ")");
+                    foreach (string uk in uniqueKeys.TrimEnd(',').Split(','))
+                    {
+                        sbsql.Append(",UNIQUE KEY " + uk + "(" + uk + ")");
+                    }
                 }
 
                 if (string.IsNullOrWhiteSpace(a["ENGINE"]?.ToString()))
