@@ -44,7 +44,7 @@ namespace BelleZo.Elralor.Modul.ValidatePort
             try
             {
                 var local = GetLocalColumnSchemals();
-                var server = GetServerColumnSchemals(corpCode);
+                var server = GetServerColumnSchemals(corpCode, msg => { throw new Exception(msg); });
                 var diff = server.Except(local, new ColumnSchemalCompair()).GroupBy(a => a.TableName);
                 using (DbUtility db = new DbUtility(CnnStr, "MySql.Data.MySqlClient", true))
                 {
@@ -62,7 +62,7 @@ namespace BelleZo.Elralor.Modul.ValidatePort
                                 columnType +
 
                                 (column.IsIdentity ? " auto_increment" : "") +
-                                (column.IsNull ? " NOT NULL" : "") +
+                                (column.IsNull ? "" : " NOT NULL") +
                                 (column.IsPrimaryKey ? " primary key" : "") +
                                 (string.IsNullOrWhiteSpace(column.Default) ? "" : " default '" + QuoteText(column.Default) + "'")
                             );
@@ -106,7 +106,7 @@ namespace BelleZo.Elralor.Modul.ValidatePort
         /// </summary>
         protected virtual List<ColumnSchemal> GetLocalColumnSchemals()
         {
-            string sql = @"Select TABLE_NAME as TableName,ORDINAL_POSITION as Position, COLUMN_NAME as ColumnName,COLUMN_TYPE as ColumnType,CASE WHEN EXTRA='auto_increment' then 1 else 0 END as IsIdentity ,CASE WHEN COLUMN_KEY='PRI' THEN 1 ELSE 0 END as IsPrimaryKey ,case WHEN IS_NULLABLE='NO' then 1 else 0 END as IsNull ,COLUMN_DEFAULT as `Default` ,COLUMN_COMMENT as Spe from information_schema.`COLUMNS` where TABLE_SCHEMA = 'jxc'; ";
+            string sql = @"Select TABLE_NAME as TableName,ORDINAL_POSITION as Position, COLUMN_NAME as ColumnName,COLUMN_TYPE as ColumnType,CASE WHEN EXTRA='auto_increment' then 1 else 0 END as IsIdentity ,CASE WHEN COLUMN_KEY='PRI' THEN 1 ELSE 0 END as IsPrimaryKey ,case WHEN IS_NULLABLE='YES' then 1 else 0 END as IsNull ,COLUMN_DEFAULT as `Default` ,COLUMN_COMMENT as Spe from information_schema.`COLUMNS` where TABLE_SCHEMA = 'jxc'; ";
             using (DbUtility db = new DbUtility(CnnStr, "MySql.Data.MySqlClient", true))
             {
                 return db.ReaderToList<ColumnSchemal>(sql);

@@ -9,7 +9,7 @@ namespace BelleZo.Elralor.Modul.ValidatePort.Entity
         public string ColumnType { get; set; }
         public bool IsIdentity { get; set; }
         public bool IsPrimaryKey { get; set; }
-        /// <summary>NOT NULL 列（建表时加 NOT NULL；本地读取 IS_NULLABLE='NO'）</summary>
+        /// <summary>可空列（建表时不加 NOT NULL；本地读取 IS_NULLABLE='YES'）</summary>
         public bool IsNull { get; set; }
         public string Default { get; set; }
         public string Spe { get; set; }

@@ -54,9 +54,9 @@ namespace ServicesB.Tests
                 check.Validate("0001", e => error = e);
                 Assert.Null(error);
                 Assert.Equal("x", DBHelper.ExecuteScalar("select COLUMN_DEFAULT from information_schema.COLUMNS where TABLE_SCHEMA='jxc' and TABLE_NAME='servicesb_probe' and COLUMN_NAME='Name'")?.ToString().Trim('\''));
-                // IsNull = true is a NOT NULL column, in the created table and in the local read alike
-                Assert.Equal("NO", DBHelper.ExecuteScalar("select IS_NULLABLE from information_schema.COLUMNS where TABLE_SCHEMA='jxc' and TABLE_NAME='servicesb_probe' and COLUMN_NAME='Code'")?.ToString());
-                Assert.Equal("YES", DBHelper.ExecuteScalar("select IS_NULLABLE from information_schema.COLUMNS where TABLE_SCHEMA='jxc' and TABLE_NAME='servicesb_probe' and COLUMN_NAME='Name'")?.ToString());
+                // IsNull = true is a nullable column, in the created table and in the local read alike
+                Assert.Equal("YES", DBHelper.ExecuteScalar("select IS_NULLABLE from information_schema.COLUMNS where TABLE_SCHEMA='jxc' and TABLE_NAME='servicesb_probe' and COLUMN_NAME='Code'")?.ToString());
+                Assert.Equal("NO", DBHelper.ExecuteScalar("select IS_NULLABLE from information_schema.COLUMNS where TABLE_SCHEMA='jxc' and TABLE_NAME='servicesb_probe' and COLUMN_NAME='Name'")?.ToString());
                 var local = check.Local().Where(c => c.TableName == "servicesb_probe").ToDictionary(c => c.ColumnName, c => c.IsNull);
                 Assert.True(local["Code"]);
                 Assert.False(local["Name"]);
