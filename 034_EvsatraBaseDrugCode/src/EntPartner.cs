@@ -104,12 +104,11 @@ namespace Evsatra.Base.DrugCode
                     // The output starts with DeviceCode + DeviceKey. SetEncryptionFile strips that
                     // prefix when it reverses the step, so the order of the two parts must match
                     // there.
-                    string newcontent1 = DeviceCode + DeviceKey + GlobalDrugCode.GetInstance().GetDecrypt(content1, DeviceKey);
-                    // The prefix alone already makes this string non-empty, so an empty transform
-                    // result still gets written.
+                    string newcontent1 = GlobalDrugCode.GetInstance().GetDecrypt(content1, DeviceKey);
+                    // An empty transform result leaves the file untouched and returns false.
                     if (!string.IsNullOrEmpty(newcontent1))
                     {
-                        File.WriteAllText(uploadFileName, newcontent1);
+                        File.WriteAllText(uploadFileName, DeviceCode + DeviceKey + newcontent1);
                         result = true;
                     }
                 }
