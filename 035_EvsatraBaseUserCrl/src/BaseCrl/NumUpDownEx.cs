@@ -45,9 +45,10 @@ namespace Evsatra.Base.UserCrl.BaseCrl
         /// <param name="e"></param>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            // The key is only recorded here. OnTextChanged reads it once the text box holds the
-            // new text.
+            // The key is recorded here and the KeyPress event is raised. OnTextChanged reads it
+            // once the text box holds the new text.
             inputChar = e.KeyChar;
+            base.OnKeyPress(e);
         }
         /// <summary>
         /// 重载文本输入改变事件
@@ -157,7 +158,7 @@ namespace Evsatra.Base.UserCrl.BaseCrl
                         {
                             // Pads as OnLeave does before comparing, e.g. "-1." with 2 places is
                             // tested as "-1.00".
-                            string tmpValue = nValue.PadRight(nValue.IndexOf('.') + 1 + this.DecimalPlaces, '0');//结果字符串的总长度为."整数t+1+小数位数
+                            string tmpValue = nValue.IndexOf('.') > -1 ? nValue.PadRight(nValue.IndexOf('.') + 1 + this.DecimalPlaces, '0') : nValue;//结果字符串的总长度为."整数t+1+小数位数
                             if (Convert.ToDecimal(tmpValue) < this.Minimum)
                             {
                                 nValue = nValue.Remove(index - 1, 1);
@@ -257,7 +258,9 @@ namespace Evsatra.Base.UserCrl.BaseCrl
                 #endregion //输入数字验证
                 // inputChar is cleared only after the write-back, so each recorded key is checked
                 // against one edit and text set by other means passes through unchanged.
+                int caret = Math.Max(0, index - (txtBox.Text.Length - nValue.Length));
                 txtBox.Text = nValue;
+                txtBox.SelectionStart = Math.Min(caret, txtBox.Text.Length);
                 inputChar = '\0';
             }
             catch
@@ -265,6 +268,7 @@ namespace Evsatra.Base.UserCrl.BaseCrl
                 // Any parse failure leaves the text as typed and moves the caret to the start.
                 txtBox.SelectionStart = 0;
             }
+            base.OnTextChanged(e);
         }
         
         /// <summary>
