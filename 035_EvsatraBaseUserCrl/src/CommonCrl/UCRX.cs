@@ -50,7 +50,7 @@ namespace Evsatra.Base.UserCrl.CommonCrl
 
                 for (int i = 0; i < pnlBAry[1].Controls.Count; i++)
                 {
-                    if (pnlBAry[0].Controls[i] is CheckBox)
+                    if (pnlBAry[1].Controls[i] is CheckBox)
                     {
                         CheckBox chkInstru = pnlBAry[1].Controls[i] as CheckBox;
                         if (aryRx.Contains(chkInstru.Text))
@@ -67,7 +67,7 @@ namespace Evsatra.Base.UserCrl.CommonCrl
 
                 for (int i = 0; i < pnlBAry[2].Controls.Count; i++)
                 {
-                    if (pnlBAry[0].Controls[i] is CheckBox)
+                    if (pnlBAry[2].Controls[i] is CheckBox)
                     {
                         CheckBox chkNone = pnlBAry[2].Controls[i] as CheckBox;
                         if (aryRx.Contains(chkNone.Text))
