@@ -72,9 +72,10 @@ namespace Evsatra.Base.UserCrl.CommonCrl
             ComboBoxItem cboItem = cmbBOperator.SelectedItem as ComboBoxItem;
             if (cboItem == null || cboItem.Value == null || string.IsNullOrEmpty(cboItem.Value.ToString()))
             {
-                // Clearing the text does not reset strValue, but StrSql stays empty while the
-                // operator is empty.
+                // Clearing the text also resets strValue, so StrSql stays empty until a new
+                // value is entered.
                 this.txtBValue.Text = string.Empty;
+                this.strValue = string.Empty;
                 this.strOperator = string.Empty;
                 this.txtBValue.ReadOnly = true;
                 return;
