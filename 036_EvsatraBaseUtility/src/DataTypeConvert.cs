@@ -97,7 +97,7 @@ namespace Evsatra.Base.Utility
         /// <returns></returns>
         public static string datetime_to_timestring(DateTime? value)
         {
-            Random randomGenerator = new Random();
+            Random randomGenerator = new Random(Guid.NewGuid().GetHashCode());
             // A nullable holding a value never prints as empty, so only a missing value takes this
             // branch.
             if (!value.HasValue || string.IsNullOrEmpty(value.ToString()))
@@ -115,7 +115,7 @@ namespace Evsatra.Base.Utility
         /// <returns></returns>
         public static string datetime_to_timestring(DateTime value)
         {
-            Random randomGenerator = new Random();
+            Random randomGenerator = new Random(Guid.NewGuid().GetHashCode());
             if (value == DateTime.MinValue)
                 return "190001010000000000";
             // Same 18-character layout as the nullable overload. DateTime.MinValue counts as "no
