@@ -56,7 +56,7 @@ namespace Evsatra.Base.Utility
                         ICell cell = headerRow.GetCell(j);
                         if (cell != null)
                         {
-                            string cellValue = cell.StringCellValue;
+                            string cellValue = cell.ToString();
                             if (cellValue != null)
                             {
                                 DataColumn column = new DataColumn(cellValue);
@@ -87,7 +87,7 @@ namespace Evsatra.Base.Utility
                         DataRow dataRow = data.NewRow();
                         // Only cells within the header's width are read, so data to the right of
                         // the last header cell is dropped.
-                        for (int j = 0; j < headerRow.LastCellNum; j++)
+                        for (int j = headerRow.FirstCellNum; j < headerRow.LastCellNum; j++)
                         {
                             if (row.GetCell(j) != null)
                             {
@@ -96,7 +96,7 @@ namespace Evsatra.Base.Utility
 
                                 // Values are stored as NPOI's text rendering of each cell, trimmed
                                 // on both ends. Cells that are missing stay DBNull.
-                                dataRow[j] = row.GetCell(j).ToString().TrimStart().TrimEnd();
+                                dataRow[j - headerRow.FirstCellNum] = row.GetCell(j).ToString().TrimStart().TrimEnd();
                             }
 
                         }
