@@ -153,7 +153,7 @@ namespace Evsatra.Base.WebServHelper
                 //指示服务调用失败                
                 ValidInvoke = false;
                 // args.ToString() gives only the array type name, not the argument values.
-                ErrorHandler.LogError("MIVETRO.Base.WebServHelper", string.Format("方法{0},参数:{1}", methodname, args.ToString()), ex, false);
+                ErrorHandler.LogError("MIVETRO.Base.WebServHelper", string.Format("方法{0},参数:{1}", methodname, args == null ? "null" : args.ToString()), ex, false);
                 // Any exception from lookup or invocation yields this string instead of the
                 // method's return value, so callers must check ValidInvoke or this value rather
                 // than relying on the return type.
