@@ -18,8 +18,8 @@ namespace Evsatra.Busi.Entity
 
         public string ApvNo
         {
-            get { return _apvno; }
-            set { _apvno = value; }
+            get { return base.ApvNo; }
+            set { base.ApvNo = value; }
         }
         public string FactoryAddr
         {
