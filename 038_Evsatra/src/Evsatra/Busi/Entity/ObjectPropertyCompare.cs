@@ -32,7 +32,7 @@ namespace Evsatra.Busi.Entity
             }
             else if (value1 == null || value1.Equals(value2))
             {
-                comp = 0;
+                comp = value1 == null && value2 != null ? -1 : 0;
             }
             else
             {
