@@ -171,13 +171,13 @@ namespace Evsatra.Common.DTransfer
                 lstSql.Add(" update JXC_Trd_StkAdjust set RptStatus = 6,RptFileName = '',RptBeforeStatus = null where RptFileName in (" + strFailedStrFileName + ") and RptStatus = RptBeforeStatus and RptStatus = 5");
                 lstSql.Add(" update JXC_Trd_StkAdjust set RptFileName = '',RptBeforeStatus = null where RptFileName in (" + strFailedStrFileName + ") and RptStatus != RptBeforeStatus");
 
-                // These four statements have no file name filter, so every main row of these
-                // tables still at RptStatus 5 becomes 6, not only rows from the failed files. The
+                // These four statements are limited to the failed files, so only main rows of
+                // these tables from those files still at RptStatus 5 become 6. The
                 // list tables and the other main tables are not touched here.
-                lstSql.Add(" update JXC_Trd_BuyMain set RptStatus = 6 where  RptStatus = 5");
-                lstSql.Add(" update JXC_Trd_RtnOutMain set RptStatus = 6 where RptStatus = 5");
-                lstSql.Add(" update JXC_Trd_SaleMain set RptStatus = 6 where  RptStatus = 5");
-                lstSql.Add(" update JXC_Trd_RtnInMain set RptStatus = 6 where  RptStatus = 5");
+                lstSql.Add(" update JXC_Trd_BuyMain set RptStatus = 6 where RptFileName in (" + strFailedStrFileName + ") and RptStatus = 5");
+                lstSql.Add(" update JXC_Trd_RtnOutMain set RptStatus = 6 where RptFileName in (" + strFailedStrFileName + ") and RptStatus = 5");
+                lstSql.Add(" update JXC_Trd_SaleMain set RptStatus = 6 where RptFileName in (" + strFailedStrFileName + ") and RptStatus = 5");
+                lstSql.Add(" update JXC_Trd_RtnInMain set RptStatus = 6 where RptFileName in (" + strFailedStrFileName + ") and RptStatus = 5");
             }
             // Successful files only update their upload record (TreamentStatus 3); document rows
             // keep their RptFileName and status.

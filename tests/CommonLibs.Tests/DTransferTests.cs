@@ -168,5 +168,22 @@ namespace CommonLibs.Tests
                 DBHelper.ExecuteNonQuery("delete from JXC_Trs_UploadRecord where RptFileName like 't\\_%'");
             }
         }
+
+        [Fact]
+        public void FailedFileLeavesOtherFilesRowsAtStatus5()
+        {
+            // a modified sale already in another file (status 5) while t_bad.txt comes back failed
+            Exec("insert into JXC_Trd_SaleMain(SaleNo,TrdTime,RptStatus,RptBeforeStatus,RptFileName) values(?p0,now(),5,5,?p1)", "tdt_XS5", "t_other.txt");
+            try
+            {
+                Assert.True(DTransferService.updateDataByResolution(DTransferService.getResolutionResult("t_bad.txt、、、0、、、格式错误")));
+                Assert.Equal(5, Convert.ToInt32(DBHelper.ExecuteScalar("select RptStatus from JXC_Trd_SaleMain where SaleNo=?p0", CommandType.Text,
+                    new[] { DBFactory.CreateParameter("?p0", "tdt_XS5") })));
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_SaleMain where SaleNo=?p0", "tdt_XS5");
+            }
+        }
     }
 }
