@@ -153,9 +153,8 @@ namespace Evsatra.Common.DTransfer
                     QD.AppendChild(jysm);
 
                     XmlElement jyrq = doc.CreateElement("jyrq");
-                    // Value is read without a null check, so a header without GoodArrTime throws
-                    // here and stops the whole list.
-                    jyrq.InnerText = MainByIOModel.GoodArrTime.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                    // A header without GoodArrTime gives an empty element.
+                    jyrq.InnerText = MainByIOModel.GoodArrTime == null ? "" : MainByIOModel.GoodArrTime.Value.ToString("yyyy-MM-dd HH:mm:ss");
                     QD.AppendChild(jyrq);
 
                     XmlElement wlqyid = doc.CreateElement("wlqyid");
