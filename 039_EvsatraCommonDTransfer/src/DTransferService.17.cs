@@ -411,10 +411,9 @@ namespace Evsatra.Common.DTransfer
 						}
 						else if (lstJXC_Trd_StkAdjustByIO[j].Trdype == "PD")
 						{
-							// The PD sign test here reads AllStcAdjQty, not RetailStcAdjQty. A
-							// record with only a retail quantity has AllStcAdjQty of 0 and so gets
-							// "12".
-							if (lstJXC_Trd_StkAdjustByIO[j].AllStcAdjQty > 0)
+							// The PD sign test here reads RetailStcAdjQty. A positive value gives
+							// "11". Zero or negative gives "12".
+							if (lstJXC_Trd_StkAdjustByIO[j].RetailStcAdjQty > 0)
 							{
 								xmlElement58.InnerText = "11";
 							}
