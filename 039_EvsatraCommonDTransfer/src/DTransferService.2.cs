@@ -79,6 +79,8 @@ namespace Evsatra.Common.DTransfer
                     if (string.IsNullOrEmpty(tick))
                     {
                         ErrorHandler.LogErrorBy("生成文件时获取时间戳失败，文件生成失败！");
+                        buildFileReturnValue.strReturnInfo += "生成文件时获取时间戳失败，文件生成失败！\r\n";
+                        buildFileReturnValue.isSuccess = false;
                         // If no timestamp is available, the method returns before StrCorpCode or
                         // the file name are recorded in the result, and nothing is read or
                         // written.
