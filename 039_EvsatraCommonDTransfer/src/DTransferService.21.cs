@@ -359,15 +359,14 @@ namespace Evsatra.Common.DTransfer
                                     detail.AppendChild(wsxkzh);
                                 }
                                 XmlElement yxqz = doc.CreateElement("yxqz");
-                                if (!lstJXC_Trd_SaleListByIO[i].UsefulDate.HasValue)
+                                if (!lstJXC_Trd_SaleListByIO[i].UsefulDate.HasValue || !psaleBatch.UsefulDate.HasValue)
                                 {
                                     yxqz.InnerText = "";//有效期
                                 }
                                 else
                                 {
-                                    // The null test reads the sale line's UsefulDate while the
-                                    // value comes from the batch's UsefulDate, so the two must
-                                    // agree on having a value or Value throws.
+                                    // The value comes from the batch's UsefulDate; it is written
+                                    // only when both the sale line and the batch have a date.
                                     yxqz.InnerText = psaleBatch.UsefulDate.Value.ToString("yyyy-MM");//有效期
                                 }
                                 detail.AppendChild(yxqz);
