@@ -160,7 +160,7 @@ namespace Evsatra.Common.DTransfer
                    DocID = "";
                    // MySQL style "limit offset,count"; ordering by TrdTime descending takes the
                    // newest sales first.
-                   string strDoc = string.Format("select * from jxc_trd_salelist where {0} order by TrdTime  DESC  limit {1},{2}", query, pageNumOne, pageSizeOne);
+                   string strDoc = string.Format("select * from jxc_trd_salelist {0} order by TrdTime  DESC  limit {1},{2}", string.IsNullOrEmpty(query.Trim()) ? "" : "where " + query, pageNumOne, pageSizeOne);
                    List<JXC_Trd_SaleList> listDoc = DBHelper.ReaderToList<JXC_Trd_SaleList>(strDoc.ToString().Trim());
                    if (listDoc.Count > 0)
                    {
@@ -175,7 +175,7 @@ namespace Evsatra.Common.DTransfer
                if (Table.ToLower() == "jxc_trd_buylist")
                {
                    DocID = "";
-                   string strDoc = string.Format("select * from jxc_trd_buylist bm where {0} order by bm.GoodArrTime  DESC limit {1},{2}", query, pageNumOne, pageSizeOne);
+                   string strDoc = string.Format("select * from jxc_trd_buylist bm {0} order by bm.GoodArrTime  DESC limit {1},{2}", string.IsNullOrEmpty(query.Trim()) ? "" : "where " + query, pageNumOne, pageSizeOne);
                    List<JXC_Trd_BuyList> listDoc = DBHelper.ReaderToList<JXC_Trd_BuyList>(strDoc.ToString().Trim());
                    if (listDoc.Count > 0)
                    {
