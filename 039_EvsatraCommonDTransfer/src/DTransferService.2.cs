@@ -801,7 +801,9 @@ namespace Evsatra.Common.DTransfer
                 // Any exception lands here, including the deliberate FormatException after a null
                 // BuildStkAdjFile result. The caller then gets a brand-new result object, so all
                 // progress text and read lists gathered so far are dropped.
-                return new BuildFileReturnValue();
+                BuildFileReturnValue failedValue = new BuildFileReturnValue();
+                failedValue.isSuccess = false;
+                return failedValue;
             }
 
         }

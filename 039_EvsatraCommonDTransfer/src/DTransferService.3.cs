@@ -398,7 +398,9 @@ namespace Evsatra.Common.DTransfer
                 // log calls. The caller receives a fresh empty result, so any file already written
                 // by this call is not reported.
                 ErrorHandler.LogErrorBy("JXC.Common.DTransfer", "文件生成失败！", ex, true);
-                return new BuildFileReturnValue();
+                BuildFileReturnValue failedValue = new BuildFileReturnValue();
+                failedValue.isSuccess = false;
+                return failedValue;
             }
         }
         #endregion
@@ -606,7 +608,9 @@ namespace Evsatra.Common.DTransfer
             catch (Exception ex)
             {
                 ErrorHandler.LogErrorBy("JXC.Common.DTransfer", "文件生成失败！", ex, true);
-                return new BuildFileReturnValue();
+                BuildFileReturnValue failedValue = new BuildFileReturnValue();
+                failedValue.isSuccess = false;
+                return failedValue;
             }
         }
         #endregion
@@ -731,7 +735,9 @@ namespace Evsatra.Common.DTransfer
             catch (Exception ex)
             {
                 ErrorHandler.LogErrorBy("JXC.Common.DTransfer", "文件生成失败！", ex, true);
-                return new BuildFileReturnValue();
+                BuildFileReturnValue failedValue = new BuildFileReturnValue();
+                failedValue.isSuccess = false;
+                return failedValue;
             }
         }
         #endregion

@@ -483,7 +483,9 @@ namespace Evsatra.Common.DTransfer
                 // A failure here returns a new, empty BuildFileReturnValue rather than null, so
                 // callers always get an object back.
                 ErrorHandler.LogErrorBy("JXC.Common.DTransfer", "文件生成失败！", ex, true);
-                return new BuildFileReturnValue();
+                BuildFileReturnValue failedValue = new BuildFileReturnValue();
+                failedValue.isSuccess = false;
+                return failedValue;
             }
         }
         /// <summary>

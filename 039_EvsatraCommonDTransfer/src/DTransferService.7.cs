@@ -185,7 +185,9 @@ namespace Evsatra.Common.DTransfer
                 // Any exception in the build is logged, and a fresh BuildFileReturnValue is
                 // returned. The progress text and the read data gathered so far are not returned.
                 ErrorHandler.LogErrorBy("JXC.Common.DTransfer", "文件生成失败！", ex, true);
-                return new BuildFileReturnValue();
+                BuildFileReturnValue failedValue = new BuildFileReturnValue();
+                failedValue.isSuccess = false;
+                return failedValue;
             }
         }
         public static BuildFileReturnValue againGetBuildFileSale(string strFileName, RptStatus rptStatus, string strFilePath)
@@ -336,7 +338,9 @@ namespace Evsatra.Common.DTransfer
             catch (Exception ex)
             {
                 ErrorHandler.LogErrorBy("JXC.Common.DTransfer", "文件生成失败！", ex, true);
-                return new BuildFileReturnValue();
+                BuildFileReturnValue failedValue = new BuildFileReturnValue();
+                failedValue.isSuccess = false;
+                return failedValue;
             }
         }
 
@@ -477,7 +481,9 @@ namespace Evsatra.Common.DTransfer
             catch (Exception ex)
             {
                 ErrorHandler.LogErrorBy("JXC.Common.DTransfer", "文件生成失败！", ex, true);
-                return new BuildFileReturnValue();
+                BuildFileReturnValue failedValue = new BuildFileReturnValue();
+                failedValue.isSuccess = false;
+                return failedValue;
             }
         }
 

@@ -416,7 +416,9 @@ namespace Evsatra.Common.DTransfer
 
                 // The exception is logged, but the partly built result and all of its accumulated
                 // messages are dropped; callers get a default instance back.
-                return new BuildFileReturnValue();
+                BuildFileReturnValue failedValue = new BuildFileReturnValue();
+                failedValue.isSuccess = false;
+                return failedValue;
             }
 
             return returnTranValue;
