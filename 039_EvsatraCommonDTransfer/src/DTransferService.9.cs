@@ -583,7 +583,7 @@ namespace Evsatra.Common.DTransfer
             {
             // Selects pending uploads: TreamentStatus 0 with a file name. A failed query is logged
             // and yields an empty list, so callers get an empty list instead of an exception.
-            lstJXC_Trs_UploadRecord = GetListUploadRecord(" TreamentStatus = 0 And (RptFileName is not null OR RptFileName!= '') ", "");
+            lstJXC_Trs_UploadRecord = GetListUploadRecord(" TreamentStatus = 0 And (RptFileName is not null AND RptFileName!= '') ", "");
             }
             catch (Exception ex)
             {
