@@ -205,8 +205,12 @@ namespace Evsatra.Common.DTransfer
                {
                    JXC_Trs_Status statu = new JXC_Trs_Status();
                    statu.TrsDate = Convert.ToDateTime(str[i].Split('，')[0]);
-                   // Code 2 means data exists but is not yet uploaded, so no row is written and
-                   // the day is checked again on a later run.
+                   // Code 2 means data exists but is not yet uploaded, so no row is written for
+                   // that day or any later day, and they are checked again on a later run.
+                   if (str[i].Split('，')[1] == "2" || str[i].Split('，')[2] == "2")
+                   {
+                       break;
+                   }
                    if (str[i].Split('，')[1] != "2")
                    {
                        statu.Trdype = "XS";

@@ -185,5 +185,21 @@ namespace CommonLibs.Tests
                 Exec("delete from JXC_Trd_SaleMain where SaleNo=?p0", "tdt_XS5");
             }
         }
+
+        [Fact]
+        public void DayWithDataNotYetUploadedIsCheckedAgainNextRun()
+        {
+            // day 1: sales not yet uploaded (2), no purchases (0); day 2 fully known
+            Assert.True(DTransferStatusService.TrsStatusInsertSqls("C01===2099-01-01，2，0；2099-01-02，1，1；"));
+            try
+            {
+                // the next build starts the day after the last stored date, so that must be before day 1
+                Assert.True(DTransferStatusService.GetMaxChkTimeStatus() < new DateTime(2099, 1, 1));
+            }
+            finally
+            {
+                Exec("delete from jxc_trs_status where TrsDate >= ?p0", new DateTime(2099, 1, 1));
+            }
+        }
     }
 }
