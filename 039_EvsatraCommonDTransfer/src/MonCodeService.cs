@@ -35,10 +35,10 @@ namespace Evsatra.Common.DTransfer
             }
             else
             {
-                string strSql = "SELECT MAX(DataVersion) FROM jxc_b_moncodemap";
+                string strSql = "SELECT MAX(CAST(DataVersion AS UNSIGNED)) FROM jxc_b_moncodemap";
                 object objMaxVersion = DBHelper.ExecuteScalar(strSql, CommandType.Text);
-                // MAX(DataVersion) is taken over a text column here, so the result follows string
-                // ordering: "9" sorts above "10".
+                // DataVersion is a text column, so it is cast to a number before MAX so that
+                // "10" sorts above "9".
                 strMaxVersion = objMaxVersion.ToString();
             }
             return strMaxVersion;
