@@ -226,14 +226,13 @@ namespace Evsatra.Common.UserDataCrl.Account
                             // INSERT, so the names and values stay in the same order and count.
                             // Each one is added with a leading comma.
                             JXC_SALE_MainSql1 = JXC_SALE_MainSql1 + "," + strMaArr[n].Trim();
-                            if (mainds.Tables[0].Rows[i][strMaArr[n].Trim()] == null)
+                            if (mainds.Tables[0].Rows[i][strMaArr[n].Trim()] is DBNull)
                             {
                                 JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ", null ";
                             }
                             else
                             {
-                                // A DBNull field's ToString is an empty string, so missing values
-                                // are stored as ''. Trailing spaces are cut, and each single quote
+                                // DBNull fields are written as null above. Trailing spaces are cut, and each single quote
                                 // is doubled so the value stays inside its literal: a'b becomes
                                 // 'a''b'.
                                 JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ",'" + mainds.Tables[0].Rows[i][strMaArr[n].Trim()].ToString().TrimEnd().Replace("'", "''") + "'";
@@ -269,7 +268,7 @@ namespace Evsatra.Common.UserDataCrl.Account
                     if (ds.Tables[0].Columns.Contains(strArr[n].Trim()))
                     {
                         JXC_SALE_MainSql1 = JXC_SALE_MainSql1 + "," + strArr[n].Trim();
-                        if (ds.Tables[0].Rows[i][strArr[n].Trim()] == null)
+                        if (ds.Tables[0].Rows[i][strArr[n].Trim()] is DBNull)
                         {
                             JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ", null ";
                         }
@@ -310,7 +309,7 @@ namespace Evsatra.Common.UserDataCrl.Account
                         if (mainds.Tables[0].Columns.Contains(strMaArr[n].Trim()))
                         {
                             JXC_SALE_MainSql1 = JXC_SALE_MainSql1 + "," + strMaArr[n].Trim();
-                            if (mainds.Tables[0].Rows[i][strMaArr[n].Trim()] == null)
+                            if (mainds.Tables[0].Rows[i][strMaArr[n].Trim()] is DBNull)
                             {
                                 JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ", null ";
                             }
@@ -345,7 +344,7 @@ namespace Evsatra.Common.UserDataCrl.Account
                     if (ds.Tables[0].Columns.Contains(strArr[n].Trim()))
                     {
                         JXC_SALE_MainSql1 = JXC_SALE_MainSql1 + "," + strArr[n].Trim();
-                        if (ds.Tables[0].Rows[i][strArr[n].Trim()] == null)
+                        if (ds.Tables[0].Rows[i][strArr[n].Trim()] is DBNull)
                         {
                             JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ", null ";
                         }
@@ -387,7 +386,7 @@ namespace Evsatra.Common.UserDataCrl.Account
                         if (mainds.Tables[0].Columns.Contains(strMaArr[n].Trim()))
                         {
                             JXC_SALE_MainSql1 = JXC_SALE_MainSql1 + "," + strMaArr[n].Trim();
-                            if (mainds.Tables[0].Rows[i][strMaArr[n].Trim()] == null)
+                            if (mainds.Tables[0].Rows[i][strMaArr[n].Trim()] is DBNull)
                             {
                                 JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ", null ";
                             }
@@ -421,7 +420,7 @@ namespace Evsatra.Common.UserDataCrl.Account
                     if (ds.Tables[0].Columns.Contains(strArr[n].Trim()))
                     {
                         JXC_SALE_MainSql1 = JXC_SALE_MainSql1 + "," + strArr[n].Trim();
-                        if (ds.Tables[0].Rows[i][strArr[n].Trim()] == null)
+                        if (ds.Tables[0].Rows[i][strArr[n].Trim()] is DBNull)
                         {
                             JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ", null ";
                         }
@@ -467,7 +466,7 @@ namespace Evsatra.Common.UserDataCrl.Account
                         if (mainds.Tables[0].Columns.Contains(strMaArr[n].Trim()))
                         {
                             JXC_SALE_MainSql1 = JXC_SALE_MainSql1 + "," + strMaArr[n].Trim();
-                            if (mainds.Tables[0].Rows[i][strMaArr[n].Trim()] == null)
+                            if (mainds.Tables[0].Rows[i][strMaArr[n].Trim()] is DBNull)
                             {
                                 JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ", null ";
                             }
@@ -501,7 +500,7 @@ namespace Evsatra.Common.UserDataCrl.Account
                     if (ds.Tables[0].Columns.Contains(strArr[n].Trim()))
                     {
                         JXC_SALE_MainSql1 = JXC_SALE_MainSql1 + "," + strArr[n].Trim();
-                        if (ds.Tables[0].Rows[i][strArr[n].Trim()] == null)
+                        if (ds.Tables[0].Rows[i][strArr[n].Trim()] is DBNull)
                         {
                             JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ", null ";
                         }
@@ -542,7 +541,7 @@ namespace Evsatra.Common.UserDataCrl.Account
                         if (ds.Tables[0].Columns.Contains(strArr[n].Trim()))
                         {
                             JXC_SALE_MainSql1 = JXC_SALE_MainSql1 + "," + strArr[n].Trim();
-                            if (ds.Tables[0].Rows[i][strArr[n].Trim()] == null)
+                            if (ds.Tables[0].Rows[i][strArr[n].Trim()] is DBNull)
                             {
                                 JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ", null ";
                             }
@@ -584,7 +583,7 @@ namespace Evsatra.Common.UserDataCrl.Account
                         if (ds.Tables[0].Columns.Contains(strArr[n].Trim()))
                         {
                             JXC_SALE_MainSql1 = JXC_SALE_MainSql1 + "," + strArr[n].Trim();
-                            if (ds.Tables[0].Rows[i][strArr[n].Trim()] == null)
+                            if (ds.Tables[0].Rows[i][strArr[n].Trim()] is DBNull)
                             {
                                 JXC_SALE_MainSql2 = JXC_SALE_MainSql2 + ", null ";
                             }
