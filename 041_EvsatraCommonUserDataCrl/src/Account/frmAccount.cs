@@ -362,7 +362,7 @@ namespace Evsatra.Common.UserDataCrl.Account
 
         private void back_UpLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 System.Windows.Forms.MessageBox.Show("数据清空完成");
             }
@@ -388,7 +388,7 @@ namespace Evsatra.Common.UserDataCrl.Account
 
         private void back_DownLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((bool)e.Result)
+            if (e.Error == null && (bool)e.Result)
             {
                 System.Windows.Forms.MessageBox.Show("数据恢复已完成。请核对恢复数据是否有误!!");
             }
