@@ -301,7 +301,6 @@ namespace Evsatra.Common.UserDataCrl.Account
                 xe.InnerText = accName;
                 xe.SetAttribute("AccCode", accCode);
                 xe.SetAttribute("LoginName", txtLoginName.Text.Trim());
-                filesMgr.ApandNode(xe, "AccInfo/Accounts");
                 StringBuilder sb = new StringBuilder();
                 // "if not EXISTS" makes this a no-op when the database is already there, instead
                 // of an error.
@@ -329,19 +328,30 @@ namespace Evsatra.Common.UserDataCrl.Account
                     // Point the shared DbName at the new database while ClearInfo runs, then put
                     // the previous name back.
                     DbConst.GetInstance().DbName = accCode;
-                    //清空临时数据
-                    if (!cbBaseInfo.Checked && !cbTrd.Checked)
+                    bool cleared = false;
+                    try
                     {
-                        // With both boxes unchecked, both groups of tables are emptied. This gives
-                        // the same arguments as the else branch.
-                        ClearInfo(true, true);
+                        //清空临时数据
+                        if (!cbBaseInfo.Checked && !cbTrd.Checked)
+                        {
+                            // With both boxes unchecked, both groups of tables are emptied. This gives
+                            // the same arguments as the else branch.
+                            cleared = ClearInfo(true, true);
+                        }
+                        else
+                        {
+                            cleared = ClearInfo(!cbBaseInfo.Checked, !cbTrd.Checked);
+                        }
                     }
-                    else
+                    finally
                     {
-                        ClearInfo(!cbBaseInfo.Checked, !cbTrd.Checked);
+                        DbConst.GetInstance().DbName = oldName;
                     }
-                    DbConst.GetInstance().DbName = oldName;
-                    isCreateAccSuccess = true;
+                    if (cleared)
+                    {
+                        filesMgr.ApandNode(xe, "AccInfo/Accounts");
+                        isCreateAccSuccess = true;
+                    }
                 }
             }
             catch (Exception err)
