@@ -556,6 +556,9 @@ namespace Evsatra.Common.UserDataCrl.AppSale.ChangeShifts
         {
             GlobalSale info = GlobalSale.GetInstance();
             List<DrawInfo> drawList = new List<DrawInfo>();
+            this.ShiftAmount = Convert.ToDecimal(this.txtCurrAmt.Value);
+            this.ChangeAmount = Convert.ToDecimal(this.txtRetailAmt.Value);
+            this.DifReason = this.txtDiffReasion.Text;
             #region 打印小票
             //打印小票    
             try
