@@ -279,7 +279,7 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
 
                 TelService.TelService ts = new TelService.TelService();
                 JXC_S_CorpInfo cif = ts.GetCorpInfo(this.txtCorpName.Text, this.txtMobile.Text);
-                if (!string.IsNullOrWhiteSpace(cif?.CorpName) || !string.IsNullOrWhiteSpace(cif.Mobile))
+                if (!string.IsNullOrWhiteSpace(cif?.CorpName) || !string.IsNullOrWhiteSpace(cif?.Mobile))
                 {
                     MessageBox.Show("企业名称或手机号已经存在，不能重新注册！");
                     return;
@@ -585,18 +585,19 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
         {
 
             WaitDialogForm wdf = new WaitDialogForm("短信正在发送中...", "提示", new Size(200, 80), this.ParentForm) { StartPosition = FormStartPosition.CenterParent };
+            string mobile = txtMobile.Text.Trim();
             new Thread(() =>
             {
                 try
                 {
                     TelService.TelService ts = new TelService.TelService();
-                    bool isExit = ts.CheckMobileExists(txtMobile.Text.Trim());
+                    bool isExit = ts.CheckMobileExists(mobile);
                     if (isExit)
                     {
                         CommonUtil.ShowInformation("该手机号已被注册！");
                         return;
                     }
-                    this.btnYanZ.Enabled = false;
+                    this.BeginInvoke(new Action(() => this.btnYanZ.Enabled = false));
 
                     string url = ApiBase.NoteSmsUrl + "/api/Phone/SendAliyunSms";
                     string smsTime = $"{ApiSmsService.GetDateTime().AddMinutes(2):yyyy-MM-dd HH:mm:ss}";
@@ -605,7 +606,7 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
                     Dictionary<string, string> headers = new Dictionary<string, string>();
                     headers.Add("appkey", this.appkey);
                     headers.Add("token", smsToken);
-                    string param = "Phone=" + txtMobile.Text.Trim();
+                    string param = "Phone=" + mobile;
 
                     QualityControlResultModel<string> smsRes;
                     if (WebHelper.Instrance.RequestPostDataShaderJson<QualityControlResultModel<string>>(url, param, out smsRes, "utf-8", headers, "application/x-www-form-urlencoded")
@@ -620,7 +621,7 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
                     {
                         wdf?.Close();
                         CommonUtil.ShowWarning("发送失败！");
-                        this.btnYanZ.Enabled = true;
+                        this.BeginInvoke(new Action(() => this.btnYanZ.Enabled = true));
                     }
                 }
                 catch (Exception e1)
@@ -814,12 +815,12 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
 
             QualityControlResultModel<string> smsRes;
             if (WebHelper.Instrance.RequestPostDataShaderJson<QualityControlResultModel<string>>(url, param, out smsRes, "utf-8", headers, "application/x-www-form-urlencoded")
-                && smsRes.errorCode == "00")
+                && smsRes?.errorCode == "00")
             {
                 return true;
             }
 
-            ErrorHandler.LogError("短信验证", "验证码错误！", new Exception(smsRes.errorMsg), true);
+            ErrorHandler.LogError("短信验证", "验证码错误！", new Exception(smsRes?.errorMsg), true);
             return false;
         }
 
@@ -862,12 +863,12 @@ namespace Evsatra.Common.UserDataCrl.CorpInfo
 
             QualityControlResultModel<string> smsRes;
             if (WebHelper.Instrance.RequestPostDataShaderJson<QualityControlResultModel<string>>(url, param, out smsRes, "utf-8", headers, "application/x-www-form-urlencoded")
-                && smsRes.errorCode == "00")
+                && smsRes?.errorCode == "00")
             {
                 return true;
             }
 
-            ErrorHandler.LogError("短信验证", "客服验证码错误！", new Exception(smsRes.errorMsg), true);
+            ErrorHandler.LogError("短信验证", "客服验证码错误！", new Exception(smsRes?.errorMsg), true);
             return false;
         }
 
