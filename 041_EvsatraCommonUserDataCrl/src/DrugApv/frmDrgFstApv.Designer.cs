@@ -1042,7 +1042,7 @@ namespace Evsatra.Common.UserDataCrl.DrugApv
             // 
             // btnBCareSetCol
             // 
-            this.btnBCareSetCol.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnBCareSetCol.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnBCareSetCol.Location = new System.Drawing.Point(661, 3);
             this.btnBCareSetCol.Name = "btnBCareSetCol";
             this.btnBCareSetCol.Size = new System.Drawing.Size(75, 23);
