@@ -163,6 +163,7 @@ namespace Evsatra.Common.UserDataCrl.EnterpriseApv {
                         this.DialogResult = DialogResult.OK;
                     } else {
                         CommonUtil.ShowWarning("保存失败！");
+                        return;
                     }
                     this.DialogResult = DialogResult.OK;
                 }
@@ -1035,16 +1036,16 @@ namespace Evsatra.Common.UserDataCrl.EnterpriseApv {
             EntityFirstApv.IsPostGMP = chkBPassGMP.Checked;
             EntityFirstApv.IsPostGsp = chkBPassGSP.Checked;
             EntityFirstApv.BusinessViews = txtBBusViews.Text;
-            EntityFirstApv.BusinessManager = cmbBBusRsn.Text;
+            EntityFirstApv.BusinessManager = cmbBBusRsn.Text == "请选择" ? string.Empty : cmbBBusRsn.Text;
             EntityFirstApv.BusinessReportDate = dtBBusSureDate.Value;
             EntityFirstApv.QualityCredit = txtBQltyViews.Text;
-            EntityFirstApv.QualityCreditPerson = cmbBQltyRsn.Text;
+            EntityFirstApv.QualityCreditPerson = cmbBQltyRsn.Text == "请选择" ? string.Empty : cmbBQltyRsn.Text;
             EntityFirstApv.QualityCreditDate = dtBQltySureDate.Value;
             EntityFirstApv.QualityAudit = txtBQltyChkViews.Text;
-            EntityFirstApv.QualityAuditPerson = cmbBQltyChkRsn.Text;
+            EntityFirstApv.QualityAuditPerson = cmbBQltyChkRsn.Text == "请选择" ? string.Empty : cmbBQltyChkRsn.Text;
             EntityFirstApv.QualityAuditDate = dtBQltyChkSureDate.Value;
             EntityFirstApv.ManagerViews = txtBManagerViews.Text;
-            EntityFirstApv.ManagerPerson = cmbBManagerRsn.Text;
+            EntityFirstApv.ManagerPerson = cmbBManagerRsn.Text == "请选择" ? string.Empty : cmbBManagerRsn.Text;
             EntityFirstApv.ManagerDate = dtBManagerSureDate.Value;
             // Agree is the default, and only a checked disagree button stores false.
             if (RdNoAgreeVal.Checked) {
