@@ -105,9 +105,8 @@ namespace Evsatra.Common.UserDataCrl
                 // a set through a Control reference skip this placement.
                 if (value)
                 {
-                    // The bar is placed only when true is assigned while the layer is already
-                    // visible.
-                    if (Visible)
+                    // The bar is placed only when true is assigned while the layer is hidden.
+                    if (!Visible)
                     {
                         // FindForm returns null when the layer is not on a form, and the next
                         // lines then throw.
