@@ -146,7 +146,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                             // Number and name are joined with no separator. For example, FileNo
                             // "01" and FileName "A" give "...\FstRptTemplate\01A.frx".
                             var newpath = Application.StartupPath + "\\FstRptTemplate\\" + frm.model.FileNo + frm.model.FileName + ".frx";
-                            bool Result = service.Add(new JXC_S_FstRptFile() { FileName = frm.model.FileName, FileNo = frm.model.FileNo, FileType = FileType, FileUrl = frm.model.FileUrl });
+                            bool Result = service.Add(new JXC_S_FstRptFile() { FileName = frm.model.FileName, FileNo = frm.model.FileNo, FileType = FileType, FileUrl = newpath });
                             // The file is written only when the database record was added, so a
                             // failed Add leaves no file without a record.
                             if (Result)
@@ -307,7 +307,10 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                     {
                         string path = sfd.FileName.ToString();
 
-                        CopyFile(fileUrl, path);
+                        if (File.Exists(fileUrl))
+                        {
+                            File.Copy(fileUrl, path, true);
+                        }
 
 
                     }
@@ -495,9 +498,14 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
         /// </summary>
         private bool SetPrintData()
         {
+            if (dgvCouponMain.CurrentRow == null)
+            {
+                return false;
+            }
             FrmPrintCount frm = new FrmPrintCount();
             // num changes only when the dialog raises ClickNum. If it closes without raising it,
-            // num keeps its value from the previous run, and it starts at 0.
+            // num stays 0, as it is reset before the dialog is shown.
+            num = 0;
             frm.ClickNum += delegate (int n) { num = n; };
             frm.ShowDialog();
             if (num == 0)
@@ -551,6 +559,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
         {
             // Rows are matched on the string value of the hidden FileUrl column.
             var row = dgvTemplate.Rows.Cast<DataGridViewRow>().FirstOrDefault(d => d.Cells[dgvcTemplateFileUrl.Name].Value?.ToString() == FileUrl);
+            if (row == null) return;
             dgvTemplate.CurrentCell = row.Cells[0];
             row.Selected = true;
         }

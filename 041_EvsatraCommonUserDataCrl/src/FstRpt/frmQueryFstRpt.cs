@@ -1156,7 +1156,10 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                         string name = saveDialog.FileName.ToString();
                         string saveName = name.Substring(name.LastIndexOf("\\")+1);
                         string fileURl = name.Substring(0, name.LastIndexOf("\\"));
-                        CopyFile(path, name);
+                        if (System.IO.File.Exists(path))
+                        {
+                            System.IO.File.Copy(path, name, true);
+                        }
                     }
                 }
                 else
