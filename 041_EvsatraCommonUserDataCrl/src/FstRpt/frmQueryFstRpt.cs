@@ -215,6 +215,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                         // it into the shared report1, so a preview always reflects the file on
                         // disk.
                         report1.Load(FileUrl);
+                        string keyCondition = string.Empty;
                         //购进入库
                         if (FileType.Equals("gj"))
                         {
@@ -232,7 +233,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                         // Single quotes are doubled so a document number
                                         // containing an apostrophe stays inside the SQL literal.
                                         // The same escaping is used for every key below.
-                                        strCondition = strCondition + "InStkNo = '" + Number.Replace("'", "''") + "' or ";
+                                        keyCondition = keyCondition + "InStkNo = '" + Number.Replace("'", "''") + "' or ";
                                         tbuyMainModel = fstService.GetByMainModel(Number);
                                     }
                                     if (tbuyMainModel != null)
@@ -242,7 +243,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 }
                             }
                             //商品基本信息
-                            strCondition = strCondition.IndexOf("or") > 0 ? strCondition.Substring(0, strCondition.Length - 3) : "";
+                            strCondition = keyCondition.IndexOf("or") > 0 ? strCondition + "(" + keyCondition.Substring(0, keyCondition.Length - 3) + ")" : "";
                             DataSet FsttBuyList = fstService.GetBuyList(strCondition, "");
                             if (FstRptBuyMain.Count <= 0)
                             {
@@ -271,7 +272,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 if (dgvReceiptEx.Rows[i].Cells["IsChecked"].Value != null && (bool)dgvReceiptEx.Rows[i].Cells["IsChecked"].Value)
                                 {
                                     string Number = dgvReceiptEx.Rows[i].Cells["Number"].Value.ToString();
-                                    strCondition = strCondition + "PurNo = '" + Number.Replace("'", "''") + "' or ";
+                                    keyCondition = keyCondition + "PurNo = '" + Number.Replace("'", "''") + "' or ";
                                     PurMainModel = fstService.GetPurMainByPurNo(Number);
                                     if (PurMainModel != null)
                                     {
@@ -280,7 +281,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 }
                             }
                             //商品基本信息
-                            strCondition = strCondition.IndexOf("or") > 0 ? strCondition.Substring(0, strCondition.Length - 3) : "";
+                            strCondition = keyCondition.IndexOf("or") > 0 ? strCondition + "(" + keyCondition.Substring(0, keyCondition.Length - 3) + ")" : "";
                             DataSet FsttBuyList = fstService.GetPurListByPurNo(strCondition, "");
                             if (FstRptPurchaseMain.Count <= 0)
                             {
@@ -305,7 +306,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 if (dgvReceiptEx.Rows[i].Cells["IsChecked"].Value != null && (bool)dgvReceiptEx.Rows[i].Cells["IsChecked"].Value)
                                 {
                                     string Number = dgvReceiptEx.Rows[i].Cells["Number"].Value.ToString();
-                                    strCondition = strCondition + "RtnNo = '" + Number.Replace("'", "''") + "' or ";
+                                    keyCondition = keyCondition + "RtnNo = '" + Number.Replace("'", "''") + "' or ";
                                     RtnOutModel = fstService.GetRtnOutMainByRtnNo(Number);
                                     if (RtnOutModel != null)
                                     {
@@ -314,7 +315,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 }
                             }
                            //商品基本信息
-                            strCondition = strCondition.IndexOf("or") > 0 ? strCondition.Substring(0, strCondition.Length - 3) : "";
+                            strCondition = keyCondition.IndexOf("or") > 0 ? strCondition + "(" + keyCondition.Substring(0, keyCondition.Length - 3) + ")" : "";
                             DataSet FstRptRtnOutList = fstService.GetRtnOutListByRtnNo(strCondition, "");
                             if (FstRptRtnOutMain.Count == 0)
                             {
@@ -350,7 +351,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 if (dgvReceiptEx.Rows[i].Cells["IsChecked"].Value != null && (bool)dgvReceiptEx.Rows[i].Cells["IsChecked"].Value)
                                 {
                                     string Number = dgvReceiptEx.Rows[i].Cells["Number"].Value.ToString();
-                                    strCondition = strCondition + "RcpNo = '" + Number.Replace("'", "''") + "' or ";
+                                    keyCondition = keyCondition + "RcpNo = '" + Number.Replace("'", "''") + "' or ";
                                     RtnOutModel = fstService.GetRcpMainByRcpNo(Number);
                                     if (RtnOutModel != null)
                                     {
@@ -363,7 +364,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                             // or " becomes "RcpNo = 'A' or RcpNo = 'B' ". With nothing appended
                             // the string holds no "or" and is reset to empty. Any goods type or
                             // storage prefix built earlier sits in front of the first key.
-                            strCondition = strCondition.IndexOf("or") > 0 ? strCondition.Substring(0, strCondition.Length - 3) : "";
+                            strCondition = keyCondition.IndexOf("or") > 0 ? strCondition + "(" + keyCondition.Substring(0, keyCondition.Length - 3) + ")" : "";
                             DataSet FstRptRcpList = fstService.GetRcpListByRcpNo(strCondition, "");
                             if (FstRptRcpMain.Count == 0)
                             {
@@ -386,7 +387,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 if (dgvReceiptEx.Rows[i].Cells["IsChecked"].Value != null && (bool)dgvReceiptEx.Rows[i].Cells["IsChecked"].Value)
                                 {
                                     string Number = dgvReceiptEx.Rows[i].Cells["Number"].Value.ToString();
-                                    strCondition = strCondition + "RtnNo = '" + Number.Replace("'", "''") + "' or ";
+                                    keyCondition = keyCondition + "RtnNo = '" + Number.Replace("'", "''") + "' or ";
                                     RtnOutModel = fstService.GetRtnInMainByRtnNo(Number);
                                     if (RtnOutModel != null)
                                     {
@@ -394,7 +395,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                     }
                                 }
                             }
-                            strCondition = strCondition.IndexOf("or") > 0 ? strCondition.Substring(0, strCondition.Length - 3) : "";
+                            strCondition = keyCondition.IndexOf("or") > 0 ? strCondition + "(" + keyCondition.Substring(0, keyCondition.Length - 3) + ")" : "";
                             DataSet FstRptRtnOutList = fstService.GetRtnInListByRtnNo(strCondition, "");
                             if (FstRptRtnInMain.Count == 0)
                             {
@@ -417,7 +418,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 if (dgvReceiptEx.Rows[i].Cells["IsChecked"].Value != null && (bool)dgvReceiptEx.Rows[i].Cells["IsChecked"].Value)
                                 {
                                     string Number = dgvReceiptEx.Rows[i].Cells["Number"].Value.ToString();
-                                    strCondition = strCondition + "LoNo = '" + Number.Replace("'", "''") + "' or ";
+                                    keyCondition = keyCondition + "LoNo = '" + Number.Replace("'", "''") + "' or ";
                                     RtnOutModel = fstService.GetLOMainByLoNo(Number);
                                     if (RtnOutModel != null)
                                     {
@@ -425,7 +426,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                     }
                                 }
                             }
-                            strCondition = strCondition.IndexOf("or") > 0 ? strCondition.Substring(0, strCondition.Length - 3) : "";
+                            strCondition = keyCondition.IndexOf("or") > 0 ? strCondition + "(" + keyCondition.Substring(0, keyCondition.Length - 3) + ")" : "";
                             DataSet FstRptRtnOutList = fstService.GetLOListByLoNo(strCondition, "");
                             if (FstRptLOMain.Count == 0)
                             {
@@ -448,7 +449,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 if (dgvReceiptEx.Rows[i].Cells["IsChecked"].Value != null && (bool)dgvReceiptEx.Rows[i].Cells["IsChecked"].Value)
                                 {
                                     string Number = dgvReceiptEx.Rows[i].Cells["Number"].Value.ToString();
-                                    strCondition = strCondition + "DisDrugNo = '" + Number.Replace("'", "''") + "' or ";
+                                    keyCondition = keyCondition + "DisDrugNo = '" + Number.Replace("'", "''") + "' or ";
                                     RtnOutModel = fstService.GetDisDrugMainByDisDrugNo(Number);
                                     if (RtnOutModel != null)
                                     {
@@ -456,7 +457,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                     }
                                 }
                             }
-                            strCondition = strCondition.IndexOf("or") > 0 ? strCondition.Substring(0, strCondition.Length - 3) : "";
+                            strCondition = keyCondition.IndexOf("or") > 0 ? strCondition + "(" + keyCondition.Substring(0, keyCondition.Length - 3) + ")" : "";
                             DataSet FstRptRtnOutList = fstService.GetDisDrugListByDisDrugNo(strCondition, "");
                             if (FstRptDisDrugMain.Count == 0)
                             {
@@ -479,7 +480,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 if (dgvReceiptEx.Rows[i].Cells["IsChecked"].Value != null && (bool)dgvReceiptEx.Rows[i].Cells["IsChecked"].Value)
                                 {
                                     string Number = dgvReceiptEx.Rows[i].Cells["Number"].Value.ToString();
-                                    strCondition = strCondition + "DrugDispNo = '" + Number.Replace("'", "''") + "' or ";
+                                    keyCondition = keyCondition + "DrugDispNo = '" + Number.Replace("'", "''") + "' or ";
                                     RtnOutModel = fstService.GetDrugDispMainByDrugDispNo(Number);
                                     if (RtnOutModel != null)
                                     {
@@ -487,7 +488,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                     }
                                 }
                             }
-                            strCondition = strCondition.IndexOf("or") > 0 ? strCondition.Substring(0, strCondition.Length - 3) : "";
+                            strCondition = keyCondition.IndexOf("or") > 0 ? strCondition + "(" + keyCondition.Substring(0, keyCondition.Length - 3) + ")" : "";
                             DataSet FstRptRtnOutList = fstService.GetDrugDispListByDrugDispNo(strCondition, "");
                             if (FstRptDrugDispMain.Count == 0)
                             {
@@ -510,7 +511,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 if (dgvReceiptEx.Rows[i].Cells["IsChecked"].Value != null && (bool)dgvReceiptEx.Rows[i].Cells["IsChecked"].Value)
                                 {
                                     string Number = dgvReceiptEx.Rows[i].Cells["Number"].Value.ToString();
-                                    strCondition = strCondition + "MTNo = '" + Number.Replace("'", "''") + "' or ";
+                                    keyCondition = keyCondition + "MTNo = '" + Number.Replace("'", "''") + "' or ";
                                     MTMainModel = fstService.GetMTMainModel(Number);
                                     if (MTMainModel != null)
                                     {
@@ -519,7 +520,7 @@ namespace Evsatra.Common.UserDataCrl.FstRpt
                                 }
                             }
                            // 商品基本信息
-                            strCondition = strCondition.IndexOf("or") > 0 ? strCondition.Substring(0, strCondition.Length - 3) : "";
+                            strCondition = keyCondition.IndexOf("or") > 0 ? strCondition + "(" + keyCondition.Substring(0, keyCondition.Length - 3) + ")" : "";
                             DataSet FsttMTList = fstService.GetMTListByMTNo(strCondition, "");
                             if (FstRptMTMain.Count <= 0)
                             {
