@@ -120,7 +120,8 @@ namespace Evsatra.Frm.StatisticQuery.BuyInStatistics
             dlg.FileName = fileName;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                gridControlData.ExportToXls(dlg.FileName);
+                if (dlg.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) gridControlData.ExportToXlsx(dlg.FileName);
+                else gridControlData.ExportToXls(dlg.FileName);
                 DevExpress.XtraEditors.XtraMessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

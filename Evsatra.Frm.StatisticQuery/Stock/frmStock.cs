@@ -177,7 +177,8 @@ namespace Evsatra.Frm.StatisticQuery.Stock
                 saveFileDialog.FileName = "库存查询" + DataTypeConvert.datetime_to_datestring(DateTime.Now);
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    this.gridControlData.ExportToXls(saveFileDialog.FileName);
+                    if (saveFileDialog.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) this.gridControlData.ExportToXlsx(saveFileDialog.FileName);
+                    else this.gridControlData.ExportToXls(saveFileDialog.FileName);
                     DevExpress.XtraEditors.XtraMessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }

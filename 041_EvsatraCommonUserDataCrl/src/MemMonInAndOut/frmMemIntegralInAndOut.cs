@@ -252,6 +252,7 @@ namespace Evsatra.Common.UserDataCrl.MemMonInAndOut
                 #region 联盟
                 if (Global.Instance.IsMemberShared)
                 {
+                    page_list.PageIndex = 1;
                     dgvMemMonHistory_BindingDataSourceChanged(null, null);
                 }
                 # endregion
@@ -338,9 +339,16 @@ namespace Evsatra.Common.UserDataCrl.MemMonInAndOut
                 if (dr == System.Windows.Forms.DialogResult.OK)
                 {
                     XlsExportOptions xls = new XlsExportOptions();
-                    // This always writes XLS format, whatever extension the user picked. The
-                    // options object is never passed in.
-                    this.gridControlData.ExportToXls(sf.FileName);
+                    // A .xlsx name is written in XLSX format; any other name is written in XLS
+                    // format. The options object is never passed in.
+                    if (sf.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
+                    {
+                        this.gridControlData.ExportToXlsx(sf.FileName);
+                    }
+                    else
+                    {
+                        this.gridControlData.ExportToXls(sf.FileName);
+                    }
                     CommonUtil.ShowInformation("报表导出成功");
                 }
             }

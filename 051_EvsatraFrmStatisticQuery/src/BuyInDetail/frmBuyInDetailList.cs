@@ -434,7 +434,8 @@ namespace Evsatra.Frm.StatisticQuery.BuyInDetail
             if (dlg == DialogResult.OK)
             {
                 XlsExportOptions excelOptions = new XlsExportOptions();
-                this.gridControlData.ExportToXls(sfd.FileName);
+                if (sfd.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) this.gridControlData.ExportToXlsx(sfd.FileName);
+                else this.gridControlData.ExportToXls(sfd.FileName);
                 XtraMessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

@@ -220,7 +220,8 @@ namespace Evsatra.Frm.StatisticQuery.Cashier
                 //定义Excel输出选项
                 DevExpress.XtraPrinting.XlsExportOptions options = new DevExpress.XtraPrinting.XlsExportOptions();
                 //通过GridControl的ExportToXls函数输出Excel文件到指定位置
-                gridControlData.ExportToXls(saveFileDlg.FileName);
+                if (saveFileDlg.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) gridControlData.ExportToXlsx(saveFileDlg.FileName);
+                else gridControlData.ExportToXls(saveFileDlg.FileName);
                 DevExpress.XtraEditors.XtraMessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }

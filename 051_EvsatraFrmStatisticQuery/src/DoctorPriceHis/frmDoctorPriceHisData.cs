@@ -148,7 +148,8 @@ namespace Evsatra.Frm.StatisticQuery.DoctorPriceHis
             if (result1 == DialogResult.OK)
             {
                 XlsExportOptions options = new XlsExportOptions();
-                this.gridControlData.ExportToXls(sdlg.FileName);
+                if (sdlg.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) this.gridControlData.ExportToXlsx(sdlg.FileName);
+                else this.gridControlData.ExportToXls(sdlg.FileName);
                 XtraMessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 

@@ -360,7 +360,8 @@ namespace Evsatra.Frm.StatisticQuery.InAndOut
             if (dr == DialogResult.OK)
             {
                 XlsExportOptions options = new XlsExportOptions();
-                gridControlData.ExportToXls(sfd.FileName);
+                if (sfd.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) gridControlData.ExportToXlsx(sfd.FileName);
+                else gridControlData.ExportToXls(sfd.FileName);
                 DevExpress.XtraEditors.XtraMessageBox.Show("保存成功！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             }
         }

@@ -141,7 +141,8 @@ namespace Evsatra.Frm.StatisticQuery.InAndOut
             if (dialogResult == DialogResult.OK)
             {
                 XlsExportOptions xlsx = new XlsExportOptions();
-                gridControlData.ExportToXls(saveFileDialog1.FileName);
+                if (saveFileDialog1.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) gridControlData.ExportToXlsx(saveFileDialog1.FileName);
+                else gridControlData.ExportToXls(saveFileDialog1.FileName);
                 DevExpress.XtraEditors.XtraMessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

@@ -124,7 +124,8 @@ namespace Evsatra.Frm.StatisticQuery.PriceHisData
             if (dr == DialogResult.OK)
             {
                 DevExpress.XtraPrinting.XlsExportOptions XlsOptions = new DevExpress.XtraPrinting.XlsExportOptions();
-                this.gridControlData.ExportToXls(saveDialog.FileName);
+                if (saveDialog.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) this.gridControlData.ExportToXlsx(saveDialog.FileName);
+                else this.gridControlData.ExportToXls(saveDialog.FileName);
                 XtraMessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }

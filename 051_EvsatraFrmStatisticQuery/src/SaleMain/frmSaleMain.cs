@@ -133,7 +133,8 @@ namespace Evsatra.Frm.StatisticQuery.SaleMain
             if (dr == DialogResult.OK)
             {
                 DevExpress.XtraPrinting.XlsExportOptions expOption = new DevExpress.XtraPrinting.XlsExportOptions();
-                gridControlData.ExportToXls(dlg.FileName); 
+                if (dlg.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) gridControlData.ExportToXlsx(dlg.FileName);
+                else gridControlData.ExportToXls(dlg.FileName); 
                 DevExpress.XtraEditors.XtraMessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information );
             }
         }

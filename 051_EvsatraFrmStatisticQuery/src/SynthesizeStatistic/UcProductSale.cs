@@ -250,7 +250,8 @@ namespace Evsatra.Frm.StatisticQuery.SynthesizeStatistic
                 string fileName = saveDialog.FileName.ToString();
                 try
                 {                    
-                    gridControlData.ExportToXls(fileName);
+                    if (fileName.EndsWith(".xlsx", System.StringComparison.OrdinalIgnoreCase)) gridControlData.ExportToXlsx(fileName);
+                    else gridControlData.ExportToXls(fileName);
                     CommonUtil.ShowInformation("报表导出成功");
                 }
                 catch (Exception error)

@@ -220,7 +220,8 @@ namespace Evsatra.Frm.StatisticQuery.SynthesizeStatistic
                 string fileName = dlg.FileName.ToString();
                 try
                 {
-                    gridControlData.ExportToXls(fileName);
+                    if (fileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) gridControlData.ExportToXlsx(fileName);
+                    else gridControlData.ExportToXls(fileName);
                     CommonUtil.ShowInformation("报表导出成功");
                 }
                 catch (Exception ex)

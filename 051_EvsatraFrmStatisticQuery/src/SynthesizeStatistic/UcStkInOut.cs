@@ -156,7 +156,8 @@ namespace Evsatra.Frm.StatisticQuery.SynthesizeStatistic
                 string filename = saveFileDialog.FileName.ToString();
                 try
                 {
-                    this.gridControlData.ExportToXls(filename);
+                    if (filename.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) this.gridControlData.ExportToXlsx(filename);
+                    else this.gridControlData.ExportToXls(filename);
                     CommonUtil.ShowInformation("报表导出成功");
                 }
                 catch (Exception ex)

@@ -198,7 +198,8 @@ namespace Evsatra.Frm.StatisticQuery.Unsalable
                 if (dr == DialogResult.OK)
                 {
                     XlsExportOptions options = new XlsExportOptions();
-                    this.gridControlData.ExportToXls(saveFileDialog.FileName);
+                    if (saveFileDialog.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) this.gridControlData.ExportToXlsx(saveFileDialog.FileName);
+                    else this.gridControlData.ExportToXls(saveFileDialog.FileName);
 
                     XtraMessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }

@@ -145,8 +145,9 @@ namespace Evsatra.Frm.StatisticQuery.UpdateHisData
             if (dialogResult == System.Windows.Forms.DialogResult.OK)
             {
                 DevExpress.XtraPrinting.XlsExportOptions xlsExportOptions = new DevExpress.XtraPrinting.XlsExportOptions();
-                // Writes XLS content whatever extension the user picked.
-                this.gridControlData.ExportToXls(saveFileDialog.FileName);
+                // Writes XLSX content for a .xlsx name and XLS content for any other name.
+                if (saveFileDialog.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) this.gridControlData.ExportToXlsx(saveFileDialog.FileName);
+                else this.gridControlData.ExportToXls(saveFileDialog.FileName);
                 DevExpress.XtraEditors.XtraMessageBox.Show("保存成功！", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
         }

@@ -467,7 +467,8 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
             if (dr == DialogResult.OK)
             {
                 DevExpress.XtraPrinting.XlsExportOptions options = new DevExpress.XtraPrinting.XlsExportOptions();
-                gridControl1.ExportToXls(sfdSave.FileName);
+                if (sfdSave.FileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase)) gridControl1.ExportToXlsx(sfdSave.FileName);
+                else gridControl1.ExportToXls(sfdSave.FileName);
                 DevExpress.XtraEditors.XtraMessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
