@@ -51,24 +51,28 @@ namespace Evsatra.Common.UserDataCrl.MemMonInAndOut {
             var wdf = new DevExpress.Utils.WaitDialogForm("正在加载数据...", "提示", new System.Drawing.Size(200, 80), this) {
                 StartPosition = FormStartPosition.CenterParent
             };
+            this.gridControlData.DataSource = null;
+            var startDate = this.timeSpan1.StartDate;
+            var endDate = this.timeSpan1.EndDate;
+            var pageIndex = this.page_list.PageIndex;
+            var pageSize = this.page_list.PageSize;
             new System.Threading.Thread(()=>{
             //线程开始
                 try {
-                    this.gridControlData.DataSource = null;
                     EvsaTra.Base.Busi.Api.BackResult<DataSet> result;
-                    bool b = EvsaTra.Base.Busi.Api.Chain.ApiMemberServer.GetMemSaleHis(this.MemID, "", this.timeSpan1.StartDate, this.timeSpan1.EndDate, this.page_list.PageIndex, this.page_list.PageSize, out result);
+                    bool b = EvsaTra.Base.Busi.Api.Chain.ApiMemberServer.GetMemSaleHis(this.MemID, "", startDate, endDate, pageIndex, pageSize, out result);
                     if (b) {
-                        this.BeginInvoke(new Action(() => {
+                        this.SafeBeginInvoke(new Action(() => {
                             this.gridControlData.DataSource = result.Data.Tables[1].DefaultView;
                             this.page_list.RecordCount = Evsatra.Common.SysCommon.StringExt.ToSafeInt(result.Data.Tables[0].Rows[0][0]);
                         }));
                     }
                 } catch (Exception ee) {
-                    this.BeginInvoke(new Action(() => {
+                    this.SafeBeginInvoke(new Action(() => {
                         ErrorHandler.LogError("Evsatra.Common.UserDataCrl", "消费信息绑定失败！", ee, true);
                     }));
                 } finally {
-                    this.BeginInvoke(new Action(() => {
+                    this.SafeBeginInvoke(new Action(() => {
                         //加载动画关闭
                         wdf?.Close();
                         btnQuery.Enabled = true;
@@ -76,6 +80,16 @@ namespace Evsatra.Common.UserDataCrl.MemMonInAndOut {
                 }
             })  { IsBackground = true}.Start();
             //线程结束
+        }
+
+        private void SafeBeginInvoke(Action action) {
+            try {
+                if (!this.IsDisposed && this.IsHandleCreated) {
+                    this.BeginInvoke(action);
+                }
+            } catch (ObjectDisposedException) {
+            } catch (InvalidOperationException) {
+            }
         }
 
         private void page_list_PageIndexChanged(object sender, EventArgs e) {
@@ -131,7 +145,11 @@ namespace Evsatra.Common.UserDataCrl.MemMonInAndOut {
                 DialogResult result = dlg.ShowDialog();
                 if (result == DialogResult.OK) {
                     DevExpress.XtraPrinting.XlsExportOptions options = new DevExpress.XtraPrinting.XlsExportOptions();
-                    this.gridControlData.ExportToXls(dlg.FileName);
+                    if (string.Equals(System.IO.Path.GetExtension(dlg.FileName), ".xlsx", StringComparison.OrdinalIgnoreCase)) {
+                        this.gridControlData.ExportToXlsx(dlg.FileName);
+                    } else {
+                        this.gridControlData.ExportToXls(dlg.FileName);
+                    }
                     CommonUtil.ShowInformation("报表导出成功");
                 }
             } catch (Exception ee) {
