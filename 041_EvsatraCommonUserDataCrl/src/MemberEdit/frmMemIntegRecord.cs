@@ -105,10 +105,6 @@ namespace Evsatra.Common.UserDataCrl.MemberEdit
             {
                 this.query += string.Format(" AND {0}", this.SolidQuery);
             }
-            else
-            {
-                this.query = string.Empty;
-            }
         }
 
         #region ----dgvEXIntegRecord----
@@ -172,10 +168,6 @@ namespace Evsatra.Common.UserDataCrl.MemberEdit
                     {
                         this.query = string.Format("{0}", this.SolidQuery);
                     }
-                }
-                else
-                {
-                    this.query = string.Empty;
                 }
 
                 this.pageMain.RecordCount = this.serviceMember.GetCountIntegralList(this.query);

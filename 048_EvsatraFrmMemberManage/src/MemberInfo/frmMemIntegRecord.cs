@@ -86,10 +86,6 @@ namespace Evsatra.Frm.MemberManage.MemberInfo
             {
                 this.query += string.Format(" AND {0}", SolidQuery);
             }
-            else
-            {
-                this.query = string.Empty;
-            }
         }
 
         private void BindDgvHeader()
@@ -148,10 +144,6 @@ namespace Evsatra.Frm.MemberManage.MemberInfo
                     {
                         query = string.Format("{0}", SolidQuery);
                     }
-                }
-                else
-                {
-                    query = string.Empty;
                 }
 
                 this.pageMain.RecordCount = this.serviceMember.GetCountIntegralList(query);
