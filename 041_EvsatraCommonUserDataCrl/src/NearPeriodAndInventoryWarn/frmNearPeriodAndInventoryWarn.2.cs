@@ -412,7 +412,7 @@ namespace Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn
                     timeSpan1.Visible = true;
                     // The start and end come from timeSpan1's pickers, which are shown only for
                     // this custom option.
-                    queryNear += string.Format(" UsefulDate between '{0}' and '{1}' or UsefulDate is null  and (jxc_good_batch.StkQty > 0 or jxc_good_batch.RetailsStkQty > 0 )  and Status = 1 ", timeSpan1.dtpStartDate.Value, timeSpan1.dtpEndDate.Value);
+                    queryNear += string.Format(" (UsefulDate between '{0}' and '{1}' or UsefulDate is null)  and (jxc_good_batch.StkQty > 0 or jxc_good_batch.RetailsStkQty > 0 )  and Status = 1 ", timeSpan1.dtpStartDate.Value, timeSpan1.dtpEndDate.Value);
                     lbTip.Visible = false;
                 }
 
