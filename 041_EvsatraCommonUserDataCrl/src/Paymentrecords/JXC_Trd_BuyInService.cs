@@ -311,7 +311,6 @@ namespace Evsatra.Common.UserDataCrl.Paymentrecords {
             strSql.Append(") ");
             DbParameter[] parameters = new DbParameter[] {
 					DBFactory.CreateParameter("?ID", DbType.String,36,model.ID),
-					DBFactory.CreateParameter("?GoodName", DbType.String,32,model.GoodName),
 					DBFactory.CreateParameter("?GoodName", DbType.String,128,model.GoodName),
 					DBFactory.CreateParameter("?Factory", DbType.String,64,model.Factory),
 					DBFactory.CreateParameter("?BatchNo", DbType.String,32,model.BatchNoOld),
@@ -1288,8 +1287,8 @@ namespace Evsatra.Common.UserDataCrl.Paymentrecords {
             strSql.Append(" BillFileNo = '" + SqlText(model.BillFileNo) + "', ");
             strSql.Append(" SupplierID = '" + SqlText(model.SupplierID == null ? "null" : model.SupplierID.ToString()) + "', ");
             strSql.Append(" SupplierName = '" + SqlText(model.SupplierName) + "', ");
-            strSql.Append(" WaitPayAmt = " + string.Format("(SELECT sum(TotalAmt) from jxc_trd_buylist where InStkNo='{0}')-Payment", SqlText(model.InStkNo)) + ", ");
             strSql.Append(" Payment = " + model.Payment + ", ");
+            strSql.Append(" WaitPayAmt = " + string.Format("(SELECT sum(TotalAmt) from jxc_trd_buylist where InStkNo='{0}')-Payment", SqlText(model.InStkNo)) + ", ");
             strSql.Append(" TotalAmt = " + string.Format("(SELECT sum(TotalAmt) from jxc_trd_buylist where InStkNo='{0}')", SqlText(model.InStkNo)) + ", ");
             strSql.Append(" IsMonCode = " + model.IsMonCode + ",");
             strSql.Append(" PresellTotalAmt = " + model.PresellTotalAmt + ",");
@@ -1997,8 +1996,8 @@ namespace Evsatra.Common.UserDataCrl.Paymentrecords {
             strSql.Append(model.ProductionDate + "','");
             strSql.Append(model.EffectDate + "','");
             strSql.Append(model.SendDate + "','");
-            strSql.Append(model.EndDate + "','");
             strSql.Append(model.State + "','");
+            strSql.Append(model.EndDate + "','");
             strSql.Append(SqlText(model.LotNo) + "','");
             strSql.Append(SqlText(model.ProductionBatchNo) + "')");
             return strSql.ToString();

@@ -348,7 +348,6 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             strSql.Append(") ");
             DbParameter[] parameters = { 
 				DBFactory.CreateParameter("?ID",DbType.String,36,model.ID),
-				DBFactory.CreateParameter("?GoodName",DbType.String,32,model.GoodName),
                     DBFactory.CreateParameter("?GoodName",DbType.String,128,model.GoodName),
 				DBFactory.CreateParameter("?Factory",DbType.String,64,model.Factory),
 				DBFactory.CreateParameter("?BatchNo",DbType.String,32,model.BatchNo),
@@ -1442,8 +1441,8 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             strSql.Append(" BillFileNo = '" + model.BillFileNo + "', ");
             strSql.Append(" SupplierID = '" + (model.SupplierID == null ? "null" : model.SupplierID.ToString()) + "', ");
             strSql.Append(" SupplierName = '" + model.SupplierName + "', ");
-            strSql.Append(" WaitPayAmt = " + string.Format("(SELECT sum(TotalAmt) from jxc_trd_buylist where InStkNo='{0}')-Payment", model.InStkNo) + ", ");
             strSql.Append(" Payment = " + model.Payment + ", ");
+            strSql.Append(" WaitPayAmt = " + string.Format("(SELECT sum(TotalAmt) from jxc_trd_buylist where InStkNo='{0}')-Payment", model.InStkNo) + ", ");
             strSql.Append(" TotalAmt = " + string.Format("(SELECT sum(TotalAmt) from jxc_trd_buylist where InStkNo='{0}')", model.InStkNo) + ", ");
             strSql.Append(" IsMonCode = " + model.IsMonCode.ToString() + ",");
             strSql.Append(" PresellTotalAmt = " + model.PresellTotalAmt + ",");
