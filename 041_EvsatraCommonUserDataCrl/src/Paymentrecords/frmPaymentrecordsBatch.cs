@@ -159,8 +159,8 @@ namespace Evsatra.Common.UserDataCrl.Paymentrecords
             try
             {
                 // Rows that are ticked but have a zero amount do not count toward this emptiness
-                // check. The save loop below still processes them, because it only tests
-                // PayCkState.
+                // check. The save loop below skips them as well, because it tests both
+                // PayCkState and the amount.
                 List<PaymentrecordsBatch> selPayList = (from s in PaymentrecordsBatchList where s.PayCkState&&s.PaymentAmount>0 select s).ToList();
                 if (selPayList.Count == 0)
                 {
@@ -180,7 +180,7 @@ namespace Evsatra.Common.UserDataCrl.Paymentrecords
                 // while the grid still shows PaymentrecordsBatchList unsorted and in order.
                 foreach (PaymentrecordsBatch model in PaymentrecordsBatchList)
                 {
-                    if (!model.PayCkState)
+                    if (!model.PayCkState || model.PaymentAmount <= 0)
                     {
                         i++;
                         continue;
@@ -330,7 +330,7 @@ namespace Evsatra.Common.UserDataCrl.Paymentrecords
 
         private void dgvPayMain_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvPayMain.Rows.Count > 0)
+            if (dgvPayMain.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 if (dgvPayMain.Columns[e.ColumnIndex].Name == "PayCkState")
                 {
