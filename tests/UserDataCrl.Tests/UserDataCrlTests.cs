@@ -177,6 +177,20 @@ namespace UserDataCrl.Tests
             }
         }
 
+        // 购进退出's 收款 (053 frmRtnOutMain opens frmPaymentrecordsEdit with Flag 2): a second part refund adds to what the return has received
+        [Fact]
+        public void RefundReceipts_AddUpOnTheReturn()
+        {
+            using (new ScratchDb("create table jxc_trd_paymain like JXC.jxc_trd_paymain", "create table jxc_trd_rtnoutmain like JXC.jxc_trd_rtnoutmain",
+                "insert into jxc_trd_rtnoutmain(RtnNo,WaitPayAmt,Payment) values ('TH001',500,0)"))
+            {
+                var service = new Evsatra.Common.UserDataCrl.Paymentrecords.frmPaymentrecordsService();
+                Assert.True(service.SavePayMain_RtnOut(new JXC_Trd_PayMain { PayNo = "SK001", SourceNo = "TH001", PaymentAmount = -200m, PayTime = DateTime.Now, PayMan = "admin" }, 300m));
+                Assert.True(service.SavePayMain_RtnOut(new JXC_Trd_PayMain { PayNo = "SK002", SourceNo = "TH001", PaymentAmount = -100m, PayTime = DateTime.Now, PayMan = "admin" }, 200m));
+                Assert.Equal(300m, Convert.ToDecimal(DBHelper.ExecuteScalar("select Payment from jxc_trd_rtnoutmain where RtnNo='TH001'")));
+            }
+        }
+
         [Fact]
         public void WarnForm_FindsStockedBatchesNearOrPastExpiry()
         {

@@ -95,7 +95,7 @@ namespace Evsatra.Common.UserDataCrl.Paymentrecords
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update jxc_trd_rtnoutmain set ");
-            strSql.Append(string.Format(" Payment = {0} , ", (0-model.PaymentAmount)));
+            strSql.Append(string.Format(" Payment = Payment + ({0}) , ", (0-model.PaymentAmount)));
             strSql.Append(string.Format(" WaitPayAmt = {0}  ", waitPayAmt));
             strSql.Append(string.Format(" where RtnNo='{0}'  ", EscapeSql(model.SourceNo)));
             return strSql.ToString().Trim();
