@@ -319,6 +319,16 @@ namespace Evsatra.Common.UserDataCrl.Purchase
                         }
                     }
 
+                    if (col.Name == "UsefulDateEx")
+                    {
+                        // A useful date entered as a month is stored as the last day of that month.
+                        if (row.Cells["UsefulDateEx"].Value != null && row.Cells["UsefulDateEx"].Value.ToString().Length == 7)
+                        {
+                            DateTime monthStart = Convert.ToDateTime(row.Cells["UsefulDateEx"].Value.ToString());
+                            row.Cells["UsefulDateEx"].Value = monthStart.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
+                        }
+                    }
+
                     if (col.Name == "IsChecked")
                     {
                         if (row.Cells["IsChecked"].Value == null ||

@@ -390,6 +390,15 @@ namespace Evsatra.Frm.TradeManage.Purchase
                             }
                         }
                     }
+                    if (col.Name == "UsefulDateEx")
+                    {
+                        // A useful date entered as a month is stored as the last day of that month.
+                        if (row.Cells["UsefulDateEx"].Value != null && row.Cells["UsefulDateEx"].Value.ToString().Length == 7)
+                        {
+                            var monthStart = Convert.ToDateTime(row.Cells["UsefulDateEx"].Value.ToString());
+                            row.Cells["UsefulDateEx"].Value = monthStart.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd");
+                        }
+                    }
 
                     // Unticking a line that has scanned codes asks first. Declining re-ticks the
                     // line. Confirming removes all of that line's codes, matched by line ID
