@@ -215,6 +215,7 @@ namespace Evsatra.Common.UserDataCrl.Purchase
                     query += string.Format(" and PurManID={0}", cbPurManName.SelectedValue);
                 }
                 query += " and state = 0 and ChkState = 1 ";//未作废，已审核的
+                page.PageIndex = 1;
                 dgvPurMain_BindingDataSourceChanged(null, null);
 
             }

@@ -171,6 +171,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                     query += string.Format(" and PurManID={0}", cbPurManName.SelectedValue);
                 }
                 query += " and state = 0 and ChkState = 1 ";
+                this.page.PageIndex = 1;
                 this.dgvPurMain_BindingDataSourceChanged(null, null);
             }
             catch (Exception ex)
