@@ -295,7 +295,7 @@ namespace Evsatra.Common.UserDataCrl.Purchase
                     {
                         // Only the first row of the bound purchase list is compared, so the grid
                         // is expected to hold the selected goods at row 0.
-                        if (buyInListMX[0].GoodCode.Equals(item.GoodCode))
+                        if (buyInListMX != null && buyInListMX[0].GoodCode.Equals(item.GoodCode))
                         {
                             goodBool = true;
                             break;
@@ -478,7 +478,7 @@ namespace Evsatra.Common.UserDataCrl.Purchase
                     List<JXC_Trd_BuyList> buyInListMX = dgvBuyInList.DataSource as List<JXC_Trd_BuyList>;
                     foreach (JXC_Good_BaseInfo item in stdList)
                     {
-                        if (buyInListMX[0].GoodCode.Equals(item.GoodCode))
+                        if (buyInListMX != null && buyInListMX[0].GoodCode.Equals(item.GoodCode))
                         {
                             goodBool = true;
                             break;
@@ -486,6 +486,8 @@ namespace Evsatra.Common.UserDataCrl.Purchase
                     }
                     if (goodBool)
                     {
+                        string scannedCode = txtMonCode.Text.Trim();
+                        int scannedQty = Convert.ToInt32(txtMonCodeQty.Value);
                         for (int i = 0; i < dgvBuyInList.Rows.Count; i++)
                         {
                             // Only rows whose MonCode cell holds true receive the scanned code.
@@ -495,8 +497,8 @@ namespace Evsatra.Common.UserDataCrl.Purchase
                                 JXC_Trd_MonCode monCodeModel = new JXC_Trd_MonCode();
                                 monCodeModel.TrdNo = InStkNo;
                                 monCodeModel.TrdID = dgvBuyInList.Rows[i].Cells["ID"].Value.ToString();
-                                monCodeModel.MonCode = txtMonCode.Text.Trim();//监管码位数确认输入完整
-                                monCodeModel.Quantity = Convert.ToInt32(txtMonCodeQty.Value);
+                                monCodeModel.MonCode = scannedCode;//监管码位数确认输入完整
+                                monCodeModel.Quantity = scannedQty;
                                 monCodeModel.MonCodeDrgFlag = monCode;
                                 
                                 int currentquantity = Convert.ToInt32(dgvBuyInList.Rows[i].Cells["Quantity"].Value )+monCodeModel.Quantity;
