@@ -72,7 +72,7 @@ namespace Evsatra.Common.UserDataCrl.PurchasePlan
         public bool ClearStockRecord()
         {
             var strQuery = String.Format(@"truncate table jxc_good_shortsupply");
-            return DBHelper.ExecuteNonQuery(strQuery, CommandType.Text) > 0;
+            return DBHelper.ExecuteNonQuery(strQuery, CommandType.Text) >= 0;
         }
 
 
