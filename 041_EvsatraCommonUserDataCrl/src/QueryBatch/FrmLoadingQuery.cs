@@ -74,7 +74,14 @@ namespace Evsatra.Common.UserDataCrl.QueryBatch
                     this.Invoke(colseAction);
                 }
                 catch (Exception)
-                { }
+                {
+                    try
+                    {
+                        this.Invoke(colseAction);
+                    }
+                    catch (Exception)
+                    { }
+                }
             });
             thread.Start();
         }
