@@ -210,6 +210,7 @@ namespace Evsatra.Common.UserDataCrl.QueryBatch
                         return;
                     }
                     string condition = "";
+                    this.dgvBatchEx.EndEdit();
 
                     for (int i = 0; i < this.dgvBatchEx.Rows.Count; i++)
                     {
