@@ -87,6 +87,7 @@ namespace Evsatra.Common.UserDataCrl.QueryBatch
                     sb.Append(" and (");
                     if (txtGoodCode.Text.Trim().Length >= 20)
                     {
+                        sb.Append(" 1>1 ");
                         List<JXC_B_MonCodeMap> jxcMonCodeMap = service.GetMapListByMonCode(txtGoodCode.Text);
                         if (jxcMonCodeMap != null && jxcMonCodeMap.Count > 0)
                         {
@@ -105,7 +106,7 @@ namespace Evsatra.Common.UserDataCrl.QueryBatch
                                     goodCodes += String.Format(" jxc_good_baseinfo.GoodCode='{0}' or", EscapeSql(Convert.ToString(item.GoodCode)));
                                 }
                                 goodCodes = goodCodes.Substring(0, goodCodes.Length - 2);
-                                sb.Append(String.Format(" {0}", goodCodes));
+                                sb.Append(String.Format(" or {0}", goodCodes));
                             }
                         }
                     }
@@ -332,7 +333,7 @@ namespace Evsatra.Common.UserDataCrl.QueryBatch
                         return;
                     }
                 }
-                this.list = new List<JXC_Trd_ChkList>();
+                List<JXC_Trd_ChkList> selList = new List<JXC_Trd_ChkList>();
                 for (int i = 0; i < dgvBatchEx.Rows.Count; i++)
                 {
                     bool select = Convert.ToBoolean(dgvBatchEx.Rows[i].Cells[0].EditedFormattedValue);
@@ -341,16 +342,17 @@ namespace Evsatra.Common.UserDataCrl.QueryBatch
                         JXC_Good_BatchEx info = dgvBatchEx.GetModelByRowIndex<JXC_Good_BatchEx>(i);
                         if (info != null)
                         {
-                            list.Add( ConvertToChk(info));
+                            selList.Add( ConvertToChk(info));
                         }
                     }
                 }
-                if (this.list.Count == 0)
+                if (selList.Count == 0)
                 {
                     CommonUtil.ShowInformation("请选择要导入的商品！");
                 }
                 else
                 {
+                    this.list = selList;
                     this.DialogResult = DialogResult.OK;
                 }
             }
