@@ -207,10 +207,9 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                 Category = yun_up_base.GoodCategory
             };
 
-            // Six is the fallback goods type, but TryParse sets its out value to 0 on failure, so
-            // an unparsable GoodType is stored as 0 and not 6.
+            // Six is the fallback goods type, used when GoodType cannot be parsed.
             int gType = 6;
-            int.TryParse(yun_up_base.GoodType, out gType);
+            if (!int.TryParse(yun_up_base.GoodType, out gType)) gType = 6;
             goodInfo.GoodType = gType;
             goodInfo.DrugType = GetDrugTypeByName(yun_up_base.DrugType); ;
             goodInfo.DoesType = yun_up_base.DoesType;
@@ -222,7 +221,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
             goodInfo.Unit = yun_up_base.GoodUnit;
             // Rows without a unit stop before any code is generated or anything is saved; the
             // caller receives null for that row.
-            if (goodInfo.Unit == null || goodInfo.Unit == "")
+            if (goodInfo.Unit == null || goodInfo.Unit == "" || goodInfo.Unit == "请选择")
             {
                 MessageBox.Show("单位为空,请重新选择单位!", "系统提示");
                 return null;
@@ -270,8 +269,8 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
 
 
             // A fresh code is taken per product; "-1" means generation failed and "-2" means the
-            // code length is exhausted. The record is never saved in either case, but on "-1" the
-            // unsaved object is still returned to the caller.
+            // code length is exhausted. The record is never saved in either case, and null is
+            // returned to the caller.
             goodInfo.GoodCode = this.BLLGoodInfo.GetMaxGoodCode(0);
             goodInfo.YunUPID = yun_up_base.YunUPID.ToString();
             goodInfo.ArticleNumber = goodInfo.GoodCode;
@@ -280,7 +279,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                 if (goodInfo.GoodCode == "-1")
                 {
                     CommonUtil.ShowError("商品编码生成错误！");
-                    return goodInfo;
+                    return null;
                 }
                 if (goodInfo.GoodCode == "-2")
                 {
@@ -500,18 +499,17 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
 
+            pcB.Visible = true;
+            pcB.Image = pcB.InitialImage;
             worker.RunWorkerAsync(1);
         }
 
         /// <summary>
-        /// This runs on a worker thread while touching controls. The search itself happens in the
+        /// This runs on a worker thread and touches no controls. The search itself happens in the
         /// completed handler on the UI thread, so the form does not respond while it runs.
         /// </summary>
         void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            pcB.Visible = true;
-            pcB.Image = pcB.InitialImage;
-            btnSearch.Enabled = true;
         }
 
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -524,6 +522,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
 
             pcB.Visible = false;
             pcB.Image = null;
+            btnSearch.Enabled = true;
         }
 
         /// <summary>
@@ -556,11 +555,15 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                     MessageBox.Show("没有数据选择");
                     return;
                 }
+                list.RemoveAll(a => a == null);
+                if (list.Count == 0)
+                {
+                    return;
+                }
                 ResultAction?.Invoke(list);
 
-                // The caller is invoked before this check, so it can receive null entries. The
-                // dialog only closes with OK when the first item has a unit; otherwise it stays
-                // open.
+                // Rows that failed are dropped before the caller is invoked. The dialog only
+                // closes with OK when the first item has a unit; otherwise it stays open.
                 string unit = list.Select(a => a?.Unit).FirstOrDefault();
                 if (unit == null || unit == "")
                 {
