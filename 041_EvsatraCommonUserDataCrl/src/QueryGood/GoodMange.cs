@@ -159,13 +159,13 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                 if (!string.IsNullOrEmpty(this.txtGoodCode.Text.Trim()))
                 {
                     builder.Append("and (");
-                    builder.Append(string.Format(" GoodCode like '{0}%' ", this.txtGoodCode.Text.Trim().Replace("'", "''")));
-                    builder.Append(string.Format(" or  DoCode like '%{0}' ", this.txtGoodCode.Text.Trim().Replace("'", "''")));
-                    builder.Append(string.Format(" or  ApvNo like '%{0}')", this.txtGoodCode.Text.Trim().Replace("'", "''")));
+                    builder.Append(string.Format(" GoodCode like '{0}%' ", this.txtGoodCode.Text.Trim().Replace("\\", "\\\\").Replace("'", "''")));
+                    builder.Append(string.Format(" or  DoCode like '%{0}' ", this.txtGoodCode.Text.Trim().Replace("\\", "\\\\").Replace("'", "''")));
+                    builder.Append(string.Format(" or  ApvNo like '%{0}')", this.txtGoodCode.Text.Trim().Replace("\\", "\\\\").Replace("'", "''")));
                 }
                 if (!string.IsNullOrEmpty(this.txtGoodName.Text.Trim()))
                 {
-                    builder.Append(string.Format(" and GoodName like '%{0}%' ", this.txtGoodName.Text.Trim().Replace("'", "''")));
+                    builder.Append(string.Format(" and GoodName like '%{0}%' ", this.txtGoodName.Text.Trim().Replace("\\", "\\\\").Replace("'", "''")));
                 }
                 query = builder.ToString();
                 // The record count is set before the page is fetched, so the pager's page count
@@ -625,7 +625,14 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                             else
                             {
                                 string goodcode = string.Empty;
-                                goodcode = ImportDurg(dgvr);
+                                try
+                                {
+                                    goodcode = ImportDurg(dgvr);
+                                }
+                                catch
+                                {
+                                    goodcode = string.Empty;
+                                }
                                 if (!string.IsNullOrEmpty(goodcode))
                                 {
                                     chenggong = chenggong + 1;
