@@ -62,7 +62,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                 else
                 {
                     this.txtGoodCode.Text = goodCode;
-                    GCode = string.Empty;
+                    GCode = goodCode;
                     CommonUtil.SetControlFocus(this.txtGoodCode);
                 }
             }
