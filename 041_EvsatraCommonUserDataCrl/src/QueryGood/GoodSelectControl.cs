@@ -42,6 +42,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                 // and e when it is called from SelectGoodInfo.
                 frmQueryGood goodInfo = new frmQueryGood();
                 goodInfo.filter = this.txtGoodCode.Text.Trim();
+                goodInfo.State = this.State;
                 goodInfo.isHaveStock = this.IsHaveStock;
                 DialogResult result = goodInfo.ShowDialog();
 
@@ -253,9 +254,14 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
             }
         }
 
+        private ToolTip tp;
+
         private void txtGoodCode_MouseEnter(object sender, EventArgs e)
         {
-            ToolTip tp = new ToolTip();
+            if (tp == null)
+            {
+                tp = new ToolTip();
+            }
             tp.AutoPopDelay = 5000;
             tp.InitialDelay = 0;
             tp.ReshowDelay = 500;
