@@ -192,6 +192,10 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                 {
                     btnBSureAll.Enabled = false;
                 }
+                else
+                {
+                    btnBSureAll.Enabled = true;
+                }
             }
             catch (Exception ex)
             {
