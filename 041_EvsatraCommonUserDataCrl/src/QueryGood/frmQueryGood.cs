@@ -195,7 +195,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                     else
                     {
                         CommonUtil.ShowWarning("找不到商品");
-                        return;
+                        temp.Append(" 1=0");
                     }
                     temp.Append(string.Format(" or  ApvNo like '%{0}')", filter.Trim().Replace("'", "''")));
                     if (!string.IsNullOrEmpty(query))
@@ -206,7 +206,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                 }
                 #endregion
 
-                string whereString = string.IsNullOrEmpty(query) ? sysWhere : query + " and " + sysWhere;
+                string whereString = string.IsNullOrEmpty(query) ? sysWhere : (string.IsNullOrEmpty(sysWhere) ? query : query + " and " + sysWhere);
                 page.RecordCount = this.baseInfoBLL.GetCount(whereString);
                 if (page.RecordCount == 0)
                 {
@@ -251,7 +251,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
         /// <param name="e"></param>
         private void dgvExGood_BindingDataSourceChanged(object sender, EventArgs e)
         {
-            var tempWhere = string.IsNullOrEmpty(query) ? sysWhere : query + " and " + sysWhere;
+            var tempWhere = string.IsNullOrEmpty(query) ? sysWhere : (string.IsNullOrEmpty(sysWhere) ? query : query + " and " + sysWhere);
             List<JXC_Good_BaseInfo> list = this.baseInfoBLL.GetList(tempWhere,
                 docode, page.PageIndex, page.PageSize, dgvExGood.Sort[0] + " " + dgvExGood.Sort[1]);
             dgvExGood.DataSource = list;
@@ -359,7 +359,8 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
             if (e.RowIndex >= 0)
             {
                 Model = dgvExGood.GetModelByRowIndex<JXC_Good_BaseInfo>(dgvExGood.CurrentRow.Index);
-                if (!string.IsNullOrEmpty(Model.GoodCode))
+                GCode = Model.GoodCode;
+                if (!string.IsNullOrEmpty(Model.GoodCode) && (!IsIntegrity || Model.GoodType != 0 || ValidateGoodInfo()))
                     this.DialogResult = DialogResult.OK;
             }
         }
@@ -439,8 +440,9 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                     query = query + " and " + qfFilter;
                 }
                
-                var tempWhere = string.IsNullOrEmpty(query) ? sysWhere : query + " and " + sysWhere;
+                var tempWhere = string.IsNullOrEmpty(query) ? sysWhere : (string.IsNullOrEmpty(sysWhere) ? query : query + " and " + sysWhere);
                 page.RecordCount = this.baseInfoBLL.GetCount(tempWhere);
+                page.PageIndex = 1;
                 dgvExGood_BindingDataSourceChanged(null, null);
                 dgvExGood.Select();
             }
@@ -596,7 +598,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
             try
             {
                 query = str;
-                page.RecordCount = this.baseInfoBLL.GetCount(query);
+                page.RecordCount = this.baseInfoBLL.GetCount(string.IsNullOrEmpty(query) ? sysWhere : (string.IsNullOrEmpty(sysWhere) ? query : query + " and " + sysWhere));
                 page.PageIndex = 1;
                 dgvExGood_BindingDataSourceChanged(null, null);
             }
