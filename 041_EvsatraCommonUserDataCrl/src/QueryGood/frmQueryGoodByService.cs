@@ -134,9 +134,9 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
         {
             InitializeComponent();
 
-            // The list is shown through DataSource, which raises BindingDataSourceChanged and so
-            // runs a search that replaces these rows.
-            this.dgvGoodList.DataSource = list;
+            // The list is kept as the current rows; the first load runs a search that replaces
+            // them.
+            this.listLocalGoods = list;
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
         {
             InitializeComponent();
 
-            this.dgvGoodList.DataSource = list;
+            this.listYunGoods = list;
         }
 
         /// <summary>
@@ -323,6 +323,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
 
             if (!bResult)
             {
+                this.dgvGoodList.Rows.Clear();
                 MessageBox.Show("服务器错误！", "提示");
                 return;
             }
@@ -330,13 +331,17 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
             if (yunResult != null)
             {
                 // RecordCount is taken whenever a result object comes back. The grid is rebound
-                // only on ResultCode "200" with a non-null list, so on other codes the old rows
-                // stay under the new count.
+                // only on ResultCode "200" with a non-null list; on other codes the grid is
+                // emptied.
                 pageMain.RecordCount = yunResult.Data;
                 if (yunResult.ResultCode == "200" && yunResult.Data1 != null)
                 {
                     listYunGoods = yunResult.Data1;
                     BindDgvYunList();
+                }
+                else
+                {
+                    this.dgvGoodList.Rows.Clear();
                 }
             }
 
@@ -1124,11 +1129,16 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                         newModel.State = (int)EnumJxcBusinFormState.FillForm;
 
                         // The first-approval record is written only when the insert succeeds. If
-                        // Add returns false, no exception is raised and the new model is still
+                        // Add returns false, its code is taken out of the queue and null is
                         // returned.
                         if (this.baseInfoBLL.Add(newModel))
                         {
                             AddToFirstApv(newModel);
+                        }
+                        else
+                        {
+                            dicCodeList.Remove(newModel.GoodCode);
+                            return null;
                         }
                     }
                     catch (Exception ex)
@@ -1240,6 +1250,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                         else
                         {
                             MessageBox.Show("从服务器导入数据失败！", "提示");
+                            return;
                         }
                     }
                     this.DialogResult = DialogResult.OK;

@@ -162,13 +162,13 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
         public frmQueryGoodByServiceNew(List<JXC_Good_BaseInfo> list)
         {
             this.InitializeComponent();
-            dgvGoodList.DataSource = list;
+            this.listLocalGoods = list;
         }
 
         public frmQueryGoodByServiceNew(List<DraneNixBase> list)
         {
             this.InitializeComponent();
-            dgvGoodList.DataSource = list;
+            this.listYunGoods = list;
         }
 
         public frmQueryGoodByServiceNew(Action<JXC_Good_BaseInfo> actionLocalGoodInfo)
@@ -969,6 +969,11 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                         if (baseInfoBLL.Add(goodModel))
                         {
                             AddToFirstApv(goodModel);
+                        }
+                        else
+                        {
+                            dicCodeList.Remove(goodModel.GoodCode);
+                            return null;
                         }
                     }
                     catch (Exception ex)
