@@ -309,9 +309,11 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
             }
 
             var listGoodsResult = new BackResult<int, List<DraneNixBase>>();
+            dgvGoodList.Rows.Clear();
             bool isSucceed = ApiElralorServer.GetProductInfo(apvNo, goodName, factory, unit, style, this.pageMain.PageIndex, this.pageMain.PageSize, out listGoodsResult);
             if (!isSucceed)
             {
+                SetOperBtnEnable();
                 MessageBox.Show("服务器错误！", "提示");
                 return;
             }
@@ -1071,6 +1073,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                         else
                         {
                             MessageBox.Show("从服务器导入数据失败！", "提示");
+                            return;
                         }
                     }
                     this.DialogResult = DialogResult.OK;
