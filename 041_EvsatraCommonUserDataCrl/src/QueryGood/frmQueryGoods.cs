@@ -358,7 +358,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
             try
             {
                 query = str;
-                this.page.RecordCount = BLLGoodInfo.GetCount(query);
+                this.page.RecordCount = BLLGoodInfo.GetCount(string.IsNullOrEmpty(strSolidSql) ? query : (string.IsNullOrEmpty(query) ? strSolidSql : query + " and " + strSolidSql));
                 this.page.PageIndex = 1;
                 dgvExGoodList_BindingDataSourceChanged(null, null);
             }
