@@ -380,7 +380,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
              try
              {
                  query = str;
-                 page.RecordCount = this.BLLGoodInfo.GetCount(query);
+                 page.RecordCount = this.BLLGoodInfo.GetCount(string.IsNullOrEmpty(strSolidSql) ? query : (string.IsNullOrEmpty(query) ? strSolidSql : query + " and " + strSolidSql));
                  page.PageIndex = 1;
                  dgvExGoodList_BindingDataSourceChanged(null, null);                
              }
