@@ -56,7 +56,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
 
         /// <summary>
         /// Fixed part of every goods filter, built at load from SelectedGoodType. When no type is
-        /// passed to the constructor, it holds "GoodType = (-1)".
+        /// passed to the constructor, it is empty.
         /// </summary>
         string strSolidSql = string.Empty;
         /// <summary>
@@ -152,7 +152,7 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                 // The paged query builds its ORDER BY from Sort[0] and Sort[1], which gives
                 // "GoodCode asc".
                 dgvExGoodList.Sort = new string[] { "GoodCode", "asc" };
-                 strSolidSql = string.Format(" GoodType = ({0}) ", SelectedGoodType);
+                 strSolidSql = SelectedGoodType > 0 ? string.Format(" GoodType = ({0}) ", SelectedGoodType) : string.Empty;
 
                 if (!string.IsNullOrEmpty(FilterStr))
                 {
@@ -387,7 +387,9 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
             {
                 dgvExGoodList_BindingDataSourceChanged(null, null);
                 // Clears the "select all" box because it applied to the previous page.
+                this.chkBSelectAll.CheckedChanged -= chkBSelectAll_CheckedChanged;
                 this.chkBSelectAll.Checked = false;
+                this.chkBSelectAll.CheckedChanged += chkBSelectAll_CheckedChanged;
             }
 
         }
@@ -882,10 +884,11 @@ namespace Evsatra.Common.UserDataCrl.QueryGood
                 try
                 {
                     string SelfSelect = dgvExGoodList.Rows[e.RowIndex].Cells[0].EditedFormattedValue.ToString();
+                    goodcodes = dgvExGoodList.Rows[e.RowIndex].Cells["GoodCode"].Value.ToString();
                     if (Convert.ToBoolean(SelfSelect))
                     {
-                        // It reads goodcodes before setting it from the clicked row, so the check
-                        // and the lookup use the code set by the last assignment.
+                        // It sets goodcodes from the clicked row first, so the check and the
+                        // lookup use the clicked good's code.
                         if (!dicSelectedGoods.ContainsKey(goodcodes))
                         {
                             List<JXC_Good_BaseInfo> Lst = (dgvExGoodList.DataSource as List<JXC_Good_BaseInfo>);
