@@ -132,8 +132,8 @@ namespace Evsatra.Common.UserDataCrl.QueryMTBatch
                     }
                 }
             }
-            // Confirm reads ds.Tables[0] by grid row index, so it relies on grid rows matching
-            // table rows one for one.
+            // Confirm finds each ticked grid row's table row through its bound item, so grid
+            // sorting does not change which table rows are read.
             dgvMTBatch.DataSource = ds.Tables[0];
         }
 
@@ -184,12 +184,13 @@ namespace Evsatra.Common.UserDataCrl.QueryMTBatch
             try
             {
                 this.list = new List<JXC_Gsp_MTList>();
-                for (int rowIndex = 0; rowIndex < dgvMTBatch.Rows.Count; rowIndex++)
+                for (int gridIndex = 0; gridIndex < dgvMTBatch.Rows.Count; gridIndex++)
                 {
                     // An unticked cell holds null, which converts to false.
-                    bool Checked = Convert.ToBoolean(dgvMTBatch.Rows[rowIndex].Cells[0].Value);
+                    bool Checked = Convert.ToBoolean(dgvMTBatch.Rows[gridIndex].Cells[0].Value);
                     if (Checked)
                     {
+                        int rowIndex = ds.Tables[0].Rows.IndexOf(((DataRowView)dgvMTBatch.Rows[gridIndex].DataBoundItem).Row);
                         JXC_Gsp_MTList Model = new JXC_Gsp_MTList();
                         Model.GoodCode = ds.Tables[0].Rows[rowIndex]["GoodCode"].ToString();
                         Model.GoodName = ds.Tables[0].Rows[rowIndex]["GoodName"].ToString();
