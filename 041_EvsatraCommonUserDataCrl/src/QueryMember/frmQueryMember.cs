@@ -311,6 +311,7 @@ namespace Evsatra.Common.UserDataCrl.QueryMember
 
             //绑定数据
             page.RecordCount = bll.GetCount(query);
+            page.PageIndex = 1;
             dgvExUser_BindingDataSourceChanged(null, null);
             dgvExUser.Select();
         }
@@ -365,13 +366,13 @@ namespace Evsatra.Common.UserDataCrl.QueryMember
 
         private void btAddMember_Click(object sender, EventArgs e)
         {
-            query = "";
             frmMemberEdit frmEdit = new frmMemberEdit();
             frmEdit.Text += "新增";
             frmEdit.flag = 0;
             DialogResult dr = frmEdit.ShowDialog();
             if (dr == DialogResult.OK)
             {
+                query = "";
                 this.Model = frmEdit.model;
                 this.DialogResult = DialogResult.OK;
             }
