@@ -36,6 +36,7 @@ namespace Evsatra.Common.UserDataCrl.RemindCloseUseful
 
         public frmRemindCloseUseful(string strQuery)
         {
+            InitializeComponent();
             query = strQuery;          
         }
 
