@@ -526,6 +526,7 @@ namespace Evsatra.Frm.AppForm
                                 }
                                 // The chosen path is persisted so the user is not asked again.
                                 Evsatra.Common.SysCommon.Global.GetInstance().UpdateList();
+                                strMonCodeDir = Global.GetInstance().MCDPath;
                             }
                             else
                             {
@@ -540,12 +541,12 @@ namespace Evsatra.Frm.AppForm
                             {
                                 FileInfo areFileDetail = smonfi[i];
                                 // A file is taken as the program only when its name ends in ".exe"
-                                // and is longer than seven characters; every match is appended to
-                                // the folder path, so the folder is expected to hold exactly one
-                                // such file.
+                                // and is longer than seven characters; the first match is appended
+                                // to the folder path.
                                 if (areFileDetail.Name.ToString().Substring(areFileDetail.Name.Length - 4).Equals(".exe") && areFileDetail.Name.Length > 7)
                                 {
                                     strMonCodeDir = strMonCodeDir + "\\" + areFileDetail.Name;
+                                    break;
                                 }
                             }
                             // The resolved executable path is stored and persisted so later runs
@@ -671,7 +672,7 @@ namespace Evsatra.Frm.AppForm
                         // Restore replaces the open database, so the application is flagged to
                         // close without prompts and restarted, forcing a fresh login.
                         Global.isImmediateClose = true;
-                        Application.Restart();
+                        e.Result = true;
                     }
                 }
                 else
@@ -684,7 +685,7 @@ namespace Evsatra.Frm.AppForm
                     {
                         CommonUtil.ShowInformation("还原数据库成功，需要重新登陆系统！");
                         Global.isImmediateClose = true;
-                        Application.Restart();
+                        e.Result = true;
                     }
                 }
             }
@@ -698,6 +699,10 @@ namespace Evsatra.Frm.AppForm
         private void bgwRestore_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             gifProcess.DialogResult = System.Windows.Forms.DialogResult.OK;
+            if (e.Error == null && e.Result is bool && (bool)e.Result)
+            {
+                Application.Restart();
+            }
         }
 
 

@@ -473,7 +473,7 @@ namespace Evsatra.Frm.AppForm
                         }
                         else
                         {
-                            // The registry path is a folder. The name of each .exe longer than 7
+                            // The registry path is a folder. The name of the first .exe longer than 7
                             // characters is appended to it, and the result is saved as MCDPath.
                             DirectoryInfo folder = new DirectoryInfo(path);
                             FileInfo[] files = folder.GetFiles();
@@ -483,6 +483,7 @@ namespace Evsatra.Frm.AppForm
                                 if (file.Name.ToString().Substring(file.Name.Length - 4).Equals(".exe") && file.Name.Length > 7)
                                 {
                                     path = path + "\\" + file.Name;
+                                    break;
                                 }
                             }
                             Common.SysCommon.Global.GetInstance().MCDPath = path;
@@ -607,7 +608,7 @@ namespace Evsatra.Frm.AppForm
                         // The flag is set before restarting so the application closes at once
                         // rather than through its normal exit.
                         Global.isImmediateClose = true;
-                        Application.Restart();
+                        e.Result = true;
                     }
                 } else {
                     if (!DataBaseControl.Restore(filename, DbConst.GetInstance().HostName, DbConst.GetInstance().DbName)) {
@@ -616,7 +617,7 @@ namespace Evsatra.Frm.AppForm
                     } else {
                         CommonUtil.ShowInformation("还原数据库成功，需要重新登陆系统！");
                         Global.isImmediateClose = true;
-                        Application.Restart();
+                        e.Result = true;
                     }
                 }
             } catch (Exception ex) {
@@ -628,6 +629,9 @@ namespace Evsatra.Frm.AppForm
 
         private void bgwRestore_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             gifProcess.DialogResult = DialogResult.OK;
+            if (e.Error == null && e.Result is bool && (bool)e.Result) {
+                Application.Restart();
+            }
         }
 
         #endregion

@@ -268,8 +268,8 @@ namespace Evsatra.Frm.AppSale
                             {
                                 lp.WriteLine("会员姓名：" + member.Name);
                             }
-                            // This mode prints txtPayAmt as the total amount. The I/O and POS
-                            // modes print txtPerPayAmt.
+                            // This mode prints txtPayAmt as the total amount, as the I/O and
+                            // POS modes do.
                             lp.WriteLine("总数：  " + lblSaleAllNum.Text + "          总金额：" + txtPayAmt.Text, LPTPrint.HorPos.Left);
                             if (!string.IsNullOrEmpty(gs.AdMsg))
                             {
@@ -360,17 +360,23 @@ namespace Evsatra.Frm.AppSale
                                     {
                                         // Here the drug type is joined onto the name in a single
                                         // WriteLine, instead of being written after it. When
-                                        // IsPrtRX is on, the name line is written only inside the
-                                        // matching branch of the loop.
+                                        // IsPrtRX is on and no drug type matches, the name line
+                                        // is written alone.
                                         if (gs.IsPrtRX)
                                         {
+                                            bool rxFound = false;
                                             foreach (JXC_B_GoodsType ni in Global.GoodsTypeList)
                                             {
                                                 if (item.DrugType.Equals(ni.Code))
                                                 {
                                                     lp.WriteLine(GetString("GoodName", item) + string.Format("({0})", ni.Name), LPTPrintIO.HorPos.Left);
+                                                    rxFound = true;
                                                     break;
                                                 }
+                                            }
+                                            if (!rxFound)
+                                            {
+                                                lp.WriteLine(GetString("GoodName", item), LPTPrintIO.HorPos.Left);
                                             }
                                         }
                                         else
@@ -421,13 +427,19 @@ namespace Evsatra.Frm.AppSale
                                     {
                                         if (gs.IsPrtRX)
                                         {
+                                            bool rxFound = false;
                                             foreach (JXC_B_GoodsType ni in Global.GoodsTypeList)
                                             {
                                                 if (item.DrugType.Equals(ni.Code))
                                                 {
                                                     lp.WriteLine("货品名称:" + GetString("GoodName", item) + string.Format("({0})", ni.Name), LPTPrintIO.HorPos.Left);
+                                                    rxFound = true;
                                                     break;
                                                 }
+                                            }
+                                            if (!rxFound)
+                                            {
+                                                lp.WriteLine("货品名称:" + GetString("GoodName", item), LPTPrintIO.HorPos.Left);
                                             }
                                         }
                                         else
@@ -488,9 +500,9 @@ namespace Evsatra.Frm.AppSale
                             {
                                 lp.WriteLine("会员姓名：" + member.Name, LPTPrintIO.HorPos.Left);
                             }
-                            // This mode, like the POS mode, prints txtPerPayAmt as the total
+                            // This mode, like the POS mode, prints txtPayAmt as the total
                             // amount.
-                            lp.WriteLine("总数： " + lblSaleAllNum.Text + "        总金额：" + txtPerPayAmt.Text, LPTPrintIO.HorPos.Left);
+                            lp.WriteLine("总数： " + lblSaleAllNum.Text + "        总金额：" + txtPayAmt.Text, LPTPrintIO.HorPos.Left);
                             if (!string.IsNullOrEmpty(gs.AdMsg))
                             {
                                 lp.WriteLine(gs.AdMsg, LPTPrintIO.HorPos.Left);
@@ -691,7 +703,7 @@ namespace Evsatra.Frm.AppSale
                             {
                                 pp.WriteLine("会员姓名：" + member.Name, PosPrint.HorPos.Left);
                             }
-                            pp.WriteLine("总数： " + lblSaleAllNum.Text + "        总金额：" + txtPerPayAmt.Text, PosPrint.HorPos.Left);
+                            pp.WriteLine("总数： " + lblSaleAllNum.Text + "        总金额：" + txtPayAmt.Text, PosPrint.HorPos.Left);
                             if (!string.IsNullOrEmpty(gs.AdMsg))
                             {
                                 pp.WriteLine(gs.AdMsg, PosPrint.HorPos.Left);
@@ -905,10 +917,12 @@ namespace Evsatra.Frm.AppSale
                             int curLine = 0;
                             int curWords = 0;
                             drawinfo.Add(GetDrawInfo(strE, gs.SubjectFontStyle, gs.SubjectFontSize, DrawAlgin.vbPrntCtr));
-                            // curLine and curWords are declared outside the item loop and are not
+                            // curLine and curWords are declared outside the item loop and are
                             // reset for each item.
                             foreach (SaleInfo item in (List<SaleInfo>)(dgvExGoodsList.DataSource))
                             {
+                                curLine = 0;
+                                curWords = 0;
                                 for (var k = 0; k < tp.Count; k++)
                                 {
                                     // The caption is the text before the full-width colon in

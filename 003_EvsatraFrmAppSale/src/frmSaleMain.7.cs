@@ -345,17 +345,22 @@ namespace Evsatra.Frm.AppSale
                                     if (info.GoodType == 0) //药品
                                     {
                                         // When IsPrtRX is on and no goods type matches DrugType,
-                                        // no name line is printed at all. The plain name appears
-                                        // only when IsPrtRX is off.
+                                        // the plain name line is printed.
                                         if (globalSale.IsPrtRX)
                                         {
+                                            bool rxFound = false;
                                             foreach (JXC_B_GoodsType gt in Global.GoodsTypeList)
                                             {
                                                 if (info.DrugType.Equals(gt.Code))
                                                 {
                                                     lp.WriteLine(GetString("GoodName", info) + String.Format("({0})", gt.Name), LPTPrintIO.HorPos.左);
+                                                    rxFound = true;
                                                     break;
                                                 }
+                                            }
+                                            if (!rxFound)
+                                            {
+                                                lp.WriteLine(GetString("GoodName", info), LPTPrintIO.HorPos.左);
                                             }
                                         }
                                         else
@@ -383,18 +388,22 @@ namespace Evsatra.Frm.AppSale
                                 {
                                     if (info.GoodType == 0) //药品
                                     {
-                                        // Same rule as above for the multi-label layout: with
-                                        // IsPrtRX on, the name line appears only when a goods type
-                                        // matches.
+                                        // Same rule as above for the multi-label layout.
                                         if (globalSale.IsPrtRX)
                                         {
+                                            bool rxFound = false;
                                             foreach (JXC_B_GoodsType gt in Global.GoodsTypeList)
                                             {
                                                 if (info.DrugType.Equals(gt.Code))
                                                 {
                                                     lp.WriteLine("货品名称:" + GetString("GoodName", info) + String.Format("({0})", gt.Name), LPTPrintIO.HorPos.左);
+                                                    rxFound = true;
                                                     break;
                                                 }
+                                            }
+                                            if (!rxFound)
+                                            {
+                                                lp.WriteLine("货品名称:" + GetString("GoodName", info), LPTPrintIO.HorPos.左);
                                             }
                                         }
                                         else
@@ -431,8 +440,8 @@ namespace Evsatra.Frm.AppSale
                             if (globalSale.IsPrtMemberCardNo) lp.WriteLine("会员卡号：" + this.member.CardNo, LPTPrintIO.HorPos.左);
                             if (globalSale.IsPrtMemberName) lp.WriteLine("会员姓名：" + this.member.Name, LPTPrintIO.HorPos.左);
 
-                            // This style prints txtPerPayAmt as the total amount.
-                            lp.WriteLine("总数： " + this.lblSaleAllNum.Text + "        总金额：" + this.txtPerPayAmt.Text, LPTPrintIO.HorPos.左);
+                            // This style prints txtPayAmt as the total amount.
+                            lp.WriteLine("总数： " + this.lblSaleAllNum.Text + "        总金额：" + this.txtPayAmt.Text, LPTPrintIO.HorPos.左);
                             if (Evsatra.Common.SysCommon.GlobalSale.IsFixedCorp)
                             {
                                 lp.WriteLine("医保：" + this.txtYBPayAmt.Text + "            个人：" + this.txtPerPayAmt.Text, LPTPrintIO.HorPos.左);
@@ -607,8 +616,8 @@ namespace Evsatra.Frm.AppSale
                             if (globalSale.IsPrtMemberCardNo) lp.WriteLine("会员卡号：" + this.member.CardNo, PosPrint.HorPos.左);
                             if (globalSale.IsPrtMemberName) lp.WriteLine("会员姓名：" + this.member.Name, PosPrint.HorPos.左);
 
-                            // This style also prints txtPerPayAmt as the total amount.
-                            lp.WriteLine("总数： " + this.lblSaleAllNum.Text + "        总金额：" + this.txtPerPayAmt.Text, PosPrint.HorPos.左);
+                            // This style also prints txtPayAmt as the total amount.
+                            lp.WriteLine("总数： " + this.lblSaleAllNum.Text + "        总金额：" + this.txtPayAmt.Text, PosPrint.HorPos.左);
                             if (Evsatra.Common.SysCommon.GlobalSale.IsFixedCorp)
                             {
                                 lp.WriteLine("医保：" + this.txtYBPayAmt.Text + "            个人：" + this.txtPerPayAmt.Text, PosPrint.HorPos.左);
@@ -860,9 +869,10 @@ namespace Evsatra.Frm.AppSale
                             foreach (SaleInfo info in (List<SaleInfo>)dgvExGoodsList.DataSource)
                             {
 
-                                // nline and nStart are not reset between goods lines here. A goods
-                                // line therefore continues from the offset the previous one ended
-                                // at, unless its first part is on a different template line.
+                                // The offsets are reset for each goods line, so every goods line
+                                // starts on a new row at x 0.
+                                nline = 0;
+                                nStart = 0;
                                 for (int j = 0; j < _templateListS.Count; j++)
                                 {
                                     string[] strName = Regex.Split(_templateListS[j].TPContent, "：");

@@ -79,6 +79,8 @@ namespace Evsatra.Common.DTransfer
                     if (string.IsNullOrEmpty(tick))
                     {
                         ErrorHandler.LogErrorBy("生成文件时获取时间戳失败，文件生成失败！");
+                        buildFileReturnValue.strReturnInfo += "生成文件时获取时间戳失败，文件生成失败！\r\n";
+                        buildFileReturnValue.isSuccess = false;
                         // If no timestamp is available, the method returns before StrCorpCode or
                         // the file name are recorded in the result, and nothing is read or
                         // written.
@@ -799,7 +801,9 @@ namespace Evsatra.Common.DTransfer
                 // Any exception lands here, including the deliberate FormatException after a null
                 // BuildStkAdjFile result. The caller then gets a brand-new result object, so all
                 // progress text and read lists gathered so far are dropped.
-                return new BuildFileReturnValue();
+                BuildFileReturnValue failedValue = new BuildFileReturnValue();
+                failedValue.isSuccess = false;
+                return failedValue;
             }
 
         }

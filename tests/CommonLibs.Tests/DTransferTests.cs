@@ -168,5 +168,38 @@ namespace CommonLibs.Tests
                 DBHelper.ExecuteNonQuery("delete from JXC_Trs_UploadRecord where RptFileName like 't\\_%'");
             }
         }
+
+        [Fact]
+        public void FailedFileLeavesOtherFilesRowsAtStatus5()
+        {
+            // a modified sale already in another file (status 5) while t_bad.txt comes back failed
+            Exec("insert into JXC_Trd_SaleMain(SaleNo,TrdTime,RptStatus,RptBeforeStatus,RptFileName) values(?p0,now(),5,5,?p1)", "tdt_XS5", "t_other.txt");
+            try
+            {
+                Assert.True(DTransferService.updateDataByResolution(DTransferService.getResolutionResult("t_bad.txt、、、0、、、格式错误")));
+                Assert.Equal(5, Convert.ToInt32(DBHelper.ExecuteScalar("select RptStatus from JXC_Trd_SaleMain where SaleNo=?p0", CommandType.Text,
+                    new[] { DBFactory.CreateParameter("?p0", "tdt_XS5") })));
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_SaleMain where SaleNo=?p0", "tdt_XS5");
+            }
+        }
+
+        [Fact]
+        public void DayWithDataNotYetUploadedIsCheckedAgainNextRun()
+        {
+            // day 1: sales not yet uploaded (2), no purchases (0); day 2 fully known
+            Assert.True(DTransferStatusService.TrsStatusInsertSqls("C01===2099-01-01，2，0；2099-01-02，1，1；"));
+            try
+            {
+                // the next build starts the day after the last stored date, so that must be before day 1
+                Assert.True(DTransferStatusService.GetMaxChkTimeStatus() < new DateTime(2099, 1, 1));
+            }
+            finally
+            {
+                Exec("delete from jxc_trs_status where TrsDate >= ?p0", new DateTime(2099, 1, 1));
+            }
+        }
     }
 }

@@ -302,6 +302,55 @@ namespace Sale.Tests
             }
         }
 
+        /// <summary>The sale screen with one open line in its grid, as the till holds it while a sale is under way.</summary>
+        private static void OnTheGrid(Action<frmSaleMain, SaleInfo> step, SaleInfo line)
+        {
+            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+            bool needNew = GlobalSale.GetInstance().ISNeedNewSale;
+            try
+            {
+                using (frmSaleMain form = new frmSaleMain())
+                {
+                    GlobalSale.GetInstance().ISNeedNewSale = false;
+                    ((DataGridView)typeof(frmSaleMain).GetField("dgvExGoodsList", f).GetValue(form)).DataSource = new List<SaleInfo> { line };
+                    step(form, line);
+                }
+            }
+            finally
+            {
+                GlobalSale.GetInstance().ISNeedNewSale = needNew;
+            }
+        }
+
+        /// <summary>Clearing the member (Delete in the member box) during a sale takes the member off its lines, which checkout saves.</summary>
+        [Fact]
+        public void ClearedMemberLeavesTheSaleLines()
+        {
+            SaleInfo line = Line("000002", "B20250301", 1);
+            line.memberID = 2;
+            OnTheGrid((form, l) =>
+            {
+                Control code = (Control)typeof(frmSaleMain).GetField("txtMemberCode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                typeof(frmSaleMain).GetMethod("txtMemberCode_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { code, new KeyEventArgs(Keys.Delete) });
+            }, line);
+            Assert.Equal(0, line.memberID);
+        }
+
+        /// <summary>A line at price 0 of a good whose commission follows the amount (CommMethod 1) is priced again (积分不打折) without failing.</summary>
+        [Fact]
+        public void ZeroPriceLineWithAmountCommissionIsPricedAgain()
+        {
+            int comm = Convert.ToInt32(DBHelper.ExecuteScalar("select CommMethod from JXC_Good_BaseInfo where GoodCode='000001'"));
+            sql.Add("update JXC_Good_BaseInfo set CommMethod=" + comm + " where GoodCode='000001'");
+            DBHelper.ExecuteNonQuery("update JXC_Good_BaseInfo set CommMethod=1 where GoodCode='000001'");
+            SaleInfo line = Line("000001", "A20250101", 2);
+            line.SalePrice = 0;
+            line.Allprice = 0;
+            OnTheGrid((form, l) => ((RadioButton)typeof(frmSaleMain).GetField("rbIntegral", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Checked = true, line);
+            Assert.Equal(15m, line.SalePrice);
+            Assert.Equal(30m, line.Allprice);
+        }
+
         /// <summary>With prescription sales off (CanSaleRcpDrg 0) a good of a type that is no prescription type (西药) still sells.</summary>
         [Fact]
         public void NonPrescriptionGoodSellsWithPrescriptionSalesOff()
@@ -394,6 +443,64 @@ namespace Sale.Tests
                 new frmSaleMainService().GetModelMember(id), out error), error);
             var history = new Evsatra.Common.UserDataCrl.SaleMain.SaleMainService().GetList("SaleNo='" + saleNo + "'", 1, 15, "TrdTime desc");
             Assert.Equal("测试会员", history.Single().MemberName);
+        }
+
+        /// <summary>Two lines of one good without a batch number: the second takes the next-expiring batch once the first is used up.</summary>
+        [Fact]
+        public void TwoLinesOfOneGoodTakeTheNextBatch()
+        {
+            string saleNo = "XSTEST" + DateTime.Now.Ticks;
+            int stock = Stock("000001", "A20250101");
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_Batch(GoodCode,GoodStdCode,BatchNo,UsefulDate,StkQty,NewPurcPrice,Cost,Status) values ('000001','000001','ATEST2','2028-12-31',10,8.5,8.5,1)");
+            DBHelper.ExecuteNonQuery("update JXC_Good_Batch set StkQty=3 where GoodCode='000001' and BatchNo='A20250101'");
+            sql.Add("delete from JXC_Good_Batch where GoodCode='000001' and BatchNo='ATEST2'");
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock + " where GoodCode='000001' and BatchNo='A20250101'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+4 where GoodCode='000001'");
+            string error;
+            Assert.True(Post(saleNo, new List<SaleInfo> { Line("000001", "", 2), Line("000001", "", 2) }, new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 48, false) }, null, out error), error);
+            Assert.Equal(0, Stock("000001", "A20250101"));
+            Assert.Equal(9, Stock("000001", "ATEST2"));
+        }
+
+        /// <summary>With batch-number selling on, a line without a batch number still posts, at its first batch's cost.</summary>
+        [Fact]
+        public void BatchNumberSellingPostsALineWithoutBatch()
+        {
+            string saleNo = "XSTEST" + DateTime.Now.Ticks;
+            int stock = Stock("000002", "B20250301");
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock + " where GoodCode='000002' and BatchNo='B20250301'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+1 where GoodCode='000002'");
+            bool sltBatch = GlobalSale.GetInstance().IsSltBatchNoSale;
+            GlobalSale.GetInstance().IsSltBatchNoSale = true;
+            try
+            {
+                string error;
+                Assert.True(Post(saleNo, new List<SaleInfo> { Line("000002", "", 1) }, new List<JXC_Trd_SalePay> { Pay(saleNo, "RMB", 18, false) }, null, out error), error);
+                Assert.Equal(9m, new frmSaleMainService().GetListSaleList("SaleNo='" + saleNo + "'", "").Single().Cost);
+                Assert.Equal(stock - 1, Stock("000002", "B20250301"));
+            }
+            finally
+            {
+                GlobalSale.GetInstance().IsSltBatchNoSale = sltBatch;
+            }
+        }
+
+        /// <summary>Splitting a pack (frmRetail) off a batch of which packs are in the sale takes one pack off the stored stock, not off the stock left after the sale.</summary>
+        [Fact]
+        public void SplittingABatchWithPacksInTheSaleTakesOnePack()
+        {
+            int stock = Stock("000002", "B20250301");
+            int history = Convert.ToInt32(DBHelper.ExecuteScalar("select ifnull(max(ID),0) from JXC_Good_RetailHistory"));
+            sql.Add("update JXC_Good_Batch set StkQty=" + stock + ",RetailsStkQty=0,NewRetailsPurcPrice=0 where GoodCode='000002' and BatchNo='B20250301'");
+            sql.Add("update JXC_Good_BaseInfo set StkQty=StkQty+1,RetailStkQty=RetailStkQty-20 where GoodCode='000002'");
+            sql.Add("delete from JXC_Good_RetailHistory where ID>" + history);
+            JXC_Good_BaseInfo good = new CheckOutService().GetModelGood("000002");
+            using (Evsatra.Frm.AppSale.Retail.frmRetail form = new Evsatra.Frm.AppSale.Retail.frmRetail(good, new JXC_S_User { ID = 1, UserName = "admin" }, new List<SaleInfo> { Line("000002", "B20250301", 2) }, ""))
+            {
+                form.Show();
+                Assert.Equal("拆零成功！", Answering(() => typeof(Evsatra.Frm.AppSale.Retail.frmRetail).GetMethod("btnRetail_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null })));
+            }
+            Assert.Equal(stock - 1, Stock("000002", "B20250301"));
         }
 
         /// <summary>Without negative stock a line over the stock stops the checkout and nothing is written.</summary>
