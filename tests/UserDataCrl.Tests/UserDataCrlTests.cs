@@ -17,6 +17,7 @@ using Evsatra.Common.UserDataCrl.DBBackConfig;
 using Evsatra.Common.UserDataCrl.NearPeriodAndInventoryWarn;
 using Evsatra.Common.UserDataCrl.Purchase;
 using Evsatra.Common.UserDataCrl.QueryGood;
+using Evsatra.Common.UserDataCrl.SafeCode;
 using Evsatra.Common.UserDataCrl.SaleMain;
 using EvsaTra.Base.Busi.Api.ElralorServer.Entity;
 using Evsatra.Common.UserDataCrl.SetCol;
@@ -319,6 +320,35 @@ namespace UserDataCrl.Tests
                 closeBackup.Checked = false;
                 save.Invoke(frm, null);
                 Assert.Equal("1 0", DBHelper.ExecuteScalar("select concat(count(*),' ',max(ISCloseBackup)) from jxc_s_dbbackconfig") + "");
+            }
+        }
+    }
+
+    public class SafeCodeTests
+    {
+        private static readonly string[] Tables = { "create table jxc_gsp_safecode like JXC.jxc_gsp_safecode", "create table jxc_good_baseinfo like JXC.jxc_good_baseinfo",
+            "create table jxc_s_dataparam like JXC.jxc_s_dataparam", "insert into jxc_good_baseinfo(GoodCode,GoodName,SafeCodePrefix) values ('G1','阿莫西林','811111'),('G2','布洛芬','822222')" };
+
+        [Fact]
+        public void SavingSafeCodes_SetsThePrefixOfThatGoodOnly()
+        {
+            using (new ScratchDb(Tables))
+            {
+                Global.GetInstance().UserInfo = new JXC_S_User { ID = 1, UserName = "admin" };
+                Assert.True(new SafeCodeServices().Save("G1", "B1", EInputFrom.收货验收, "SH001", new[] { "81333300000000000001" }));
+                Assert.Equal("813333 822222", DBHelper.ExecuteScalar("select group_concat(SafeCodePrefix order by GoodCode separator ' ') from jxc_good_baseinfo") + "");
+            }
+        }
+
+        [Fact]
+        public void PurchaseReturnSafeCodes_AreLoadedAfterSaving()
+        {
+            using (new ScratchDb(Tables))
+            {
+                Global.GetInstance().UserInfo = new JXC_S_User { ID = 1, UserName = "admin" };
+                SafeCodeServices service = new SafeCodeServices();
+                Assert.True(service.Save("G1", "B1", EInputFrom.购进退货, "TC001", new[] { "81333300000000000001" }));
+                Assert.Equal(new[] { "81333300000000000001" }, service.Get("G1", "B1", EInputFrom.购进退货, "TC001", new[] { 10 }).Select(c => c.SafeCode).ToArray());
             }
         }
     }

@@ -54,7 +54,7 @@ namespace Evsatra.Common.UserDataCrl.SafeCode
                 }break;
                 case EInputFrom.购进退货:
                 {
-                    sql.Append("and RtnInNo=?sourceNo  and RtnOutUploadState in (" + string.Join(", ", status) + ")");
+                    sql.Append("and RtnOutNo=?sourceNo  and RtnOutUploadState in (" + string.Join(", ", status) + ")");
                 }break;
                 case EInputFrom.销售出库:
                 {
@@ -62,7 +62,7 @@ namespace Evsatra.Common.UserDataCrl.SafeCode
                 }break;
                 case EInputFrom.销售退货:
                 {
-                    sql.Append("and RtnOutNo=?sourceNo and RtnInUploadState in (" + string.Join(", ", status) + ")");
+                    sql.Append("and RtnInNo=?sourceNo and RtnInUploadState in (" + string.Join(", ", status) + ")");
                 }break;
             }
             return DBHelper.ReaderToList<jxc_gsp_safecode>(sql.ToString(), CommandType.Text,
@@ -115,7 +115,7 @@ namespace Evsatra.Common.UserDataCrl.SafeCode
                     safeCodes.ForEach(x =>
                     {
                         sqls.Add(
-                            $"update jxc_gsp_safecode set RtnInNo='{SqlText(sourceNo)}',RtnOutUploadState=10 where SafeCode='{SqlText(x)}';insert into jxc_gsp_safecode (GoodCode,BatchNo,SafeCode,GoodStdCode,GbCode,GoodType,GoodBarCode,GoodName,ProductName,DoCode,DoesType,Style,Factory,FactoryAddr,DrugType,ApvNo,InputFrom,CreateTime,CreateBy,RtnOutUploadState,RtnOutNo)(select '{SqlText(goodCode)}','{SqlText(batchNo)}','{SqlText(x)}','{SqlText(goods.GoodStdCode)}','{SqlText(goods.GbCode)}','{goods.GoodType}','{SqlText(goods.GoodBarCode)}','{SqlText(goods.GoodName)}','{SqlText(goods.ProductName)}','{SqlText(goods.DoCode)}','{SqlText(goods.DoesType)}','{SqlText(goods.Style)}','{SqlText(goods.Factory)}','{SqlText(goods.FactoryAddr)}','{goods.DrugType}','{SqlText(goods.ApvNo)}','{(int)inputFrom}',now(),'{SqlText(userName)}',10,'{SqlText(sourceNo)}' from dual where not exists (select 1 from jxc_gsp_safecode where SafeCode='{SqlText(x)}'));");
+                            $"update jxc_gsp_safecode set RtnOutNo='{SqlText(sourceNo)}',RtnOutUploadState=10 where SafeCode='{SqlText(x)}';insert into jxc_gsp_safecode (GoodCode,BatchNo,SafeCode,GoodStdCode,GbCode,GoodType,GoodBarCode,GoodName,ProductName,DoCode,DoesType,Style,Factory,FactoryAddr,DrugType,ApvNo,InputFrom,CreateTime,CreateBy,RtnOutUploadState,RtnOutNo)(select '{SqlText(goodCode)}','{SqlText(batchNo)}','{SqlText(x)}','{SqlText(goods.GoodStdCode)}','{SqlText(goods.GbCode)}','{goods.GoodType}','{SqlText(goods.GoodBarCode)}','{SqlText(goods.GoodName)}','{SqlText(goods.ProductName)}','{SqlText(goods.DoCode)}','{SqlText(goods.DoesType)}','{SqlText(goods.Style)}','{SqlText(goods.Factory)}','{SqlText(goods.FactoryAddr)}','{goods.DrugType}','{SqlText(goods.ApvNo)}','{(int)inputFrom}',now(),'{SqlText(userName)}',10,'{SqlText(sourceNo)}' from dual where not exists (select 1 from jxc_gsp_safecode where SafeCode='{SqlText(x)}'));");
                     });
                 }break;
                 case EInputFrom.销售出库:
@@ -123,7 +123,7 @@ namespace Evsatra.Common.UserDataCrl.SafeCode
                     safeCodes.ForEach(x =>
                     {
                         sqls.Add(
-                            $"update jxc_gsp_safecode set RtnInNo='{SqlText(sourceNo)}',RtnOutUploadState=10 where SafeCode='{SqlText(x)}';insert into jxc_gsp_safecode (GoodCode,BatchNo,SafeCode,GoodStdCode,GbCode,GoodType,GoodBarCode,GoodName,ProductName,DoCode,DoesType,Style,Factory,FactoryAddr,DrugType,ApvNo,InputFrom,CreateTime,CreateBy,SaleUploadState,SaleNo)(select '{SqlText(goodCode)}','{SqlText(batchNo)}','{SqlText(x)}','{SqlText(goods.GoodStdCode)}','{SqlText(goods.GbCode)}','{goods.GoodType}','{SqlText(goods.GoodBarCode)}','{SqlText(goods.GoodName)}','{SqlText(goods.ProductName)}','{SqlText(goods.DoCode)}','{SqlText(goods.DoesType)}','{SqlText(goods.Style)}','{SqlText(goods.Factory)}','{SqlText(goods.FactoryAddr)}','{goods.DrugType}','{SqlText(goods.ApvNo)}','{(int)inputFrom}',now(),'{SqlText(userName)}',10,'{SqlText(sourceNo)}' from dual where not exists (select 1 from jxc_gsp_safecode where SafeCode='{SqlText(x)}'));");
+                            $"update jxc_gsp_safecode set SaleNo='{SqlText(sourceNo)}',SaleUploadState=10 where SafeCode='{SqlText(x)}';insert into jxc_gsp_safecode (GoodCode,BatchNo,SafeCode,GoodStdCode,GbCode,GoodType,GoodBarCode,GoodName,ProductName,DoCode,DoesType,Style,Factory,FactoryAddr,DrugType,ApvNo,InputFrom,CreateTime,CreateBy,SaleUploadState,SaleNo)(select '{SqlText(goodCode)}','{SqlText(batchNo)}','{SqlText(x)}','{SqlText(goods.GoodStdCode)}','{SqlText(goods.GbCode)}','{goods.GoodType}','{SqlText(goods.GoodBarCode)}','{SqlText(goods.GoodName)}','{SqlText(goods.ProductName)}','{SqlText(goods.DoCode)}','{SqlText(goods.DoesType)}','{SqlText(goods.Style)}','{SqlText(goods.Factory)}','{SqlText(goods.FactoryAddr)}','{goods.DrugType}','{SqlText(goods.ApvNo)}','{(int)inputFrom}',now(),'{SqlText(userName)}',10,'{SqlText(sourceNo)}' from dual where not exists (select 1 from jxc_gsp_safecode where SafeCode='{SqlText(x)}'));");
                     });
                 }
                     break;
@@ -132,14 +132,17 @@ namespace Evsatra.Common.UserDataCrl.SafeCode
                     safeCodes.ForEach(x =>
                     {
                         sqls.Add(
-                            $"update jxc_gsp_safecode set RtnInNo='{SqlText(sourceNo)}',RtnOutUploadState=10 where SafeCode='{SqlText(x)}';insert into jxc_gsp_safecode (GoodCode,BatchNo,SafeCode,GoodStdCode,GbCode,GoodType,GoodBarCode,GoodName,ProductName,DoCode,DoesType,Style,Factory,FactoryAddr,DrugType,ApvNo,InputFrom,CreateTime,CreateBy,RtnInUploadState,RtnInNo)(select '{SqlText(goodCode)}','{SqlText(batchNo)}','{SqlText(x)}','{SqlText(goods.GoodStdCode)}','{SqlText(goods.GbCode)}','{goods.GoodType}','{SqlText(goods.GoodBarCode)}','{SqlText(goods.GoodName)}','{SqlText(goods.ProductName)}','{SqlText(goods.DoCode)}','{SqlText(goods.DoesType)}','{SqlText(goods.Style)}','{SqlText(goods.Factory)}','{SqlText(goods.FactoryAddr)}','{goods.DrugType}','{SqlText(goods.ApvNo)}','{(int)inputFrom}',now(),'{SqlText(userName)}',10,'{SqlText(sourceNo)}' from dual where not exists (select 1 from jxc_gsp_safecode where SafeCode='{SqlText(x)}'));");
+                            $"update jxc_gsp_safecode set RtnInNo='{SqlText(sourceNo)}',RtnInUploadState=10 where SafeCode='{SqlText(x)}';insert into jxc_gsp_safecode (GoodCode,BatchNo,SafeCode,GoodStdCode,GbCode,GoodType,GoodBarCode,GoodName,ProductName,DoCode,DoesType,Style,Factory,FactoryAddr,DrugType,ApvNo,InputFrom,CreateTime,CreateBy,RtnInUploadState,RtnInNo)(select '{SqlText(goodCode)}','{SqlText(batchNo)}','{SqlText(x)}','{SqlText(goods.GoodStdCode)}','{SqlText(goods.GbCode)}','{goods.GoodType}','{SqlText(goods.GoodBarCode)}','{SqlText(goods.GoodName)}','{SqlText(goods.ProductName)}','{SqlText(goods.DoCode)}','{SqlText(goods.DoesType)}','{SqlText(goods.Style)}','{SqlText(goods.Factory)}','{SqlText(goods.FactoryAddr)}','{goods.DrugType}','{SqlText(goods.ApvNo)}','{(int)inputFrom}',now(),'{SqlText(userName)}',10,'{SqlText(sourceNo)}' from dual where not exists (select 1 from jxc_gsp_safecode where SafeCode='{SqlText(x)}'));");
                     });
                 }
                     break;
             }
 
-            var sfCodePrefix = safeCodes[0].Substring(0, 6);
-            sqls.Add("update jxc_good_baseinfo set SafeCodePrefix='" + SqlText(sfCodePrefix) + "'; ");
+            if (safeCodes.Length > 0 && safeCodes[0] != null && safeCodes[0].Length >= 6)
+            {
+                var sfCodePrefix = safeCodes[0].Substring(0, 6);
+                sqls.Add("update jxc_good_baseinfo set SafeCodePrefix='" + SqlText(sfCodePrefix) + "' where GoodCode='" + SqlText(goodCode) + "'; ");
+            }
             return DBHelper.ExecuteNonQueryTran(sqls);
         }
 
