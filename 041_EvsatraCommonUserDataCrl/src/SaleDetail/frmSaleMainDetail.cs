@@ -338,6 +338,10 @@ namespace Evsatra.Common.UserDataCrl.SaleDetail
             // converts to 0 and shows as the first state.
             if (name == "RptStatus")
             {
+                if (e.Value == DBNull.Value)
+                {
+                    e.Value = null;
+                }
                 if (Convert.ToInt32(e.Value) == 0)
                 {
                     e.Value = "未传";

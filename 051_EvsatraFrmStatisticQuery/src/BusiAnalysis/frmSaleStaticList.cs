@@ -153,6 +153,10 @@ namespace Evsatra.Frm.StatisticQuery.BusiAnalysis
             string columnname = this.dgvSaleList.Columns[e.ColumnIndex].Name;
             if (columnname == "RptStatus")
             {
+                if (e.Value == DBNull.Value)
+                {
+                    e.Value = null;
+                }
                 if (Convert.ToInt32(e.Value) == (int)DataEnum.RptStatus.未传)
                 {
                     e.Value = "未传";

@@ -220,6 +220,10 @@ namespace Evsatra.Frm.TradeManage.Retail
                 // above, shows as the last status.
                 if (field == "RptStatus")
                 {
+                    if (e.Value == DBNull.Value)
+                    {
+                        e.Value = null;
+                    }
                     if (Convert.ToInt32(e.Value) == 0)
                     {
                         e.Value = "未传";
