@@ -141,6 +141,13 @@ namespace Evsatra.Common.UserDataCrl.SetCol
             int columnIndex = this.dgvDataCol.CurrentCell.ColumnIndex;
             if (columnIndex < 0) return;
 
+            DataGridViewTextBoxEditingControl editCtrl = e.Control as DataGridViewTextBoxEditingControl;
+            if (editCtrl != null)
+            {
+                editCtrl.KeyPress -= new KeyPressEventHandler(this.Cells_KeyPress);
+                editCtrl.KeyPress -= new KeyPressEventHandler(this.Cells_KeyPress1);
+            }
+
             if (this.dgvDataCol.Columns[columnIndex].DataPropertyName == "ColumnWidth" || this.dgvDataCol.Columns[columnIndex].DataPropertyName == "ColumnSqo")
             {
                 // The KeyPress handlers read CellEdit, so it must point at the control now being
@@ -233,7 +240,7 @@ namespace Evsatra.Common.UserDataCrl.SetCol
                     {
                         foreach (GridColumn col in dev.Columns)
                         {
-                            if (item.ColumnName.Equals(col.FieldName))
+                            if (item.ColumnName.Trim().Equals(col.FieldName))
                             {
                                 //隐藏
                                 if (col.VisibleIndex == -1)
