@@ -149,7 +149,7 @@ namespace Evsatra.Common.UserDataCrl.TrdDetail
             }
 
             this.txtRtnNo.Text = rtnMain.RtnNo;
-            if (rtnMain.RtnTime > this.dateRtnTime.Value)
+            if (rtnMain.RtnTime >= this.dateRtnTime.MinDate)
             {
                 this.dateRtnTime.Value = Convert.ToDateTime(rtnMain.RtnTime);
             }

@@ -595,7 +595,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             //主表数据
             this.txtRtnNo.Text = model.RtnNo;
             DateTime date = model.RtnTime;
-            if (model.RtnTime > this.dateRtnTime.Value)
+            if (model.RtnTime >= this.dateRtnTime.MinDate)
             {
                 this.dateRtnTime.Value = Convert.ToDateTime(model.RtnTime);
             }
