@@ -265,6 +265,8 @@ namespace Evsatra.Common.UserDataCrl.SafeCode
         private void Parent_DragDrop(object sender, DragEventArgs e)
         {
             // 计算坐标，设置实例Location
+            if (e.Data.GetData(typeof(UcSafeCodeManager)) != this)
+                return;
             Location = Parent.PointToClient(new System.Drawing.Point(e.X, e.Y));
         }
 

@@ -150,6 +150,8 @@ namespace Evsatra.Common.UserDataCrl.UcMonCode
         {
             // Drop coordinates are screen points. The control's top-left corner lands at the
             // cursor.
+            if (e.Data.GetData(typeof(UcMonCode)) != this)
+                return;
             this.Location = this.Parent.PointToClient(new Point(e.X, e.Y));
         }
         private void Parent_DragEnter(object sender, DragEventArgs e)
