@@ -164,7 +164,7 @@ namespace Evsatra.Common.UserDataCrl.YBPayInfo
             JXC_Trd_SaleMain modelMain = new JXC_Trd_SaleMain();
             modelLog = this.dgvPayInfo.GetModelByRow<JXC_S_YBOpLog>(dgvPayInfo.CurrentRow);
             if (modelLog == null) return;
-            if (cbState.SelectedValueEX_Str.Equals("6"))
+            if (Convert.ToString(modelLog.State).Equals("6"))
             {
                 modelMain = service.GetSaleMainModelBySaleNo(modelLog.SaleNo);
                 string hisyyk = "", srlno = "";
