@@ -125,7 +125,7 @@ namespace Evsatra.Common.UserDataCrl
             // 
             this.txtOldPwd.AcceptsReturn = true;
             this.txtOldPwd.Location = new System.Drawing.Point(93, 23);
-            this.txtOldPwd.MaxLength = 10;
+            this.txtOldPwd.MaxLength = 20;
             this.txtOldPwd.Name = "txtOldPwd";
             this.txtOldPwd.PasswordChar = '*';
             this.txtOldPwd.Size = new System.Drawing.Size(181, 21);
