@@ -151,9 +151,9 @@ namespace Evsatra.Common.YBHisface
             printModel.Bftz = Convert.ToDecimal(strArray5[0x24]);
             printModel.Bfzf = Convert.ToDecimal(strArray4[3]);
             printModel.Qzf = Convert.ToDecimal(strArray5[0x2a]);
-            // Several receipt amounts all take the same index 42 value, so the printed total, fund
-            // payment and amount in words always agree.
-            printModel.Hj = Convert.ToDecimal(strArray5[0x2a]);
+            // The printed total and amount in words take the total cost at index 16, while the fund
+            // payment takes the index 42 value.
+            printModel.Hj = Convert.ToDecimal(strArray5[0x10]);
             printModel.Zhtczf = 0M;
             printModel.Cjzzj = Convert.ToDecimal(strArray5[0x34]);
             printModel.Cwfbz = Convert.ToDecimal(strArray5[0x25]);
@@ -167,8 +167,8 @@ namespace Evsatra.Common.YBHisface
             printModel.Eyjjzf = 0M;
             printModel.Yysqbrje = 0M;
             printModel.Ybdfje = Convert.ToDecimal(strArray5[0x2a]);
-            printModel.Ylfzj_dx = CommonUtil.NumGetStr(Convert.ToDouble(strArray5[0x2a]));
-            printModel.Ylfzj = Convert.ToDecimal(strArray5[0x2a]);
+            printModel.Ylfzj_dx = CommonUtil.NumGetStr(Convert.ToDouble(strArray5[0x10]));
+            printModel.Ylfzj = Convert.ToDecimal(strArray5[0x10]);
             printModel.Yy_gz = Global.CorpName;
             printModel.Dyr = Global.GetInstance().UserInfo.UserName;
             printModel.Dyrq = DateTime.Now;
