@@ -54,10 +54,7 @@ namespace Evsatra.DataTransfer
 					
 					new SqlParameter("@ddh", SqlDbType.VarChar){Value = ddh }
                                     };
-                string conn = DbHelperSQL.connectionString;
-                DbHelperSQL.connectionString = dt1.Rows[0]["KSOA_addr"].ToString();
-                DataTable dt = DbHelperSQL.Query(dt1.Rows[0]["DD_SQL"].ToString(), parameters).Tables[0];
-                DbHelperSQL.connectionString = conn;
+                DataTable dt = QueryRemote(dt1.Rows[0]["KSOA_addr"].ToString(), dt1.Rows[0]["DD_SQL"].ToString(), parameters);
                 //判断是否已经配品
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
@@ -359,10 +356,7 @@ namespace Evsatra.DataTransfer
 
 
                 }
-                string conn = DbHelperSQL.connectionString;
-                DbHelperSQL.connectionString = dt1.Rows[0]["KSOA_addr"].ToString();
-                DataTable dt = DbHelperSQL.Query(dt1.Rows[0]["DD_SQL"].ToString(), parameters).Tables[0];
-                DbHelperSQL.connectionString = conn;
+                DataTable dt = QueryRemote(dt1.Rows[0]["KSOA_addr"].ToString(), dt1.Rows[0]["DD_SQL"].ToString(), parameters);
                 //判断是否已经配品
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
@@ -415,10 +409,18 @@ namespace Evsatra.DataTransfer
                 strSql.Append(" FROM [Evsatra_ELRALOR].[dbo].[L_mx] a join [Evsatra_ELRALOR].[dbo].[L_KSOA2SVR] b ");
                 strSql.Append(" on a.Pid=b.pid where b.ksoa_name in ");
                 strSql.Append(" (select KSOA_CODE from [Evsatra_ELRALOR].[dbo].[KSOA_INFO] where [KSOA_NAME]             =@ksoaname)");
-                strSql.Append(" and b.ksoa_id in (" + spbh + ") ");
+                string[] spbhs = spbh.Split(',');
+                SqlParameter[] spbhparams = new SqlParameter[spbhs.Length];
+                string[] spbhnames = new string[spbhs.Length];
+                for (int i = 0; i < spbhs.Length; i++)
+                {
+                    spbhnames[i] = "@spbh" + i;
+                    spbhparams[i] = new SqlParameter(spbhnames[i], SqlDbType.VarChar) { Value = spbhs[i].Trim().Trim('\'').Replace("''", "'") };
+                }
+                strSql.Append(" and b.ksoa_id in (" + string.Join(",", spbhnames) + ") ");
                 SqlParameter[] parameters = {
 					new SqlParameter("@ksoaname", SqlDbType.VarChar){Value = ksoaname ?? "" }};
-                DataSet ds = DbHelperSQL.Query(strSql.ToString(), parameters);
+                DataSet ds = DbHelperSQL.Query(strSql.ToString(), parameters.Concat(spbhparams).ToArray());
                 if (ds != null)
                 {
                     if (ds.Tables.Count > 0)
@@ -634,12 +636,10 @@ namespace Evsatra.DataTransfer
             string sql = " if db_id('ELRALOR_UpLoadData') is null Create database ELRALOR_UpLoadData ";
             DbHelperSQL.ExecuteSql(sql);
             ///使用上传库
-            DbHelperSQL.connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["ELRALOR_UpLoadDataCnnStr"].ConnectionString;
             int count = 0;
             //创建表
             string strexsit = " select count(*) from sysobjects where id = object_id(N'[" + TableName.Trim().ToUpper() + "]') and OBJECTPROPERTY(id, N'IsUserTable') = 1";
-            count = int.Parse(DbHelperSQL.GetSingle(strexsit).ToString());
-            DbHelperSQL.connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["Evsatra_ELRALORCnnStr"].ConnectionString;
+            count = int.Parse(QueryRemote(System.Configuration.ConfigurationManager.ConnectionStrings["ELRALOR_UpLoadDataCnnStr"].ConnectionString, strexsit, new SqlParameter[0]).Rows[0][0].ToString());
             if (count == 0)
             {
                 string strtablex = "Create Table  ELRALOR_UpLoadData.." + TableName.Trim().ToUpper() + " ( ";
@@ -754,6 +754,25 @@ namespace Evsatra.DataTransfer
                 return " tinyint ";
             else
                 return " varchar(255) ";
+        }
+
+        private static DataTable QueryRemote(string connStr, string sql, SqlParameter[] parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(connStr))
+            using (SqlCommand cmd = new SqlCommand(sql, connection))
+            {
+                foreach (SqlParameter p in parameters)
+                {
+                    cmd.Parameters.Add(p);
+                }
+                DataSet ds = new DataSet();
+                using (SqlDataAdapter da = new SqlDataAdapter(cmd))
+                {
+                    da.Fill(ds, "ds");
+                }
+                cmd.Parameters.Clear();
+                return ds.Tables[0];
+            }
         }
     }
 }
