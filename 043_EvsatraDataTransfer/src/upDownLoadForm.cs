@@ -168,6 +168,12 @@ namespace Evsatra.DataTransfer
             catch (Exception ex)
             {
                 ErrorHandler.LogErrorBy("JXC.Frm.DataTransfer", "重新生成文件且执行数据过程中出现异常", ex);
+                lblTiShi.Visible = false;
+                btnAgainBuild.Enabled = true;
+                dgvFileList.Enabled = true;
+                ckbSelectAll.Enabled = true;
+                btnGetList.Enabled = true;
+                MessageBox.Show("重新生成文件且执行数据过程中出现异常", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -1332,8 +1338,7 @@ namespace Evsatra.DataTransfer
             this.timerIffyGood.Interval = GlobalConst.stopsaleDLInterval * 60 * 1000;
             this.timerIffyGood.Enabled = false;
             // The check is against bgwUpdateCata, the catalogue worker. While catalogue updating
-            // is busy, this tick does nothing, and the timer stays disabled because no worker runs
-            // to turn it on again.
+            // is busy, this tick does nothing and the timer is turned on again for the next tick.
             if (!this.bgwUpdateCata.IsBusy)
             {
                 BackgroundWorker bgw = new BackgroundWorker();
@@ -1342,6 +1347,10 @@ namespace Evsatra.DataTransfer
                 bgw.DoWork += new DoWorkEventHandler(this.bgwIffyNotice_DoWork);
                 bgw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwIffyNotice_RunWorkerCompleted);
                 bgw.RunWorkerAsync(1);
+            }
+            else
+            {
+                this.timerIffyGood.Enabled = true;
             }
         }
 
@@ -1616,10 +1625,16 @@ namespace Evsatra.DataTransfer
             List<JXC_B_MonCodeMap> MonCodeList = new List<JXC_B_MonCodeMap>();
             // Each call consumes exactly one entry of noUpDateGooods at the shared cursor i. The
             // cursor advances even when the lookup finds nothing, so a failed item is not retried.
-            // Both SaveDate and tmr_DateCata_Tick call this method, so together they must not call
-            // it more times than the list has entries; once i reaches the list count, the indexer
-            // throws ArgumentOutOfRangeException.
-            JXC_Good_BaseInfo model = this.noUpDateGooods[this.i];
+            // Both SaveDate and tmr_DateCata_Tick call this method, so the cursor is claimed
+            // atomically; once i reaches the list count, further calls do nothing.
+            // Advancing here rather than only on success keeps one good that is never found from
+            // blocking the rest of the queue.
+            int index = System.Threading.Interlocked.Increment(ref this.i) - 1;
+            if (index >= this.noUpDateGooods.Count)
+            {
+                return;
+            }
+            JXC_Good_BaseInfo model = this.noUpDateGooods[index];
             doc = WebServiceSet.loadGoodInfo(new object[] { "", "", "", "", "", "", "", "", 1, 100, model.GoodStdCode });
             goodList = WebServiceSet.GetBzGoods(doc, ref MonCodeList);
             if (goodList.Count > 0)
@@ -1642,9 +1657,6 @@ namespace Evsatra.DataTransfer
                 model.IsUpDate_BMS = true;
                 upDateGoodBaseInfo_BMS(model);
             }
-            // Advancing here rather than only on success keeps one good that is never found from
-            // blocking the rest of the queue.
-            this.i++;
         }
 
         /// <summary>
@@ -1750,7 +1762,7 @@ namespace Evsatra.DataTransfer
         {
             if (this.WindowState == FormWindowState.Minimized)
             {
-                ( this).ShowDialog();
+                this.Hide();
             }
         }
 
@@ -1837,6 +1849,7 @@ namespace Evsatra.DataTransfer
                             // The whole file is sent in one web service call as a byte array.
                             byte[] bytes = new byte[fsZip.Length];
                             fsZip.Read(bytes, 0, bytes.Length);
+                            fsZip.Close();
                             try
                             {
                                 sysTime = CommonService.GetInstance().GetNow().ToString("yyyy-MM-dd HH:mm:ss");
@@ -1854,8 +1867,6 @@ namespace Evsatra.DataTransfer
                             {
                                 DTransferService.UpdateDataUploadRecord(strRptId);
                                 ErrorHandler.LogErrorBy("JXC.Frm.DataTransfer", strFileName + "上传成功");
-                                // The stream is only closed on the success path.
-                                fsZip.Close();
                                 try
                                 {
                                     sysTime = CommonService.GetInstance().GetNow().ToString("yyyy-MM-dd HH:mm:ss");

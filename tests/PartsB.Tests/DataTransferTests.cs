@@ -26,7 +26,7 @@ namespace PartsB.Tests
                 Global.GetInstance().EntpCode = DBHelper.ExecuteScalar("select CorpCode from jxc_s_corpinfo limit 0,1").ToString();
                 GlobalConst.BakFlag = "";
                 var tick = typeof(upDownLoadForm).GetMethod("timerAutoBak_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
-                // the tick reads no member of the form; a form built here would open itself as a dialog when minimized
+                // the tick reads no member of the form, so none is built
                 var form = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(upDownLoadForm));
                 {
                     tick.Invoke(form, new object[] { null, EventArgs.Empty });
