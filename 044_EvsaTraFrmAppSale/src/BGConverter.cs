@@ -3,7 +3,7 @@ using System.Windows.Data;
 
 namespace Evsatra.Frm.AppSale
 {
-    [ValueConversion(typeof(int), typeof(System.Drawing.Brushes))]
+    [ValueConversion(typeof(int), typeof(System.Windows.Media.Brush))]
     public class BGConverter : IValueConverter
 
     {
@@ -18,10 +18,10 @@ namespace Evsatra.Frm.AppSale
             int val = (int)value;
 
             if (val < 3)
-                return System.Drawing.Brushes.Yellow;
+                return System.Windows.Media.Brushes.Yellow;
 
             else
-                return System.Drawing.Brushes.White;
+                return System.Windows.Media.Brushes.White;
 
         }
         /// <summary>
