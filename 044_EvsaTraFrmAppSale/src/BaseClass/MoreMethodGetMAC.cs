@@ -140,7 +140,7 @@ namespace Evsatra.Base.Utility
 
                 IPAddress[] ipBytes = hostInfo.AddressList;
 
-                Int64 ldest = BitConverter.ToInt64(ipBytes[0].GetAddressBytes(), 0);
+                Int64 ldest = BitConverter.ToUInt32(ipBytes[0].GetAddressBytes(), 0);
 
                 Int64 lhost = 0;
 
@@ -401,6 +401,8 @@ namespace Evsatra.Base.Utility
                         str = temp.Substring(index);
 
                         str = str.Replace('-', ':');
+
+                        reader.ReadToEnd();
 
                         break;
                     }
