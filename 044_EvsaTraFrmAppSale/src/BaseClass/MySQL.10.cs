@@ -338,7 +338,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 ritemAmt = 0;
                 if (fromczk)
                 {
-                    ritemAmt = amt;
+                    ritemAmt = czkPayAmt > 0 ? czkPayAmt : amt;
                 }
                 StringBuilder strSql_MemberUpdate = new StringBuilder();
                 strSql_MemberUpdate.Append(" update jxc_b_member set ");
@@ -427,7 +427,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                         string strupretailhis = @"update JXC_Good_RetailHistory  set OperEndTime=null,RetailSum=RetailSum+?SaleNum  where ID=?ID ";
                                         DbParameter[] _tmppars = { 
                                         DBFactory.CreateParameter("?SaleNum", DbType.Decimal,tmpsalelist[j].SaleNum),
-                                        DBFactory.CreateParameter("?ID", DbType.Int16,Convert.ToInt16(dtRetailIdRetailhistorysalelist.Rows[i]["RetailId"].ToString().TrimEnd()))
+                                        DBFactory.CreateParameter("?ID", DbType.Int64,Convert.ToInt64(dtRetailIdRetailhistorysalelist.Rows[i]["RetailId"].ToString().TrimEnd()))
                                     };
                                         SqlPara _tmpsp = new SqlPara();
                                         _tmpsp.sql = strupretailhis;
