@@ -416,10 +416,10 @@ namespace Evsatra.Frm.AppSale.BaseClass
                             {
 
                                 // Each history link row of the original sale is matched to return
-                                // lines by both GoodCode and BatchNo. Every match adds its
+                                // lines kept by goodCodes by both GoodCode and BatchNo. Every match adds its
                                 // quantity back to RetailSum and clears OperEndTime. If two return
                                 // lines share a code and batch, both quantities are added.
-                                List<JXC_Good_Sale> tmpsalelist = RtnInList.Where(item => item.GoodCode == dtRetailIdRetailhistorysalelist.Rows[i]["GoodCode"].ToString() && item.BatchNo == dtRetailIdRetailhistorysalelist.Rows[i]["BatchNo"].ToString()).ToList();
+                                List<JXC_Good_Sale> tmpsalelist = RtnInList.Where(item => item.GoodCode == dtRetailIdRetailhistorysalelist.Rows[i]["GoodCode"].ToString() && item.BatchNo == dtRetailIdRetailhistorysalelist.Rows[i]["BatchNo"].ToString() && (goodCodes == null || goodCodes.Count == 0 || goodCodes.Any(a => a.Key == item.GoodCode && a.Value == item.BatchNo))).ToList();
                                 if (tmpsalelist != null)
                                 {
                                     for (int j = 0; j < tmpsalelist.Count; j++)

@@ -388,10 +388,10 @@ DBFactory.CreateParameter("?MftDate", DbType.DateTime, DateTime.TryParse(RtnInLi
                     {
                         for (int i = 0; i < srcdata.Rows.Count; i++)
                         {
-                            // Every return row with the same GoodCode and BatchNo as a history row
+                            // Every return row kept by goodCodes with the same GoodCode and BatchNo as a history row
                             // adds its SaleNum back to that RetailSum and clears OperEndTime. Two
                             // return rows of one batch therefore add twice.
-                            var varinlist = RtnInList.Where(item => item.GoodCode == srcdata.Rows[i]["GoodCode"].ToString() && item.BatchNo == srcdata.Rows[i]["BatchNo"].ToString()).ToList();
+                            var varinlist = RtnInList.Where(item => item.GoodCode == srcdata.Rows[i]["GoodCode"].ToString() && item.BatchNo == srcdata.Rows[i]["BatchNo"].ToString() && (goodCodes == null || goodCodes.Count == 0 || goodCodes.Any(a => a.GoodCode == item.GoodCode && a.BatchNo == item.BatchNo && a.RowNum == item.RowNum))).ToList();
                             if (varinlist == null)
                                 continue;
                             for (int j = 0; j < varinlist.Count; j++)
@@ -400,7 +400,7 @@ DBFactory.CreateParameter("?MftDate", DbType.DateTime, DateTime.TryParse(RtnInLi
                                 var hissql = "update JXC_Good_RetailHistory  set OperEndTime=null,RetailSum=RetailSum+?SaleNum  where ID=?ID ";
                                 DbParameter[] hiserisparameters ={
                                DBFactory.CreateParameter("?SaleNum", DbType.Decimal,varinlist[j].SaleNum),
-						   DBFactory.CreateParameter("?ID",DbType.Int16, Convert.ToInt16(srcdata.Rows[i]["RetailId"].ToString().TrimEnd()))
+						   DBFactory.CreateParameter("?ID",DbType.Int32, Convert.ToInt32(srcdata.Rows[i]["RetailId"].ToString().TrimEnd()))
                             };
                                 SqlPara hissqlPara = new SqlPara();
                                 hissqlPara.sql = hissql;
