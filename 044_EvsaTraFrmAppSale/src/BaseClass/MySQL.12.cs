@@ -78,7 +78,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                         DBFactory.CreateParameter("?ChangeAmount",DbType.Decimal,shiftduty.ChangeAmount ),
                         DBFactory.CreateParameter("?PettyCash",DbType.Decimal,shiftduty.PettyCash ),
                         DBFactory.CreateParameter("?DifReason",DbType.String,shiftduty.DifReason ),
-                        DBFactory.CreateParameter("?ID",DbType.Int16,shiftduty.ShiftDutyID )
+                        DBFactory.CreateParameter("?ID",DbType.Int32,shiftduty.ShiftDutyID )
                                         };
             // True only when at least one row matched ID.
             return DBHelper.ExecuteNonQuery(sb.ToString(), CommandType.Text, parameters) > 0;
