@@ -502,7 +502,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 string sql = "select count(1) from jxc_b_member where State!=-1 and ID=?ID and Pwb=?Pwb";
                 DbParameter[] parm = 
                 {
-                    DBFactory.CreateParameter("?ID", DbType.Int16,MemberID),
+                    DBFactory.CreateParameter("?ID", DbType.Int32,MemberID),
                     DBFactory.CreateParameter("?Pwb", DbType.String,MemberPwb)
                 };
                 object cmdObj = DBHelper.ExecuteScalar(sql, CommandType.Text, parm);
@@ -582,7 +582,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             str.Append(" )a ");
             DbParameter[] parm = 
             {
-                DBFactory.CreateParameter("?MemberID", DbType.Int16,MemberID),
+                DBFactory.CreateParameter("?MemberID", DbType.Int32,MemberID),
                 DBFactory.CreateParameter("?GoodCode", DbType.String,GoodCode)
             };
             object cmdObj = DBHelper.ExecuteScalar(str.ToString(), CommandType.Text, parm);
@@ -618,7 +618,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             str.Append(" and TrdTime >=?TrdTime ");
             DbParameter[] parm = 
             {
-                DBFactory.CreateParameter("?MemberID", DbType.Int16,MemberID),
+                DBFactory.CreateParameter("?MemberID", DbType.Int32,MemberID),
                 DBFactory.CreateParameter("?GoodCode", DbType.String,GoodCode),
                  DBFactory.CreateParameter("?TrdTime", DbType.DateTime,DateTime.Now.AddDays(-DayNum))
             };
