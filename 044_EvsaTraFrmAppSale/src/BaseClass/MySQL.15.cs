@@ -54,12 +54,12 @@ namespace Evsatra.Frm.AppSale.BaseClass
         {
             StringBuilder SQL = new StringBuilder();
 
-            SQL.Append(" SELECT a.GoodCode,sum(Quantity) as PurNum ");
+            SQL.Append(" SELECT a.GoodCode,sum(SumQty) as PurNum ");
             SQL.Append(" from( ");
             // Each good has its own window: LastDay is now minus that good's MemberCount days, so
             // MemberCount 30 keeps the last 30 days of sales. A NULL MemberCount counts as 0, and
             // the window then starts at the current moment.
-            SQL.Append(" select a.GoodCode, Quantity, TrdTime, DATE_ADD(NOW(), INTERVAL - IFNULL(b.MemberCount, 0) DAY) as LastDay ");
+            SQL.Append(" select a.GoodCode, sum(Quantity) as SumQty, TrdTime, DATE_ADD(NOW(), INTERVAL - IFNULL(b.MemberCount, 0) DAY) as LastDay ");
             SQL.Append(" from JXC_Trd_SaleList a join jxc_good_baseinfo b ");
             SQL.Append(" on a.GoodCode = b.GoodCode ");
             SQL.Append(" where a.MemberID = ?MemberID ");
@@ -95,8 +95,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
             }
             SQL.Append(codeNames.Substring(1));
             SQL.Append(" ) ");
-            // Grouping on code, quantity and time before summing means sale rows that match on all
-            // three count once in PurNum.
+            // Rows are grouped on code, quantity and time with their quantities summed per group,
+            // so sale rows that match on all three each still count in PurNum.
             SQL.Append(" GROUP BY a.GoodCode, Quantity, TrdTime ");
             SQL.Append(" )a ");
             SQL.Append(" where TrdTime >= LastDay ");
@@ -694,10 +694,10 @@ namespace Evsatra.Frm.AppSale.BaseClass
             SQL.Append(" and IFNULL(MaxCreateCount,0)>IFNULL(CreatedCount,0) ");
             // PermitPay 'NO' admits any payment type; otherwise it must equal permitPayType.
             SQL.Append(" and (PermitPay='NO' or PermitPay=?PermitPay) ");
-            SQL.Append(" and CouponNo like ?CouponNo ");
+            SQL.Append(" and CouponNo = ?CouponNo ");
             paras = new DbParameter[]
             {
-                DBFactory.CreateParameter("?CouponNo",DbType.String,"%"+couponNo+"%"),
+                DBFactory.CreateParameter("?CouponNo",DbType.String,couponNo),
                 DBFactory.CreateParameter("?PermitPay",DbType.String,permitPayType)
             };
             jxc_trd_CouponMain model = DBHelper.ReaderToModel<jxc_trd_CouponMain>(SQL.ToString(), CommandType.Text, paras, null);
