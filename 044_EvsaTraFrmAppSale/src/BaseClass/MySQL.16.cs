@@ -622,9 +622,9 @@ namespace Evsatra.Frm.AppSale.BaseClass
             else
             {
                 lstSql.Add(GetSuspendMainSqlEdit(suspendMain, IsVirtualSale));
-                // The old lines are deleted right away. The main-row update and the new lines run
-                // later, in the single transaction below.
-                DeleteSuspendList(suspendMain.SpdSeqNo, IsVirtualSale);
+                // The old lines are deleted in the single transaction below, together with the
+                // main-row update and the new lines.
+                lstSql.Add(string.Format(" delete from {0} where SpdSeqNo=?SpdSeqNo ", IsVirtualSale ? "jxc_trd_virtualsuspendlist" : "jxc_trd_suspendlist"));
             }
             // Quantity and Payment are divided by zyrate, so it is held at 1 or more. For example,
             // SaleNum 30 with zyrate 3 stores a Quantity of 10.
@@ -672,7 +672,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
                 lstSql.Add(GetSuspendListSqlAdd(suspendList, IsVirtualSale));
             }
-            return DBHelper.ExecuteNonQueryTran(lstSql);
+            // Only the delete of an edit's old lines, the second statement, takes a parameter.
+            return DBHelper.ExecuteNonQueryTran(lstSql, lstSql.Select((sql, i) => !isAdd && i == 1 ? new DbParameter[] { DBFactory.CreateParameter("?SpdSeqNo", DbType.String, suspendMain.SpdSeqNo) } : null).ToList());
         }
 
         /// <summary>
