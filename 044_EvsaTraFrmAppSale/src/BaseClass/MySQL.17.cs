@@ -426,9 +426,9 @@ namespace Evsatra.Frm.AppSale.BaseClass
             sb.Append(" where a.State = 1 ");
             if (!string.IsNullOrWhiteSpace(keyword))
             {
-                sb.Append(" and (a.StoreName like ?keyword or a.DoCode like ?keyword or a.Remark like ?keyword) ");
+                sb.Append(" and ((a.StoreName like ?keyword or a.DoCode like ?keyword or a.Remark like ?keyword) ");
                 sb.Append(" or a.StoreCode in ( select DISTINCT StoreCode from jxc_good_storelist where");
-                sb.Append(" GoodCode like ?keyword or GoodBarCode like ?keyword or GoodName like ?keyword or ProductName like ?keyword or DoCode like ?keyword or Factory like ?keyword) ");
+                sb.Append(" GoodCode like ?keyword or GoodBarCode like ?keyword or GoodName like ?keyword or ProductName like ?keyword or DoCode like ?keyword or Factory like ?keyword)) ");
                 parameters = new DbParameter[] { DBFactory.CreateParameter("?keyword", DbType.String, "%" + keyword + "%") };
             }
             sb.Append(") t1 GROUP BY ID,StoreCode,StoreName,DoCode,FirstTime ,goodQty,Remark,State ,ChkTime ,AuditID ,AuditName ,ModifyID ,ModifyName ,ModifyTime ,MakerID ,MakerName ,MakerTime");
