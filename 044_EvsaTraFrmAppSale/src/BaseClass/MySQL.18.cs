@@ -403,7 +403,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                               from jxc_trd_salemain ");
             orderSql.Append(" where TrdTime BETWEEN '" + startDate.ToString("yyyy-MM-dd HH:mm:ss") + "' and '" + endDate.ToString("yyyy-MM-dd HH:mm:ss") + "' ");
 
-            if (!(string.IsNullOrWhiteSpace(goodName) && string.IsNullOrWhiteSpace(goodCode) && sellerId <= 0) || !string.IsNullOrWhiteSpace(saleNo))
+            if (!(string.IsNullOrWhiteSpace(goodName) && string.IsNullOrWhiteSpace(goodCode) && sellerId <= 0) || !string.IsNullOrWhiteSpace(saleNo) || !string.IsNullOrWhiteSpace(batchNo))
             {
                 orderSql.Append(@" and  SaleNo in (select DISTINCT SaleNo from jxc_trd_salelist where 1=1  ");
                 if (!string.IsNullOrWhiteSpace(goodCode))
@@ -449,7 +449,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                               from jxc_trd_rtninmain ");
             orderSql.Append(" where RtnTime BETWEEN '" + startDate.ToString("yyyy-MM-dd HH:mm:ss") + "' and '" + endDate.ToString("yyyy-MM-dd HH:mm:ss") + "' ");
 
-            if (!(string.IsNullOrWhiteSpace(goodName) && string.IsNullOrWhiteSpace(goodCode) && sellerId <= 0) || !string.IsNullOrWhiteSpace(saleNo))
+            if (!(string.IsNullOrWhiteSpace(goodName) && string.IsNullOrWhiteSpace(goodCode) && sellerId <= 0) || !string.IsNullOrWhiteSpace(saleNo) || !string.IsNullOrWhiteSpace(batchNo))
             {
                 orderSql.Append(@" and  RtnNo in (select DISTINCT RtnNo from jxc_trd_rtninlist where 1=1  ");
                 if (!string.IsNullOrWhiteSpace(goodCode))
