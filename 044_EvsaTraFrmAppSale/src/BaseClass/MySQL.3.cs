@@ -396,7 +396,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
         public List<JXC_S_User> GetUserList(int state=0)
         {
             List<JXC_S_User> list = new List<JXC_S_User>();
-            string strSql = @"select ID Value,UserName Text from JXC_S_User where state=" + state;
+            string strSql = @"select ID,UserName from JXC_S_User where state=" + state;
             strSql += @" order by ID ";
             list = DBHelper.ReaderToList<JXC_S_User>(strSql);
             return list;
