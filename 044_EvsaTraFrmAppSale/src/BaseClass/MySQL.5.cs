@@ -170,11 +170,10 @@ namespace Evsatra.Frm.AppSale.BaseClass
                         }
                         else
                         {
-                            // For a loose-unit line GradeRate multiplies and then divides, so
-                            // points come to SaleNum times the multiplier alone: 3 loose units on
-                            // a double day give 6. A GradeRate of 0 divides by 1 instead and gives
-                            // 0.
-                            jfj = main.SaleList[i].SaleNum * jfbl * jfbs_2 / (jfbl == 0 ? 1 : jfbl);
+                            // For a loose-unit line points are divided by RetailRate: 3 loose
+                            // units, RetailRate 3, GradeRate 1 on a double day give 2. A
+                            // RetailRate of 0 divides by 1 instead.
+                            jfj = main.SaleList[i].SaleNum * jfbl * jfbs_2 / ((decimal)main.SaleList[i].info.RetailRate == 0 ? 1 : (decimal)main.SaleList[i].info.RetailRate);
                         }
 
                     }
