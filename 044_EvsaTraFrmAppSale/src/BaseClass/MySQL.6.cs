@@ -354,7 +354,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
                     DbParameter[] parameterList2 = new DbParameter[]{
                     DBFactory.CreateParameter("?MonBalance",DbType.Decimal,PayAmt1),
-                    DBFactory.CreateParameter("?ID",DbType.Int16,main.MemberID)
+                    DBFactory.CreateParameter("?ID",DbType.Int32,main.MemberID)
                 };
 
                     SqlPara sqlPara2 = new SqlPara();
@@ -414,7 +414,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
                     DbParameter[] parameterList2 = new DbParameter[]{
                     DBFactory.CreateParameter("?MonBalance",DbType.Decimal,PayAmt2),
-                    DBFactory.CreateParameter("?ID",DbType.Int16,main.MemberID)
+                    DBFactory.CreateParameter("?ID",DbType.Int32,main.MemberID)
                 };
 
                     SqlPara sqlPara2 = new SqlPara();
@@ -472,7 +472,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
                     DbParameter[] parameterList2 = new DbParameter[]{
                     DBFactory.CreateParameter("?MonBalance",DbType.Decimal,PayAmt3),
-                    DBFactory.CreateParameter("?ID",DbType.Int16,main.MemberID)
+                    DBFactory.CreateParameter("?ID",DbType.Int32,main.MemberID)
                 };
 
                     SqlPara sqlPara2 = new SqlPara();
@@ -588,7 +588,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                     {
                         DbParameter[] parameterList2 = new DbParameter[]{
                         DBFactory.CreateParameter("?MonBalance",DbType.Decimal,item.Value),
-                        DBFactory.CreateParameter("?ID",DbType.Int16,main.MemberID)
+                        DBFactory.CreateParameter("?ID",DbType.Int32,main.MemberID)
                     };
 
                         SqlPara sqlPara2 = new SqlPara();
