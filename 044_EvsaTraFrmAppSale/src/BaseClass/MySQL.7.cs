@@ -138,7 +138,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                     sbUdIpInfo.Append(" Diagnosis = ?Diagnosis, ");
                     sbUdIpInfo.Append(" ReviewerId = ?ReviewerId, ");
                     sbUdIpInfo.Append(" ReviewerName = ?ReviewerName ");
-                    sbUdIpInfo.Append(" where SaleNo = ?SaleNo and Remark = '医生端生成' ");
+                    sbUdIpInfo.Append(" where SaleNo = ?SaleNo and Remark = ?Remark ");
                     DbParameter[] ips1 ={
                                  DBFactory.CreateParameter("?SaleNo", DbType.String, main.SM.SaleNo),
                                  DBFactory.CreateParameter("?ClientName", DbType.String, main.rcp.ClientName),
@@ -154,7 +154,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                  DBFactory.CreateParameter("?DoctID", DbType.Int16, main.rcp.DoctID),
                                  DBFactory.CreateParameter("?DoctName", DbType.String, main.rcp.DoctName),
                                  DBFactory.CreateParameter("?RcpContent", DbType.String, main.rcp.RcpContent),
-                                 DBFactory.CreateParameter("?Remark", DbType.String, main.rcp.Remark),
+                                 DBFactory.CreateParameter("?Remark", DbType.String, main.rcp.Remark ?? ""),
                                  DBFactory.CreateParameter("?DeployID", DbType.Int16, main.rcp.DeployID),
                                  DBFactory.CreateParameter("?DeployName", DbType.String, main.rcp.DeployName),
                                  DBFactory.CreateParameter("?PartyMemberID", DbType.String, main.rcp.PartyMemberID),
@@ -430,7 +430,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 sbSql.Append(" CurrIntegral=ifnull(CurrIntegral,0)+?Integral ,");
                 sbSql.Append(" EditTime=NOW() ,");
                 sbSql.Append(" RecentBuyTime=NOW() ");
-                sbSql.Append(" where ID=?ID ");
+                sbSql.Append(" where ID=?ID; ");
 
                 // On a return, the sale's points are negated before being added, so the member's
                 // totals go down by main.Integral.
@@ -443,10 +443,10 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                         };
 
                 string historyInsertSql = "insert into jxc_trd_memintegralhistory (ID ,MemID ,MemName ,ChangeIntegral ,TrdType ,SaleNo ,Remark ,OperaName ,OperaId ,OperaTime )"
-                                                + string.Format(" values('{0}',{1},?MemName,{2},0,?SaleNo,'消费',?OperaName,{3},'{4}'); ",
+                                                + string.Format(" values('{0}',{1},?MemName,{2},0,?SaleNo,'退货',?OperaName,{3},'{4}'); ",
                                                 Guid.NewGuid().ToString("N"),
                                                 main.MemberID,
-                                                main.Integral
+                                                decimal.Zero - main.Integral
                                                 , GlobalSale.LoginInfo.ID
                                                 , DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
