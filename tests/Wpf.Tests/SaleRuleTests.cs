@@ -86,6 +86,23 @@ namespace Wpf.Tests
         }
 
         [Fact]
+        public void OneSellersStatisticsTakeOffOnlyHisReturns()
+        {
+            DateTime day = new DateTime(2001, 1, 1);
+            string insert = "insert into jxc_trd_rtninlist (ID,RtnNo,RtnTime,TotalAmt,SellerID) values (?p0,?p1,?p2,?p3,?p4)";
+            Exec(insert, code + "1", code, day.AddHours(9), 10m, 90001);
+            Exec(insert, code + "2", code, day.AddHours(10), 7m, 90002);
+            try
+            {
+                Assert.Equal(10m, new MySQL().GetSaleStatistics(null, day, day.AddDays(1), -1, 90001).RtnInAmt);
+            }
+            finally
+            {
+                Exec("delete from jxc_trd_rtninlist where RtnNo=?p0", code);
+            }
+        }
+
+        [Fact]
         public void CheckoutCommitsOnlyWhileTheBatchHoldsTheQuantity()
         {
             Exec("insert into jxc_good_baseinfo (GoodCode,GoodName,GoodType) values (?p0,'追溯',0)", code);

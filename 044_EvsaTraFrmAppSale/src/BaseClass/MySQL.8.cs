@@ -139,12 +139,16 @@ namespace Evsatra.Frm.AppSale.BaseClass
             sbSql.Append(" ,0 as CommAmt ");
             sbSql.Append(",(CommLevelAmt)  as CommLevelAmt ");
             sbSql.Append(" from jxc_trd_rtninlist as rm ");
-            // Returns are filtered by RtnTime and, for the same duty types as the sales branch, by
-            // rm.SellerID against loginId. No bill-number pattern is applied to them.
-            sbSql.Append(" where rm.RtnTime BETWEEN ?BeginTime AND ?EndTime ");
+            // Returns are filtered by RtnTime, the ?RtnNo pattern, the seller and, for the same duty
+            // types as the sales branch, by the return slip's OperID against loginId.
+            sbSql.Append(" where rm.RtnTime BETWEEN ?BeginTime AND ?EndTime and rm.RtnNo LIKE ?RtnNo ");
+            if (sellerId > 0)
+            {
+                sbSql.Append(" and rm.SellerID =?SellerID ");
+            }
             if (loginId > 0 && (GlobalSale.GetInstance().ShiftDutyType < DCParam.ShiftDutyTypeStore || GlobalSale.GetInstance().ShiftDutyType == DCParam.ShiftDutyTypePharacist))
             {
-                sbSql.Append(string.Format(" and rm.SellerID ={0} ", loginId));
+                sbSql.Append(" and rm.RtnNo in (select RtnNo from jxc_trd_rtninmain where OperID =?LoginID) ");
             }
             sbSql.Append(" )a ");
             SaleStatistics first = null;
@@ -154,6 +158,8 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                       DBFactory.CreateParameter("?RtnNo",DbType.String,RtnNo),
                                       DBFactory.CreateParameter("?BeginTime",DbType.DateTime,BeginTime),
                                       DBFactory.CreateParameter("?EndTime",DbType.DateTime,EndTime),
+                                      DBFactory.CreateParameter("?SellerID",DbType.Int32,sellerId),
+                                      DBFactory.CreateParameter("?LoginID",DbType.Int32,loginId),
                                   };
             // A missing row yields an empty SaleStatistics, so this method never returns null.
             first = DBHelper.ReaderToModel<SaleStatistics>(sbSql.ToString(), CommandType.Text, parms);
@@ -354,7 +360,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             sbSql.Append(" select ");
             sbSql.Append(" a.ID,c.SaleNo,a.GoodCode,a.GoodName,BatchNo,Quantity as SaleNum,a.IsRetail as IsCanRetail,b.GoodType,");
             sbSql.Append(" (CASE when a.IsRetail=1 THEN RetailPrice ELSE SalePrice END) as SalePrice,a.Unit, ");
-            sbSql.Append(" FORMAT(a.oldprice/a.price*100,2) as zk,a.FPrice as zkdj,(a.FPrice*Quantity) as xj,a.MonType as Remark,a.MftDate,a.UsefulDate,a.Cost,a.Integral, ");
+            sbSql.Append(" FORMAT(a.price/a.oldprice*100,2) as zk,a.FPrice as zkdj,(a.FPrice*Quantity) as xj,a.MonType as Remark,a.MftDate,a.UsefulDate,a.Cost,a.Integral, ");
             sbSql.Append("  a.CommLevel,a.CommLevelMethod,a.CommLevelQty,format(a.CommLevelAmt,2) as CommLevelAmt,a.CommLevelMoney, ");
             sbSql.Append(" a.SellerID,a.SellerName,c.PayNo,b.SBNo,a.ABCState,a.EpidemicManageType,a.Factory ,b.IsMultiplyIntegral,b.ABCState,c.MemberName,c.MemberCardNo");
             sbSql.Append(" FROM jxc_trd_salemain c join  jxc_trd_salelist a ON c.SaleNo=a.SaleNo ");
