@@ -385,7 +385,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
                         if (!GlobalSale.GetInstance().POSaleIsShowStaleGoods)
                         {
-                            sbSql.Append(" where  a.State=1 and b.Status=1 and ((UsefulDate >?UsefulDate or UsefulDate is null or UsefulDate = '') or a.GoodType=1) and (a.RetailBarCode like ?GoodCode or a.ApvNo like ?GoodCode or a.GoodCode like ?GoodCode or a.ArticleNumber like ?GoodCode or GoodBarCode like ?GoodCode or GoodName like ?GoodCode or DoCode  like ?GoodCode)  ");
+                            sbSql.Append(" where  a.State=1 and (b.Status=1 or a.GoodType = 7) and ((UsefulDate >?UsefulDate or UsefulDate is null or UsefulDate = '') or a.GoodType=1) and (a.RetailBarCode like ?GoodCode or a.ApvNo like ?GoodCode or a.GoodCode like ?GoodCode or a.ArticleNumber like ?GoodCode or GoodBarCode like ?GoodCode or GoodName like ?GoodCode or DoCode  like ?GoodCode)  ");
                         }
                         else
                         {
