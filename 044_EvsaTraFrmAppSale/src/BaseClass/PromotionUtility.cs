@@ -53,9 +53,9 @@ namespace Evsatra.Frm.AppSale.BaseClass
                     // A GoodCode of "###" marks a money-off row, not a gift.
                     if (gifts.Where(a => a.GoodCode == "###").Any())
                     {
-                        // The amount taken off is the xj of every returned row. If the rows total
+                        // The amount taken off is the xj of every "###" row. If those rows total
                         // 10, Payment 100 becomes 90, and both favourable amounts rise by 10.
-                        var sum = gifts.Sum(a => a.xj);
+                        var sum = gifts.Where(a => a.GoodCode == "###").Sum(a => a.xj);
                         msg.Append($"该单符合满减,整单送去[{sum}]");
                         saleMsg.SM.Payment -= sum;
                         saleMsg.SM.OrderFavorableAmt += sum;
