@@ -540,11 +540,13 @@ namespace Evsatra.Frm.AppSale
         /// <returns></returns>
         public static DbDataReader ExecuteReader(string cmdText, CommandType cmdType, DbParameter[] paras,DbTransaction tran=null)
         {
-            DbConnection connection = DBFactory.CreateConnection();
+            DbConnection connection = tran != null ? tran.Connection : DBFactory.CreateConnection();
             DbCommand cmd = DBFactory.CreateCommand(connection, cmdText, cmdType, paras);
             if (tran != null)
                 cmd.Transaction = tran;
             cmd.CommandTimeout = 3000;
+            if (tran != null)
+                return cmd.ExecuteReader();
             connection.Open();           
             return cmd.ExecuteReader(CommandBehavior.CloseConnection);
         }
