@@ -130,18 +130,18 @@ namespace Evsatra.Base.Utility
                 // The value is everything after the first '='. With no '=', IndexOf returns -1, so
                 // the whole item becomes the value.
                 var s = item.Substring(item.IndexOf('=') + 1);
+                var key = item.IndexOf('=') >= 0 ? item.Substring(0, item.IndexOf('=')) : item;
                 // Keys are matched by lower-case substring in this order: port, then "data
-                // source", then database. The first match wins, and the check covers the whole
-                // item, value included.
-                if (item.ToLower().Contains("port"))
+                // source", then database. The first match wins, and only the key is checked.
+                if (key.ToLower().Contains("port"))
                 {
                     this.Port = s;
                 }
-                else if (item.ToLower().Contains("data source"))
+                else if (key.ToLower().Contains("data source"))
                 {
                     this.hostName = s;
                 }
-                else if (item.ToLower().Contains("database"))
+                else if (key.ToLower().Contains("database"))
                 {
                     this.dbName = s;
                 }

@@ -79,7 +79,7 @@ namespace Evsatra.Frm.AppSale
         }
 
         /// <summary>
-        /// Splits on ';' and matches each lowercased entry by substring, in the order port, data
+        /// Splits on ';' and matches each lowercased entry's key by substring, in the order port, data
         /// source, database, user id. The first match wins. Any other key, including a password, is
         /// ignored.
         /// </summary>
@@ -92,19 +92,20 @@ namespace Evsatra.Frm.AppSale
                 {
                      //[key]=[value];
                     var val = item.Substring(item.IndexOf('=') + 1);  
-                    if (item.ToLower().Contains("port"))
+                    var key = item.IndexOf('=') >= 0 ? item.Substring(0, item.IndexOf('=')) : item;
+                    if (key.ToLower().Contains("port"))
                     {
                         Port = val;
                     }
-                    else if(item.ToLower().Contains("data source"))
+                    else if(key.ToLower().Contains("data source"))
                     {
                         hostName = val;
                     }
-                    else if (item.ToLower().Contains("database"))
+                    else if (key.ToLower().Contains("database"))
                     {
                         dbName = val;
                     }
-                    else if (item.ToLower().Contains("user id"))
+                    else if (key.ToLower().Contains("user id"))
                     {
                         // A user id of "user" keeps the current str1.
                         if(val!="user")

@@ -66,13 +66,14 @@ namespace EvsaTra.Elralor.Manager.Launch {
             foreach (var item in connStrArray) {
                 if (!string.IsNullOrEmpty(item)) {
                     var itemArr = item.Substring(item.IndexOf('=') + 1);
-                    if (item.ToLower().Contains("port")) {
+                    var key = item.IndexOf('=') >= 0 ? item.Substring(0, item.IndexOf('=')) : item;
+                    if (key.ToLower().Contains("port")) {
                         this.Port = itemArr;
                     }
-                    else if (item.ToLower().Contains("data source")) {
+                    else if (key.ToLower().Contains("data source")) {
                         this.hostName = itemArr;
                     }
-                    else if (item.ToLower().Contains("database")) {
+                    else if (key.ToLower().Contains("database")) {
                         this.dbName = itemArr;
                     }
                 }

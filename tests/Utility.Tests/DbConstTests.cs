@@ -17,6 +17,15 @@ namespace Utility.Tests
         }
 
         [Fact]
+        public void ValueHoldingThePortKeyIsNoPort()
+        {
+            DbConst db = new DbConst();
+            db.InitDbConst("Data Source=127.0.0.1;Port=3306;Database=jxc_import");
+            Assert.Equal("3306", db.Port);
+            Assert.Equal("jxc_import", db.DbName);
+        }
+
+        [Fact]
         public void KeysMissingFromConnStrKeepDefaults()
         {
             DbConst db = new DbConst();
