@@ -66,6 +66,19 @@ namespace EvsaTra.Elralor.Manager.Main
             };
         }
 
+        /// <summary>
+        /// 窗体关闭后跳过界面更新
+        /// </summary>
+        private void SafeInvoke(Control ctl, Action act)
+        {
+            try
+            {
+                if (!ctl.IsDisposed && ctl.IsHandleCreated) ctl.Invoke(act);
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
+        }
+
         private void DownMainApp()
         {
             // A background thread keeps Load from blocking the window while files download.
@@ -88,18 +101,18 @@ namespace EvsaTra.Elralor.Manager.Main
                         // is marshalled to the UI thread with Invoke.
                         try
                         {
-                        pbMain.Invoke(new Action(() =>
+                        SafeInvoke(pbMain, new Action(() =>
                         {
                             // Maximum must be set before Value, because ProgressBar throws when
                             // Value exceeds Maximum and the total can grow between callbacks.
                             pbMain.Maximum = totalCount;
                             pbMain.Value = currCount;
                         }));
-                        lblCurrDownCount.Invoke(new Action(() =>
+                        SafeInvoke(lblCurrDownCount, new Action(() =>
                         {
                             lblCurrDownCount.Text = string.Format("已下载文件数/总文件数：{0}/{1}", currCount, totalCount);
                         }));
-                        lblDownRate.Invoke(new Action(() =>
+                        SafeInvoke(lblDownRate, new Action(() =>
                         {
                             // Floating-point ratio, for example 3 of 8 files gives 37.50%. A
                             // totalCount of 0 gives NaN text instead of an exception.
@@ -121,7 +134,7 @@ namespace EvsaTra.Elralor.Manager.Main
                 {
                     try
                     {
-                    this.Invoke(new Action(() =>
+                    SafeInvoke(this, new Action(() =>
                     {
                         /*直接更新*/
                         lblDownRate.Text = "100%";
