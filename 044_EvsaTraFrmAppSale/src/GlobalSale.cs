@@ -2830,9 +2830,9 @@ namespace Evsatra.Frm.AppSale
                     }
                     else
                     {
-                        // Only these two names are unescaped on read. A stored C:\\a\\b comes back
+                        // Only these three names are unescaped on read. A stored C:\\a\\b comes back
                         // as C:\a\b, which undoes the doubling done in UpdateList.
-                        if (dp.ColumnName == "MCDBuildFilePath" || dp.ColumnName == "MCDefaultPath")
+                        if (dp.ColumnName == "MCDBuildFilePath" || dp.ColumnName == "MCDefaultPath" || dp.ColumnName == "ExtensionProgramPath")
                         {
                             returnValue = dp.ColumnValue.ToString().Replace(@"\\", @"\");
                         }

@@ -103,6 +103,26 @@ namespace Wpf.Tests
         }
 
         [Fact]
+        public void ExtensionProgramPathKeepsItsBackslashesAcrossARestart()
+        {
+            GlobalSale gs = GlobalSale.GetInstance();
+            string path = gs.ExtensionProgramPath;
+            try
+            {
+                gs.ExtensionProgramPath = @"C:\a\b.exe";
+                gs.UpdateList("ExtensionProgramPath");
+                // a restart reads the settings table again
+                GlobalSale read = (GlobalSale)Activator.CreateInstance(typeof(GlobalSale), true);
+                Assert.Equal(@"C:\a\b.exe", read.ExtensionProgramPath);
+            }
+            finally
+            {
+                gs.ExtensionProgramPath = path;
+                gs.UpdateList("ExtensionProgramPath");
+            }
+        }
+
+        [Fact]
         public void CheckoutCommitsOnlyWhileTheBatchHoldsTheQuantity()
         {
             Exec("insert into jxc_good_baseinfo (GoodCode,GoodName,GoodType) values (?p0,'追溯',0)", code);
