@@ -195,11 +195,9 @@ namespace Evsatra.Frm.AppSale
                                                 var config = my.GetPaySetting(0);
                                                 SettlementMode modelan = new SettlementMode();
                                                 modelan.app = config.out_sub_mch_id;
-                                                // This route builds its own out-trade number with a
-                                                // fresh random suffix. The number sent for payment
-                                                // can therefore differ from the trade_no used when
-                                                // posting the balance.
-                                                modelan.outTradeNo = book_id + new Random().Next(100, 999).ToString();
+                                                // This route sends trade_no as its out-trade number,
+                                                // the same number used when posting the balance.
+                                                modelan.outTradeNo = trade_no;
 
                                                 modelan.barcode = ww.PayCode;
                                                 modelan.amount = money;
@@ -239,10 +237,9 @@ namespace Evsatra.Frm.AppSale
                                             }
                                             else
                                             {
-                                                // This route also sends its own randomly suffixed
-                                                // number. A null result or any non-zero Code counts
-                                                // as a failure.
-                                                var divRet = api.PayMoney(ww.PayCode, book_id + new Random().Next(100, 999).ToString(), title, money, paytype, null);
+                                                // This route also sends trade_no. A null result or
+                                                // any non-zero Code counts as a failure.
+                                                var divRet = api.PayMoney(ww.PayCode, trade_no, title, money, paytype, null);
                                                 if (divRet == null || divRet.Code != 0)
                                                 {
                                                     ShowError("支付失败!!\n错误描述:" + divRet?.Message);
