@@ -45,6 +45,7 @@ namespace Evsatra.Frm.AppSale
                     ISTopOutBatch = true;
                 }
 
+                ErrorShl = current.SaleNum;
                 DataTable dt_batchno = my.GetBatchNoStkQty(current.GoodCode, current.BatchNo, ISTopOutBatch);
 
                 JXC_Good_BaseInfo good = my.GetModelGood(current.GoodCode);
@@ -99,6 +100,7 @@ namespace Evsatra.Frm.AppSale
                         b.xj = b.zkdj * b.SaleNum;
                         b.SafeCodes = current.SafeCodes;
                         ls_batchno.Add(b);
+                        ErrorShl = 0;
                         return ls_batchno;
                     }
                     ErrorShl = -99;
@@ -215,6 +217,7 @@ namespace Evsatra.Frm.AppSale
                     b.xj = b.zkdj * b.SaleNum;
                     b.SafeCodes = current.SafeCodes;
                     ls_batchno.Add(b);
+                    ErrorShl = shl;
                     // Stop as soon as the quantity is covered, so later batches get no
                     // zero-quantity lines.
                     if (shl == 0)
@@ -228,7 +231,7 @@ namespace Evsatra.Frm.AppSale
             }
             catch (Exception ex)
             {
-                // On an exception, ErrorShl stays 0 and the lines built so far are returned.
+                // On an exception, ErrorShl keeps the quantity not yet allocated and the lines built so far are returned.
                 ErrorHandler.LogError(MethodBase.GetCurrentMethod().Name, "", ex, false);
             }
             return ls_batchno;
@@ -459,11 +462,12 @@ namespace Evsatra.Frm.AppSale
         {
             try
             {
-                // No Tag means no member is chosen yet, so the card box text is searched, from the
-                // current pager page.
+                // No Tag means no member is chosen yet, so the card box text is searched, from
+                // page 1.
                 if (labName.Tag == null)
                 {
                     queryMemberWhere = "%" + txtMemNo.Text.TrimEnd() + "%";
+                    pager.PageIndex = 1;
                     int cont = LoadMemberListData();
                     if (cont > 0)
                     {
@@ -852,8 +856,8 @@ namespace Evsatra.Frm.AppSale
                 TL = TL - 10;
                 e.Graphics.DrawString("医生：", fNormal, drawBrush1, LL, TL);//Point 坐标
                 rect = new System.Drawing.Rectangle(LL + 45, TL, 70, 20);
-                // txt_OutDoct is used only when the combo text is null.
-                e.Graphics.DrawString(this.cmbRcpDoct.Text?.Trim() ?? txt_OutDoct.Text, fNormal, drawBrush2, rect);
+                // txt_OutDoct is used only when the combo text is empty.
+                e.Graphics.DrawString(string.IsNullOrWhiteSpace(this.cmbRcpDoct.Text) ? txt_OutDoct.Text : this.cmbRcpDoct.Text.Trim(), fNormal, drawBrush2, rect);
                 e.Graphics.DrawLine(big_pen, new System.Drawing.PointF(LL + 45, TL + 20), new System.Drawing.PointF(LL + 115, TL + 20));//画直线
 
                 TL = TL + 20;
