@@ -369,8 +369,7 @@ namespace Evsatra.Frm.AppSale
                             {
 
                                 int intStart = this.txt_Rebate.SelectionStart;
-                                this.txt_Rebate.Text = this.txt_Rebate.Text.Remove(intStart, this.txt_Rebate.SelectionLength);
-                                this.txt_Rebate.Text = this.txt_Rebate.Text.Insert(intStart == 0 ? 1 : intStart, btn.Content.ToString().TrimEnd());
+                                this.txt_Rebate.Text = this.txt_Rebate.Text.Remove(intStart, this.txt_Rebate.SelectionLength).Insert(intStart, btn.Content.ToString().TrimEnd());
                             }
 
                             // The caret moves to the end, so the next key appends. The Text change
@@ -388,8 +387,7 @@ namespace Evsatra.Frm.AppSale
                             {
 
                                 int intStart = this.txt_RebatePrice.SelectionStart;
-                                this.txt_RebatePrice.Text = this.txt_RebatePrice.Text.Remove(intStart, this.txt_RebatePrice.SelectionLength);
-                                this.txt_RebatePrice.Text = this.txt_RebatePrice.Text.Insert(intStart == 0 ? 1 : intStart, btn.Content.ToString().TrimEnd());
+                                this.txt_RebatePrice.Text = this.txt_RebatePrice.Text.Remove(intStart, this.txt_RebatePrice.SelectionLength).Insert(intStart, btn.Content.ToString().TrimEnd());
                             }
 
                             this.txt_RebatePrice.SelectionStart = this.txt_RebatePrice.Text.Length;
@@ -408,8 +406,7 @@ namespace Evsatra.Frm.AppSale
                             {
 
                                 int intStart = this.txt_Number.SelectionStart;
-                                this.txt_Number.Text = this.txt_Number.Text.Remove(intStart, this.txt_Number.SelectionLength);
-                                this.txt_Number.Text = this.txt_Number.Text.Insert(intStart == 0 ? 1 : intStart, btn.Content.ToString().TrimEnd());
+                                this.txt_Number.Text = this.txt_Number.Text.Remove(intStart, this.txt_Number.SelectionLength).Insert(intStart, btn.Content.ToString().TrimEnd());
                             }
 
                             this.txt_Number.SelectionStart = this.txt_Number.Text.Length;
