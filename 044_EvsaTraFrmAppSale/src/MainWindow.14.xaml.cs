@@ -100,6 +100,7 @@ namespace Evsatra.Frm.AppSale
                     gggg.Error = listGoods[i].Error;
                     gggg.glGift = listGoods[i].glGift;
                     gggg.GradeRate = listGoods[i].GradeRate;
+                    gggg.RetailRate = listGoods[i].RetailRate;
                     gggg.GoodCode = listGoods[i].GoodCode;
                     gggg.GoodName = listGoods[i].GoodName;
                     gggg.ID = listGoods[i].ID;
@@ -159,8 +160,6 @@ namespace Evsatra.Frm.AppSale
                         if (nGoodType == 5)
                         {
                             decGoodIncrease = salegoodlist[i].SaleNum * decMultiple - salegoodlist[i].SaleNum;
-                            decDisconutPayAmt += decGoodIncrease * Math.Round(salegoodlist[i].zkdj, GlobalSale.GetInstance().PrcDcPlaceDigit);
-                            decPayAmt += decGoodIncrease * Math.Round(salegoodlist[i].SalePrice, GlobalSale.GetInstance().PrcDcPlaceDigit);
                         }
 
                         if (decGoodIncrease > 0)
@@ -204,6 +203,8 @@ namespace Evsatra.Frm.AppSale
                                     }
                                 }
                                 #endregion
+                                decDisconutPayAmt += decGoodIncrease * Math.Round(salegoodlist[i].zkdj, GlobalSale.GetInstance().PrcDcPlaceDigit);
+                                decPayAmt += decGoodIncrease * Math.Round(salegoodlist[i].SalePrice, GlobalSale.GetInstance().PrcDcPlaceDigit);
                             }
                         }
                     }
