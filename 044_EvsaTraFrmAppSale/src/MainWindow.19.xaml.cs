@@ -143,6 +143,10 @@ namespace Evsatra.Frm.AppSale
 				// any earlier lookup of the same name and maker are merged into one table.
 				if (System.Linq.Enumerable.Any<ChainGoodCatch>(cacheChainGoodList, sameGood))
 				{
+					if (threadQueryChain != null && threadQueryChain.ThreadState != ThreadState.Aborted)
+					{
+						threadQueryChain.Abort();
+					}
 					DataTable dt = null;
 					foreach (ChainGoodCatch chainGoodItem in System.Linq.Enumerable.Where<ChainGoodCatch>(cacheChainGoodList, sameGood))
 					{
@@ -737,8 +741,8 @@ namespace Evsatra.Frm.AppSale
 			decimal exchangIntegral = default(decimal);
 			presentMoney = StringExt.ToSafeDecimal(txt_GiveMoney.Text);
 			// The money is divided by the rate. For example, rate 100 and 250 give 2.5. A rate of
-			// zero throws here.
-			exchangIntegral = presentMoney / (decimal)exchangRate;
+			// zero gives 0.
+			exchangIntegral = exchangRate == 0 ? 0m : presentMoney / (decimal)exchangRate;
 			txt_IntegralMoney.Text = StringExt.ToSafeString(exchangIntegral);
 		}
 
