@@ -152,10 +152,12 @@ namespace Evsatra.Frm.AppSale
                     EnableNotifyMenuItem("更新表结构", false);
                     // The schema update runs on a background thread, and IsBackground lets the
                     // process exit while it is still running. The catch below sees only errors
-                    // raised before the thread starts. Errors inside the thread are not caught
-                    // here.
+                    // raised before the thread starts. Errors inside the thread are logged there
+                    // and the menu item is enabled again.
                     new Thread(() =>
                     {
+                      try
+                      {
                         string exec = Assembly.GetExecutingAssembly().Location;
                         FileVersionInfo vi = FileVersionInfo.GetVersionInfo(exec);
                         string execVersion = vi.FileVersion;
@@ -171,6 +173,15 @@ namespace Evsatra.Frm.AppSale
                         notifyIcon.Text = "药精灵智慧药房管理系统(销售端)";
                         notifyIcon.ShowBalloonTip(3000, "数据更新", "表结构更新已完成！", System.Windows.Forms.ToolTipIcon.Warning);
                         EnableNotifyMenuItem("更新表结构", true);
+                      }
+                      catch (Exception ex)
+                      {
+                        ErrorHandler.LogError("MenuUpdateTableSchema_OnClick", "更新表结构", ex);
+                        notifyIcon.Icon = global::Evsatra.Frm.AppSale.Properties.Resources.logo;
+                        notifyIcon.Text = "药精灵智慧药房管理系统(销售端)";
+                        notifyIcon.ShowBalloonTip(3000, "数据更新", "表结构更新出错！", System.Windows.Forms.ToolTipIcon.Error);
+                        EnableNotifyMenuItem("更新表结构", true);
+                      }
                     })
                     { IsBackground = true }.Start();
 
