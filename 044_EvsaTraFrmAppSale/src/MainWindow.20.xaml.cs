@@ -148,7 +148,7 @@ namespace Evsatra.Frm.AppSale
                         getaRcp.Nation = txt_emNation.Text;
                         getaRcp.Address = txt_emAddr.Text;
                         getaRcp.Community = txt_emCommunity.Text;
-                        Card_panl.Visibility = Visibility.Collapsed;
+                        Epidemic_panl.Visibility = Visibility.Collapsed;
                         masklayer.Visibility = Visibility.Collapsed;
 
                         txt_emIDCard.Text = string.Empty;
@@ -234,6 +234,7 @@ namespace Evsatra.Frm.AppSale
                 if (CheckOutRelust.Visibility == Visibility.Visible)
                 {
                     SaleGood.ItemsSource = null;
+                    dgSaleGood = new ObservableCollection<JXC_Good_Sale>();
                     CheckOutRelust.Visibility = Visibility.Collapsed;
                 }
 
