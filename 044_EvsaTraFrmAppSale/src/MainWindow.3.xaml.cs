@@ -437,8 +437,12 @@ namespace Evsatra.Frm.AppSale
             if (e != null && (e.Key == Key.Up || e.Key == Key.Down) && this.SaleGood.Items.Count > 0)
             {
                 this.SaleGood.SelectedItem = this.SaleGood.Items[this.SaleGood.Items.Count - 1];
+                this.SaleGood.ScrollIntoView(this.SaleGood.SelectedItem);
+                this.SaleGood.UpdateLayout();
                 DataGridRow selectRow = (DataGridRow)this.SaleGood.ItemContainerGenerator.ContainerFromIndex(this.SaleGood.Items.Count - 1);
+                if (selectRow == null) return;
                 DataGridCellsPresenter presenter = GetVisualChild<DataGridCellsPresenter>(selectRow);
+                if (presenter == null) return;
                 presenter.Focus();
                 DataGridCell cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(0);
                 cell.Focus();
@@ -525,7 +529,7 @@ namespace Evsatra.Frm.AppSale
                     }, receivedGiftIds);
                     var result = win.ShowDialog();
 
-                    // 如果用户已经不再需要某个赠品，则应该将对应的赠品销售行数量归零
+                    // 如果用户已经不再需要某个赠品，则应该将对应的赠品销售行移除
                     foreach (DataRow item in giftData.Rows)
                     {
                         string goodCode = item["GiftCode"]?.ToString();
@@ -536,6 +540,7 @@ namespace Evsatra.Frm.AppSale
                         {
                             var sale = list.First(x => x.GoodCode == goodCode && x.IsGift == "是");
                             sale.SaleNum = 0;
+                            list.Remove(sale);
                         }
                     }
 
@@ -590,6 +595,7 @@ namespace Evsatra.Frm.AppSale
                             gs.RetailRate = int.Parse(dtGift.Rows[i]["RetailRate"]?.ToString() ?? "0");
 
                             bool.TryParse(dtGift.Rows[i]["GiftIsRetail"]?.ToString() ?? "false", out var isGiftRetail);
+                            isGiftRetail = isGiftRetail || gs.IsCanRetail;
                             if (isGiftRetail)
                             {
                                 // A loose-unit gift is refused only when neither the free loose
