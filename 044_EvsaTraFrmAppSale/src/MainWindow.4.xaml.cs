@@ -279,7 +279,6 @@ namespace Evsatra.Frm.AppSale
                                             decimal MaxSaleQty = Math.Ceiling(moss / retailRate);
                                             saleStkQty.SurplusStkQty = saleStkQty.SurplusStkQty - MaxSaleQty;
                                             saleStkQty.SplitRetailStkQty = MaxSaleQty;
-                                            saleStkQty.SaleRetailStkQty = listSalePriceNum[i].SaleNum;
                                             saleStkQty.SurplusRetailStkQty = (saleStkQty.SurplusRetailStkQty + (MaxSaleQty * retailRate)) - listSalePriceNum[i].SaleNum;
                                         }
                                         goodSale.GradeRate = (decimal)(saleStkQty == null ? 0 : (saleStkQty.Info == null ? 0 : saleStkQty.Info.GradeRate));
@@ -551,7 +550,6 @@ namespace Evsatra.Frm.AppSale
                                         decimal MaxSaleQty = Math.Ceiling(moss / retailRate);
                                         saleStkQty.SurplusStkQty = saleStkQty.SurplusStkQty - MaxSaleQty;
                                         saleStkQty.SplitRetailStkQty = MaxSaleQty;
-                                        saleStkQty.SaleRetailStkQty = Num;
                                         saleStkQty.SurplusRetailStkQty = (saleStkQty.SurplusRetailStkQty + (MaxSaleQty * retailRate)) - Num;
                                     }
                                     goodSale.GradeRate = (decimal)(saleStkQty == null ? 0 : (saleStkQty.Info == null ? 0 : saleStkQty.Info.GradeRate));

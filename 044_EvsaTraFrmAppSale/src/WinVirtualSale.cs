@@ -487,7 +487,6 @@ namespace Evsatra.Frm.AppSale
                                     decimal chcf = Math.Ceiling(Num1 / sj);
                                     CurrStkQty.SurplusStkQty -= chcf;
                                     CurrStkQty.SplitRetailStkQty = chcf;
-                                    CurrStkQty.SaleRetailStkQty = salePriceNums[i].SaleNum;
                                     CurrStkQty.SurplusRetailStkQty += chcf * sj - salePriceNums[i].SaleNum;
                                 }
                                 #endregion 
