@@ -169,7 +169,7 @@ namespace Evsatra.Frm.AppSale
                 DateTime.TryParse(dstarttimenew.ToString("yyyy-MM-dd") + " 0:00:00", out dstartTime);
                 DateTime.TryParse(dendtimenew.ToString("yyyy-MM-dd") + " 23:59:59", out dendTime);
                 dstartTime = new DateTime(dstartTime.Year, dstartTime.Month, dstartTime.Day);
-                dendTime = new DateTime(dendTime.Year, dendTime.Month, dendTime.Day);
+                dendTime = new DateTime(dendTime.Year, dendTime.Month, dendTime.Day, dendTime.Hour, dendTime.Minute, dendTime.Second);
                 decimal cLmtPurcQty = CurrStkQty.Info.LmtPurcQty;//剩余销售数量（单位：零售）
                 decimal cSaleQty = CurrStkQty.SaleSStkQty;//当前销售数量（单位：零售）
                 // In retail mode the limit and the cart quantity are both in retail units.
@@ -505,7 +505,7 @@ namespace Evsatra.Frm.AppSale
                             }
                             else
                             {
-                                decimal avalues = zkzje / (sumje == 0 ? 1 : sumje);
+                                decimal avalues = zkzje * curResult / (sumje == 0 ? 1 : sumje);
                                 avalue = avalue + avalues;
                                 listsale[i].Integral = (curResult - avalues) * listsale[i].GradeRate * itemIntegralRate;
                             }
