@@ -215,7 +215,7 @@ namespace Evsatra.Frm.AppSale
                                 RCPDetail.ItemsSource = null;
                                 RCPDetail.ItemsSource = dt0;
 
-                                if (IsDoctorSuspend && multiple >= 1 && !string.IsNullOrEmpty(list.rcp.ZyUseage))
+                                if (IsDoctorSuspend && multiple >= 1 && !string.IsNullOrEmpty(list.rcp?.ZyUseage))
                                 {
                                     RCPDetail.Visibility = Visibility.Collapsed;
                                     RCPDetail_GD.Visibility = Visibility.Visible;
