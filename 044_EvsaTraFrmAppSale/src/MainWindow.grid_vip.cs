@@ -245,6 +245,10 @@ namespace Evsatra.Frm.AppSale
                                             }
                                             SaleGood.ItemsSource = Sales;
                                             SumAmt(Sales);
+                                            if (!string.IsNullOrEmpty(addGiftMsg))
+                                            {
+                                                continue;
+                                            }
                                             // Only priced gifts change the totals. For qty 2, sale
                                             // price 30 and gift price 5: due +60, favorable +50,
                                             // payment +10.
