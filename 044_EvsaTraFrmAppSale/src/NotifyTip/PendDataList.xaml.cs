@@ -130,10 +130,10 @@ namespace Evsatra.Frm.AppSale.NotifyTip
                 // quotes of the LIKE pattern.
                 sqlWhere += " and SaleNo like '%" + this.TxtSerach.Text.Replace("\\", "\\\\").Replace("'", "''") + "%'";
             }
-            // The date filter applies only when the start is strictly before the end. It is
-            // skipped for the same day or an unset picker, because a comparison with null is
+            // The date filter applies only when the start is not after the end. It is
+            // skipped for an unset picker, because a comparison with null is
             // false.
-            if (dtpDateS.SelectedDate < dtpDateE.SelectedDate)
+            if (dtpDateS.SelectedDate <= dtpDateE.SelectedDate)
             {
                 sqlWhere += " and TrdTime between '" + dtpDateS.SelectedDate.Value.ToString("yyyy-MM-dd 00:00:00") + "' and '" + dtpDateE.SelectedDate.Value.ToString("yyyy-MM-dd 23:59:59") + "'";
             }
@@ -158,6 +158,7 @@ namespace Evsatra.Frm.AppSale.NotifyTip
             else
             {
                 // An empty page shows as 0 in the label, for example "0/0".
+                dgv_OrderList.ItemsSource = null;
                 PageIndex = 0;
             }
             labPage.Text = string.Format("{0}/{1}", PageIndex, PageCount);
