@@ -77,8 +77,8 @@ namespace Evsatra.Frm.AppSale
                 MemberYear.Text = men.Birthday.Year.ToString();
                 MemberMouth.Text = men.Birthday.Month.ToString();
                 MemberDay.Text = men.Birthday.Day.ToString();
-                // PhoneNo is shown when present, otherwise MobileNo. Saving writes the box only to
-                // MobileNo.
+                // PhoneNo is shown when present, otherwise MobileNo. Saving writes the box back to
+                // the same field.
                 MemberPhone.Text = string.IsNullOrEmpty(men.PhoneNo) ? men.MobileNo : men.PhoneNo;
                 // Card type codes are 1 = PT, 2 = DZ, 3 = LR, 4 = TS, the same mapping GetCarType
                 // returns. Any other value leaves the XAML default (PT) checked, so saving again
@@ -115,6 +115,7 @@ namespace Evsatra.Frm.AppSale
                 MemberAdd.Text = men.Address?.TrimEnd();
                 MemberPwb.Text = men.Pwb?.TrimEnd();
                 MemberCertificateNo.Text = (men.CertificateNo ?? "").TrimEnd();
+                Remark.Text = (men.Remark ?? "").TrimEnd();
                 // Two decimals, so 0.9 is shown as "0.90".
                 MemberDiscount.Text = men.DiscountRate.ToString("f2");
                 // CurrIntegral is shown in the initial-integral box with four decimals, so 12.5
@@ -549,7 +550,7 @@ namespace Evsatra.Frm.AppSale
                     _men.CardNo = MemberCarNo.Text.TrimEnd();
                     _men.Name = MemberName.Text.TrimEnd();
                     _men.DoCode = MemberNameDoCode.Text.TrimEnd();
-                    _men.MobileNo = MemberPhone.Text.TrimEnd();
+                    if (string.IsNullOrEmpty(_men.PhoneNo)) _men.MobileNo = MemberPhone.Text.TrimEnd(); else _men.PhoneNo = MemberPhone.Text.TrimEnd();
                     _men.Birthday = megrTime;
                     _men.CardType = sn;
                     _men.DiscountRate = rate;
@@ -621,7 +622,7 @@ namespace Evsatra.Frm.AppSale
                     _men.CardNo = MemberCarNo.Text.TrimEnd();
                     _men.Name = MemberName.Text.TrimEnd();
                     _men.DoCode = MemberNameDoCode.Text.TrimEnd();
-                    _men.MobileNo = MemberPhone.Text.TrimEnd();
+                    if (string.IsNullOrEmpty(_men.PhoneNo)) _men.MobileNo = MemberPhone.Text.TrimEnd(); else _men.PhoneNo = MemberPhone.Text.TrimEnd();
                     _men.Birthday = megrTime;
                     _men.CardType = sn;
                     _men.DiscountRate = rate;
