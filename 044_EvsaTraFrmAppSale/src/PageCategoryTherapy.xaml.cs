@@ -307,7 +307,7 @@ e.Result = obj;
 NetDrug.NetDrug nd = new NetDrug.NetDrug();
 DataMain<Drug_Disease_Therapy> TherapyMainData = nd.GetNetDrug<DataMain<Drug_Disease_Therapy>>(11, CategoryData.id.ToString().TrimEnd(), 1, 10);
 
-DataMain<ObservableCollection<Relation_Disease_Component>> RelationPnameData = nd.GetNetDrug<DataMain<ObservableCollection<Relation_Disease_Component>>>(9, TherapyMainData.data.id.ToString().TrimEnd(), 1, 100);
+DataMain<ObservableCollection<Relation_Disease_Component>> RelationPnameData = (TherapyMainData == null || TherapyMainData.data == null) ? null : nd.GetNetDrug<DataMain<ObservableCollection<Relation_Disease_Component>>>(9, TherapyMainData.data.id.ToString().TrimEnd(), 1, 100);
 CategoryDrug<DataMain<Drug_Disease_Therapy>> data = new CategoryDrug<DataMain<Drug_Disease_Therapy>>();
 data.DrugValue = TherapyMainData;
 data.Falg = 2;
@@ -639,14 +639,14 @@ NetDrug.NetDrug nd = new NetDrug.NetDrug();
 // components by the therapy's own id.
 DataMain<Drug_Disease_Therapy> TherapyMainData = nd.GetNetDrug<DataMain<Drug_Disease_Therapy>>(11, drugMain.ID.ToString().TrimEnd(), 1, 10);
 
-DataMain<ObservableCollection<Relation_Disease_Component>> RelationPnameData = nd.GetNetDrug<DataMain<ObservableCollection<Relation_Disease_Component>>>(9, TherapyMainData.data.id.ToString().TrimEnd(), 1, 10);
+DataMain<ObservableCollection<Relation_Disease_Component>> RelationPnameData = (TherapyMainData == null || TherapyMainData.data == null) ? null : nd.GetNetDrug<DataMain<ObservableCollection<Relation_Disease_Component>>>(9, TherapyMainData.data.id.ToString().TrimEnd(), 1, 10);
 object[] objList = new object[] { TherapyMainData, RelationPnameData };
 e.Result = objList;
 }
 //药品
 private void BackDrugCompanyMain_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
 object[] objList = (e.Result as object[]);
-if (objList.Length != 2) {
+if (objList == null || objList.Length != 2) {
 return;
 }
 DataMain<DrugCompany> DrugValue = objList[0] as DataMain<DrugCompany>;
@@ -803,6 +803,7 @@ _tmp = _tmp.Replace("{A}", Springrcomp.vsCnName1 ?? "");
 _tmp = _tmp.Replace("{B}", Springrcomp.CnName ?? "");
 defination += _tmp;
 }
+this._htmlPanel.Text = defination;
 }
 }
 private void BackDrugAction_ProgressChanged(object sender, ProgressChangedEventArgs e) {
