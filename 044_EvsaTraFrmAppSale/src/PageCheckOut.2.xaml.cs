@@ -537,6 +537,10 @@ namespace Evsatra.Frm.AppSale
                             AddPayInput(tag);
                         }
 
+                        if (dr.Cambist != null && listChkedPays.All(a => a.Cambist.Code.ToUpper() == "YBK"))
+                        {
+                            AddPayInput(dr);
+                        }
                         //选中了现金支付时,么有使用医保切换了 使用2种支付方式,所以把医保移除了,需要重新加一次支付文本框
                         ybRstDef = listChkedPays.FirstOrDefault(a => a.Cambist.Code.ToUpper() == "YBK");
                         // With insurance plus one other method, the other input is set to whatever
