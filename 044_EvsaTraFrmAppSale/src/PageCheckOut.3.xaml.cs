@@ -518,10 +518,11 @@ namespace Evsatra.Frm.AppSale
                     if (isExist.Count == 0)
                     {
                         //已有选择的支付方式时，优先取消优惠券，否则取消第一个选择并剔除
-                        if ((listSelect.Count > 2) || (listSelect.Count > 0))
+                        if ((listSelect.Count > 2) || (listSelect.Count > 0 && cb_ManyPay.IsChecked != true))
                         {
-                            // Before any add to a non-empty list, one entry is unchecked and
-                            // dropped: the coupon if there is one, otherwise the oldest method.
+                            // When the list is full, or a method is already chosen outside
+                            // multi-payment, one entry is unchecked and dropped: the coupon if
+                            // there is one, otherwise the oldest method.
                             CheckBox firstPay = listSelect.FirstOrDefault(item => (item.Content ?? "").ToString().TrimEnd().Equals("优惠券"));
                             if (firstPay == null)
                             {
