@@ -1317,7 +1317,7 @@ namespace Evsatra.Frm.AppSale
                                         // This happens only for shared members.
                                         this.list.SM._Member.TotalIntegral += this.list.SM.Integral;
                                         this.list.SM._Member.CurrIntegral += this.list.SM.Integral;
-                                        this.list.SM._Member.MonBalance -= this.list.SM.MonBalance;
+                                        this.list.SM._Member.MonBalance -= PayDict.FirstOrDefault(d => d.Key.Code == "CZK").Value;
                                     }
 
                                     Print.PrintBill prt = new Print.PrintBill();
@@ -1518,7 +1518,12 @@ namespace Evsatra.Frm.AppSale
                         }
 
                         this.checkOutResultAction.Invoke(false);
+                        if (bFlag && !string.IsNullOrWhiteSpace(this.list.SM.PayNo))
+                        {
+                            var res_pay = ApiPayServer.TLPayCancel(AmtPay, mysql.MaxSaleNO("TR"), this.list.SM.PayNo, this.list.SM.SaleNo, out ResponseModel<CancelResponse> responseModel);
+                        }
                         new ErrorMsgBox(mes) { Owner = this.mw, WindowStartupLocation = WindowStartupLocation.CenterOwner }.ShowDialog();
+                        return;
 
 
                     }
@@ -1553,12 +1558,13 @@ namespace Evsatra.Frm.AppSale
                         var res_pay = ApiPayServer.TLPayCancel(AmtPay, mysql.MaxSaleNO("TR"), this.list.SM.PayNo, this.list.SM.SaleNo, out ResponseModel<CancelResponse> responseModel);
                     }
                     ErrorHandler.LogError(MethodBase.GetCurrentMethod().Name, "", ex, false);
+                    return;
                 }
                 #endregion
 
                 #region 处理协同单
-                // This is reached whenever the payment steps were passed, whether the save above
-                // succeeded or not, because neither branch above returns.
+                // This is reached only after the save above succeeded, because both failure
+                // branches above return.
                 if (MainWindow.rcpHisDetails != null)
                 {
                     var result = Evsatra.Frm.AppSale.BaseClass.ApiServer.RcpAuditByRcpGuid(MainWindow.rcpHisDetails.Guid, 90, out ResponseModel<bool> response);
