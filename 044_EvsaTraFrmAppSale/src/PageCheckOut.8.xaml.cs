@@ -237,14 +237,22 @@ namespace Evsatra.Frm.AppSale
                         }
                     }).ContinueWith(task =>
                     {
+                        if (task.IsFaulted)
+                        {
+                            string errMsg = task.Exception?.GetBaseException().Message;
+                            ErrorHandler.LogError(nameof(GetCreateYbBillData), errMsg);
+                            System.Windows.MessageBox.Show(string.Format("医保结算失败：{0}", errMsg));
+                        }
                         // This continuation runs whether the checkout task finished or threw. It
                         // goes through the Dispatcher because it runs off the UI thread.
                         Dispatcher.Invoke(new Action(() => { gridLoading.Visibility = Visibility.Hidden; }));
                     });
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ErrorHandler.LogError(nameof(GetCreateYbBillData), ex.Message);
+                System.Windows.MessageBox.Show(string.Format("医保结算失败：{0}", ex.Message));
             }
         }
     }
