@@ -120,7 +120,7 @@ namespace Evsatra.Frm.AppSale
             {
                 int remainCount = couMain.MaxCreateCount - couMain.CreatedCount;
                 ShowError("该优惠券生成数量超出最大生成数量,最多再生成" + remainCount.ToString() + "张!!");
-                if (remainCount == 0)
+                if (remainCount <= 0)
                 {
                     this.txtMember.Focus();
                     this.txtMember.SelectAll();
@@ -146,7 +146,7 @@ namespace Evsatra.Frm.AppSale
                 int remainCount = couMain.IntegralExchangeCount - isExChangedCount;
                 ShowError("该优惠券生成数量超出单人最多兑换数量,最多再生成" + remainCount.ToString() + "张!!");
 
-                if (remainCount == 0)
+                if (remainCount <= 0)
                 {
                     this.txtMember.Focus();
                     this.txtMember.SelectAll();
@@ -235,9 +235,9 @@ namespace Evsatra.Frm.AppSale
         private void BindCouponMain()
         {
             this.lv.ItemsSource = null;
-            // With no member number, the list comes from GetCouponMain(""). Otherwise it is
-            // filtered by the member's card type.
-            if (string.IsNullOrWhiteSpace(this.txtMember.Text))
+            // With no member number or no chosen member, the list comes from GetCouponMain("").
+            // Otherwise it is filtered by the member's card type.
+            if (string.IsNullOrWhiteSpace(this.txtMember.Text) || !(this.spanMember.DataContext is JXC_B_Member))
             {
                 var permitpersons = my.GetCouponMain("");
                 this.lv.ItemsSource = permitpersons;
