@@ -879,7 +879,7 @@ namespace Evsatra.Frm.AppSale
                 {
                     if (dtSplit[0].Length == 8)
                     {
-                        dtStart = dtStart.Insert(4, "-").Insert(8, "-");
+                        dtStart = dtStart.Insert(4, "-").Insert(7, "-");
                     }
                 }
             }
@@ -900,7 +900,7 @@ namespace Evsatra.Frm.AppSale
                 {
                     if (dtSplit[0].Length == 8)
                     {
-                        dtEnd = dtEnd.Insert(4, "-").Insert(8, "-");
+                        dtEnd = dtEnd.Insert(4, "-").Insert(7, "-");
                     }
                 }
             }
@@ -1192,7 +1192,7 @@ namespace Evsatra.Frm.AppSale
             {
                 this.txtBQty.Text = "1";
             }
-            else if (Convert.ToInt32(this.txtBQty.Text) < 1)
+            else if (!int.TryParse(this.txtBQty.Text, out int bQty) || bQty < 1)
             {
                 this.txtBQty.Text = "1";
             }
@@ -1231,7 +1231,7 @@ namespace Evsatra.Frm.AppSale
                     {
                         if (dtSplit[0].Length == 8)
                         {
-                            dtStart = dtStart.Insert(4, "-").Insert(8, "-");
+                            dtStart = dtStart.Insert(4, "-").Insert(7, "-");
                         }
                     }
                 }
@@ -1260,7 +1260,7 @@ namespace Evsatra.Frm.AppSale
                     {
                         if (dtSplit[0].Length == 8)
                         {
-                            dtEnd = dtEnd.Insert(4, "-").Insert(8, "-");
+                            dtEnd = dtEnd.Insert(4, "-").Insert(7, "-");
                         }
                     }
                 }
@@ -1824,6 +1824,10 @@ namespace Evsatra.Frm.AppSale
             List<String> strList = new List<String>();
             strList.Add(GetIntegralListSql(model));
             strList.Add(GetSaleMainSql(saleModel));
+            foreach (var item in batchList)
+            {
+                strList.Add(GetBatchSql(item));
+            }
             foreach (var item in saleList)
             {
                 strList.Add(GetSaleListSql(item));
@@ -1833,13 +1837,9 @@ namespace Evsatra.Frm.AppSale
                 strList.Add("UPDATE JXC_Good_BaseInfo a set a.RetailStkQty=(select  IF(sum(b.RetailsStkQty) is null,0, sum(b.RetailsStkQty) )  from JXC_Good_Batch b where b.GoodCode=a.GoodCode and b.Status=1) where a.GoodCode='"+ SqlText(item.GoodCode) + "'");
                 strList.Add("UPDATE JXC_Good_BaseInfo a set a.StkQty=(select  IF(sum(b.StkQty) is null,0, sum(b.StkQty) )  from JXC_Good_Batch b where b.GoodCode=a.GoodCode and b.Status=1) where a.GoodCode='" + SqlText(item.GoodCode) + "'");
             }
-            foreach (var item in batchList)
-            {
-                strList.Add(GetBatchSql(item));
-            }
             //用户表积分修改
             strList.Add(string.Format(" update JXC_B_Member set UsedIntegral=UsedIntegral+{0},CurrIntegral=CurrIntegral-{1},RecentPrizeTime=sysdate() where ID={2}", model.DedIntegral,model.DedIntegral,model.MemberID));
-            // The integral record, sale header, sale lines, stock totals, batch decrements and the
+            // The integral record, sale header, batch decrements, sale lines, stock totals and the
             // member update all run as one list in one transaction. The member update moves
             // DedIntegral from CurrIntegral to UsedIntegral and stamps RecentPrizeTime.
             return DBHelper.ExecuteNonQueryTran(strList);
@@ -1851,15 +1851,15 @@ namespace Evsatra.Frm.AppSale
             // Unlike Update, no integral record or member statement is collected here. Those are
             // left to UpdateExToServer.
             strList.Add(GetSaleMainSql(saleModel));
+            foreach (var item in batchList)
+            {
+                strList.Add(GetBatchSql(item));
+            }
             foreach (var item in saleList)
             {
                 strList.Add(GetSaleListSql(item));
                 strList.Add("UPDATE JXC_Good_BaseInfo a set a.RetailStkQty=(select  IF(sum(b.RetailsStkQty) is null,0, sum(b.RetailsStkQty) )  from JXC_Good_Batch b where b.GoodCode=a.GoodCode and b.Status=1) where a.GoodCode='" + SqlText(item.GoodCode) + "'");
                 strList.Add("UPDATE JXC_Good_BaseInfo a set a.StkQty=(select  IF(sum(b.StkQty) is null,0, sum(b.StkQty) )  from JXC_Good_Batch b where b.GoodCode=a.GoodCode and b.Status=1) where a.GoodCode='" + SqlText(item.GoodCode) + "'");
-            }
-            foreach (var item in batchList)
-            {
-                strList.Add(GetBatchSql(item));
             }
 
             //用户表积分修改
