@@ -111,9 +111,10 @@ namespace Evsatra.Frm.AppSale
 
         private void butQueryMenMber_Click(object sender, RoutedEventArgs e)
         {
-            // The text is wrapped in % on both sides; empty text gives "%%". PageIndex is not
-            // reset, so the current page of the new filter loads.
+            // The text is wrapped in % on both sides; empty text gives "%%". PageIndex is
+            // reset, so the first page of the new filter loads.
             this.queryWhere = "%" + this.txtMenberName.Text.TrimEnd() + "%";
+            this.pager.PageIndex = 1;
             pager_PagerIndexChanged(null, null);
         }
 
