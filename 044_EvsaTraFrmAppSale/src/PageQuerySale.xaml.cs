@@ -251,8 +251,8 @@ namespace Evsatra.Frm.AppSale
                         {
                             this.lab_Sale.Text = "销售单:";
                             labDueAmtName.Text = "应收合计：";
-                            // The return button shows only for non-TR sales whose IsReturnIn is 1.
-                            if (sale.IsReturnIn == 1)
+                            // The return button shows only for non-TR sales whose IsReturnIn is 0.
+                            if (sale.IsReturnIn == 0)
                             {
                                 this.BtnRtnIn.Visibility = System.Windows.Visibility.Visible;
                             }
@@ -615,7 +615,7 @@ namespace Evsatra.Frm.AppSale
                         if (GlobalSale.GetInstance().YbType == YbType.BjYb)
                         {
                             var sr = EvsaTra.Elralor.YiBao.Bjyb.YbHelper.Instance.OpenDevice(msg => { });
-                            if (sr)
+                            if (!sr)
                             {
                                 ybflag = false;
                                 yb_errmsg = "打开设备失败";
@@ -644,7 +644,7 @@ namespace Evsatra.Frm.AppSale
                                 yb_errmsg = "医保退回提交失败" + response3.state.error.info;
                             }
 
-                            ybflag = true;
+                            ybflag = string.IsNullOrEmpty(yb_errmsg);
                         }
                         else
                         {
