@@ -257,7 +257,7 @@ namespace Evsatra.Frm.AppSale
                 case "btnDateWeek":
                     // DayOfWeek as a number counts Sunday as 0. On Wednesday (3) the offset is -2,
                     // so the range starts on Monday.
-                    int dayOffset = 1 - Convert.ToInt32(now.DayOfWeek.ToString("d"));
+                    int dayOffset = 0 - ((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7);
                     this.dtpStartDate.DateTime = DateTime.Parse(string.Format("{0:yyyy-MM-dd} 00:00:00", now.AddDays((double)dayOffset)));
                     this.dtpEndDate.DateTime = DateTime.Parse(string.Format("{0:yyyy-MM-dd} 23:59:59", now));
                     break;
@@ -290,7 +290,7 @@ namespace Evsatra.Frm.AppSale
 
                 case "btnDateLastWeek":
                     {
-                        int lastWeekOffset = 1 - Convert.ToInt32(now.DayOfWeek.ToString("d"));
+                        int lastWeekOffset = 0 - ((Convert.ToInt32(now.DayOfWeek.ToString("d")) + 6) % 7);
                         // On Wednesday the offset is -2. The start is 9 days back (the previous
                         // Monday) and the end is 3 days back (the previous Sunday).
                         this.dtpStartDate.DateTime = DateTime.Parse(string.Format("{0:yyyy-MM-dd} 00:00:00", now.AddDays((double)(lastWeekOffset - 7))));
@@ -527,7 +527,18 @@ namespace Evsatra.Frm.AppSale
         {
             if (e.Key == Key.Return)
             {
-                GoodsQuery();
+                try
+                {
+                    ObservableCollection<JXC_Good_BaseInfo> listGood = my.GetListGood("%" + this.txtGoodCode.Text.TrimEnd(new char[0]) + "%");
+                    GetGoodCount.Content = listGood.Count.ToString();
+                    QueryGood.ItemsSource = null;
+                    QueryGood.ItemsSource = listGood;
+                    QueryGood.SelectedIndex = 0;
+                }
+                catch (Exception ex)
+                {
+                    ErrorHandler.LogError(MethodBase.GetCurrentMethod().Name, "查询商品", ex, false);
+                }
                 this.QueryGood.Focus();
             }
         }
