@@ -118,7 +118,7 @@ namespace Evsatra.Frm.AppSale
         #region CommandBinding
         private void CommandBinding_CanExecute(object sender, System.Windows.Input.CanExecuteRoutedEventArgs e)
         {
-            btnQuery_Click(null, null);
+            e.CanExecute = true;
         }
         #endregion
 
