@@ -112,8 +112,7 @@ namespace Evsatra.Frm.AppSale
                             else
                             {
                                 int selectstart = txt_Rebate.SelectionStart;
-                                txt_Rebate.Text = txt_Rebate.Text.Remove(selectstart, txt_Rebate.SelectionLength);
-                                txt_Rebate.Text = txt_Rebate.Text.Insert(selectstart == 0 ? 1 : selectstart, btn.Content.ToString().TrimEnd());
+                                txt_Rebate.Text = txt_Rebate.Text.Remove(selectstart, txt_Rebate.SelectionLength).Insert(selectstart, btn.Content.ToString().TrimEnd());
 
                             }
                             // After every keypad entry the caret moves to the end.
@@ -128,8 +127,7 @@ namespace Evsatra.Frm.AppSale
                             else
                             {
                                 int selectstart = txt_RebatePrice.SelectionStart;
-                                txt_RebatePrice.Text = txt_RebatePrice.Text.Remove(selectstart, txt_RebatePrice.SelectionLength);
-                                txt_RebatePrice.Text = txt_RebatePrice.Text.Insert(selectstart == 0 ? 1 : selectstart, btn.Content.ToString().TrimEnd());
+                                txt_RebatePrice.Text = txt_RebatePrice.Text.Remove(selectstart, txt_RebatePrice.SelectionLength).Insert(selectstart, btn.Content.ToString().TrimEnd());
                             }
                             txt_RebatePrice.SelectionStart = txt_RebatePrice.Text.Length;
                         }
@@ -142,8 +140,7 @@ namespace Evsatra.Frm.AppSale
                             else
                             {
                                 int selectstart = txt_Number.SelectionStart;
-                                txt_Number.Text = txt_Number.Text.Remove(selectstart, txt_Number.SelectionLength);
-                                txt_Number.Text = txt_Number.Text.Insert(selectstart == 0 ? 1 : selectstart, btn.Content.ToString().TrimEnd());
+                                txt_Number.Text = txt_Number.Text.Remove(selectstart, txt_Number.SelectionLength).Insert(selectstart, btn.Content.ToString().TrimEnd());
                             }
                             txt_Number.SelectionStart = txt_Number.Text.Length;
                         }
