@@ -152,5 +152,21 @@ namespace Wpf.Tests
                 Exec("delete from jxc_good_baseinfo where GoodCode=?p0", code);
             }
         }
+
+        [Fact]
+        public void ReturnReceiptLinesAreNumberedFromOneOnEveryPrint()
+        {
+            Exec("insert into jxc_trd_rtninlist (ID,RtnNo,GoodCode) values (?p0,?p1,'000001'),(?p2,?p1,'000002')", code + "a", "TR" + code, code + "b");
+            try
+            {
+                var print = new Evsatra.Frm.AppSale.Print.GetPrintMainAndList();
+                for (int i = 0; i < 2; i++)
+                    Assert.Equal(new[] { 1, 2 }, print.GetPrintList("TR" + code).Select(l => l.dj_sn).OrderBy(n => n));
+            }
+            finally
+            {
+                Exec("delete from jxc_trd_rtninlist where RtnNo=?p0", "TR" + code);
+            }
+        }
     }
 }

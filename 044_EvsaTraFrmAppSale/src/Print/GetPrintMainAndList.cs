@@ -206,7 +206,7 @@ namespace Evsatra.Frm.AppSale.Print
                 builder.Append(" RetailCost,Price as SalePrice,Quantity as SaleNum,TotalAmt as Allprice, ");//退入单中软小窗 //商品单价（无税）//销售数量//实价后合计（含税）
                 builder.Append(" SalePrice as OldPrice,0 as IsGifts, ");
                 builder.Append(@" u.UserName as SellerName");
-                builder.Append(" from jxc_trd_rtninlist a left join jxc_good_baseinfo b on a.GoodCode=b.GoodCode ");
+                builder.Append(" from jxc_trd_rtninlist a cross join (select @x:=0) r left join jxc_good_baseinfo b on a.GoodCode=b.GoodCode ");
                 builder.Append(" left join jxc_s_user u on a.SellerId=u.ID ");
                 builder.Append(" where a.RtnNo=?SaleNo ");
             }
