@@ -279,7 +279,7 @@ namespace Evsatra.Frm.AppSale.Print
                                 var firstInline = firstBlock.Inlines.FirstInline;
                                 var format = cell.Tag == null ? "" : cell.Tag.ToString();//格式化字符串
                                 var count2 = cell.ToolTip == null ? 0 : StringExt.ToSafeInt(cell.ToolTip);//字符串隐藏长度
-                                var fieldName = firstInline.Tag == null ? "" : firstInline.Tag.ToString();//字段名称
+                                var fieldName = firstInline == null || firstInline.Tag == null ? "" : firstInline.Tag.ToString();//字段名称
                                 // Paragraph cells with no tag on the first inline are static text
                                 // and stay unchanged.
                                 if (string.IsNullOrWhiteSpace(fieldName)) continue;
