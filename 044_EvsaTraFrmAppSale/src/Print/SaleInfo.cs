@@ -143,8 +143,8 @@ namespace Evsatra.Frm.AppSale.Print
             {
                 // Marks the line when the margin ratio exceeds 0.2. SalePrice 10 with Cost 7.5
                 // gives 0.25 and "送", while Cost 8 gives exactly 0.2 and an empty string. A
-                // SalePrice of 0 throws DivideByZeroException with decimal arithmetic.
-                if ((this.SalePrice - this.Cost) / this.SalePrice > 0.2M)
+                // SalePrice of 0 gives an empty string.
+                if (this.SalePrice != 0 && (this.SalePrice - this.Cost) / this.SalePrice > 0.2M)
                     return "送";
                 return "";
             }
