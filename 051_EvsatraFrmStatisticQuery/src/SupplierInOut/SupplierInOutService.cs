@@ -378,9 +378,9 @@ namespace Evsatra.Frm.StatisticQuery.SupplierInOut
                 if (!string.IsNullOrEmpty(IdNum))
                 {
                     string Sex = string.Empty;
-                    if (IdNum.Length == 18)
+                    int SexNum;
+                    if (IdNum.Length == 18 && int.TryParse(IdNum.Substring(16, 1), out SexNum))
                     {
-                        int SexNum = Convert.ToInt32(IdNum.Substring(16, 1).ToString());
                         if (SexNum % 2 == 0)
                         {
                             Sex = "女";

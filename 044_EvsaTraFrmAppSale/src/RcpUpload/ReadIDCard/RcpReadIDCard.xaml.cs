@@ -44,7 +44,6 @@ namespace Evsatra.Frm.AppSale.RcpUpload.ReadIDCard
             lblInit.Content = "等待设备初始化";
             Thread t = new Thread(new ThreadStart(() => {
 
-                Dispatcher.Invoke(new Action(() =>
                 {
                     for (int iInitCount = 0; iInitCount < 10; iInitCount++)
                     {
@@ -71,23 +70,32 @@ namespace Evsatra.Frm.AppSale.RcpUpload.ReadIDCard
                         }
                         if (iRetCOM == (int)enumResultCode.SDK_OK || iRetUSB == (int)enumResultCode.SDK_OK)
                         {
-                            lblInit.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Green);
-                            lblInit.Content = "设备初始化成功";
+                            Dispatcher.Invoke(new Action(() =>
+                            {
+                                lblInit.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Green);
+                                lblInit.Content = "设备初始化成功";
+                            }));
                             break;
                         }
                         else
                         {
-                            lblInit.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Red);
-                            lblInit.Content = "设备初始化失败";
+                            Dispatcher.Invoke(new Action(() =>
+                            {
+                                lblInit.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Red);
+                                lblInit.Content = "设备初始化失败";
+                            }));
                         }
                         Thread.Sleep(200);
                     }
 
-                    if (lblInit.Content.ToString() == "设备初始化失败")
+                    Dispatcher.Invoke(new Action(() =>
                     {
-                        MessageBox.Show("请确保身份证识别设备已开启，并重新打开此窗口！");
-                    }
-                }));
+                        if (lblInit.Content.ToString() == "设备初始化失败")
+                        {
+                            MessageBox.Show("请确保身份证识别设备已开启，并重新打开此窗口！");
+                        }
+                    }));
+                }
 
             }));
             t.IsBackground = true;
@@ -258,7 +266,8 @@ namespace Evsatra.Frm.AppSale.RcpUpload.ReadIDCard
             string Sex = "";
             if (IdNum.Length == 18)
             {               
-                var num = Convert.ToInt32(IdNum.Substring(16, 1).ToString());
+                int num;
+                if (!int.TryParse(IdNum.Substring(16, 1), out num)) return Sex;
                 if (num % 2 == 0)
                 {
                     Sex= "女";
