@@ -93,7 +93,7 @@ namespace Evsatra.Frm.AppSale
                                 // which is refused when GoodMaxFav is 85. Lines whose remark
                                 // contains "特价" or "会员" are exempt.
                                 decimal msRebate = discountPrice / (element.SalePrice == decimal.Zero ? 1 : element.SalePrice) * 100;
-                                if (msRebate < Login.GoodMaxFav && (!element.Remark.Contains("特价") && !element.Remark.Contains("会员")))
+                                if (msRebate < Login.GoodMaxFav && (!(element.Remark ?? "").Contains("特价") && !(element.Remark ?? "").Contains("会员")))
                                 {
                                     ShowError("商品优惠比例大于最高优惠比例", false);
                                     txt_RebatePrice.Focus();
