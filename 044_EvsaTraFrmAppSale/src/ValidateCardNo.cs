@@ -45,6 +45,11 @@ namespace Evsatra.Frm.AppSale
                         error = "身份证为15位或者18位！";
                         return false;
                     }
+                    if (!CheckIDCard18(IDNum, out CheckIDMessage))
+                    {
+                        error = CheckIDMessage;
+                        return false;
+                    }
                 }
 
             }
