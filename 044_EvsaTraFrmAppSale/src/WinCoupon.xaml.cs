@@ -127,10 +127,10 @@ namespace Evsatra.Frm.AppSale
             }
             selectedCouponNo = ComCouponSelect.SelectedValue?.ToString();
             var my=new MySQL();
-            // CouCodes keeps each valid code followed by ';', so the typed code is searched with
-            // that terminator appended. The text is matched untrimmed and is trimmed only when
+            // CouCodes keeps each valid code followed by ';', so the typed code is searched between
+            // ';' delimiters and only a whole code matches. The text is matched untrimmed and is trimmed only when
             // copied to CouCode.
-            var coupon = couponMains.Where(a => a.CouponNo == selectedCouponNo&&a.CouCodes.Contains(this.labCoupon.Text+";")).FirstOrDefault();
+            var coupon = couponMains.Where(a => a.CouponNo == selectedCouponNo&&(";"+a.CouCodes).Contains(";"+this.labCoupon.Text+";")).FirstOrDefault();
             if (coupon == null)
             {
                 this.ShowMsg("您输入的优惠券编码不存在或不符合赠送规则！！");
