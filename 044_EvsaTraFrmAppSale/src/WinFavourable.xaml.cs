@@ -336,6 +336,7 @@ namespace Evsatra.Frm.AppSale
                 // TSSP sums the line totals of goods whose GoodCode appears in the
                 // semicolon-separated PermitProductValue. Empty segments are dropped.
                 amount = this.saleMsg.SaleList.Where(a => model.PermitProductValue.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Contains(a.GoodCode)).Sum(a => a.xj);
+                favourableAmount = amount;
                 // A zero sum means no eligible goods are in the sale; it gets its own message,
                 // separate from the minimum-spend check.
                 if (amount == 0)
@@ -358,6 +359,7 @@ namespace Evsatra.Frm.AppSale
                 decimal amount = 0;
                 // SPLX matches on the goods type rendered as text instead of the goods code.
                 amount = this.saleMsg.SaleList.Where(a => model.PermitProductValue.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Contains(a.info.GoodType.ToString())).Sum(a => a.xj);
+                favourableAmount = amount;
                 if (amount == 0)
                 {
                     ShowError("该优惠券不符合使用条件！！", false);
@@ -618,6 +620,7 @@ namespace Evsatra.Frm.AppSale
             {
                 decimal amount = 0;
                 amount = this.saleMsg.SaleList.Where(a => model.PermitProductValue.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Contains(a.GoodCode)).Sum(a => a.xj);
+                favourableAmount = amount;
                 if (amount == 0)
                 {
                     ShowError("该优惠券不符合使用条件！！", false);
@@ -637,6 +640,7 @@ namespace Evsatra.Frm.AppSale
             {
                 decimal amount = 0;
                 amount = this.saleMsg.SaleList.Where(a => model.PermitProductValue.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Contains(a.info.GoodType.ToString())).Sum(a => a.xj);
+                favourableAmount = amount;
                 if (amount == 0)
                 {
                     ShowError("该优惠券不符合使用条件！！", false);
@@ -854,7 +858,7 @@ namespace Evsatra.Frm.AppSale
                 }
             }
 
-            return tag;
+            return null;
         }
         private void btnUsed_Click(object sender, RoutedEventArgs e)
         {
