@@ -29,7 +29,7 @@ namespace Evsatra.Frm.AppSale
             if (member == null)
             {
                 new ErrorMsgBox("会员信息加载失败！", false).ShowDialog();
-                Close();
+                Loaded += (s, e) => Close();
             }
             _Member = member;
             LoadPageData(_Member);
