@@ -37,7 +37,7 @@ namespace Evsatra.Frm.AppSale
             actParent = actBack;
             // The caller's list becomes the live set of checked methods. AddPayInput and
             // RemovePayInput add to it and remove from it in place.
-            listChkedPays = listCambist;
+            listChkedPays = listCambist ?? new List<JXC_B_Cambist_Ext>();
             if (saleMsg != null && saleMsg.SM != null)
             {
                 labTotalPayment.Text = saleMsg.SM.Payment.ToString("f2");
@@ -353,7 +353,10 @@ namespace Evsatra.Frm.AppSale
                     chkBox.IsChecked = true;
                 }
                 else
+                {
                     this.RemovePayInput(item.Cambist);
+                    this.ReSum();
+                }
             }
         }
         #endregion
@@ -407,6 +410,8 @@ namespace Evsatra.Frm.AppSale
                                 listChkedPays.Remove(result);
                             if (!listNoChkedPays.Contains(result.Cambist))
                                 listNoChkedPays.Add(result.Cambist);
+                            if (payCode.Trim() == "YHQ")
+                                favourableInfoCollection.Clear();
                         }
                     }
                 }
