@@ -278,7 +278,16 @@ namespace Evsatra.Frm.AppSale
                 decFisrt = RtnAmt;
             }
             txtFirst.Text = decFisrt.ToString("F");
-            txtSecond.Text = (RtnAmt - decFisrt).ToString("F");
+            decimal decThird = 0; decimal.TryParse(txtThird.Text, out decThird);
+            if (RtnAmt - decFisrt - decThird >= 0)
+            {
+                txtSecond.Text = (RtnAmt - decFisrt - decThird).ToString("F");
+            }
+            else
+            {
+                txtSecond.Text = (RtnAmt - decFisrt).ToString("F");
+                txtThird.Text = 0.ToString("F");
+            }
             if (isChanged) { txtFirst.SelectAll();}
 
         }
@@ -292,7 +301,16 @@ namespace Evsatra.Frm.AppSale
                     decFisrt = RtnAmt;
                 }
                 txtFirst.Text = decFisrt.ToString("F");
-                txtSecond.Text = (RtnAmt - decFisrt).ToString("F");
+                decimal decThird = 0; decimal.TryParse(txtThird.Text, out decThird);
+                if (RtnAmt - decFisrt - decThird >= 0)
+                {
+                    txtSecond.Text = (RtnAmt - decFisrt - decThird).ToString("F");
+                }
+                else
+                {
+                    txtSecond.Text = (RtnAmt - decFisrt).ToString("F");
+                    txtThird.Text = 0.ToString("F");
+                }
             }
         }
 
