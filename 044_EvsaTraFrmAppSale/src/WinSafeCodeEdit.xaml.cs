@@ -119,7 +119,8 @@ namespace Evsatra.Frm.AppSale
             else
             {
                 // The newest code goes to the top of the list.
-                this.SafeCodeInfos.Insert(0, new SaleCodeInfo() { SafeCode = this.txtSafeCode.Text.Trim() });
+                if (SafeCodeInfos.Count < MaxCount)
+                    this.SafeCodeInfos.Insert(0, new SaleCodeInfo() { SafeCode = this.txtSafeCode.Text.Trim() });
 
                 this.txtSafeCode.Text = string.Empty;
                 runCount.Text = Convert.ToString(SafeCodeInfos.Count);
