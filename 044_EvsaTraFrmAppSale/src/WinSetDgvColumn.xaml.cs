@@ -65,12 +65,12 @@ namespace Evsatra.Frm.AppSale
             var sSql = new StringBuilder();
 
             sSql.Append(" update jxc_s_datagridview set ");
-            sSql.Append(" CustomColumnName='" + (dgv.CustomColumnName ?? string.Empty).Replace("'", "''") + "', ");
+            sSql.Append(" CustomColumnName='" + (dgv.CustomColumnName ?? string.Empty).Replace("\\", "\\\\").Replace("'", "''") + "', ");
             sSql.Append(" ColumnSqo=" + string.Format("{0}, ", dgv.ColumnSqo));
             sSql.Append(" ColumnWidth=" + string.Format("{0}, ", dgv.ColumnWidth));
             sSql.Append(" ColumnVisible=" + string.Format("{0} ", dgv.ColumnVisible));
             sSql.Append(" where DgvName = 'AppSaleMain_QueryGoodList' ");
-            sSql.Append(" and ColumnName = '" + (dgv.ColumnName ?? string.Empty).Replace("'", "''") + "';");
+            sSql.Append(" and ColumnName = '" + (dgv.ColumnName ?? string.Empty).Replace("\\", "\\\\").Replace("'", "''") + "';");
 
             return sSql.ToString();
         }
