@@ -60,10 +60,14 @@ namespace Evsatra.Frm.AppSale
                 }
                 catch (Exception ee)
                 {
-                    // After any failure the close button stays disabled, and the window has no
+                    // After any failure the close button is enabled, since the window has no
                     // title bar to close it.
                     ErrorHandler.LogError("WinSyncClear",
                         "日清",ee, false);
+                    this.Dispatcher.Invoke(new Action(() =>
+                    {
+                        btnClose.IsEnabled = true;
+                    }));
                 }
             });
             tTask.Start();
