@@ -83,7 +83,7 @@ namespace Evsatra.Frm.AppSale
                                 // SalePrice 20 and new price 15 give 75, which GoodMaxFav 80
                                 // rejects unless Remark contains "特价" or "会员".
                                 decimal newlimitPrice = newsalePrice / (SelectedGoodInfo.SalePrice == 0 ? 1 : SelectedGoodInfo.SalePrice) * 100;
-                                if (newlimitPrice < Login.GoodMaxFav && !SelectedGoodInfo.Remark.Contains("特价") && !SelectedGoodInfo.Remark.Contains("会员"))
+                                if (newlimitPrice < Login.GoodMaxFav && !(SelectedGoodInfo.Remark ?? "").Contains("特价") && !(SelectedGoodInfo.Remark ?? "").Contains("会员"))
                                 {
                                     this.ShowError("商品优惠比例大于最高优惠比例");
                                     txt_RebatePrice.Focus();
@@ -255,8 +255,11 @@ namespace Evsatra.Frm.AppSale
                                 {
                                     SaleGood[rowNum].GradeRate = Convert.ToDecimal(itemstkqty == null ? 0 : itemstkqty.Info == null ? 0 : itemstkqty.Info.GradeRate);
                                     SaleGood[rowNum].RetailRate = Convert.ToDecimal(itemstkqty == null ? 1 : itemstkqty.Info == null ? 1 : itemstkqty.Info.RetailRate);
-                                    itemstkqty.SaleSStkQty = itemstkqty.SaleSStkQty - SelectedGoodInfo.SaleNum;
-                                    itemstkqty.SurplusStkQty = itemstkqty.SurplusStkQty + SelectedGoodInfo.SaleNum;
+                                    if (null != itemstkqty)
+                                    {
+                                        itemstkqty.SaleSStkQty = itemstkqty.SaleSStkQty - SelectedGoodInfo.SaleNum;
+                                        itemstkqty.SurplusStkQty = itemstkqty.SurplusStkQty + SelectedGoodInfo.SaleNum;
+                                    }
                                     //重新根据全部销售数量给单价赋值
                                     if (newZkdj == SelectedGoodInfo.zkdj)
                                     {
@@ -328,8 +331,11 @@ namespace Evsatra.Frm.AppSale
                                     {
                                         // With a hand-entered price, the whole new quantity is
                                         // taken from stock at that single price, with no split.
-                                        itemstkqty.SaleSStkQty = itemstkqty.SaleSStkQty + itemnum + SelectedGoodInfo.SaleNum;
-                                        itemstkqty.SurplusStkQty = itemstkqty.SurplusStkQty - itemnum - SelectedGoodInfo.SaleNum;
+                                        if (null != itemstkqty)
+                                        {
+                                            itemstkqty.SaleSStkQty = itemstkqty.SaleSStkQty + itemnum + SelectedGoodInfo.SaleNum;
+                                            itemstkqty.SurplusStkQty = itemstkqty.SurplusStkQty - itemnum - SelectedGoodInfo.SaleNum;
+                                        }
                                         SaleGood[rowNum].SaleNum = itemnum + SelectedGoodInfo.SaleNum;
                                         SaleGood[rowNum].zkdj = newZkdj;
                                         SaleGood[rowNum].xj = SaleGood[0].SaleNum * SaleGood[0].SalePrice;
@@ -363,6 +369,10 @@ namespace Evsatra.Frm.AppSale
                                 {
                                     itemstkqty.SaleSStkQty = itemstkqty.SaleSStkQty - SelectedGoodInfo.SaleNum;
                                     itemstkqty.SurplusStkQty = itemstkqty.SurplusStkQty + SelectedGoodInfo.SaleNum;
+                                }
+                                if (newZkdj != SelectedGoodInfo.zkdj)
+                                {
+                                    SaleGood[rowNum].zkdj = newZkdj;
                                 }
                             }
                         }
