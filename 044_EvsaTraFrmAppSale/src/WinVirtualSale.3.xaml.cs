@@ -160,8 +160,7 @@ namespace Evsatra.Frm.AppSale
                             else
                             {
                                 var index = txt_Rebate.SelectionStart;
-                                txt_Rebate.Text = txt_Rebate.Text.Remove(index, txt_Rebate.SelectionLength);
-                                txt_Rebate.Text = txt_Rebate.Text.Insert(index == 0 ? 1 : index, btn.Content.ToString().TrimEnd());
+                                txt_Rebate.Text = txt_Rebate.Text.Remove(index, txt_Rebate.SelectionLength).Insert(index, btn.Content.ToString().TrimEnd());
                             }
                             // The caret moves to the end so the next key appends.
                             txt_Rebate.SelectionStart = txt_Rebate.Text.Length;
@@ -176,8 +175,7 @@ namespace Evsatra.Frm.AppSale
                             else
                             {
                                 var index = txt_RebatePrice.SelectionStart;
-                                txt_RebatePrice.Text = txt_RebatePrice.Text.Remove(index, txt_RebatePrice.SelectionLength);
-                                txt_RebatePrice.Text = txt_RebatePrice.Text.Insert(index == 0 ? 1 : index, btn.Content.ToString().TrimEnd());
+                                txt_RebatePrice.Text = txt_RebatePrice.Text.Remove(index, txt_RebatePrice.SelectionLength).Insert(index, btn.Content.ToString().TrimEnd());
                             }
                             txt_RebatePrice.SelectionStart = txt_RebatePrice.Text.Length;
                         }
@@ -196,8 +194,7 @@ namespace Evsatra.Frm.AppSale
                             else
                             {
                                 var index = txt_Number.SelectionStart;
-                                txt_Number.Text = txt_Number.Text.Remove(index, txt_Number.SelectionLength);
-                                txt_Number.Text = txt_Number.Text.Insert(index == 0 ? 1 : index, btn.Content.ToString().TrimEnd());
+                                txt_Number.Text = txt_Number.Text.Remove(index, txt_Number.SelectionLength).Insert(index, btn.Content.ToString().TrimEnd());
                             }
                             txt_Number.SelectionStart = txt_Number.Text.Length;
                         }
@@ -529,7 +526,7 @@ namespace Evsatra.Frm.AppSale
                             txt_Number.Text = Math.Ceiling(goodInfo.SaleNum).ToString();
                             border_Number.Tag = goodInfo.RetailRate;
                             txt_OldPrice.Text = goodInfo.SalePrice.ToString(string.Format("f{0}", GlobalSale.GetInstance().PrcDcPlaceDigit));
-                            txt_Total.Text = (isFirstUpdatePrice ? goodInfo.xj : (goodInfo.xj + goodInfo.zkdj)).ToString(string.Format("f{0}", GlobalSale.GetInstance().PrcDcPlaceDigit));
+                            txt_Total.Text = goodInfo.xj.ToString(string.Format("f{0}", GlobalSale.GetInstance().PrcDcPlaceDigit));
                             // A merged row leaves the Tag null, so cancel subtracts the added
                             // units instead of deleting the row.
                             btnSaleGoodCancel.Tag = isFirstUpdatePrice ? "1" : null;
