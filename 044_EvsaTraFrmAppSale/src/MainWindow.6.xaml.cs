@@ -602,10 +602,10 @@ namespace Evsatra.Frm.AppSale
                     }
                     else if ((Login.OrderMaxFavMethod ?? "").Equals("03"))
                     {
-                        // Under 03 the entry may not fall below OrderCost × (100 - OrderMaxFav) /
+                        // Under 03 the entry may not exceed OrderCost × (100 - OrderMaxFav) /
                         // 100. For example, OrderCost 50 and OrderMaxFav 80 give 10.
                         decimal s = OrderCost * (100 - Login.OrderMaxFav) / 100;
-                        if (temptb < s)
+                        if (s < temptb)
                         {
                             ShowError("整单优惠比例高于整单利润比例", false);
                             txt_zk.Focus(); txt_zk.SelectAll(); return;

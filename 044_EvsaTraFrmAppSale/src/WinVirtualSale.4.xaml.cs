@@ -107,7 +107,7 @@ namespace Evsatra.Frm.AppSale
                     else if ((Login.OrderMaxFavMethod ?? "").Equals("03"))
                     {
                         decimal val2 = (OrderCost * (100 - Login.OrderMaxFav)) / 100;
-                        if (val < val2)
+                        if (val2 < val)
                         {
                             ShowError("整单优惠比例高于整单利润比例");
 
