@@ -392,6 +392,7 @@ namespace Evsatra.Frm.AppSale
                     temp.Error = salegoodlist1[i].Error;
                     temp.glGift = salegoodlist1[i].glGift;
                     temp.GradeRate = salegoodlist1[i].GradeRate;
+                    temp.RetailRate = salegoodlist1[i].RetailRate;
                     temp.GoodCode = salegoodlist1[i].GoodCode;
                     temp.GoodName = salegoodlist1[i].GoodName;
                     temp.ID = salegoodlist1[i].ID;
@@ -413,6 +414,14 @@ namespace Evsatra.Frm.AppSale
                     temp.SaleGoodRemark = salegoodlist1[i].SaleGoodRemark;
                     temp.SpecialDrgType = salegoodlist1[i].SpecialDrgType;
                     temp.GoodType = salegoodlist1[i].GoodType;
+                    temp.SellerID = salegoodlist1[i].SellerID;
+                    temp.SellerName = salegoodlist1[i].SellerName;
+                    temp.Cost = salegoodlist1[i].Cost;
+                    temp.Factory = salegoodlist1[i].Factory;
+                    temp.StkQty = salegoodlist1[i].StkQty;
+                    temp.RetailStkQty = salegoodlist1[i].RetailStkQty;
+                    temp.MemberPrice = salegoodlist1[i].MemberPrice;
+                    temp.MinSalePrice = salegoodlist1[i].MinSalePrice;
                     salegoodlist.Add(temp);
                 }
 
@@ -439,7 +448,7 @@ namespace Evsatra.Frm.AppSale
                     if (!trmp.Equals("是"))
                     {
                         decimal salenum = 0;
-                        if (GetGoodTypeByGoodCode(salegoodlist[i].GoodCode) == 5)
+                        if (GetGoodTypeByGoodCode(salegoodlist[i].GoodCode) == 5 && listStkQty.Any(item => item.GoodCode == salegoodlist[i].GoodCode && item.BatchNo == salegoodlist[i].BatchNo))
                         {
                             // salenum is the extra quantity only, not the new total. SaleNum 2
                             // with a multiple of 3 gives 4 more.
