@@ -329,6 +329,10 @@ namespace Evsatra.Frm.AppSale
                             tSeller.SelectionStart = tSeller.Text.Length;
                             btnOk.Focus();
                         }
+                        else
+                        {
+                            return;
+                        }
                     }
 
                     // This must come after the seller text is set, because setting Text raises

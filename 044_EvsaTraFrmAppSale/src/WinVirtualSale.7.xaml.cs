@@ -336,9 +336,13 @@ namespace Evsatra.Frm.AppSale
 							textBox.SelectionStart = textBox.Text.Length;
 							this.btnOk.Focus();
 						}
+						else
+						{
+							return;
+						}
 					}
 					// Must follow the text assignments above. Setting Text fires
-					// cboSeller_TextChanged, which resets the status to 0. This line is also
+					// cboSeller_TextChanged, which resets the status to 0. This line is not
 					// reached when the picker dialog is closed without a choice.
 					sellorSelectStatus = 1;
 				}
