@@ -184,7 +184,7 @@ namespace Evsatra.Frm.AppSale
             // 销售商品列表
             SaleGood = new DataGrid();
             SaleGood.MouseDoubleClick += Cell_MouseDoubleClick;
-            SaleGood.KeyDown += SaleGood_KeyUp;
+            SaleGood.PreviewKeyDown += SaleGood_KeyUp;
             SaleGood.LoadingRow += SaleGood_LoadingRow;
             main.Children.Add(SaleGood);
 
