@@ -714,13 +714,24 @@ namespace Evsatra.Frm.AppSale
                     SaleGood.SelectedItem = SaleGood.Items[SaleGood.Items.Count - 1];
                     //根据DataGrid中的索引找到ItemSource中的索引
                     System.Windows.Controls.DataGridRow gridrow = (DataGridRow)SaleGood.ItemContainerGenerator.ContainerFromIndex(SaleGood.Items.Count - 1);
+                    if (gridrow == null)
+                    {
+                        SaleGood.ScrollIntoView(SaleGood.Items[SaleGood.Items.Count - 1]);
+                        SaleGood.UpdateLayout();
+                        gridrow = (DataGridRow)SaleGood.ItemContainerGenerator.ContainerFromIndex(SaleGood.Items.Count - 1);
+                    }
+                    if (gridrow == null)
+                        return;
                     //根据DataGrid的SelectedItem找到小方块可视对象
                     DataGridCellsPresenter presenter = GetVisualChild<DataGridCellsPresenter>(gridrow);
+                    if (presenter == null)
+                        return;
                     // Focus goes to the row's cell presenter before the first cell.
                     presenter.Focus();//请求聚焦
                     //找小方块内的方块对象
                     DataGridCell cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(0);
-                    cell.Focus();//请求聚焦
+                    if (cell != null)
+                        cell.Focus();//请求聚焦
 
                 }
             }
