@@ -112,7 +112,7 @@ namespace Evsatra.Frm.AppSale
             else
             {
                 string strPassword = Secret.MD5(this.txtPassWord.Password.TrimEnd());
-                var itemTemp = UserCollection.FirstOrDefault(a => a.LoginName == this.txtUserName.Text?.Trim());
+                var itemTemp = UserCollection?.FirstOrDefault(a => a.LoginName == this.txtUserName.Text?.Trim());
                 if(itemTemp != null && (itemTemp.Password??"").Equals(strPassword))
                 {
                     this.Login = itemTemp;
