@@ -41,6 +41,10 @@ namespace Evsatra.Frm.AppSale
                 }
 
             }
+            if (ScendScreen == -1)
+            {
+                ScendScreen = PrimaryScreen;
+            }
             // The window fills that screen's working area, so the taskbar stays visible.
             Left = System.Windows.Forms.Screen.AllScreens[ScendScreen].WorkingArea.X;
             Top = 0;
