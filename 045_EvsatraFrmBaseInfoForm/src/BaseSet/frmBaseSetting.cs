@@ -343,9 +343,8 @@ namespace Evsatra.Frm.BaseInfoForm.BaseSet
         {
             try
             {
-                // SetControlsUsed must run before BindData. For goodstype it clears the
-                // prescription check boxes, and BindData then restores them from the record and
-                // relocks rows 0 to 2.
+                // SetControlsUsed must run before BindData. For goodstype BindData then relocks
+                // rows 0 to 2.
                 SetControlsUsed(true);
                 updateFlag = true;
                 BindData(dgvExDataList.CurrentRow.Index, false);
@@ -1378,8 +1377,8 @@ namespace Evsatra.Frm.BaseInfoForm.BaseSet
             {
                 chkbPrescriptionHandle.Enabled = UsedFlag;
                 chkbRecordMessage.Enabled = UsedFlag;
-                chkbPrescriptionHandle.Checked = false;
-                chkbRecordMessage.Checked = false;
+                chkbPrescriptionHandle.Checked = fieldTemp.chkPrescriptionHandle;
+                chkbRecordMessage.Checked = fieldTemp.chkRecordMessage;
             }
             if (strDataLibType == "type")
             {
@@ -1501,23 +1500,22 @@ namespace Evsatra.Frm.BaseInfoForm.BaseSet
                     {
                         List<JXC_B_Position> jxcPositionList = BllBaseSet.GetListPosition("", "");
                         // The grid's DataSource is replaced only on the first load or on an
-                        // explicit refresh. On ordinary row changes only fieldTemp is read, from a
-                        // fresh query at the same index, so the query order must match the grid's
-                        // row order.
+                        // explicit refresh. On ordinary row changes only fieldTemp is read, from
+                        // the grid's own row at that index.
                         if (!firstClicked || refreshFlag)
                         {
                             dgvExDataList.DataSource = jxcPositionList;
                         }
                         if (jxcPositionList.Count > 0)
                         {
-                            // GetRange(rowIndex, 1).First() is the element at rowIndex. It throws
-                            // when rowIndex is past the end of the list, and the exception is
-                            // caught and logged below.
-                            fieldTemp.code = jxcPositionList.GetRange(rowIndex, 1).First().Code;
-                            fieldTemp.name = jxcPositionList.GetRange(rowIndex, 1).First().Name;
-                            fieldTemp.seqNo = jxcPositionList.GetRange(rowIndex, 1).First().SeqNo.ToString();
-                            fieldTemp.RspID = jxcPositionList.GetRange(rowIndex, 1).First().RespID;
-                            fieldTemp.chkShelf = jxcPositionList.GetRange(rowIndex, 1).First().Type == 1;
+                            // The model is read from the grid row at rowIndex. An invalid index
+                            // throws, and the exception is caught and logged below.
+                            JXC_B_Position jxcPositionRowModel = dgvExDataList.GetModelByRowIndex<JXC_B_Position>(rowIndex);
+                            fieldTemp.code = jxcPositionRowModel.Code;
+                            fieldTemp.name = jxcPositionRowModel.Name;
+                            fieldTemp.seqNo = jxcPositionRowModel.SeqNo.ToString();
+                            fieldTemp.RspID = jxcPositionRowModel.RespID;
+                            fieldTemp.chkShelf = jxcPositionRowModel.Type == 1;
                         }
                         else
                         {
@@ -1541,10 +1539,11 @@ namespace Evsatra.Frm.BaseInfoForm.BaseSet
                         }
                         if (jxcMediKIndList.Count > 0)
                         {
-                            fieldTemp.code = jxcMediKIndList.GetRange(rowIndex, 1).First().Code;
-                            fieldTemp.name = jxcMediKIndList.GetRange(rowIndex, 1).First().Name;
-                            fieldTemp.seqNo = jxcMediKIndList.GetRange(rowIndex, 1).First().SeqNo.ToString();
-                            fieldTemp.rate = jxcMediKIndList.GetRange(rowIndex, 1).First().RbsRatio.ToString();
+                            JXC_B_MediKInd jxcMediKIndRowModel = dgvExDataList.GetModelByRowIndex<JXC_B_MediKInd>(rowIndex);
+                            fieldTemp.code = jxcMediKIndRowModel.Code;
+                            fieldTemp.name = jxcMediKIndRowModel.Name;
+                            fieldTemp.seqNo = jxcMediKIndRowModel.SeqNo.ToString();
+                            fieldTemp.rate = jxcMediKIndRowModel.RbsRatio.ToString();
                         }
                         else
                         {
@@ -1566,13 +1565,14 @@ namespace Evsatra.Frm.BaseInfoForm.BaseSet
                         }
                         if (jxcCambistList.Count > 0)
                         {
-                            fieldTemp.code = jxcCambistList.GetRange(rowIndex, 1).First().Code;
-                            fieldTemp.name = jxcCambistList.GetRange(rowIndex, 1).First().Name;
-                            fieldTemp.seqNo = jxcCambistList.GetRange(rowIndex, 1).First().SeqNo.ToString();
-                            fieldTemp.rate = jxcCambistList.GetRange(rowIndex, 1).First().ConvRatio.ToString();
-                            fieldTemp.doType = jxcCambistList.GetRange(rowIndex, 1).First().DoType;
-                            fieldTemp.chkMaintence = jxcCambistList.GetRange(rowIndex, 1).First().IsMaintenance;
-                            fieldTemp.IsCard = jxcCambistList.GetRange(rowIndex, 1).First().IsCard;
+                            JXC_B_Cambist jxcCambistRowModel = dgvExDataList.GetModelByRowIndex<JXC_B_Cambist>(rowIndex);
+                            fieldTemp.code = jxcCambistRowModel.Code;
+                            fieldTemp.name = jxcCambistRowModel.Name;
+                            fieldTemp.seqNo = jxcCambistRowModel.SeqNo.ToString();
+                            fieldTemp.rate = jxcCambistRowModel.ConvRatio.ToString();
+                            fieldTemp.doType = jxcCambistRowModel.DoType;
+                            fieldTemp.chkMaintence = jxcCambistRowModel.IsMaintenance;
+                            fieldTemp.IsCard = jxcCambistRowModel.IsCard;
                         }
                         else
                         {
@@ -1595,11 +1595,12 @@ namespace Evsatra.Frm.BaseInfoForm.BaseSet
                         }
                         if (jxcCalculateUnitList.Count > 0)
                         {
-                            fieldTemp.code = jxcCalculateUnitList.GetRange(rowIndex, 1).First().Code;
-                            fieldTemp.name = jxcCalculateUnitList.GetRange(rowIndex, 1).First().Name;
-                            fieldTemp.seqNo = jxcCalculateUnitList.GetRange(rowIndex, 1).First().SeqNo.ToString();
-                            fieldTemp.chkPackUnit = jxcCalculateUnitList.GetRange(rowIndex, 1).First().IsPackUnit;
-                            fieldTemp.chkMaintence = jxcCalculateUnitList.GetRange(rowIndex, 1).First().IsMaintenance;
+                            JXC_B_CalculateUnit jxcCalculateUnitRowModel = dgvExDataList.GetModelByRowIndex<JXC_B_CalculateUnit>(rowIndex);
+                            fieldTemp.code = jxcCalculateUnitRowModel.Code;
+                            fieldTemp.name = jxcCalculateUnitRowModel.Name;
+                            fieldTemp.seqNo = jxcCalculateUnitRowModel.SeqNo.ToString();
+                            fieldTemp.chkPackUnit = jxcCalculateUnitRowModel.IsPackUnit;
+                            fieldTemp.chkMaintence = jxcCalculateUnitRowModel.IsMaintenance;
                         }
                         else
                         {
@@ -1620,12 +1621,13 @@ namespace Evsatra.Frm.BaseInfoForm.BaseSet
                         }
                         if (jxcGoodsTypeList.Count > 0)
                         {
-                            fieldTemp.code = jxcGoodsTypeList.GetRange(rowIndex, 1).First().Code.ToString();
-                            fieldTemp.name = jxcGoodsTypeList.GetRange(rowIndex, 1).First().Name;
-                            fieldTemp.seqNo = jxcGoodsTypeList.GetRange(rowIndex, 1).First().SeqNo.ToString();
-                            fieldTemp.chkMaintence = jxcGoodsTypeList.GetRange(rowIndex, 1).First().IsMaintenance;
-                            fieldTemp.chkPrescriptionHandle = jxcGoodsTypeList.GetRange(rowIndex, 1).First().IsPrescriptionHandle;
-                            fieldTemp.chkRecordMessage = jxcGoodsTypeList.GetRange(rowIndex, 1).First().IsRecordMessage;
+                            JXC_B_GoodsType jxcGoodsTypeRowModel = dgvExDataList.GetModelByRowIndex<JXC_B_GoodsType>(rowIndex);
+                            fieldTemp.code = jxcGoodsTypeRowModel.Code.ToString();
+                            fieldTemp.name = jxcGoodsTypeRowModel.Name;
+                            fieldTemp.seqNo = jxcGoodsTypeRowModel.SeqNo.ToString();
+                            fieldTemp.chkMaintence = jxcGoodsTypeRowModel.IsMaintenance;
+                            fieldTemp.chkPrescriptionHandle = jxcGoodsTypeRowModel.IsPrescriptionHandle;
+                            fieldTemp.chkRecordMessage = jxcGoodsTypeRowModel.IsRecordMessage;
                             // For goodstype codes 0, 1 and 2, code, name and sequence number are
                             // made read-only after SetControlsUsed has opened them. When editing
                             // these rows, only the prescription check boxes can change.
@@ -1667,10 +1669,11 @@ namespace Evsatra.Frm.BaseInfoForm.BaseSet
                         }
                         if (jxcDataLibList.Count > 0)
                         {
-                            fieldTemp.code = jxcDataLibList.GetRange(rowIndex, 1).First().Code;
-                            fieldTemp.name = jxcDataLibList.GetRange(rowIndex, 1).First().Name;
-                            fieldTemp.seqNo = jxcDataLibList.GetRange(rowIndex, 1).First().SeqNo.ToString();
-                            fieldTemp.chkMaintence = jxcDataLibList.GetRange(rowIndex, 1).First().CanUserModify;
+                            JXC_B_DataLib jxcDataLibRowModel = dgvExDataList.GetModelByRowIndex<JXC_B_DataLib>(rowIndex);
+                            fieldTemp.code = jxcDataLibRowModel.Code;
+                            fieldTemp.name = jxcDataLibRowModel.Name;
+                            fieldTemp.seqNo = jxcDataLibRowModel.SeqNo.ToString();
+                            fieldTemp.chkMaintence = jxcDataLibRowModel.CanUserModify;
                         }
                         else
                         {
