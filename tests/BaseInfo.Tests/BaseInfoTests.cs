@@ -311,6 +311,30 @@ namespace BaseInfo.Tests
                 Client.Run("delete from JXC_B_IntegralSet where GoodCode=?p0", code);
             }
         }
+
+        // 满赠赠品库存: two gift rows of one good, one naming a batch and one not, each show their own stock.
+        [Fact]
+        public void GiftRowsOfOneGoodShowTheirOwnStock()
+        {
+            string id = "T45" + key, code = "T" + key;
+            Client.Run("insert into JXC_Good_BaseInfo(GoodCode,GoodName,StkQty,RetailStkQty,CreateTime) values (?p0,'赠品测试片',7,3,now())", code);
+            Client.Run("insert into JXC_Good_Batch(GoodCode,BatchNo,StkQty,RetailsStkQty,Status) values (?p0,'B1',2,1,1)", code);
+            Client.Run("insert into jxc_s_giftmain(ID,GiftName,GiftState) values (?p0,'满赠',1)", id);
+            Client.Run("insert into jxc_s_giftgoods(GiftMainID,ID,Goodcode,GiftBatchNo) values (?p0,?p1,?p2,'B1'),(?p0,?p3,?p2,null)", id, id + "G1", code, id + "G2");
+            try
+            {
+                List<jxc_s_giftgoods_IO> rows = new Jxc_S_GiftMainService().GetGiftGoodsList("gMain.ID='" + id + "'", 1, 10, "gGood.ID");
+                Assert.Equal(new int?[] { 2, 7 }, rows.Select(r => r.StkQty));
+            }
+            finally
+            {
+                Client.Run("delete from jxc_s_giftgoods where GiftMainID=?p0", id);
+                Client.Run("delete from jxc_s_giftmain where ID=?p0", id);
+                Client.Run("delete from JXC_Good_Batch where GoodCode=?p0", code);
+                Client.Run("delete from JXC_Good_BaseInfo where GoodCode=?p0", code);
+            }
+        }
+
         // 商品管理: the list builds its columns from the seeded layout (RefreshCoulums "frmGoodInfo_dgvExGoodInfo") and lists
         // the goods of its tab under them, so a row can be taken for editing.
         [Fact]

@@ -230,9 +230,10 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                     sb = new StringBuilder();
                     string codeParam = "?p" + paramList.Count;
                     paramList.Add(DBFactory.CreateParameter(codeParam, DbType.String, s.Goodcode));
+                    string rowKey = "'#" + sqlList.Count + "'";
                     if (string.IsNullOrWhiteSpace(s.GiftBatchNo)) //未指定批次
                     {
-                        sb.Append("select goodcode,StkQty,RetailStkQty as 'RetailsStkQty' from jxc_good_baseinfo where goodcode=" + codeParam);
+                        sb.Append("select concat(goodcode," + rowKey + ") as goodcode,StkQty,RetailStkQty as 'RetailsStkQty' from jxc_good_baseinfo where goodcode=" + codeParam);
                     }
                     else //指定批次
                     {
@@ -246,11 +247,11 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                                 paramList.Add(DBFactory.CreateParameter(batchParam, DbType.String, item));
                                 batchNoList.Add(batchParam);
                             }
-                            sb.Append("select goodcode,sum(RetailsStkQty) as 'RetailsStkQty',sum(StkQty) as 'StkQty' from JXC_Good_Batch where goodcode=" + codeParam + " and BatchNo in (" + string.Join(",", batchNoList) + ")");
+                            sb.Append("select concat(goodcode," + rowKey + ") as goodcode,sum(StkQty) as 'StkQty',sum(RetailsStkQty) as 'RetailsStkQty' from JXC_Good_Batch where goodcode=" + codeParam + " and BatchNo in (" + string.Join(",", batchNoList) + ")");
                         }
                         else
                         {
-                            sb.Append("select goodcode,StkQty,RetailStkQty as 'RetailsStkQty' from jxc_good_baseinfo where goodcode=" + codeParam);
+                            sb.Append("select concat(goodcode," + rowKey + ") as goodcode,StkQty,RetailStkQty as 'RetailsStkQty' from jxc_good_baseinfo where goodcode=" + codeParam);
                         }
                     }
                     sqlList.Add(sb.ToString());
@@ -264,7 +265,8 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                 {
                     list.ForEach(s =>
                     {
-                        var batch = batchList.FirstOrDefault(b => b.GoodCode == s.Goodcode);
+                        string rowCode = s.Goodcode + "#" + list.IndexOf(s);
+                        var batch = batchList.FirstOrDefault(b => b.GoodCode == rowCode);
                         if (batch != null)
                         {
                             s.StkQty = batch.StkQty;
