@@ -455,9 +455,9 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
         }
 
         /// <summary>
-        /// Loads one page only while _firstEnter is true. LoadMain and btnBSelect_Click raise the
-        /// flag around their own call, so a BindingDataSourceChanged raised by the grid at any
-        /// other time fetches nothing.
+        /// Loads one page only while _firstEnter is true. LoadMain, btnBSelect_Click and
+        /// pagemain_PageIndexChanged raise the flag around their own call, so a
+        /// BindingDataSourceChanged raised by the grid at any other time fetches nothing.
         /// </summary>
         private void dgvExGiftInfo_BindingDataSourceChanged(object sender, EventArgs e)
         {
@@ -494,7 +494,9 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
             {
                 if (!_firstEnter)
                 {
+                    _firstEnter = true;
                     dgvExGiftInfo_BindingDataSourceChanged(null, null);
+                    _firstEnter = false;
                 }
 
             }
