@@ -190,7 +190,9 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                 // grid.
                 if (!_firstEnter) //第一次进来的时候，先不调用数据刷新事件，因为进来的时候，列表事件已经触发过了，否则会重复刷新数据
                 {
+                    _firstEnter = true;
                     dgvExGiftListInfo_BindingDataSourceChanged(null, null);
+                    _firstEnter = false;
                 }
             }
             catch (Exception ex)
