@@ -151,6 +151,7 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                 // exceed the new record count.
                 pagemain.PageIndex = 1;
                 dgvExGiftRecordList_BindingDataSourceChanged(null, null);
+                _firstEnter = false;
             }
             catch (Exception ex)
             {
@@ -214,7 +215,12 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                 // The flag is true only while a search or load is already binding. A page change
                 // raised by that code is skipped, so each search fetches once. A page change made
                 // by the user fetches here.
-                if (!_firstEnter) dgvExGiftRecordList_BindingDataSourceChanged(null, null);
+                if (!_firstEnter)
+                {
+                    _firstEnter = true;
+                    dgvExGiftRecordList_BindingDataSourceChanged(null, null);
+                    _firstEnter = false;
+                }
             }
             catch (Exception ex)
             {
