@@ -123,12 +123,9 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
         {
             try
             {
-                if (this._firstEnter)
-                {
-                    List<jxc_s_giftrecord_main_IO> giftRecordMainList = this.bill.GetGiftRecordMainList(this.query, this.pagemain.PageIndex, this.pagemain.PageSize, this.dgvExGiftRecordMain.Sort[0] + " " + this.dgvExGiftRecordMain.Sort[1]);
-                    this.dgvExGiftRecordMain.DataSource = giftRecordMainList;
-                    this.pagemain.SetBtnState();
-                }
+                List<jxc_s_giftrecord_main_IO> giftRecordMainList = this.bill.GetGiftRecordMainList(this.query, this.pagemain.PageIndex, this.pagemain.PageSize, this.dgvExGiftRecordMain.Sort[0] + " " + this.dgvExGiftRecordMain.Sort[1]);
+                this.dgvExGiftRecordMain.DataSource = giftRecordMainList;
+                this.pagemain.SetBtnState();
             }
             catch (Exception exception)
             {
