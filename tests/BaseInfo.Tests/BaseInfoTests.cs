@@ -290,6 +290,18 @@ namespace BaseInfo.Tests
             }
         }
 
+        // 满赠活动修改: the stored end is the day after the last day, so the editor shows the last day itself.
+        [Fact]
+        public void TheGiftEditorShowsTheLastDayOfTheStoredRange()
+        {
+            jxc_s_giftmain main = new jxc_s_giftmain { ID = "T45" + key, GiftStartTime = new DateTime(2026, 12, 1), GiftEndTime = new DateTime(2026, 12, 20), GiftIsMember = false, GiftIsEach = false, GiftLevel = 1, GiftState = 1 };
+            using (frmGiftEdit form = new frmGiftEdit { FrmType = 2, Model = main })
+            {
+                Dialogs.Answering(() => form.Show());
+                Assert.Equal(new DateTime(2026, 12, 19), Client.Field<Evsatra.Base.UserCrl.BaseCrl.TimeSpan>(form, "TimeSpanGift").dtpEndDate.Value.Date);
+            }
+        }
+
         // 积分兑换设置: a goods item with a points-exchange setting in force may not be deleted; an expired one does not hold it.
         [Fact]
         public void OnlyAPointsExchangeInForceHoldsBackItsGoods()

@@ -120,7 +120,7 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                     ntxtGiftGoodBuyAmt.Text = CommonHandle.ValidStrPrc(Model.GiftGoodBuyAmt);
                     ntxtGiftGoodDiffAmt.Text = CommonHandle.ValidStrPrc(Model.GiftGoodDiffAmt);
                     TimeSpanGift.dtpStartDate.Value = Model.GiftStartTime.Value;
-                    TimeSpanGift.dtpEndDate.Value = Model.GiftEndTime.Value;
+                    TimeSpanGift.dtpEndDate.Value = Model.GiftEndTime.Value.AddDays(-1);
                     chkGiftIsMember.Checked = Model.GiftIsMember.Value;
                     chkGiftState.Checked = Model.GiftState == 1;
                     chkIsEach.Checked = Model.GiftIsEach.Value;
@@ -587,7 +587,7 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
             btnBSave.Enabled = false;
             btnBCancel.Enabled = false;
             Control.CheckForIllegalCrossThreadCalls = false;
-            Thread thStore = new Thread(() =>
+            Thread thStore = new Thread(() => this.Invoke((MethodInvoker)(() =>
             {
                 try
                 {
@@ -723,7 +723,7 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                         btnBCancel.Enabled = true;
                     }
                 }
-            })
+            })))
             { IsBackground = true };
             thStore.Start();
         }
@@ -773,8 +773,8 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
         }
 
         /// <summary>
-        /// The total-quantity cap follows the unit being given: retail stock when retail mode is
-        /// on, whole-unit stock otherwise.
+        /// The total-quantity cap follows the unit being given: converted whole-unit stock plus
+        /// loose retail stock when retail mode is on, whole-unit stock otherwise.
         /// </summary>
         private void chkIsCanRetail_Click(object sender, EventArgs e)
         {
@@ -783,7 +783,7 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
             {
                 if (this.chkIsCanRetail.Checked)
                 {
-                    this.nudTotalQty.Maximum = good.RetailStkQty;
+                    this.nudTotalQty.Maximum = Convert.ToDecimal(good.StkQty) * Convert.ToDecimal(good.RetailRate) + Convert.ToDecimal(good.RetailStkQty);
                 }
                 else
                 {
