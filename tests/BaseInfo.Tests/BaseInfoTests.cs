@@ -117,6 +117,18 @@ namespace BaseInfo.Tests
             });
         }
 
+        // 调价单审核: a line whose goods item has left the catalogue stops the approval, so the sheet stays unapproved.
+        [Fact]
+        public void APriceSheetWhoseGoodsItemIsGoneStaysUnapproved()
+        {
+            OnPriceSheet(uc =>
+            {
+                Client.Run("delete from JXC_Good_BaseInfo where GoodCode=?p0", "T" + key);
+                Dialogs.Answering(() => Client.Call(uc, "btnBChk_Click", null, EventArgs.Empty));
+                Assert.Equal(0, new JXC_Good_AdjustPrcService().GetModelAdjMain("TS" + key).ChkState);
+            });
+        }
+
         // 修改 + 自动批量调价 + 保存: the price picked in each list is the goods column the lines then take (member price =
         // sale price - 20%), and the saved lines keep it.
         [Fact]

@@ -680,13 +680,16 @@ namespace Evsatra.Frm.BaseInfoForm.GoodAdjPrc.User
                     detailCmd[2] = spsBody;
                     cmdLst.Add(detailCmd);
 
-                    // A null result (no rows, or an exception in GetTranBody) leaves only the
-                    // header and detail updates in the list. The sheet is then marked approved
-                    // without any catalogue write.
+                    // A null result with no rows leaves only the header and detail updates in the
+                    // list. After an exception in GetTranBody nothing is written.
                     goodCmd = GetTranBody(out strFailBodys);
                     if (goodCmd != null)
                     {
                         cmdLst.Add(goodCmd);
+                    }
+                    else if (dgvExMainDetails.Rows.Count > 0)
+                    {
+                        return;
                     }
                     
                     // Header, detail and catalogue statements go in one ExecuteNonQueryTran call.
@@ -1114,6 +1117,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodAdjPrc.User
                 // The current type is captured before the handler is attached, so the first change
                 // can be compared against it.
                 forwardPrcType = cmb.SelectedValue.ToString();
+                cmb.SelectedIndexChanged -= new EventHandler(PriceType_SelectedIndexChange);
                 cmb.SelectedIndexChanged += new EventHandler(PriceType_SelectedIndexChange);
             }
             else if (strColName == "GoodCode")
@@ -1650,7 +1654,13 @@ namespace Evsatra.Frm.BaseInfoForm.GoodAdjPrc.User
                 }
             }
 
-            DBHelper.ExecuteNonQueryTran(cmdLst);
+            if (!DBHelper.ExecuteNonQueryTran(cmdLst))
+            {
+                EditFlag = true;
+                SetMainEnable(true, false, true);
+                CommonUtil.ShowWarning("调价单保存失败！");
+                return;
+            }
 
             // After the write the trailing blank row is dropped, so the grid shows only saved rows
             // and the sheet is ready for approval.
