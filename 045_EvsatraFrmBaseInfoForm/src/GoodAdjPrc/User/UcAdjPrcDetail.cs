@@ -83,6 +83,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodAdjPrc.User
             {
                 GetSimpleSql();
                 page_main.RecordCount = ServiceAdj.GetCountAdjList(query);
+                page_main.PageIndex = 1;
                 dgvExDetail_BindingDataSourceChanged(null, null);
             }
             catch (Exception ex)

@@ -141,6 +141,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodAdjPrc.User
             {
                 GetSimpleSql();
                 page_main.RecordCount = ServiceAdj.GetCountAdjMain(query);
+                page_main.PageIndex = 1;
                 dgvExMain_BindingDataSourceChanged(null, null);
             }
             catch (System.Exception ex)
