@@ -158,7 +158,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodAdjPrc
                     }
                 }
                 this.ucMain.LoadUcAdjPrcMain();
-                this.ucAdjPrc.EditFlag = false;
+                if (tabCBDetails.SelectedIndex == 1) this.ucAdjPrc.EditFlag = false;
             }
             else if (SelectedTabIndex == 0 && tabCBDetails.SelectedIndex == 2)
             {
