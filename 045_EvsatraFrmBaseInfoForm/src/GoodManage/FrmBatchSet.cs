@@ -98,8 +98,8 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                 StringBuilder sbSql = new StringBuilder();
                 // Margin bounds are strict on both sides, so a good whose margin equals either
                 // bound is left out. The spinners hold whole percents: 20 and 50 become 0.2 and
-                // 0.5. A SalePrice of zero makes the ratio divide by zero in the database.
-                sbWhere.Append($" where (SalePrice-NewPurcPrice)/SalePrice>{nudPercentStart.Value / 100}  and  (SalePrice-NewPurcPrice)/SalePrice<{nudPercentEnd.Value / 100}");
+                // 0.5. A SalePrice of zero gives no ratio, so that good is left out.
+                sbWhere.Append($" where (SalePrice-NewPurcPrice)/NULLIF(SalePrice,0)>{nudPercentStart.Value / 100}  and  (SalePrice-NewPurcPrice)/NULLIF(SalePrice,0)<{nudPercentEnd.Value / 100}");
                 // "99" is the "全部" entry added in LoadInitial, and it applies no type filter. Any
                 // other key is written as an integer, so "05" becomes 5.
                 if(cmbGoodType.SelectedValue.ToString()!="99")
