@@ -326,7 +326,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
             var waitFrm = new WaitDialogForm("正在匹配数据...", "提示", new Size(200, 80), this.ParentForm) { StartPosition = FormStartPosition.CenterParent };
             try
             {
-                var merges = list.Where(a => a.IsSync == false);
+                var merges = list.Where(a => a.IsSync == false).ToList();
                 if (merges != null && merges.Count() > 0)
                 {
                     DataTable dtMerge = new DataTable("Merge");
