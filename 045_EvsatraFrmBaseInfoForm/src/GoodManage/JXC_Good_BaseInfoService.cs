@@ -1299,8 +1299,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                 listTran.Add("UPDATE JXC_Good_BaseInfo a set a.RetailStkQty=(select  IF(sum(b.RetailsStkQty) is null,0, sum(b.RetailsStkQty) )  from JXC_Good_Batch b where b.GoodCode=a.GoodCode and b.Status=1)");
                 listTran.Add("UPDATE JXC_Good_BaseInfo a set a.StkQty=(select  IF(sum(b.StkQty) is null,0, sum(b.StkQty) )  from JXC_Good_Batch b where b.GoodCode=a.GoodCode and b.Status=1)");
 
-                DBHelper.ExecuteNonQueryTran(listTran);
-                return true;
+                return DBHelper.ExecuteNonQueryTran(listTran);
         }
 
   
