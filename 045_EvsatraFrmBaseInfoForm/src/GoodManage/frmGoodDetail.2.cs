@@ -46,10 +46,13 @@ namespace  Evsatra.Frm.BaseInfoForm.GoodManage
                         string batchNo = dgvChkList.CurrentRow.Cells["BatchNo"].EditedFormattedValue.ToString();
 
                         JXC_Good_Batch batchModel = BLLBaseInfo.GetGoodBatchModel(goodCode, batchNo);
-                        // If no batch matches, batchModel is null and this line throws. The catch
-                        // logs it, and the amounts are not recomputed.
-                        dgvChkList.CurrentRow.Cells["SysQty"].Value = batchModel.StkQty;
-                        dgvChkList.CurrentRow.Cells["SysRetailQty"].Value = batchModel.RetailsStkQty;
+                        // If no batch matches, batchModel is null and the stock quantities are
+                        // left as they are.
+                        if (batchModel != null)
+                        {
+                            dgvChkList.CurrentRow.Cells["SysQty"].Value = batchModel.StkQty;
+                            dgvChkList.CurrentRow.Cells["SysRetailQty"].Value = batchModel.RetailsStkQty;
+                        }
                     }
                 }
                 //重新计算金额
