@@ -301,14 +301,14 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                 
                 EntityGoodInfo.ApvNoValidity = this.dateApvNoValidity.Value.Date;
                 
-                // Convert.ToDecimal and ToInt32 throw on empty text here. The resulting exception
-                // is caught below and the rest of the binding is skipped.
-                EntityGoodInfo.GradeRate = Convert.ToDecimal(ntxtGradeRate.Text);
+                // Empty text in these boxes is stored as zero. Text that cannot be converted still
+                // throws, and the rest of the binding is then skipped.
+                EntityGoodInfo.GradeRate = string.IsNullOrEmpty(ntxtGradeRate.Text) ? 0 : Convert.ToDecimal(ntxtGradeRate.Text);
                 EntityGoodInfo.NewPurcPrice = CommonHandle.ValidPrc(ntxtLastPurPrc.Text);
                 EntityGoodInfo.MinSalePrice = CommonHandle.ValidPrc(ntxtLowSalePrc.Text);
-                EntityGoodInfo.MaxStcQty = Convert.ToInt32(ntxtMaxStk.Text);
+                EntityGoodInfo.MaxStcQty = string.IsNullOrEmpty(ntxtMaxStk.Text) ? 0 : Convert.ToInt32(ntxtMaxStk.Text);
                 EntityGoodInfo.MemberPrice = CommonHandle.ValidPrc(ntxtMemberPrc.Text);
-                EntityGoodInfo.MinStkQty = Convert.ToInt32(ntxtMinStk.Text);
+                EntityGoodInfo.MinStkQty = string.IsNullOrEmpty(ntxtMinStk.Text) ? 0 : Convert.ToInt32(ntxtMinStk.Text);
                 EntityGoodInfo.OPrice =CommonHandle.ValidPrc(ntxtOPrc.Text);
                 EntityGoodInfo.LmtPurcQty = Convert.ToInt32(nUDLimitPurcQty.Value);
                 EntityGoodInfo.DaySpcLmtQty = Convert.ToInt32(nUDSpcLimitQty.Value);
@@ -362,7 +362,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
 
                 EntityGoodInfo.RetailRate = Convert.ToInt32(nUDRetailRate.Value);
                 EntityGoodInfo.IsDiscount = cbIsDiscount.Checked;
-                EntityGoodInfo.SpecialOfferValue = Convert.ToDecimal(txtSpecialOfferValue.Text);
+                EntityGoodInfo.SpecialOfferValue = string.IsNullOrEmpty(txtSpecialOfferValue.Text) ? 0 : Convert.ToDecimal(txtSpecialOfferValue.Text);
 
                 EntityFstApvT.QltyStandard = txtBQltyBase.Text;
                 EntityFstApvT.IndicationAndMainFction = txtBMainFunc.Text;
