@@ -1549,6 +1549,10 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         #region 手动添加
         private void but_Afdd_Click(object sender, EventArgs e)
         {
+            if (!permissionService.IsPermissionMatch(permissions, "新增") || SelectedGoodType < 0)
+            {
+                return;
+            }
             JXC_Good_BaseInfo entity = new JXC_Good_BaseInfo();
             frmGE = new frmGoodDetail();
             frmGE.OperType = (int)EnumGoodOperType.Add;
@@ -2141,7 +2145,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
             this.label4.Name = "label4";
             this.label4.Size = new Size(78, 25);
             this.label4.TabIndex = 0;
-            this.label4.Text = "其它";
+            this.label4.Text = "食品";
             this.label4.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // btnPrint
@@ -2280,7 +2284,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
             this.lblZYC.Name = "lblZYC";
             this.lblZYC.Size = new Size(78, 25);
             this.lblZYC.TabIndex = 0;
-            this.lblZYC.Text = "其它";
+            this.lblZYC.Text = "中药饮片";
             this.lblZYC.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // labelBase10
