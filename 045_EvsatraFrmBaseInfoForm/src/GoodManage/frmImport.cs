@@ -88,6 +88,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         ArrayList DupTemp = new ArrayList();
         string lastText = string.Empty;
         bool isImport = false;
+        bool isSearching = false;
         #endregion
 
         #region 窗体加载
@@ -976,6 +977,8 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         /// <param name="e"></param>
         private void btnBAgainGet_Click(object sender, EventArgs e)
         {
+            if (isSearching)
+                return;
             lblTips.Visible = false;
             if (!SearchCondition())
             {
@@ -993,6 +996,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                 worker.WorkerReportsProgress = true;
                 worker.DoWork += new DoWorkEventHandler(worker_DoWork);
                 worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
+                isSearching = true;
                 worker.RunWorkerAsync(1);
             }
         }
@@ -1068,6 +1072,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                 if (Convert.ToBoolean(dgvExImportList.Rows[i].Cells["SelfSelect"].Value))
                 {//执行导入
                     count++;
+                    lstMapTmp = new List<JXC_B_MonCodeMap>();
                     JXC_Good_BaseInfo model = new JXC_Good_BaseInfo();
                     // The grid row and ListGood share index i, so the fields not shown in the grid
                     // come from ListGood.
@@ -1095,7 +1100,8 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                         return;
                     }
                     string DataFrom = datagridrow.Cells["DataFrom"].Value.ToString();
-                    string MinUnit = model.MinUnit;
+                    object obj_MinUnit = datagridrow.Cells["MinUnit"].Value;
+                    string MinUnit = DataFrom == "0" && obj_MinUnit != null ? obj_MinUnit.ToString() : model.MinUnit;
                     object obj_Unit = datagridrow.Cells["Unit"].Value;
                     string Unit = obj_Unit == null ? string.Empty : obj_Unit.ToString();
 
@@ -1138,6 +1144,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                         }
 
                         model.Unit = Unit;
+                        model.MinUnit = MinUnit;
                         model.ConvertRate = Convert.ToInt32(packetQty);
                         model.CreateTime = CommonService.GetInstance().GetNow();//添加时间
                         model.EditTime = CommonService.GetInstance().GetNow();//修改时间
@@ -1605,6 +1612,9 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         #region BackgroundWorker事件
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            isSearching = false;
+            // A barcode typed on while the search ran is searched once this one is bound.
+            this.BeginInvoke((MethodInvoker)delegate { txtBBarCode_TextChanged(null, null); });
             try
             {
                 BindDgvList();
@@ -1651,14 +1661,17 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
 
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Runs on the worker thread. The selection and import buttons stay disabled until
-            // RunWorkerCompleted sets them again.
-            pcB.Visible = true;
-            pcB.Image = pcB.InitialImage;
-            btnBAllSelect.Enabled = false;
-            btnBImport.Enabled = false;
-            BindListInfo(txtBApvNo.Text, txtBBarCode.Text);
-            btnBSearch.Enabled = true;
+            // Runs on the worker thread and hands the control work to the UI thread. The selection
+            // and import buttons stay disabled until RunWorkerCompleted sets them again.
+            this.Invoke((MethodInvoker)delegate
+            {
+                pcB.Visible = true;
+                pcB.Image = pcB.InitialImage;
+                btnBAllSelect.Enabled = false;
+                btnBImport.Enabled = false;
+                BindListInfo(txtBApvNo.Text, txtBBarCode.Text);
+                btnBSearch.Enabled = true;
+            });
         }
         #endregion
 
@@ -1667,12 +1680,12 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
             try
             {
                 // In quick-import mode every change to the barcode text starts a search, except
-                // when the text equals the last one searched.
+                // while one runs or when the text equals the last one searched.
                 if (chkBQukImport.Checked)
                 {
                     if (!string.IsNullOrEmpty(txtBBarCode.Text))
                     {
-                        if (!this.lastText.Equals(txtBBarCode.Text))
+                        if (!isSearching && !this.lastText.Equals(txtBBarCode.Text))
                         {
                             lastText = txtBBarCode.Text;
                             btnBAgainGet_Click(null, null);
