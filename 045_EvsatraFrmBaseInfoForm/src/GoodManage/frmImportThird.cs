@@ -48,6 +48,11 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         /// 判断是否是根据监管码查询出来的结果的导入
         /// </summary>
         private bool isImport = false;
+
+        /// <summary>
+        /// 查询是否正在进行
+        /// </summary>
+        private bool isSearching = false;
         #endregion
 
         #region 构造
@@ -852,6 +857,10 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         #region 按钮响应
         private void btnBAgainGet_Click(object sender, EventArgs e)
         {
+            if (isSearching)
+            {
+                return;
+            }
             lblTips.Visible = false;
 
             if (!SearchCondition())
@@ -859,6 +868,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                 CommonUtil.ShowInformation("请输入查询条件");
                 return;
             }
+            isSearching = true;
             // The search button stays disabled until worker_DoWork has run the search.
             btnBSearch.Enabled = false;
             BackgroundWorker worker = new BackgroundWorker();
@@ -924,7 +934,8 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                     string sMasterCC = string.Empty;
                     //参与导入的商品数据 
                     string sDataFrom = row.Cells["DataFrom"].Value.ToString();
-                    string strMinUnit = EntityTemp.MinUnit;
+                    object objMinUnit = row.Cells["MinUnit"].Value;
+                    string strMinUnit = sDataFrom == "0" && objMinUnit != null ? objMinUnit.ToString() : EntityTemp.MinUnit;
                     object objUnit = row.Cells["Unit"].Value;
                     string strUnit = objUnit == null ? string.Empty : objUnit.ToString();
 
@@ -982,7 +993,8 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                             CommonUtil.ShowWarning("商品编码位数已满，将不能添加！");
                             break;
                         }
-                        EntityTemp.Unit = strUnit;
+                        EntityTemp.Unit = string.IsNullOrEmpty(strUnit) ? EntityTemp.Unit : strUnit;
+                        EntityTemp.MinUnit = strMinUnit;
                         EntityTemp.ConvertRate = Convert.ToInt32(ConvertRate);
                         EntityTemp.CreateTime = CommonService.GetInstance().GetNow();
                         EntityTemp.EditTime = CommonService.GetInstance().GetNow();
@@ -990,7 +1002,6 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                         EntityTemp.EditUserName = UserInfo.UserName;
                         EntityTemp.GradeRate = gradeRate;
                         EntityTemp.IsFavourable = true;
-                        EntityTemp.ConvertRate = 1;
 
                         if (BLLGoodInfo.Add(EntityTemp))
                         {
@@ -1414,18 +1425,21 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
             // The spinner is hidden even when binding failed.
             pcB.Visible = false;
             pcB.Image = null;
+            isSearching = false;
         }
 
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            pcB.Visible = true;
-            pcB.Image = pcB.InitialImage;
-            btnBAllSelect.Enabled = false;
-            btnBImport.Enabled = false;
+            this.Invoke(new MethodInvoker(delegate
+            {
+                pcB.Visible = true;
+                pcB.Image = pcB.InitialImage;
+                btnBAllSelect.Enabled = false;
+                btnBImport.Enabled = false;
 
-            BindListInfo(txtBApvNo.Text, txtBBarCode.Text);
-            btnBSearch.Enabled = true;
-
+                BindListInfo(txtBApvNo.Text, txtBBarCode.Text);
+                btnBSearch.Enabled = true;
+            }));
         }
 
         #endregion
