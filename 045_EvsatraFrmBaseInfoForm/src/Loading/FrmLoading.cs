@@ -58,6 +58,12 @@ namespace Evsatra.Frm.BaseInfoForm.Loading
         }
         catch (Exception)
         {
+          if (this.IsHandleCreated && !this.IsDisposed)
+            this.BeginInvoke((Delegate) (Action) (() =>
+            {
+              this.DialogResult = DialogResult.Abort;
+              this.Close();
+            }));
         }
       }))).Start();
     }
