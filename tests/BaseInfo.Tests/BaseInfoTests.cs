@@ -13,6 +13,7 @@ using Evsatra.Frm.BaseInfoForm.GiftSet;
 using Evsatra.Frm.BaseInfoForm.GoodAdjPrc;
 using Evsatra.Frm.BaseInfoForm.GoodAdjPrc.User;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
+using Evsatra.Frm.BaseInfoForm.PresentSet;
 using Evsatra.Frm.BaseInfoForm.Supplier;
 using Evsatra.Frm.BaseInfoForm.SystemParam;
 using Evsatra.Frm.SysManage.User;
@@ -299,6 +300,30 @@ namespace BaseInfo.Tests
                 Client.Run("delete from jxc_s_giftlist where GiftMainID=?p0", id);
                 Client.Run("delete from jxc_s_giftgoods where GiftMainID=?p0", id);
                 Client.Run("delete from jxc_s_giftmain where ID=?p0", id);
+            }
+        }
+
+        // 买赠设置: a rule for the same goods and quantity whose dates cover the whole new range is a repeat.
+        [Fact]
+        public void APresentRuleCoveringTheNewDatesIsARepeat()
+        {
+            string code = "T" + key;
+            DateTime today = DateTime.Today;
+            Client.Run("insert into JXC_B_PresentSet(GoodCode,BuyQty,StartDate,EndDated) values (?p0,2,?p1,?p2)", code, today, today.AddDays(30));
+            try
+            {
+                using (frmPresentEdit form = new frmPresentEdit { ISetModel = new JXC_B_PresentSet() })
+                {
+                    Client.Field<Evsatra.Common.UserDataCrl.QueryGood.GoodQuery>(form, "txtBGoodCode").GCode = code;
+                    Client.Field<NumTextBox>(form, "nTxtBQty").Value = 2;
+                    Client.Field<DateTimePicker>(form, "dtBStart").Value = today.AddDays(10);
+                    Client.Field<DateTimePicker>(form, "dtBEnd").Value = today.AddDays(20);
+                    Assert.True((bool)typeof(frmPresentEdit).GetMethod("RecordRepeat", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null));
+                }
+            }
+            finally
+            {
+                Client.Run("delete from JXC_B_PresentSet where GoodCode=?p0", code);
             }
         }
 

@@ -591,17 +591,19 @@ namespace Evsatra.Frm.BaseInfoForm.PresentSet
         {
             string sWhere = string.Empty;
             // Duplicate rule: a row clashes when it has the same buy code, the same buy quantity,
-            // and a StartDate or EndDated inside the new range, both ends inclusive. For example,
-            // a new range from the 1st to the 10th matches an existing row that starts on the 5th
-            // or ends on the 1st. A different buy quantity never clashes, which is what the two
-            // red notes on the form tell the user.
+            // and a StartDate or EndDated inside the new range, or a range that covers it, both
+            // ends inclusive. For example, a new range from the 1st to the 10th matches an existing
+            // row that starts on the 5th, ends on the 1st, or runs from the 1st of the month before
+            // to the 20th. A different buy quantity never clashes, which is what the two red notes
+            // on the form tell the user.
             sWhere = string.Format(" GoodCode='{0}' and ", CommonUtil.InputText(this.txtBGoodCode.GCode));
             sWhere += string.Format(" BuyQty={0} and ", this.nTxtBQty.Value);
             sWhere += "(";
             // Only the date part goes into the filter, so the time on the pickers plays no role in
             // the comparison.
             sWhere += string.Format(" StartDate BETWEEN '{0}' AND '{1}' OR ", this.dtBStart.Value.ToString("yyyy-MM-dd"), this.dtBEnd.Value.ToString("yyyy-MM-dd"));
-            sWhere += string.Format(" EndDated BETWEEN '{0}' AND '{1}' ", this.dtBStart.Value.ToString("yyyy-MM-dd"), this.dtBEnd.Value.ToString("yyyy-MM-dd"));
+            sWhere += string.Format(" EndDated BETWEEN '{0}' AND '{1}' OR ", this.dtBStart.Value.ToString("yyyy-MM-dd"), this.dtBEnd.Value.ToString("yyyy-MM-dd"));
+            sWhere += string.Format(" (StartDate <= '{0}' AND EndDated >= '{1}') ", this.dtBStart.Value.ToString("yyyy-MM-dd"), this.dtBEnd.Value.ToString("yyyy-MM-dd"));
             sWhere += ")";
             // When editing, the record being saved is left out so it does not count as its own
             // duplicate.
