@@ -435,7 +435,7 @@ namespace Evsatra.Frm.BaseInfoForm.SolvivexFacty
             btnBSearch.Enabled = false;
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerSupportsCancellation = true;
-            // DoWork reads the search boxes and sets controls from the worker thread. This line
+            // DoWork passes its work to the UI thread through Invoke. This line
             // turns off the cross-thread check for every control in the process, not only this
             // form.
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
@@ -653,18 +653,21 @@ namespace Evsatra.Frm.BaseInfoForm.SolvivexFacty
 
         void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.pcB.Visible = true;
-            pcB.Image = pcB.InitialImage;
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.pcB.Visible = true;
+                pcB.Image = pcB.InitialImage;
 
-            // Import and select-all stay disabled until the rows are bound.
-            this.btnBAllSelect.Enabled =
-                this.btnBImport.Enabled = false;
-            
-            BindListInfo();
+                // Import and select-all stay disabled until the rows are bound.
+                this.btnBAllSelect.Enabled =
+                    this.btnBImport.Enabled = false;
 
-            // Search is enabled again only after BindListInfo returns. BindListInfo catches its
-            // own exceptions, so this line is always reached.
-            btnBSearch.Enabled = true;
+                BindListInfo();
+
+                // Search is enabled again only after BindListInfo returns. BindListInfo catches its
+                // own exceptions, so this line is always reached.
+                btnBSearch.Enabled = true;
+            });
         }
 
     }

@@ -476,8 +476,7 @@ namespace Evsatra.Frm.BaseInfoForm.Supplier
             BackgroundWorker ww = new BackgroundWorker();
             ww.WorkerSupportsCancellation = true;
             // This is a static switch, so it applies to every control in the process, not just
-            // this form. worker_DoWork and BindListInfo rely on it to touch controls from the
-            // worker thread.
+            // this form. worker_DoWork passes its work to the UI thread through Invoke.
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false; //跨线程访问
             ww.WorkerReportsProgress = true;
             ww.DoWork += new DoWorkEventHandler(worker_DoWork);
@@ -745,16 +744,18 @@ namespace Evsatra.Frm.BaseInfoForm.Supplier
         /// <param name="e"></param>
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This runs on the worker thread; the control access depends on the cross-thread
-            // switch set before RunWorkerAsync.
-            pcB.Visible = true;
-            pcB.Image = this.pcB.InitialImage;
-            this.btnBAllSelect.Enabled = false;
-            this.btnBImport.Enabled = false;
-            //调用工作
-            BindListInfo();
-            // BindListInfo catches its own errors, so search is always re-enabled.
-            btnBSearch.Enabled = true;
+            // This runs on the worker thread and hands the control work to the UI thread.
+            this.Invoke((MethodInvoker)delegate
+            {
+                pcB.Visible = true;
+                pcB.Image = this.pcB.InitialImage;
+                this.btnBAllSelect.Enabled = false;
+                this.btnBImport.Enabled = false;
+                //调用工作
+                BindListInfo();
+                // BindListInfo catches its own errors, so search is always re-enabled.
+                btnBSearch.Enabled = true;
+            });
         }
         #endregion
     }
