@@ -96,6 +96,7 @@ namespace Evsatra.Frm.BaseInfoForm.Supplier
             {
                 // lastIndex is reset together with the grid so it never points at a stale row.
                 lastIndex = -1;
+                this.ListSupplier = new List<JXC_B_SellerEX>();
                 ClearDgvList();
 
                 if (GlobalConst.GetInstance().wjstate == "1")
