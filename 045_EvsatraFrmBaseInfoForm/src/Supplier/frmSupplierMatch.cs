@@ -546,6 +546,10 @@ namespace Evsatra.Frm.BaseInfoForm.Supplier
                     {
                         Process.GetCurrentProcess().Kill();
                     }
+                    else
+                    {
+                        e.Cancel = true;
+                    }
                 }
             }
         }
