@@ -135,6 +135,7 @@ namespace Evsatra.Frm.BaseInfoForm.Supplier
             if (!string.IsNullOrEmpty(message))
             {
                 Evsatra.Base.Utility.CommonUtil.ShowInformation(message);
+                message = "";
             }
             // Runs on the UI thread, so the grid is bound here rather than in DoWork.
             dgvSeller.DataSource = list;
