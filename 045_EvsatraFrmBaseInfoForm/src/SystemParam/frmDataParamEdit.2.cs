@@ -284,8 +284,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
                 else if (this.rdFixedAmount.Checked)
                 {
                     decimal fixedAmount;
-                    // A fixed amount that fails to parse stays 0, so every goods row gets a
-                    // commission of 0 instead of an error.
+                    // btnSave_Click has already refused a fixed amount that fails to parse.
                     decimal.TryParse(this.txtFixedAmount.Text, out fixedAmount);
                     lst.Add(string.Format(@"UPDATE JXC_GOOD_BASEINFO SET CommMethod={0}", (int)EnumGoodCommMethod.FixedAmount));
                     lst.Add(string.Format(@"UPDATE JXC_GOOD_BASEINFO SET CommQty={0}", fixedAmount));
@@ -373,18 +372,17 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
             Global.GetInstance().IsCCSystem = cbIsCCSystem.Checked;
             Global.GetInstance().CCSystemUrl = this.txtCCSystemUrl.Text;
             Global.GetInstance().CCSystemStock = Convert.ToInt32(this.txtCCSystemStock.Text.Trim());
-            // Both setting groups are saved. The GlobalSale result is not checked, so a failed
-            // sale-settings save still returns true when Global saved.
+            // Both setting groups are saved. The method returns true only when both saved.
             bool blnParam = Global.GetInstance().UpdateList();
             bool blnSaleParam = GlobalSale.GetInstance().UpdateList();
 
-            // The goods updates run only if the main settings saved. With an empty list nothing is
+            // The goods updates run only if both setting groups saved. With an empty list nothing is
             // executed.
-            if (blnParam && lst.Count > 0)
+            if (blnParam && blnSaleParam && lst.Count > 0)
             {
                 DBHelper.ExecuteNonQueryTran(lst);
             }
-            return blnParam;
+            return blnParam && blnSaleParam;
         }
 
         //验证固定电话

@@ -168,6 +168,12 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
                     return;
                 }
             }
+            decimal fixedAmount;
+            if (cbTC.Checked && rdFixedAmount.Checked && !decimal.TryParse(this.txtFixedAmount.Text, out fixedAmount))
+            {
+                CommonUtil.ShowInformation("固定金额不正确！");
+                return;
+            }
             // The ID type and phone checks run only after all the field checks above have passed.
             if (!ValiIDTypeControl()) return;
             if (!ValiPhone()) return;
