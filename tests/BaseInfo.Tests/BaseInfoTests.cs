@@ -270,6 +270,19 @@ namespace BaseInfo.Tests
             }
         }
 
+        // 参数设置: an ID number of 17 digits and a trailing space (18 characters) is refused with a message, not a crash.
+        [Fact]
+        public void AnIdNumberWithATrailingSpaceIsRefusedNotThrown()
+        {
+            using (frmDataParamEdit form = new frmDataParamEdit())
+            {
+                form.Show();
+                Client.Field<ComboBoxEx>(form, "cbIDType").SelectedValueEX_Int = 1;
+                Client.Field<Control>(form, "txtIDNum").Text = "11010519491231002 ";
+                Assert.False(form.ValiIDTypeControl());
+            }
+        }
+
         // 满赠活动: a campaign is saved with its goods and gifts; saving it again replaces both lists; once a sale has
         // used it, it counts as used.
         [Fact]

@@ -1338,9 +1338,8 @@ namespace Evsatra.Frm.AppSale.CheckOut
                 if (cbIDType.SelectedValueEX_Int == 1)
                 {
                     string errMsg = "";
-                    // Length is measured on the untrimmed text while the checks below trim it, so
-                    // surrounding spaces fail the length test.
-                    if (txtIDNum.Text.Length == 15)
+                    // Length is measured on the trimmed text, as the checks below use.
+                    if (txtIDNum.Text.Trim().Length == 15)
                     {
                         if (!CheckIDCard15(txtIDNum.Text.Trim(), out errMsg))
                         {
@@ -1349,7 +1348,7 @@ namespace Evsatra.Frm.AppSale.CheckOut
                             return false;
                         }
                     }
-                    else if (txtIDNum.Text.Length == 18)
+                    else if (txtIDNum.Text.Trim().Length == 18)
                     {
                         if (!CheckIDCard18(txtIDNum.Text.Trim(), out errMsg))
                         {

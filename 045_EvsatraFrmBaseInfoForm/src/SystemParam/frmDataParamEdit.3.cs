@@ -40,9 +40,8 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
             if (this.cbIDType.SelectedValueEX_Int == 1)//身份证
             {
                 string err = "";
-                // Length is taken from the untrimmed text, while the checks below get the trimmed
-                // text.
-                if (txtIDNum.Text.Length == 15)
+                // Length is taken from the trimmed text, as are the checks below.
+                if (txtIDNum.Text.Trim().Length == 15)
                 {
                     if (!CheckIDCard15(this.txtIDNum.Text.Trim(), out err))
                     {
@@ -51,7 +50,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
                         return false;
                     }
                 }
-                else if (txtIDNum.Text.Length != 18)
+                else if (txtIDNum.Text.Trim().Length != 18)
                 {
                     CommonUtil.SetError(error, txtIDNum, "身份证为15位或者18位！");
                     CommonUtil.SetControlFocus(txtIDNum);//设置输入焦点
@@ -397,6 +396,10 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
                 this.txtBE.Value = this.txtBS.Value + Convert.ToDecimal(0.01);
             }
             this.txtAS.Value = this.txtBE.Value;
+            if (this.txtAE.Value <= this.txtAS.Value)
+            {
+                this.txtAE.Value = this.txtAS.Value + Convert.ToDecimal(0.01);
+            }
         }
 
         private void txtAE_ValueChanged(object sender, EventArgs e)

@@ -362,7 +362,7 @@ namespace Evsatra.Frm.SysManage.User
             if (!string.IsNullOrEmpty(this.txtIDCard.Text))
             {
                 string errMsg = "";
-                if (this.txtIDCard.Text.Length == 15)
+                if (this.txtIDCard.Text.Trim().Length == 15)
                 {
                     if (!this.CheckIDCard15(txtIDCard.Text.Trim(), out errMsg))
                     {
@@ -371,7 +371,7 @@ namespace Evsatra.Frm.SysManage.User
                         return false;
                     }
                 }
-                else if (this.txtIDCard.Text.Length == 18)
+                else if (this.txtIDCard.Text.Trim().Length == 18)
                 {
                     if (!this.CheckIDCard18(txtIDCard.Text.Trim(), out errMsg))
                     {

@@ -361,9 +361,8 @@ namespace Evsatra.Frm.TradeManage.DisDrug
                 if (cbIDType.SelectedValueEX_Int == 1)
                 {
                     string errorMsg = "";
-                    // The 15-digit check uses the untrimmed length, so surrounding spaces make the
-                    // input fall through to the 15-or-18 length message.
-                    if (txtIDNum.Text.Length == 15)
+                    // Length is taken from the trimmed text, as are the checks below.
+                    if (txtIDNum.Text.Trim().Length == 15)
                     {
                         if (!CheckIDCard15(this.txtIDNum.Text.Trim(), out errorMsg))
                         {
@@ -374,7 +373,7 @@ namespace Evsatra.Frm.TradeManage.DisDrug
                     }
                     else
                     {
-                        if (txtIDNum.Text.Length != 18)
+                        if (txtIDNum.Text.Trim().Length != 18)
                         {
                             CommonUtil.SetError(error, txtIDNum, "身份证为15位或者18位！");
                             CommonUtil.SetControlFocus(txtIDNum);

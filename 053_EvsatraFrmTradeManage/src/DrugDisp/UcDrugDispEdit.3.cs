@@ -470,7 +470,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
                 if (cbIDType.SelectedValueEX_Int == 1)//身份证
                 {
                     string errMsg = "";
-                    if (txtIdentityCard.Text.Length == 15)
+                    if (txtIdentityCard.Text.Trim().Length == 15)
                     {
                         if (!CheckIDCard15(txtIdentityCard.Text.Trim(), out errMsg))
                         {
@@ -479,7 +479,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
                             return false;
                         }
                     }
-                    else if (txtIdentityCard.Text.Length == 18)
+                    else if (txtIdentityCard.Text.Trim().Length == 18)
                     {
                         if (!CheckIDCard18(txtIdentityCard.Text.Trim(), out errMsg))
                         {

@@ -674,7 +674,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
                 if (cbIDType.SelectedValueEX_Int == 1)
                 {
                     string errMsg = "";
-                    if (txtClientCard.Text.Length == 15)
+                    if (txtClientCard.Text.Trim().Length == 15)
                     {
                         if (!CheckIDCard15(txtClientCard.Text.Trim(), out errMsg))
                         {
@@ -685,7 +685,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
                     }
                     else
                     {
-                        if (txtClientCard.Text.Length != 18)
+                        if (txtClientCard.Text.Trim().Length != 18)
                         {
                             CommonUtil.SetError(error, txtClientCard, "身份证为15位或者18位！");
                             CommonUtil.SetControlFocus(txtClientCard);

@@ -321,9 +321,8 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                 if (cbIDType.SelectedValueEX_Int == 1 && cbIDType.SelectedValueEX_Int != null)//身份证
                 {
                     string errMsg = "";
-                    // Length is taken from the untrimmed text, so surrounding spaces give a length
-                    // error even when the trimmed number is valid.
-                    if (txtIDNum.Text.Length == 15)//15位
+                    // Length is taken from the trimmed text, as are the checks below.
+                    if (txtIDNum.Text.Trim().Length == 15)//15位
                     {
                         if (!(CheckIDCard15(txtIDNum.Text.Trim(), out errMsg)))
                         {
@@ -334,7 +333,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                     }
                     else
                     {
-                        if (txtIDNum.Text.Length != 18)
+                        if (txtIDNum.Text.Trim().Length != 18)
                         {
                             CommonUtil.SetError(error, txtIDNum, "身份证为15位或者18位！");
                             CommonUtil.SetControlFocus(txtIDNum);

@@ -99,10 +99,9 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                         if (cbIDType.SelectedValueEX_Int == 1)
                         {//身份证
                             String strMsg = "";
-                              // Length is measured on the untrimmed text, while the trimmed text
-                              // goes to the checker. Stray spaces therefore change which branch
-                              // runs.
-                              if (txtIdentityCard.Text.Length==15)
+                              // Length is measured on the trimmed text, which also goes to the
+                              // checker.
+                              if (txtIdentityCard.Text.Trim().Length==15)
                             {
                                 if (!CheckIDCard15(txtIdentityCard.Text.Trim(), out strMsg))
                                 {
@@ -114,7 +113,7 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                               {
                                   // Any length other than 15 or 18 is rejected here before the
                                   // 18-digit check.
-                                  if (txtIdentityCard.Text.Length!=18)
+                                  if (txtIdentityCard.Text.Trim().Length!=18)
                                   {
                                       CommonUtil.SetError(error, txtIdentityCard, "身份证为15位或者18位！");
                                       CommonUtil.SetControlFocus(txtIdentityCard);
