@@ -110,7 +110,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=15,ColumnVisible=0,IsLockCol=0 where ColumnName='InStkNo' AND DgvName='UcBuyInEdit_dgvBuyList'");
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=16,ColumnVisible=0,IsLockCol=0 where ColumnName='SupplierID' AND DgvName='UcBuyInEdit_dgvBuyList'");
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=17,ColumnVisible=0,IsLockCol=0 where ColumnName='GoodStdCode' AND DgvName='UcBuyInEdit_dgvBuyList'");
-            strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=18,ColumnVisible=0,IsLockCol=0 where ColumnName='ApvNo' AND DgvName='UcBuyInEdit_dgvBuyList'");
+            strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=5,ColumnVisible=1,IsLockCol=0 where ColumnName='ApvNo' AND DgvName='UcBuyInEdit_dgvBuyList'");
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=19,ColumnVisible=0,IsLockCol=0 where ColumnName='GoodType' AND DgvName='UcBuyInEdit_dgvBuyList'");
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=20,ColumnVisible=0,IsLockCol=0 where ColumnName='Unit' AND DgvName='UcBuyInEdit_dgvBuyList'");
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=21,ColumnVisible=0,IsLockCol=0 where ColumnName='IsRetailUnit' AND DgvName='UcBuyInEdit_dgvBuyList'");
@@ -163,7 +163,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=16,ColumnVisible=0,IsLockCol=0 where ColumnName='InStkNo' AND DgvName='UcBuyInList_dgvBuyList'");
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=17,ColumnVisible=0,IsLockCol=0 where ColumnName='SupplierID' AND DgvName='UcBuyInList_dgvBuyList'");
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=18,ColumnVisible=0,IsLockCol=0 where ColumnName='GoodStdCode' AND DgvName='UcBuyInList_dgvBuyList'");
-            strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=19,ColumnVisible=0,IsLockCol=0 where ColumnName='ApvNo' AND DgvName='UcBuyInList_dgvBuyList'");
+            strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=6,ColumnVisible=1,IsLockCol=0 where ColumnName='ApvNo' AND DgvName='UcBuyInList_dgvBuyList'");
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=20,ColumnVisible=0,IsLockCol=0 where ColumnName='Unit' AND DgvName='UcBuyInList_dgvBuyList'");
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=21,ColumnVisible=0,IsLockCol=0 where ColumnName='IsRetailUnit' AND DgvName='UcBuyInList_dgvBuyList'");
             strLstSql.Add(@"UPDATE jxc_s_datagridview SET ColumnSqo=22,ColumnVisible=0,IsLockCol=0 where ColumnName='Price' AND DgvName='UcBuyInList_dgvBuyList'");
