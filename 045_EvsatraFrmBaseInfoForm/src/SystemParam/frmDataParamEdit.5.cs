@@ -224,6 +224,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
             string error = string.Empty;
             string FilePath = string.Empty;
             byte[] downData = WebServiceSet.UploadMedicalinfo(data, out error, out  FilePath);
+            messageGoods = string.IsNullOrEmpty(error) ? string.Empty : "同步失败！" + error;
             if (string.IsNullOrEmpty(error))
             {
                 if (downData != null)
@@ -242,7 +243,11 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
                 frm.Dispose();
                 frm = null;
             }
-            if (!string.IsNullOrEmpty(messageGoods))
+            if (e.Error != null)
+            {
+                CommonUtil.ShowInformation("同步失败！" + e.Error.Message);
+            }
+            else if (!string.IsNullOrEmpty(messageGoods))
             {
                 CommonUtil.ShowInformation(messageGoods);
             }
@@ -323,6 +328,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
                         Entity.IsFavourable = true;
                         Entity.Style = UpdateStyle(Entity.BaseStyle, Entity.Unit, Entity.ConvertRate);
                         Entity.IsOnlineTrading = true;
+                        lstTemp = new List<JXC_B_MonCodeMap>();
                         if (lstMap != null)
                         {
                             foreach (var item in lstMap)
