@@ -149,8 +149,7 @@ namespace Evsatra.Frm.BaseInfoForm
             this.btnBSearch.Enabled = false;
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerSupportsCancellation = true;
-            // This lets worker_DoWork set pcB and button properties from the worker thread without
-            // the cross-thread check throwing.
+            // worker_DoWork passes its control work to the UI thread through Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;
             worker.WorkerReportsProgress = true;
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
@@ -169,46 +168,62 @@ namespace Evsatra.Frm.BaseInfoForm
             try
             {
 
-                // The placeholder text is sent as an empty keyword so it never becomes a search
-                // term.
-                string moncode = txtBKeyword.Text == "助记码/本位码/批准文号/商品条码" ? "" : this.txtBKeyword.Text;
-                //通用名
-                string goodname = this.txtBGoodName.Text;
-                //厂家名称
-                string factory = this.txtBFactory.Text;
-                if (!chkOffline.Checked)
+                string moncode = null, goodname = null, factory = null;
+                bool offline = false;
+                int pageIndex = 0, pageSize = 0;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    // The placeholder text is sent as an empty keyword so it never becomes a search
+                    // term.
+                    moncode = txtBKeyword.Text == "助记码/本位码/批准文号/商品条码" ? "" : this.txtBKeyword.Text;
+                    //通用名
+                    goodname = this.txtBGoodName.Text;
+                    //厂家名称
+                    factory = this.txtBFactory.Text;
+                    offline = chkOffline.Checked;
+                    pageIndex = page_main.PageIndex;
+                    pageSize = page_main.PageSize;
+                });
+                if (!offline)
                 {
 
                     EvsaTra.Base.Busi.Api.BackResult<int, List<EvsaTra.Base.Busi.Api.ElralorServer.Entity.DraneNixBase>> backResult = default;
-                    bool isSuccess = EvsaTra.Base.Busi.Api.ElralorServer.ApiElralorServer.GetProductInfo(moncode, goodname, factory, page_main.PageIndex, page_main.PageSize, out backResult);
+                    bool isSuccess = EvsaTra.Base.Busi.Api.ElralorServer.ApiElralorServer.GetProductInfo(moncode, goodname, factory, pageIndex, pageSize, out backResult);
 
                     // A failed call only shows a message; the lines below still run with whatever
                     // backResult holds.
                     if (!isSuccess)
                     {
-                        MessageBox.Show("服务器错误！", "提示");
+                        this.Invoke((MethodInvoker)delegate { MessageBox.Show("服务器错误！", "提示"); });
                     }
 
-                    page_main.RecordCount = backResult.Data;
-                    // ListGood is replaced only on result code "200" with data. Otherwise the
-                    // previous page's list is kept.
-                    if (backResult.ResultCode == "200" && backResult.Data1 != null)
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        ListGood = backResult.Data1;
-                    }
+                        page_main.RecordCount = backResult.Data;
+                        // ListGood is replaced only on result code "200" with data. Otherwise the
+                        // previous page's list is kept.
+                        if (backResult.ResultCode == "200" && backResult.Data1 != null)
+                        {
+                            ListGood = backResult.Data1;
+                        }
+                    });
 
 
                 }
                 else
                 {
-                    List<EvsaTra.Base.Busi.Api.ElralorServer.Entity.DraneNixBase> backResults = BLLGoodInfo.GetDraneNixBaseDB(moncode, goodname, factory, page_main.PageIndex, page_main.PageSize);
+                    List<EvsaTra.Base.Busi.Api.ElralorServer.Entity.DraneNixBase> backResults = BLLGoodInfo.GetDraneNixBaseDB(moncode, goodname, factory, pageIndex, pageSize);
                     // The offline count comes from a separate call after the page query.
-                    page_main.RecordCount = this.BLLGoodInfo.GetDraneNixBaseDBCount();
-                    ListGood = backResults;
+                    int recordCount = this.BLLGoodInfo.GetDraneNixBaseDBCount();
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        page_main.RecordCount = recordCount;
+                        ListGood = backResults;
+                    });
                 }
 
 
-                SetOperBtnEnable();
+                this.Invoke((MethodInvoker)SetOperBtnEnable);
 
             }
             catch (Exception ex)
@@ -356,20 +371,22 @@ namespace Evsatra.Frm.BaseInfoForm
         }
 
         /// <summary>
-        /// Runs on the worker thread. The UI changes here rely on CheckForIllegalCrossThreadCalls
-        /// being false.
+        /// Runs on the worker thread. The UI changes here are passed to the UI thread.
         /// </summary>
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.pcB.Visible = true;
-            this.pcB.Image = this.pcB.InitialImage;
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.pcB.Visible = true;
+                this.pcB.Image = this.pcB.InitialImage;
 
-            this.btnBAllSelect.Enabled = false;
-            this.btnBImport.Enabled = false;
+                this.btnBAllSelect.Enabled = false;
+                this.btnBImport.Enabled = false;
+            });
             BindListInfo();
 
             // The search button is re-enabled before the grid is rebound in RunWorkerCompleted.
-            this.btnBSearch.Enabled = true;
+            this.Invoke((MethodInvoker)delegate { this.btnBSearch.Enabled = true; });
         }
 
         /// <summary>
@@ -602,9 +619,8 @@ namespace Evsatra.Frm.BaseInfoForm
                 errorMsg = "包装数量必须是大于等于1且小于999999的整数！";
                 return false;
             }
-            // oProduName and oFactory are converted without null checks, so both cells must hold
-            // values by now.
-            return !this.DuplicationData(strApvNo, strStyle, oUnit.ToString(), oPackQty.ToString(), oProduName.ToString(), oFactory.ToString(), out errorMsg);
+            // oFactory is converted without a null check, so its cell must hold a value by now.
+            return !this.DuplicationData(strApvNo, strStyle, oUnit.ToString(), oPackQty.ToString(), oProduName?.ToString(), oFactory.ToString(), out errorMsg);
         }
 
         /// <summary>
@@ -622,13 +638,12 @@ namespace Evsatra.Frm.BaseInfoForm
                     (dgvRow.Cells["SelfSelect"] as DataGridViewCheckBoxCell).Value = false;
                     continue;
                 }
-                // These locals are read but never used. ProductName has no null guard, so an empty
-                // name cell throws here.
+                // These locals are read but never used.
                 string PackQty = dgvRow.Cells["PackQty"].Value?.ToString(),
                     Unit = dgvRow.Cells["Unit"].Value?.ToString(),
                     ApvNo = dgvRow.Cells["ApvNo"].Value?.ToString(),
                     Style = dgvRow.Cells["Style"].Value?.ToString(),
-                    ProductName = dgvRow.Cells["ProductName"].Value.ToString(),
+                    ProductName = dgvRow.Cells["ProductName"].Value?.ToString(),
                     Factory = dgvRow.Cells["Factory"].Value?.ToString();
             }
 
