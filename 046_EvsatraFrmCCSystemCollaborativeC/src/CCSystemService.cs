@@ -397,7 +397,7 @@ namespace Evsatra.Frm.CCSystem.CollaborativeCommerceSystem
                      DBFactory.CreateParameter("?GoodCode", DbType.String, 100, goodCode ?? string.Empty)
                                          };
             object obj = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text, parameters);
-            return obj == DBNull.Value ? "" : obj.ToString();
+            return obj == null || obj == DBNull.Value ? "" : obj.ToString();
         }
         /// <summary>
         /// 根据商品编码获取商品类型
