@@ -198,6 +198,8 @@ namespace Evsatra.Frm.CCSystem.CollaborativeCommerceSystem
                                     TrdBuyList.Quantity = ListModelList[i].Quantity - iMonCode;
                                     TrdBuyList.QlfQty = TrdBuyList.Quantity;
                                     TrdBuyList.TotalAmt = TrdBuyList.Price * TrdBuyList.Quantity;
+                                    TrdBuyList.PresellTotalAmt = TrdBuyList.PresellPrice * TrdBuyList.Quantity;
+                                    TrdBuyList.PreProfit = TrdBuyList.PresellTotalAmt - TrdBuyList.TotalAmt;
                                     TrdBuyList.MonCode = false;
 
                                     ListModelList[i].Quantity = iMonCode;
