@@ -130,7 +130,7 @@ namespace Evsatra.Frm.CCSystem.CollaborativeCommerceSystem
                         }
                         // This is the initial total per row, e.g. quantity 12 at price 3.50 gives
                         // 42.00. CellValueChanged keeps it current after edits.
-                        dgvPurList.Rows[i].Cells["TotalAmt"].Value = Convert.ToInt32(dgvPurList.Rows[i].Cells["Quantity"].Value) * Convert.ToDecimal(dgvPurList.Rows[i].Cells["Price"].Value);
+                        dgvPurList.Rows[i].Cells["TotalAmt"].Value = Convert.ToInt32(dgvPurList.Rows[i].Cells["Quantity"].Value) * (dgvPurList.Rows[i].Cells["Price"].Value == null || dgvPurList.Rows[i].Cells["Price"].Value == DBNull.Value ? 0m : Convert.ToDecimal(dgvPurList.Rows[i].Cells["Price"].Value));
                     }
                 }
             }
@@ -519,6 +519,7 @@ namespace Evsatra.Frm.CCSystem.CollaborativeCommerceSystem
                     }
                     else
                     {
+                        flag = 1;
                         Upload();
                     }
                 }
