@@ -39,7 +39,7 @@ namespace Evsatra.Frm.GSPManage.BodyCheck
             {
                 query += string.Format(" CheckDate between '{0}' and '{1}'  and", DataTypeConvert.datetime_to_datestring(timeSpan1.dtpStartDate.Value), DataTypeConvert.datetime_to_datestring(timeSpan1.dtpEndDate.Value));
                 query += string.IsNullOrEmpty(txtUserName.Text) ? "" : string.Format(" {0} like '%{1}%' and", "UserName", CommonUtil.InputText(txtUserName.Text));
-                query += string.IsNullOrEmpty(txtIdentityCard.Text) ? "" : string.Format(" {0} like '%{1}%' and", "UserName", CommonUtil.InputText(txtIdentityCard.Text));
+                query += string.IsNullOrEmpty(txtIdentityCard.Text) ? "" : string.Format(" {0} like '%{1}%' and", "IdentityCard", CommonUtil.InputText(txtIdentityCard.Text));
                 query = query.IndexOf("and") > 0 ? query.Substring(0, query.Length - 4) : "";
                 page_list.RecordCount = bll.GetCount(query);
                 page_list.PageIndex = 1;
