@@ -121,7 +121,7 @@ namespace Evsatra.Frm.GSPManage.BuyInHistory
                 DataSet ds = new DataSet();
                 try
                 {
-                    ds = bll.GetList(query, dgvBuyInHistoryList.Sort[0] + " " + dgvBuyInHistoryList.Sort[1]);
+                    ds = bll.GetList(query, (dgvBuyInHistoryList.Sort[0].Equals("PackQlty") || dgvBuyInHistoryList.Sort[0].Equals("FaceQlty") || dgvBuyInHistoryList.Sort[0].Equals("VerifyRst")) ? " " : dgvBuyInHistoryList.Sort[0] + " " + dgvBuyInHistoryList.Sort[1]);
                     if (cbCondition.Checked == true && cbResult.Checked == true)
                     {
                         DataColumn dc1 = new DataColumn();
