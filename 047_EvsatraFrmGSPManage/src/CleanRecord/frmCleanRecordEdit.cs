@@ -170,11 +170,11 @@ namespace Evsatra.Frm.GSPManage.CleanRecord
             Model.IsTrash = this.cbisTrash.Checked;
             Model.IsYinAndYang = this.cbisYinAndYang.Checked;
 
-            // Signers are stored by display text, not ValueMember, so whatever text the combo
-            // shows is what is saved.
-            Model.CorpPerson = this.cmbBCorpPerson.Text;
-            Model.QualityManager = this.cmbBQualityManager.Text;
-            Model.SalesClerk = this.cmbBSalesClerk.Text;
+            // Signers are stored by display text, not ValueMember. The text the combo shows is
+            // saved, except the "请选择" placeholder, which is saved as empty.
+            Model.CorpPerson = this.cmbBCorpPerson.Text == "请选择" ? string.Empty : this.cmbBCorpPerson.Text;
+            Model.QualityManager = this.cmbBQualityManager.Text == "请选择" ? string.Empty : this.cmbBQualityManager.Text;
+            Model.SalesClerk = this.cmbBSalesClerk.Text == "请选择" ? string.Empty : this.cmbBSalesClerk.Text;
         }
 
         /// <summary>
