@@ -264,6 +264,7 @@ namespace Evsatra.Frm.GSPManage.ClearupBucket
                 // row.
                 if (gridViewData.SelectedRowsCount == 0 || ClearupGoodsList[0] == null) return;
                 int selectIndex = gridViewData.FocusedRowHandle;
+                if (gridViewData.GetRow(selectIndex) == null) return;
                 //移除list
 
                 object currentGoodCode = gridViewData.GetRowCellValue(selectIndex, "GoodCode");
@@ -273,7 +274,7 @@ namespace Evsatra.Frm.GSPManage.ClearupBucket
                     // The blank row is removed before matching. Every row with the same GoodCode
                     // and BatchNo is removed, and the blank row is then added back.
                     ClearupGoodsList.RemoveAll(a => a == null);
-                    ClearupGoodsList.RemoveAll(a => a.GoodCode == currentGoodCode.ToString() && a.BatchNo == currentBatchNo.ToString());
+                    ClearupGoodsList.RemoveAll(a => a.GoodCode == currentGoodCode as string && a.BatchNo == currentBatchNo as string);
                     ClearupGoodsList.Add(null);
                     BindList(ClearupGoodsList);
                 }
@@ -552,10 +553,10 @@ namespace Evsatra.Frm.GSPManage.ClearupBucket
                 DataSet ds = new DataSet();
                 try
                 {
-                    // Export uses the date range alone, ordered by the list's current sort. It
-                    // also overwrites the shared query string.
-                    query = string.Format(" DBData between '{0}' and '{1}'  ", DataTypeConvert.datetime_to_datestring(timeSpan1.dtpStartDate.Value), DataTypeConvert.datetime_to_datestring(timeSpan1.dtpEndDate.Value));
-                    ds = bll.GetListDS(query, dgvClearupBucketList.Sort[0] + " " + dgvClearupBucketList.Sort[1]);
+                    // Export uses the list's current filter (or the date range when none is set),
+                    // ordered by the list's current sort.
+                    string exportQuery = string.IsNullOrEmpty(query) ? string.Format(" DBData between '{0}' and '{1}'  ", DataTypeConvert.datetime_to_datestring(timeSpan1.dtpStartDate.Value), DataTypeConvert.datetime_to_datestring(timeSpan1.dtpEndDate.Value)) : query;
+                    ds = bll.GetListDS(exportQuery, dgvClearupBucketList.Sort[0] + " " + dgvClearupBucketList.Sort[1]);
 
 
                     // Pending UI messages are processed before the export runs.
