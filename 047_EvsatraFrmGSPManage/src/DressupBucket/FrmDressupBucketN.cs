@@ -95,7 +95,7 @@ namespace Evsatra.Frm.GSPManage.DressupBucket
                 // numbers from 1 in the order rows are added.
                 goodsList.Add(new JXC_Gsp_DressupBucket()
                 {
-                    ID = goodsList.Count + 1,
+                    ID = goodsList.Count == 0 ? 1 : goodsList.Max(a => a.ID) + 1,
                     DBData = dtDBData.Value,
                     GoodCode = txtGoodCode.Text,
                     GoodName = txtDrugName.Text,
