@@ -94,6 +94,7 @@ namespace Evsatra.Frm.GSPManage.DrugApv
                     query = query.Trim().Substring(0, query.Trim().Length - 3);
                 }
                 pageMain.RecordCount = bll.GetCount(query);
+                pageMain.PageIndex = 1;
                 dgvExGoodApvInfo_DataSourceChanged(null, null);
             }
             catch (Exception Ex)
@@ -140,6 +141,10 @@ namespace Evsatra.Frm.GSPManage.DrugApv
                 frmDetail.Text += "详细信息";
                 //获取商品信息
                 frmDetail.EntityGoodInfo = GetGoodBaseInfo();
+                if (frmDetail.EntityGoodInfo == null)
+                {
+                    return;
+                }
                 //获取首营审批详细
                 frmDetail.EntityFirstApv = EntityApvT;
                 frmDetail.OperType = 2;
@@ -158,6 +163,10 @@ namespace Evsatra.Frm.GSPManage.DrugApv
                 frmDrgFstApv frmDetail = new frmDrgFstApv();
                 //获取商品信息
                 frmDetail.EntityGoodInfo = GetGoodBaseInfo();
+                if (frmDetail.EntityGoodInfo == null)
+                {
+                    return;
+                }
                 //获取首营审批详细
                 frmDetail.EntityFirstApv = EntityApvT;
                 frmDetail.OperType = 1;
@@ -172,11 +181,11 @@ namespace Evsatra.Frm.GSPManage.DrugApv
                     if (frmDetail.EntityFirstApv.ChkState)
                     {
                         btnBEdit.Enabled = false;
-                        btnBDel.Enabled = true;
+                        btnBDel.Enabled = commonHandle.IsPermissionMatch(permissions, "删除");
                     }
                     else
                     {
-                        btnBEdit.Enabled = true;
+                        btnBEdit.Enabled = commonHandle.IsPermissionMatch(permissions, "修改");
                         btnBDel.Enabled = false;
                     }
                 }
@@ -512,11 +521,11 @@ namespace Evsatra.Frm.GSPManage.DrugApv
                     if (_FstApvTable.ChkState)
                     {
                         btnBEdit.Enabled = false;
-                        btnBDel.Enabled = true;
+                        btnBDel.Enabled = commonHandle.IsPermissionMatch(permissions, "删除");
                     }
                     else
                     {
-                        btnBEdit.Enabled = true;
+                        btnBEdit.Enabled = commonHandle.IsPermissionMatch(permissions, "修改");
                         btnBDel.Enabled = false;
                     }
                 }
