@@ -43,9 +43,13 @@ namespace Evsatra.Frm.GSPManage.DrugApv
         {
             try
             {
-                string KeyWord = (txtBKeyword.Text == "编码/助记码/批准文号/商品条码" ? "" : txtBKeyword.Text).Replace("'", "''");
-                string GoodName = txtBGoodName.Text.Replace("'", "''");
-                string Factory = txtBFactory.Text.Replace("'", "''");
+                string KeyWord = "", GoodName = "", Factory = "";
+                this.Invoke(new Action(() =>
+                {
+                    KeyWord = (txtBKeyword.Text == "编码/助记码/批准文号/商品条码" ? "" : txtBKeyword.Text).Replace("'", "''");
+                    GoodName = txtBGoodName.Text.Replace("'", "''");
+                    Factory = txtBFactory.Text.Replace("'", "''");
+                }));
                 string strCondition = " IsFirstApvTable = 0 and goodcode not in (select goodcode from jxc_good_firstapvtable)";
                 if (!string.IsNullOrWhiteSpace(KeyWord))
                 {
@@ -60,7 +64,7 @@ namespace Evsatra.Frm.GSPManage.DrugApv
                     strCondition += " and Factory like '%" + Factory + "%'";
                 }
                 ListGood = BLLGoodInfo.GetList(strCondition, " goodcode desc");
-                SetOperBtnEnable();
+                this.Invoke(new Action(SetOperBtnEnable));
             }
             catch (Exception exp)
             {
@@ -149,7 +153,6 @@ namespace Evsatra.Frm.GSPManage.DrugApv
             this.btnBSearch.Enabled = false;
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerSupportsCancellation = true;
-            Control.CheckForIllegalCrossThreadCalls = false;
             worker.WorkerReportsProgress = true;
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
@@ -240,12 +243,15 @@ namespace Evsatra.Frm.GSPManage.DrugApv
         /// </summary>
         void worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            pcB.Visible = true;
-            pcB.Image = pcB.InitialImage;
-            btnBAllSelect.Enabled = false;
-            btnBImport.Enabled = false;
+            this.Invoke(new Action(() =>
+            {
+                pcB.Visible = true;
+                pcB.Image = pcB.InitialImage;
+                btnBAllSelect.Enabled = false;
+                btnBImport.Enabled = false;
+            }));
             BindListInfo();
-            btnBSearch.Enabled = true;
+            this.Invoke(new Action(() => btnBSearch.Enabled = true));
         }
 
     }
