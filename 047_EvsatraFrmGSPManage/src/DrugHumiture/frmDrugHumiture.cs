@@ -124,6 +124,7 @@ namespace Evsatra.Frm.GSPManage.DrugHumiture
                 // the last search, not the picker values as they stand now.
                 query = string.Format(" Date between '{0}' and '{1}' ", DataTypeConvert.datetime_to_datestring(timQurey.StartDate), DataTypeConvert.datetime_to_datestring(timQurey.EndDate));
                 pager.RecordCount = drugHumituService.GetCount(query);
+                pager.PageIndex = 1;
                 dgvTemperatureDamp.Sort = new string[] { "RecordID", " asc" };
                 dgvTemperatureDamp_BindingDataSourceChanged(null, null);
             }
