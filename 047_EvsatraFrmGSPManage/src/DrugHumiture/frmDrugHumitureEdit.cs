@@ -87,9 +87,10 @@ namespace Evsatra.Frm.GSPManage.DrugHumiture
                 }
                 catch (Exception ex)
                 {
-                    // The exception is only logged and no message is shown, so the form stays open
+                    // The exception is logged and a message is shown; the form stays open
                     // with the entered values.
                     ErrorHandler.LogError("JXC.Frm.GSPManage", "添加药品仓库温湿度记录时出错", ex);
+                    MessageBox.Show("添加失败", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             else if (_showEditFormType == ShowEditFormType.编辑)
@@ -139,6 +140,7 @@ namespace Evsatra.Frm.GSPManage.DrugHumiture
                 catch (Exception ex)
                 {
                     ErrorHandler.LogError("JXC.Frm.GSPManage", "修改药品仓库温湿度记录时出错", ex);
+                    MessageBox.Show("修改失败", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }
