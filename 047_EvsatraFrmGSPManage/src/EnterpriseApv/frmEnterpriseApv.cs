@@ -473,11 +473,11 @@ namespace Evsatra.Frm.GSPManage.EnterpriseApv
                     if (busiQuaInfo.ChkState)
                     {
                         btnBEdit.Enabled = false;
-                        btnBDel.Enabled = true;
+                        btnBDel.Enabled = commonHandle.IsPermissionMatch(permissions, "删除");
                     }
                     else
                     {
-                        btnBEdit.Enabled = true;
+                        btnBEdit.Enabled = commonHandle.IsPermissionMatch(permissions, "修改");
                         btnBDel.Enabled = false;
                     }
                 }
