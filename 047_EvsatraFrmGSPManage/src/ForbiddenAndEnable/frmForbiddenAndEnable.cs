@@ -206,12 +206,18 @@ namespace Evsatra.Frm.GSPManage.ForbiddenAndEnable
                     log.Remark = goodCode+"|"+GoodName+"|"+isForbidden.ToString()+"|"+batchNo+"|"+stkQty.ToString()+"|"+retailsStkQty;
 
                     bool flag = service.updateStatusByID(id,isForbidden ,goodCode, stkQty, retailsStkQty, log);
+                    if (!flag)
+                    {
+                        MessageBox.Show("修改禁用状态失败！");
+                        this.BeginInvoke(new MethodInvoker(delegate { dgvBatchList_BindingDataSourceChanged(null, null); }));
+                    }
                    
                 }
             }
             catch (Exception ex)
             {
-                ErrorHandler.LogError("JXC.Frm.GSPManage", "修改禁用状态失败！", ex);
+                ErrorHandler.LogError("JXC.Frm.GSPManage", "修改禁用状态失败！", ex, true);
+                this.BeginInvoke(new MethodInvoker(delegate { dgvBatchList_BindingDataSourceChanged(null, null); }));
             }
         }
 
