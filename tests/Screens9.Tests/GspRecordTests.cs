@@ -94,6 +94,25 @@ namespace Screens9.Tests
         }
 
         [Fact]
+        public void AnOlderKeyMaintenanceKeepsTheBatchsLaterDate()
+        {
+            MainTainService service = new MainTainService();
+            string code = "M" + Guid.NewGuid().ToString("N").Substring(0, 7);
+            DateTime later = new DateTime(2026, 6, 1, 9, 0, 0);
+            DBHelper.ExecuteNonQuery("insert into JXC_Good_Batch(GoodCode,BatchNo,StkQty,Status,MajorMTDate) values (?c,'B1',5,1,'2026-06-01 09:00:00')", CommandType.Text, Code(code));
+            try
+            {
+                // 重点养护 dated before the batch's stored one
+                Assert.True(service.SaveMT(new JXC_Gsp_MTList { MTNo = "YH" + code, GoodCode = code, BatchNo = "B1", MTDate = new DateTime(2026, 3, 1, 9, 0, 0), MTStyle = 1 }));
+                Assert.Equal(later, Convert.ToDateTime(DBHelper.ExecuteScalar("select MajorMTDate from JXC_Good_Batch where GoodCode=?c", CommandType.Text, Code(code))));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_Good_Batch where GoodCode=?c", CommandType.Text, Code(code));
+            }
+        }
+
+        [Fact]
         public void EditingOneTemperatureRecordLeavesTheOthersAndThePrintNamesTheKeeper()
         {
             DrugHumitureService service = new DrugHumitureService();

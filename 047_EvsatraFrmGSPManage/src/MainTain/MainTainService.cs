@@ -489,11 +489,13 @@ namespace Evsatra.Frm.GSPManage.MainTain
                         sqlStr.Add(string.Format("Update JXC_Good_Batch set MajorMTDate = '{0}' where GoodCode = '{1}' and BatchNo = '{2}' ", MTModel.MTDate, goodCode, batchNo));
                         sqlStr.Add(string.Format("Update JXC_Gsp_MTList set LastMTDate = '{0}' where GoodCode = '{1}' and BatchNo = '{2}' and  MTNo = '{3}'  ", MTModel.MTDate, goodCode, batchNo, mtNo));
                     }
-                    else
+                    else if (model.MajorMTDate < MTModel.MTDate)
                     {
                         sqlStr.Add(string.Format("Update JXC_Good_Batch set MajorMTDate = '{0}' where GoodCode = '{1}' and BatchNo = '{2}' ", MTModel.MTDate, goodCode, batchNo));
                         sqlStr.Add(string.Format("Update JXC_Gsp_MTList set LastMTDate = '{0}' where GoodCode = '{1}' and BatchNo = '{2}' and  MTNo = '{3}'  ", model.MajorMTDate, goodCode, batchNo, mtNo));
                     }
+                    else
+                        sqlStr.Add(string.Format("Update JXC_Gsp_MTList set LastMTDate = '{0}' where GoodCode = '{1}' and BatchNo = '{2}' and  MTNo = '{3}'  ", model.MajorMTDate, goodCode, batchNo, mtNo));
                 }
                 else
                 {

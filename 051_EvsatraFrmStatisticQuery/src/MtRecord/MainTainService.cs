@@ -516,9 +516,13 @@ namespace Evsatra.Frm.StatisticQuery.MtRecord
                         sqlList.Add(string.Format("Update JXC_Good_Batch set MajorMTDate = '{0}' where GoodCode = '{1}' and BatchNo = '{2}' ", MTModel.MTDate, goodCode, batchNo));
                         sqlList.Add(string.Format("Update JXC_Gsp_MTList set LastMTDate = '{0}' where GoodCode = '{1}' and BatchNo = '{2}' and  MTNo = '{3}'  ", MTModel.MTDate, goodCode, batchNo, mtNo));
                     }
-                    else
+                    else if (GoodBatch.MajorMTDate < MTModel.MTDate)
                     {
                         sqlList.Add(string.Format("Update JXC_Good_Batch set MajorMTDate = '{0}' where GoodCode = '{1}' and BatchNo = '{2}' ", MTModel.MTDate, goodCode, batchNo));
+                        sqlList.Add(string.Format("Update JXC_Gsp_MTList set LastMTDate = '{0}' where GoodCode = '{1}' and BatchNo = '{2}' and  MTNo = '{3}'  ", GoodBatch.MajorMTDate, goodCode, batchNo, mtNo));
+                    }
+                    else
+                    {
                         sqlList.Add(string.Format("Update JXC_Gsp_MTList set LastMTDate = '{0}' where GoodCode = '{1}' and BatchNo = '{2}' and  MTNo = '{3}'  ", GoodBatch.MajorMTDate, goodCode, batchNo, mtNo));
                     }
                 }
