@@ -393,9 +393,9 @@ namespace Evsatra.Frm.GSPManage.MainTain.User
                 }
                 
                 entity.Unit = ds.Tables[0].Rows[i]["Unit"].ToString();
-                entity.MTStkQty = Convert.ToInt32(ds.Tables[0].Rows[i]["StkQty"].ToString());
+                entity.MTStkQty = Global.GetInstance().IsStkQtyTain ? Convert.ToInt32(ds.Tables[0].Rows[i]["StkQty"].ToString()) : 0;
                 entity.RetailUnit = ds.Tables[0].Rows[i]["RetailUnit"].ToString();
-                entity.MTRetailStkQty = Convert.ToInt32(ds.Tables[0].Rows[i]["RetailsStkQty"].ToString());
+                entity.MTRetailStkQty = Global.GetInstance().IsStkQtyTain ? Convert.ToInt32(ds.Tables[0].Rows[i]["RetailsStkQty"].ToString()) : 0;
                 entity.Style = ds.Tables[0].Rows[i]["Style"].ToString();
                 entity.DoseType = ds.Tables[0].Rows[i]["DoesType"].ToString();
 
@@ -612,6 +612,10 @@ namespace Evsatra.Frm.GSPManage.MainTain.User
             else
             {
                 dgvMTList.DataSource = list;
+                if (btnSave.Enabled)
+                {
+                    btnAddRow_Click(null, null);
+                }
             }
         }
 
@@ -1016,7 +1020,8 @@ namespace Evsatra.Frm.GSPManage.MainTain.User
                         entity.UsefulDate = Convert.ToDateTime(ds.Tables[0].Rows[i]["UsefulDate"].ToString());
                     }
                     entity.Unit = ds.Tables[0].Rows[i]["Unit"].ToString();
-                    entity.MTRetailStkQty = Convert.ToInt32(ds.Tables[0].Rows[i]["RetailsStkQty"].ToString());
+                    if (Evsatra.Common.SysCommon.Global.GetInstance().IsStkQtyTain)
+                        entity.MTRetailStkQty = Convert.ToInt32(ds.Tables[0].Rows[i]["RetailsStkQty"].ToString());
                     entity.Style = ds.Tables[0].Rows[i]["Style"].ToString();
                     entity.DoseType = ds.Tables[0].Rows[i]["DoesType"].ToString();
                     entity.ApvNo = ds.Tables[0].Rows[i]["ApvNo"].ToString();
@@ -1444,21 +1449,26 @@ namespace Evsatra.Frm.GSPManage.MainTain.User
             try
             {
                 gifProcess.DialogResult = DialogResult.OK;
-                // The flag is set before Update and reset if Update returns false. The in-memory
+                if (e.Error != null)
+                {
+                    CommonUtil.ShowInformation("养护单审核失败！");
+                    return;
+                }
+                // The flag is toggled before Update and restored if Update returns false. The in-memory
                 // header then matches what was stored.
-                mainModel.AuditState = true; // 设首张表为已审核
+                mainModel.AuditState = !mainModel.AuditState; // 切换首张表审核状态
                 bool result = bll.Update(mainModel);
                 if (result)
                 {
-                    lbChkState.Text = "已审核";
-                    lbChkState.Visible = true;
+                    lbChkState.Text = mainModel.AuditState ? "已审核" : "未审核";
+                    lbChkState.Visible = mainModel.AuditState;
                     CommonUtil.ShowInformation("养护单审核成功！");
                     SetControlState(1);
                     btnAudit.Enabled = false;
                 }
                 else
                 {
-                    mainModel.AuditState = false; // 没有审核成功重置未审核
+                    mainModel.AuditState = !mainModel.AuditState; // 没有审核成功恢复原状态
                     CommonUtil.ShowInformation("养护单审核失败！");
                 }
             }
