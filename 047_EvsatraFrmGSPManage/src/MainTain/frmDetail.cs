@@ -84,11 +84,11 @@ namespace Evsatra.Frm.GSPManage.MainTain
                             return;
                         }
                         bgwBackup.RunWorkerAsync(objCount);
-                    }
                     
-                    // ShowDialog blocks, so the worker has to be started before this call. The
-                    // dialog stays open until the completion handler closes it.
-                    showProcess();
+                        // ShowDialog blocks, so the worker has to be started before this call. The
+                        // dialog stays open until the completion handler closes it.
+                        showProcess();
+                    }
                 }
             }
             catch (Exception err)
@@ -216,6 +216,12 @@ namespace Evsatra.Frm.GSPManage.MainTain
                 // Setting DialogResult on the modal progress dialog closes it, which releases the
                 // ShowDialog call in showProcess.
                 gifProcess.DialogResult = DialogResult.OK;
+
+                if (e.Error != null)
+                {
+                    CommonUtil.ShowInformation("养护单操作失败！");
+                    return;
+                }
 
                 // Toggles the approval state and saves the header. If Update fails, the in-memory
                 // flag is set back, so the button text and status label stay in step with the
