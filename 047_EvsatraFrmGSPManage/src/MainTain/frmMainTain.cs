@@ -431,6 +431,11 @@ namespace Evsatra.Frm.GSPManage.MainTain
                 // Closing the progress dialog first releases showProcess. The header is marked
                 // audited only after all lines have been processed.
                 this.gifProcess.DialogResult = DialogResult.OK;
+                if (e.Error != null)
+                {
+                    CommonUtil.ShowInformation("养护单审核失败！");
+                    return;
+                }
                 mtMainModel.AuditState = true;
                 if (service.Update(mtMainModel))
                 {
