@@ -96,10 +96,14 @@ namespace Evsatra.Frm.GSPManage.MaintPlan
             strSql.Append(model.IsNearEffDrugTable.ToString() + ",");
             strSql.Append(model.IsDrugDisConQue.ToString() + ",");
             strSql.Append(model.PlanCycle + ",");
-            strSql.Append("'" + model.CreateTime + "',");
+            strSql.Append("?CreateTime,");
             strSql.Append(model.IsAllPass.ToString() + ",");
-            strSql.Append("'" + model.PassTime + "')");
-            int i = DBHelper.ExecuteNonQuery(strSql.ToString().Trim(), CommandType.Text);
+            strSql.Append("?PassTime)");
+            DbParameter[] parameters = {
+                    DBFactory.CreateParameter("?CreateTime", DbType.DateTime,model.CreateTime),
+                    DBFactory.CreateParameter("?PassTime", DbType.DateTime,model.PassTime)
+            };
+            int i = DBHelper.ExecuteNonQuery(strSql.ToString().Trim(), CommandType.Text, parameters);
             return i>0?true:false;
 
         }
