@@ -506,7 +506,7 @@ namespace Evsatra.Frm.GSPManage.Training
             this.comboBoxBase2.Location = new System.Drawing.Point(107, 6);
             this.comboBoxBase2.Name = "comboBoxBase2";
             this.comboBoxBase2.SelectedValueEX = null;
-            this.comboBoxBase2.SelectedValueEX_Int = null;
+            this.comboBoxBase2.SelectedValueEX_Int = 0;
             this.comboBoxBase2.SelectedValueEX_Str = "";
             this.comboBoxBase2.Size = new System.Drawing.Size(46, 20);
             this.comboBoxBase2.TabIndex = 29;
