@@ -130,7 +130,8 @@ namespace Evsatra.Frm.GSPManage.QualityFiles
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     dgvQFList_BindingDataSourceChanged(null, null);
-                    dgvQFList.Rows[index].Selected = true;
+                    if (index < dgvQFList.Rows.Count)
+                        dgvQFList.Rows[index].Selected = true;
                 }
             }
         }

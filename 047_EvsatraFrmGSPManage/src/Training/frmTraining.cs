@@ -137,8 +137,11 @@ namespace Evsatra.Frm.GSPManage.Training
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     dgvTrainingList_BindingDataSourceChanged(null, null);
-                    dgvTrainingList.Rows[index].Selected = true;
-                    dgvTrainingList.CurrentCell = dgvTrainingList.Rows[index].Cells[0];
+                    if (index < dgvTrainingList.Rows.Count)
+                    {
+                        dgvTrainingList.Rows[index].Selected = true;
+                        dgvTrainingList.CurrentCell = dgvTrainingList.Rows[index].Cells[0];
+                    }
                 }
             }
         }
