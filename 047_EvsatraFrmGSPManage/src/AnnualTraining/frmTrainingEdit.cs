@@ -98,7 +98,8 @@ namespace Evsatra.Frm.GSPManage.AnnualTraining
                 {
                     if (!string.IsNullOrEmpty(txtTrainingName.Text))
                     {
-                        annualModel.DeptName = ((ComboBoxItem)cmbDept.SelectedItem).Text.ToString();
+                        if (cmbDept.SelectedItem != null)
+                            annualModel.DeptName = ((ComboBoxItem)cmbDept.SelectedItem).Text.ToString();
                         annualModel.Formation = txtFormation.Text;
                         annualModel.Remark = txtRemark.Text;
                         annualModel.TimeSpan = txtTimeSpan.Text;

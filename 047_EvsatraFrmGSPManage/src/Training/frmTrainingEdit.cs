@@ -126,7 +126,8 @@ namespace Evsatra.Frm.GSPManage.Training
                 {
                     if (!string.IsNullOrEmpty(txtTrainingName.Text))
                     {
-                        staffModel.DeptName = ((ComboBoxItem)cmbDept.SelectedItem).Text.ToString();
+                        if (cmbDept.SelectedItem != null)
+                            staffModel.DeptName = ((ComboBoxItem)cmbDept.SelectedItem).Text.ToString();
                         staffModel.Formation = txtFormation.Text;
                         staffModel.Remark = txtRemark.Text;
                         staffModel.TimeSpan = txtTimeSpan.Text;
