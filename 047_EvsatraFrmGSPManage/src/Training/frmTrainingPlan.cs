@@ -100,8 +100,11 @@ namespace Evsatra.Frm.GSPManage.Training
                     dgvTrainingList_BindingDataSourceChanged(null, null);              //重新绑定datagridview    
                     // Restores the selection to the row index held before editing, on the freshly
                     // bound page.
-                    dgvTrainingPlanList.Rows[sindex].Selected = true;
-                    dgvTrainingPlanList.CurrentCell = dgvTrainingPlanList.Rows[sindex].Cells[0];
+                    if (sindex < dgvTrainingPlanList.Rows.Count)
+                    {
+                        dgvTrainingPlanList.Rows[sindex].Selected = true;
+                        dgvTrainingPlanList.CurrentCell = dgvTrainingPlanList.Rows[sindex].Cells[0];
+                    }
                 }
             }
         }
