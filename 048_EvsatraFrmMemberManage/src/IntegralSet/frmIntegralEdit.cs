@@ -85,6 +85,7 @@ namespace Evsatra.Frm.MemberManage.IntegralSet
                     // Add mode skips BindFrm, so this only shows the goods panel and sets the
                     // quantity to 1.
                     this.PnlBVisibleSet(this.rdBIGood.Checked);
+                    this.cmbBUnit.SelectedIndexChanged += new EventHandler(cmbBUnit_SelectedIndexChanged);
                 }
                 else
                 {
@@ -394,9 +395,9 @@ namespace Evsatra.Frm.MemberManage.IntegralSet
                     // The item is chosen by display text, so the saved unit name must still match
                     // the goods' Unit or RetailUnit.
                     this.cmbBUnit.Text = string.IsNullOrEmpty(this.ISetModel.Unit) ? "请选择" : this.ISetModel.Unit;
-                    // The designer does not wire this handler; it is attached only here, after the
+                    // The designer does not wire this handler; for goods rules it is attached here, after the
                     // saved unit is selected, so loading a rule does not reset chkBRetail or
-                    // reprice from the goods' current prices. Add mode never reaches this line.
+                    // reprice from the goods' current prices. Add mode and other rules attach it elsewhere.
                     this.cmbBUnit.SelectedIndexChanged += new EventHandler(cmbBUnit_SelectedIndexChanged);
                     #endregion
                 }
@@ -404,6 +405,7 @@ namespace Evsatra.Frm.MemberManage.IntegralSet
                 {
                     #region  设置信息模式为其他模式
                     this.rdBIOther.Checked = true;
+                    this.cmbBUnit.SelectedIndexChanged += new EventHandler(cmbBUnit_SelectedIndexChanged);
 
                     this.txtBType2TotalAmt.Text = CommonHandle.ValidStrPrc(this.ISetModel.TotalAmt);
                     this.txtBContent.Text = this.ISetModel.ContentDesp;
