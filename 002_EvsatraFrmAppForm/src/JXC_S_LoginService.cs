@@ -304,11 +304,11 @@ namespace Evsatra.Frm.AppForm
             DbParameter[] nameParams = { CreateStringParameter("?ConfigName", config.ConfigName) };
             var model = DBHelper.ReaderToModel<jxc_s_localConfig>("select * from jxc_s_localConfig where ConfigName=?ConfigName", CommandType.Text, nameParams);
             string sql = "insert into jxc_s_localConfig(ConfigName,ConfigContent,Remark,CreateTime,ModifyTime)values(?ConfigName,?ConfigContent,?Remark,NOW(),NOW());";
-            // Inserts when no row has this name; otherwise updates the row whose Id is config.Id.
+            // Inserts when no row has this name; otherwise updates the row found by that name.
             // Returns true only if a row was affected.
             if (!string.IsNullOrWhiteSpace(model?.ConfigName))
             {
-                sql = $"update jxc_s_localConfig set ConfigName=?ConfigName,ConfigContent=?ConfigContent,Remark=?Remark,ModifyTime=NOW() where Id={config.Id};";
+                sql = $"update jxc_s_localConfig set ConfigName=?ConfigName,ConfigContent=?ConfigContent,Remark=?Remark,ModifyTime=NOW() where Id={model.Id};";
             }
             DbParameter[] sqlParams =
             {

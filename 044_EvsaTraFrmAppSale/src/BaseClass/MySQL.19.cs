@@ -344,7 +344,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             string sql = "insert into jxc_s_localConfig(ConfigName,ConfigContent,Remark,CreateTime,ModifyTime)values(?ConfigName,?ConfigContent,?Remark,NOW(),NOW());";
             if (!string.IsNullOrWhiteSpace(_config?.ConfigName))
             {
-                sql = string.Format("update jxc_s_localConfig set ConfigName=?ConfigName,ConfigContent=?ConfigContent,Remark=?Remark,ModifyTime=NOW() where Id={0};", config.Id);
+                sql = string.Format("update jxc_s_localConfig set ConfigName=?ConfigName,ConfigContent=?ConfigContent,Remark=?Remark,ModifyTime=NOW() where Id={0};", _config.Id);
             }
             DbParameter[] parameters =
             {
@@ -429,9 +429,14 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 condition.Append(string.Format(" and  a.GoodType={0} ", goodtype));
             }
 
+            if (!string.IsNullOrWhiteSpace(goodName) || !string.IsNullOrWhiteSpace(goodCode) || !string.IsNullOrWhiteSpace(docode))
+            {
+                condition.Append(" and (1=0 ");
+            }
+
             if (!string.IsNullOrWhiteSpace(goodName))
             {
-                condition.Append(" and (a.GoodName like CONCAT('%',?GoodName,'%') ");
+                condition.Append(" or a.GoodName like CONCAT('%',?GoodName,'%') ");
             }
 
             if (!string.IsNullOrWhiteSpace(goodCode))
@@ -441,7 +446,12 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
             if (!string.IsNullOrWhiteSpace(docode))
             {
-                condition.Append(" or a.DoCode like  CONCAT('%',?DoCode,'%')) ");
+                condition.Append(" or a.DoCode like  CONCAT('%',?DoCode,'%') ");
+            }
+
+            if (!string.IsNullOrWhiteSpace(goodName) || !string.IsNullOrWhiteSpace(goodCode) || !string.IsNullOrWhiteSpace(docode))
+            {
+                condition.Append(") ");
             }
 
             if (!string.IsNullOrWhiteSpace(style))
@@ -576,9 +586,14 @@ namespace Evsatra.Frm.AppSale.BaseClass
             string sql = "SELECT *," + "(@i:=@i+1) as RowNum from jxc_good_shortsupply,(SELECT @i:= 0) t  ";
             StringBuilder condition = new StringBuilder();
             condition.Append("  where RecordTime  between ?StartTime  and ?EndTime  ");
+            bool hasKeyword = !string.IsNullOrWhiteSpace(goodcode) || !string.IsNullOrWhiteSpace(goodbarCode) || !string.IsNullOrWhiteSpace(docode) || !string.IsNullOrWhiteSpace(goodname) || !string.IsNullOrWhiteSpace(apvno);
+            if (hasKeyword)
+            {
+                condition.Append(" and ( 1=0 ");
+            }
             if (!string.IsNullOrWhiteSpace(goodcode))
             {
-                condition.Append(" and ( GoodCode  like  CONCAT('%',?GoodCode,'%') ");
+                condition.Append(" or  GoodCode  like  CONCAT('%',?GoodCode,'%') ");
             }
             if (!string.IsNullOrWhiteSpace(goodbarCode))
             {
@@ -594,7 +609,11 @@ namespace Evsatra.Frm.AppSale.BaseClass
             }
             if (!string.IsNullOrWhiteSpace(apvno))
             {
-                condition.Append(" or ApvNo  like  CONCAT('%',?ApvNo,'%')) ");
+                condition.Append(" or ApvNo  like  CONCAT('%',?ApvNo,'%') ");
+            }
+            if (hasKeyword)
+            {
+                condition.Append(") ");
             }
             if (state!=-1)
             {
