@@ -183,14 +183,14 @@ namespace EvsaTra.Base.Busi.Api.Chain
                 {"Key",ApiBase.Token.ElralorServerApk },
                 {"Token",ApiBase.Token.ElralorServerToken }
             });
-            // A non-200 reply with a working transport returns true. The saved entity, including any
+            // A non-200 reply returns false, as a failed request does. The saved entity, including any
             // server-assigned fields, is in backResult.Data's second slot, not in model.
             if (b && backResult.ResultCode == "200")
             {
                 return backResult.Data;
             }
             else
-                return b;
+                return false;
         }
 
         /// <summary>
@@ -205,14 +205,13 @@ namespace EvsaTra.Base.Busi.Api.Chain
                 {"Key",ApiBase.Token.ElralorServerApk },
                 {"Token",ApiBase.Token.ElralorServerToken }
             });
-            // A non-200 reply with a working transport returns
-            // true.
+            // A non-200 reply returns false, as a failed request does.
             if (b && backResult.ResultCode == "200")
             {
                 return backResult.Data;
             }
             else
-                return b;
+                return false;
         }
 
         /// <summary>
@@ -236,7 +235,7 @@ namespace EvsaTra.Base.Busi.Api.Chain
                 return backResult.Data;
             }
             else
-                return b;
+                return false;
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 return backResult.Data;
             }
-            return isOk;
+            return false;
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
         /// <summary>
         /// The return rule is the same as UpdateMember: a completed request with a non-200 code
-        /// returns true.
+        /// returns false.
         /// </summary>
         public static bool SyncLocalDataToServer(List<SyncData> list, string corpCode, string corpMainCode, out BackResult<bool> backResult)
         {
@@ -182,7 +182,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 return backResult.Data;
             }
-            return isOk;
+            return false;
         }
 
         /// <summary>
