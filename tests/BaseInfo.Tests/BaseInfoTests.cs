@@ -13,6 +13,7 @@ using Evsatra.Frm.BaseInfoForm.GiftSet;
 using Evsatra.Frm.BaseInfoForm.GoodAdjPrc;
 using Evsatra.Frm.BaseInfoForm.GoodAdjPrc.User;
 using Evsatra.Frm.BaseInfoForm.GoodManage;
+using Evsatra.Frm.BaseInfoForm.PresentSet;
 using Evsatra.Frm.BaseInfoForm.Supplier;
 using Evsatra.Frm.BaseInfoForm.SystemParam;
 using Evsatra.Frm.SysManage.User;
@@ -114,6 +115,18 @@ namespace BaseInfo.Tests
                 Assert.Equal(12.5m, good.SalePrice);
                 Assert.Equal(8.8m, good.MemberPrice);
                 Assert.Equal(1, service.GetModelAdjMain("TS" + key).ChkState);
+            });
+        }
+
+        // 调价单审核: a line whose goods item has left the catalogue stops the approval, so the sheet stays unapproved.
+        [Fact]
+        public void APriceSheetWhoseGoodsItemIsGoneStaysUnapproved()
+        {
+            OnPriceSheet(uc =>
+            {
+                Client.Run("delete from JXC_Good_BaseInfo where GoodCode=?p0", "T" + key);
+                Dialogs.Answering(() => Client.Call(uc, "btnBChk_Click", null, EventArgs.Empty));
+                Assert.Equal(0, new JXC_Good_AdjustPrcService().GetModelAdjMain("TS" + key).ChkState);
             });
         }
 
@@ -257,6 +270,19 @@ namespace BaseInfo.Tests
             }
         }
 
+        // 参数设置: an ID number of 17 digits and a trailing space (18 characters) is refused with a message, not a crash.
+        [Fact]
+        public void AnIdNumberWithATrailingSpaceIsRefusedNotThrown()
+        {
+            using (frmDataParamEdit form = new frmDataParamEdit())
+            {
+                form.Show();
+                Client.Field<ComboBoxEx>(form, "cbIDType").SelectedValueEX_Int = 1;
+                Client.Field<Control>(form, "txtIDNum").Text = "11010519491231002 ";
+                Assert.False(form.ValiIDTypeControl());
+            }
+        }
+
         // 满赠活动: a campaign is saved with its goods and gifts; saving it again replaces both lists; once a sale has
         // used it, it counts as used.
         [Fact]
@@ -290,6 +316,42 @@ namespace BaseInfo.Tests
             }
         }
 
+        // 买赠设置: a rule for the same goods and quantity whose dates cover the whole new range is a repeat.
+        [Fact]
+        public void APresentRuleCoveringTheNewDatesIsARepeat()
+        {
+            string code = "T" + key;
+            DateTime today = DateTime.Today;
+            Client.Run("insert into JXC_B_PresentSet(GoodCode,BuyQty,StartDate,EndDated) values (?p0,2,?p1,?p2)", code, today, today.AddDays(30));
+            try
+            {
+                using (frmPresentEdit form = new frmPresentEdit { ISetModel = new JXC_B_PresentSet() })
+                {
+                    Client.Field<Evsatra.Common.UserDataCrl.QueryGood.GoodQuery>(form, "txtBGoodCode").GCode = code;
+                    Client.Field<NumTextBox>(form, "nTxtBQty").Value = 2;
+                    Client.Field<DateTimePicker>(form, "dtBStart").Value = today.AddDays(10);
+                    Client.Field<DateTimePicker>(form, "dtBEnd").Value = today.AddDays(20);
+                    Assert.True((bool)typeof(frmPresentEdit).GetMethod("RecordRepeat", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null));
+                }
+            }
+            finally
+            {
+                Client.Run("delete from JXC_B_PresentSet where GoodCode=?p0", code);
+            }
+        }
+
+        // 满赠活动修改: the stored end is the day after the last day, so the editor shows the last day itself.
+        [Fact]
+        public void TheGiftEditorShowsTheLastDayOfTheStoredRange()
+        {
+            jxc_s_giftmain main = new jxc_s_giftmain { ID = "T45" + key, GiftStartTime = new DateTime(2026, 12, 1), GiftEndTime = new DateTime(2026, 12, 20), GiftIsMember = false, GiftIsEach = false, GiftLevel = 1, GiftState = 1 };
+            using (frmGiftEdit form = new frmGiftEdit { FrmType = 2, Model = main })
+            {
+                Dialogs.Answering(() => form.Show());
+                Assert.Equal(new DateTime(2026, 12, 19), Client.Field<Evsatra.Base.UserCrl.BaseCrl.TimeSpan>(form, "TimeSpanGift").dtpEndDate.Value.Date);
+            }
+        }
+
         // 积分兑换设置: a goods item with a points-exchange setting in force may not be deleted; an expired one does not hold it.
         [Fact]
         public void OnlyAPointsExchangeInForceHoldsBackItsGoods()
@@ -311,6 +373,30 @@ namespace BaseInfo.Tests
                 Client.Run("delete from JXC_B_IntegralSet where GoodCode=?p0", code);
             }
         }
+
+        // 满赠赠品库存: two gift rows of one good, one naming a batch and one not, each show their own stock.
+        [Fact]
+        public void GiftRowsOfOneGoodShowTheirOwnStock()
+        {
+            string id = "T45" + key, code = "T" + key;
+            Client.Run("insert into JXC_Good_BaseInfo(GoodCode,GoodName,StkQty,RetailStkQty,CreateTime) values (?p0,'赠品测试片',7,3,now())", code);
+            Client.Run("insert into JXC_Good_Batch(GoodCode,BatchNo,StkQty,RetailsStkQty,Status) values (?p0,'B1',2,1,1)", code);
+            Client.Run("insert into jxc_s_giftmain(ID,GiftName,GiftState) values (?p0,'满赠',1)", id);
+            Client.Run("insert into jxc_s_giftgoods(GiftMainID,ID,Goodcode,GiftBatchNo) values (?p0,?p1,?p2,'B1'),(?p0,?p3,?p2,null)", id, id + "G1", code, id + "G2");
+            try
+            {
+                List<jxc_s_giftgoods_IO> rows = new Jxc_S_GiftMainService().GetGiftGoodsList("gMain.ID='" + id + "'", 1, 10, "gGood.ID");
+                Assert.Equal(new int?[] { 2, 7 }, rows.Select(r => r.StkQty));
+            }
+            finally
+            {
+                Client.Run("delete from jxc_s_giftgoods where GiftMainID=?p0", id);
+                Client.Run("delete from jxc_s_giftmain where ID=?p0", id);
+                Client.Run("delete from JXC_Good_Batch where GoodCode=?p0", code);
+                Client.Run("delete from JXC_Good_BaseInfo where GoodCode=?p0", code);
+            }
+        }
+
         // 商品管理: the list builds its columns from the seeded layout (RefreshCoulums "frmGoodInfo_dgvExGoodInfo") and lists
         // the goods of its tab under them, so a row can be taken for editing.
         [Fact]

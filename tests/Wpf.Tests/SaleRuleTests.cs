@@ -86,6 +86,43 @@ namespace Wpf.Tests
         }
 
         [Fact]
+        public void OneSellersStatisticsTakeOffOnlyHisReturns()
+        {
+            DateTime day = new DateTime(2001, 1, 1);
+            string insert = "insert into jxc_trd_rtninlist (ID,RtnNo,RtnTime,TotalAmt,SellerID) values (?p0,?p1,?p2,?p3,?p4)";
+            Exec(insert, code + "1", code, day.AddHours(9), 10m, 90001);
+            Exec(insert, code + "2", code, day.AddHours(10), 7m, 90002);
+            try
+            {
+                Assert.Equal(10m, new MySQL().GetSaleStatistics(null, day, day.AddDays(1), -1, 90001).RtnInAmt);
+            }
+            finally
+            {
+                Exec("delete from jxc_trd_rtninlist where RtnNo=?p0", code);
+            }
+        }
+
+        [Fact]
+        public void ExtensionProgramPathKeepsItsBackslashesAcrossARestart()
+        {
+            GlobalSale gs = GlobalSale.GetInstance();
+            string path = gs.ExtensionProgramPath;
+            try
+            {
+                gs.ExtensionProgramPath = @"C:\a\b.exe";
+                gs.UpdateList("ExtensionProgramPath");
+                // a restart reads the settings table again
+                GlobalSale read = (GlobalSale)Activator.CreateInstance(typeof(GlobalSale), true);
+                Assert.Equal(@"C:\a\b.exe", read.ExtensionProgramPath);
+            }
+            finally
+            {
+                gs.ExtensionProgramPath = path;
+                gs.UpdateList("ExtensionProgramPath");
+            }
+        }
+
+        [Fact]
         public void CheckoutCommitsOnlyWhileTheBatchHoldsTheQuantity()
         {
             Exec("insert into jxc_good_baseinfo (GoodCode,GoodName,GoodType) values (?p0,'追溯',0)", code);
@@ -113,6 +150,22 @@ namespace Wpf.Tests
                 Exec("delete from jxc_gsp_safecode where GoodCode=?p0", code);
                 Exec("delete from jxc_good_batch where GoodCode=?p0", code);
                 Exec("delete from jxc_good_baseinfo where GoodCode=?p0", code);
+            }
+        }
+
+        [Fact]
+        public void ReturnReceiptLinesAreNumberedFromOneOnEveryPrint()
+        {
+            Exec("insert into jxc_trd_rtninlist (ID,RtnNo,GoodCode) values (?p0,?p1,'000001'),(?p2,?p1,'000002')", code + "a", "TR" + code, code + "b");
+            try
+            {
+                var print = new Evsatra.Frm.AppSale.Print.GetPrintMainAndList();
+                for (int i = 0; i < 2; i++)
+                    Assert.Equal(new[] { 1, 2 }, print.GetPrintList("TR" + code).Select(l => l.dj_sn).OrderBy(n => n));
+            }
+            finally
+            {
+                Exec("delete from jxc_trd_rtninlist where RtnNo=?p0", "TR" + code);
             }
         }
     }

@@ -338,7 +338,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 ritemAmt = 0;
                 if (fromczk)
                 {
-                    ritemAmt = amt;
+                    ritemAmt = czkPayAmt > 0 ? czkPayAmt : amt;
                 }
                 StringBuilder strSql_MemberUpdate = new StringBuilder();
                 strSql_MemberUpdate.Append(" update jxc_b_member set ");
@@ -416,10 +416,10 @@ namespace Evsatra.Frm.AppSale.BaseClass
                             {
 
                                 // Each history link row of the original sale is matched to return
-                                // lines by both GoodCode and BatchNo. Every match adds its
+                                // lines kept by goodCodes by both GoodCode and BatchNo. Every match adds its
                                 // quantity back to RetailSum and clears OperEndTime. If two return
                                 // lines share a code and batch, both quantities are added.
-                                List<JXC_Good_Sale> tmpsalelist = RtnInList.Where(item => item.GoodCode == dtRetailIdRetailhistorysalelist.Rows[i]["GoodCode"].ToString() && item.BatchNo == dtRetailIdRetailhistorysalelist.Rows[i]["BatchNo"].ToString()).ToList();
+                                List<JXC_Good_Sale> tmpsalelist = RtnInList.Where(item => item.GoodCode == dtRetailIdRetailhistorysalelist.Rows[i]["GoodCode"].ToString() && item.BatchNo == dtRetailIdRetailhistorysalelist.Rows[i]["BatchNo"].ToString() && (goodCodes == null || goodCodes.Count == 0 || goodCodes.Any(a => a.Key == item.GoodCode && a.Value == item.BatchNo))).ToList();
                                 if (tmpsalelist != null)
                                 {
                                     for (int j = 0; j < tmpsalelist.Count; j++)
@@ -427,7 +427,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                         string strupretailhis = @"update JXC_Good_RetailHistory  set OperEndTime=null,RetailSum=RetailSum+?SaleNum  where ID=?ID ";
                                         DbParameter[] _tmppars = { 
                                         DBFactory.CreateParameter("?SaleNum", DbType.Decimal,tmpsalelist[j].SaleNum),
-                                        DBFactory.CreateParameter("?ID", DbType.Int16,Convert.ToInt16(dtRetailIdRetailhistorysalelist.Rows[i]["RetailId"].ToString().TrimEnd()))
+                                        DBFactory.CreateParameter("?ID", DbType.Int64,Convert.ToInt64(dtRetailIdRetailhistorysalelist.Rows[i]["RetailId"].ToString().TrimEnd()))
                                     };
                                         SqlPara _tmpsp = new SqlPara();
                                         _tmpsp.sql = strupretailhis;
