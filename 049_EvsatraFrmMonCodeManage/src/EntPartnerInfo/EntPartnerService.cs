@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Evsatra.Base.DBUtility;
@@ -216,7 +217,7 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
                 strSql.Append("insert into JXC_S_EntPartnerInfo(");
                 strSql.Append("Phone,isEnrollEnt,CorpCustomNo,updateDate,ZipCode,provCode,provDesc,cityCode,cityDesc,areaCode,Attribution,areaDesc,CorpName,CodeOrg,CorpType,MonCodeID,Address,ContactPerson,MobileNumber,Remarks");
                 strSql.Append(") values (");
-                strSql.Append("'" + SqlText(model.Phone) + "'," + model.IsEnrollEnt + ",'" + SqlText(model.CorpCustomNo) + "','" + SqlText(model.UpdateDate) + "', '" + SqlText(model.ZipCode) + "'," +
+                strSql.Append("'" + SqlText(model.Phone) + "'," + model.IsEnrollEnt + ",'" + SqlText(model.CorpCustomNo) + "','" + SqlDate(model.UpdateDate) + "', '" + SqlText(model.ZipCode) + "'," +
                               "'" + SqlText(model.ProvCode) + "','" + SqlText(model.ProvDesc) + "','" + SqlText(model.CityCode) + "',");
                 strSql.Append("'" + SqlText(model.CityDesc) + "','" + SqlText(model.AreaCode) + "','" + SqlText(model.Attribution) + "','" + SqlText(model.AreaDesc) + "', '" + SqlText(model.CorpName) + "'," +
                               "'" + SqlText(model.CodeOrg) + "','" + SqlText(model.CorpType) + "','" + SqlText(model.MonCodeID) + "',");
@@ -272,6 +273,18 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
         {
             string text = Convert.ToString(value);
             return text == null ? null : text.Replace("\\", "\\\\").Replace("'", "''");
+        }
+
+        /// <summary>
+        /// 将日期格式化为数据库可识别的字符串
+        /// </summary>
+        private static string SqlDate(object value)
+        {
+            if (value is DateTime)
+            {
+                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            }
+            return SqlText(value);
         }
 
     }
