@@ -59,17 +59,18 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
                 else
                 {
                     System.Int32 parm = 1;
+                    if (sender != null)
+                    {
+                        pageMain.PageIndex = 1;
+                    }
                     bgwDLCorpMonCode.RunWorkerAsync(parm);
                     // ShowDialog blocks here until RunWorkerCompleted sets the progress dialog's
                     // DialogResult, so totalRecords and list are read only after the worker has
                     // filled them.
                     showProcessDLCorpMonCode();
 
-                    if (totalRecords > 0)
-                    {
-                        //绑定数据
-                        BindDgvEnt();
-                    }
+                    //绑定数据
+                    BindDgvEnt();
                 }
             }
             catch (Exception Exc)
@@ -128,7 +129,9 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
         {
             string errorMessage = string.Empty;
 
-            string mcNo = CommonUtil.InputText(txtBName.Text);
+            string mcNo = string.Empty;
+            int pageIndex = 0;
+            int pageSize = 0;
             List<JXC_S_EntPartnerInfo> enterprisesList = new List<JXC_S_EntPartnerInfo>();
 
             //获取监管码查询地址
@@ -140,13 +143,19 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
                 list = new List<JXC_S_EntPartnerInfo>();
 
                 // A pager size of 0 falls back to 15 rows per page.
-                if (pageMain.PageSize == 0)
+                this.Invoke(new MethodInvoker(delegate
                 {
-                    pageMain.PageSize = 15;
-                }
+                    mcNo = CommonUtil.InputText(txtBName.Text);
+                    if (pageMain.PageSize == 0)
+                    {
+                        pageMain.PageSize = 15;
+                    }
+                    pageIndex = pageMain.PageIndex;
+                    pageSize = pageMain.PageSize;
+                }));
                 // totalRecords receives the count across all pages, and BindDgvEnt hands it to the
                 // pager.
-                enterprisesList = EntPartner.queryAllEntPartnerList(pageMain.PageIndex, pageMain.PageSize, mcNo, out strCrosurl, out totalRecords);
+                enterprisesList = EntPartner.queryAllEntPartnerList(pageIndex, pageSize, mcNo, out strCrosurl, out totalRecords);
 
                 if (enterprisesList.Count > 0)
                 {

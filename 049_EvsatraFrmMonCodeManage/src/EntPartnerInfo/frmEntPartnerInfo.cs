@@ -414,8 +414,10 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
         public void GetMyentPartnerList()
         {
             string filename = string.Empty;
-            string corpName = CommonUtil.InputText(txtBName.Text);
-            string gysSelfNumber = CommonUtil.InputText(txtBCode.Text);
+            string corpName = string.Empty;
+            string gysSelfNumber = string.Empty;
+            int pageIndex = 0;
+            int pageSize = 0;
             List<JXC_S_EntPartnerInfo> listall = new List<JXC_S_EntPartnerInfo>();
 
             string strErrorMsg = "";
@@ -425,8 +427,15 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
                 // A fresh list replaces the old one, so binding and export see only the page just
                 // fetched.
                 list = new List<JXC_S_EntPartnerInfo>();
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    corpName = CommonUtil.InputText(txtBName.Text);
+                    gysSelfNumber = CommonUtil.InputText(txtBCode.Text);
+                    pageIndex = pageMain.PageIndex;
+                    pageSize = pageMain.PageSize;
+                }));
                 // totalRecords comes back from the platform and drives the pager's record count.
-                listall = EntPartner.queryMyEntPartnerInfoList(pageMain.PageIndex, pageMain.PageSize, corpName, gysSelfNumber, out strErrorMsg, out totalRecords);
+                listall = EntPartner.queryMyEntPartnerInfoList(pageIndex, pageSize, corpName, gysSelfNumber, out strErrorMsg, out totalRecords);
                 if (listall.Count > 0)
                 {
                     foreach (var item in listall)
