@@ -149,9 +149,12 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
                     return;
                 }
 
-                int i = 1;
-                bgwDelCorpMonCode.RunWorkerAsync(i);
+                bgwDelCorpMonCode.RunWorkerAsync(model);
                 showProcessDelCorpMonCode();
+
+                // The list is requeried after the delete so the removed partner no longer
+                // appears.
+                btnBSearch_Click(null, null);
 
                 #endregion
 
@@ -270,11 +273,8 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
                 // This blocks until bgwDLCorpMonCode_RunWorkerCompleted sets the dialog's
                 // DialogResult, so totalRecords and list are already filled below.
                 showProcessDLCorpMonCode();
-                // Rebinding happens only when the platform reports at least one record.
-                if (totalRecords > 0)
-                {
-                    BindDgvEnt();
-                }
+                // The grid is rebound after every query, so an empty result clears the old rows.
+                BindDgvEnt();
             }
             catch (Exception ex)
             {
@@ -562,19 +562,13 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
         {
             try
             {
-                //选中列索引
-                int selectedRowIndex = this.dgvEntPartnerInfo.CurrentRow.Index;
-                //根据dgv的选中行获取集合数据源的行
-                JXC_S_EntPartnerInfo model = this.dgvEntPartnerInfo.GetModelByRowIndex<JXC_S_EntPartnerInfo>(selectedRowIndex);
+                //选中行的往来单位由界面线程传入
+                JXC_S_EntPartnerInfo model = e.Argument as JXC_S_EntPartnerInfo;
                 // A partner without a MonCodeID cannot be deleted on the platform.
                 if (model != null&&!string.IsNullOrEmpty(model.MonCodeID))
                 {
 
                    DeleteEntPartner(model.MonCodeID);
-
-                   // The list is requeried after the delete so the removed partner no longer
-                   // appears.
-                   btnBSearch_Click(null, null);
 
                 }
                 else

@@ -379,8 +379,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                             CommonUtil.ShowInformation("未检查到key设备，请检查是否正确安装key!");
                             return;
                         }
-                        int flag = 1;
-                        this.bgwUploadFailOne.RunWorkerAsync(flag);
+                        this.bgwUploadFailOne.RunWorkerAsync(this.dgvMonCodetList.GetModelByRow<JXC_Trs_uploadMonCode>(this.dgvMonCodetList.CurrentRow));
                         showProcessUploadFailOne();
                     }
                 }
@@ -402,7 +401,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
             try
             {
                 string error = string.Empty;
-                JXC_Trs_uploadMonCode model = this.dgvMonCodetList.GetModelByRow<JXC_Trs_uploadMonCode>(this.dgvMonCodetList.CurrentRow);
+                JXC_Trs_uploadMonCode model = e.Argument as JXC_Trs_uploadMonCode;
                 JXC_Trs_uploadMonCode modelupload = new JXC_Trs_uploadMonCode();
                 List<JXC_Trs_uploadMonCode> modeluploadlist = new List<JXC_Trs_uploadMonCode>();
                 //获取路径信息  

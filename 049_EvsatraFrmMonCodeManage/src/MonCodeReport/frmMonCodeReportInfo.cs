@@ -1508,11 +1508,10 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                             Evsatra.Base.Utility.CommonUtil.ShowInformation("未检查到key设备，请检查是否正确安装key!");
                             return;
                         }
-                        int dowork = 1;
                         // The modal progress dialog opened next keeps the grid from being clicked
                         // again until the worker finishes. This prevents RunWorkerAsync from being
                         // called while the worker is busy.
-                        this.bgwUploadFailOne.RunWorkerAsync(dowork);
+                        this.bgwUploadFailOne.RunWorkerAsync(dgvMonCodetList.GetModelByRow<JXC_Trs_uploadMonCode>(dgvMonCodetList.CurrentRow));
                         showProcessUploadFailOne();
                     }
                 }
@@ -1539,7 +1538,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
             {
                 string errorupload = string.Empty;
 
-                JXC_Trs_uploadMonCode model = dgvMonCodetList.GetModelByRow<JXC_Trs_uploadMonCode>(dgvMonCodetList.CurrentRow);
+                JXC_Trs_uploadMonCode model = e.Argument as JXC_Trs_uploadMonCode;
                 JXC_Trs_uploadMonCode modelupload = new JXC_Trs_uploadMonCode();
                 List<JXC_Trs_uploadMonCode> modeluploadlist = new List<JXC_Trs_uploadMonCode>();
                 //原始文件地址
