@@ -66,7 +66,7 @@ namespace Evsatra.Frm.MonCodeManage.InputKey
 
             List<JXC_S_CorpInfo> list = DBHelper.ReaderToList<JXC_S_CorpInfo>(sbSql.ToString(), CommandType.Text, (DbParameter[])null);
 
-            return list[0];
+            return (list != null && list.Count > 0) ? list[0] : null;
 
         }
 
