@@ -125,6 +125,11 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
             cbReturnType.SelectedIndex = 0;
             cbReason.SelectedIndex = 0;
             cbFileType.SelectedIndex = 0;
+            cbIDType.Enabled = true;
+            cbReturnType.Enabled = true;
+            cbReason.Enabled = true;
+            txtIDNum.ReadOnly = false;
+            lbSignID.Visible = false;
             dgvLeft.DataSource = null;
             dgvRight.DataSource = null;
         }
@@ -376,6 +381,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 this.doFilePath = openFileDialog.FileName;
+                this.BfFileName = Global.GetInstance().MCDBuildFilePath + "\\MonCodeBackup";
                 ReadFile(doFilePath);
             }
         }
@@ -423,23 +429,32 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
         /// </summary>
         private void ReBuilUpload()
         {
-            List<MonCodeInfo> list = this.dgvLeft.GetAllRow<MonCodeInfo>();
+            List<MonCodeInfo> list = null;
+            string idNum = "", idType = "", returnType = "", reason = "";
+            this.Invoke(new MethodInvoker(delegate
+            {
+                list = this.dgvLeft.GetAllRow<MonCodeInfo>();
+                idNum = txtIDNum.Text.Trim();
+                idType = cbIDType.SelectedValueEX_Str;
+                returnType = cbReturnType.SelectedValueEX_Str;
+                reason = cbReason.SelectedValueEX_Str;
+            }));
             if (mainModel.Name.Equals("321"))//销售
             {
                 for (int i = 0; i < list.Count; i++)
                 {
-                    list[i].CustomerID = txtIDNum.Text.Trim();
-                    list[i].CustomerIDType = cbIDType.SelectedValueEX_Str;
+                    list[i].CustomerID = idNum;
+                    list[i].CustomerIDType = idType;
                 }
             }
             else if (mainModel.Name.Equals("103"))//销售退入
             {
                 for (int i = 0; i < list.Count; i++)
                 {
-                    list[i].CustomerID = txtIDNum.Text.Trim();
-                    list[i].CustomerIDType = cbIDType.SelectedValueEX_Str;
+                    list[i].CustomerID = idNum;
+                    list[i].CustomerIDType = idType;
                 }
-                mainModel.ReturnType = cbReturnType.SelectedValueEX_Str;
+                mainModel.ReturnType = returnType;
                 // Return type "6" is the only one sent with ReturnCase "1". All other types clear
                 // ReturnCase.
                 if (mainModel.ReturnType.Equals("6"))
@@ -453,7 +468,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
             }
             else if (mainModel.Name.Equals("205"))//损溢
             {
-                mainModel.DestoryType = cbReason.SelectedValueEX_Str;
+                mainModel.DestoryType = reason;
                 // "4" is the "其他" entry bound in BindCmBox, and it alone sets ReturnCase to "1".
                 if (mainModel.DestoryType.Equals("4"))
                 {
@@ -466,7 +481,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
             }
             else if (mainModel.Name.Equals("202"))//购进退出
             {
-                mainModel.ReturnType = cbReturnType.SelectedValueEX_Str;
+                mainModel.ReturnType = returnType;
                 if (mainModel.ReturnType.Equals("6"))
                 {
                     mainModel.ReturnCase = "1";
@@ -520,7 +535,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                     // comes back.
                     this.GetBillProcess(this.BfFileName, false);
                 }
-                ResetFrm();
+                this.Invoke(new MethodInvoker(ResetFrm));
                 CommonUtil.ShowInformation("处理成功！");
             }
             else
@@ -798,6 +813,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
             catch (Exception ex)
             {
                 ErrorHandler.LogError("Evsatra.Frm.MonCodeManage", "线程出现异常！", ex, false);
+                throw;
             }
         }
 
@@ -812,6 +828,11 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
         private void bgwJGMUpload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.gifProcessJGMUpload.DialogResult = DialogResult.OK;//关闭模式对话框
+            if (e.Error != null)
+            {
+                CommonUtil.ShowInformation("监管码重新上报失败！");
+                return;
+            }
             if (e.Result != null)
             {
                 CommonUtil.ShowInformation(e.Result.ToString());
