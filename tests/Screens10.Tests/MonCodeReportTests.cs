@@ -111,5 +111,36 @@ namespace Screens10.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        // 监管码平台信息, 重新上报 of a bill whose file cannot be built: the failure is shown, and a file
+        // not yet uploaded stays in the build folder for the next 上报
+        [Fact]
+        public void AResendThatCannotBuildItsFileReportsTheFailureAndLeavesUnsentFiles()
+        {
+            string saleNo = "XS" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            DBHelper.ExecuteNonQuery("insert into JXC_Trd_SaleMain(SaleNo,IsMonCode,IsBuildMCDFile,TrdTime,OperName) values (?n,1,1,?t,'张三')", CommandType.Text,
+                new[] { DBFactory.CreateParameter("?n", DbType.String, saleNo), DBFactory.CreateParameter("?t", DbType.DateTime, DateTime.Now.AddHours(-1)) });
+            string dir = Path.Combine(Path.GetTempPath(), "mcd" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(dir);
+            Global.GetInstance().MCDBuildFilePath = dir;
+            string unsent = Path.Combine(dir, "321_XS0001_B1.xml");
+            File.WriteAllText(unsent, "<Document/>");
+            var form = new frmMonCodePaltInfo();
+            try
+            {
+                var row = new JXC_Trs_uploadMonCode { RptFileName = "321_" + saleNo + "_B0.xml", DataType = "321", TrdNo = saleNo, TreamentStatus = 3 };
+                var work = new System.ComponentModel.DoWorkEventArgs(row);
+                typeof(frmMonCodePaltInfo).GetMethod("bgwUploadFailOne_DoWork", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, work });
+
+                Assert.Equal("监管码上报失败！", work.Result);
+                Assert.True(File.Exists(unsent));
+            }
+            finally
+            {
+                form.Dispose();
+                Directory.Delete(dir, true);
+                DBHelper.ExecuteNonQuery("delete from JXC_Trd_SaleMain where SaleNo=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, saleNo) });
+            }
+        }
     }
 }

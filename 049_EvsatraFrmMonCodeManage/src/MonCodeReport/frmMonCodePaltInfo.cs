@@ -440,6 +440,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                 {
                     e.Result = errorupload;
                 }
+                return;
             }
             //处理状态为0、1时，添加到集合中，用于修改数据表记录
             if (modelupload != null)

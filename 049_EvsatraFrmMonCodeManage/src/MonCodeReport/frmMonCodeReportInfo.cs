@@ -1583,9 +1583,8 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                 {
                     e.Result = "监管码上报失败！";
                 }
+                return;
             }
-            // A null record means the user cancelled. Nothing is updated or moved, and the result
-            // becomes "无监管码文件上报".
             if (modelupload != null)//暂时验证
             {
                 modeluploadlist.Add(modelupload);
