@@ -142,5 +142,40 @@ namespace Screens10.Tests
                 DBHelper.ExecuteNonQuery("delete from JXC_Trd_SaleMain where SaleNo=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, saleNo) });
             }
         }
+
+        // 上报 of a pending bill whose file cannot be built (no codes): no blank record is saved as
+        // reported, and the failure is not overwritten by the closing message
+        [Fact]
+        public void AnUploadOfABillWithoutCodesSavesNoRecordAndShowsTheFailure()
+        {
+            string saleNo = "XS" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            DBHelper.ExecuteNonQuery("insert into JXC_Trd_SaleMain(SaleNo,IsMonCode,IsBuildMCDFile,TrdTime,OperName) values (?n,1,0,?t,'张三')", CommandType.Text,
+                new[] { DBFactory.CreateParameter("?n", DbType.String, saleNo), DBFactory.CreateParameter("?t", DbType.DateTime, DateTime.Now.AddHours(-1)) });
+            string dir = Path.Combine(Path.GetTempPath(), "mcd" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(dir);
+            Global.GetInstance().MCDBuildFilePath = dir;
+            const string blank = "(TrdNo='' or TrdNo is null)";
+            int blanks = service.GetCountUploadMonCode(blank);
+            var form = new frmMonCodeReportInfo();
+            try
+            {
+                var bills = new DataSet();
+                bills.Tables.Add().Columns.Add("TrdNo");
+                bills.Tables[0].Rows.Add(saleNo);
+                const System.Reflection.BindingFlags inner = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                typeof(frmMonCodeReportInfo).GetField("dsMon", inner).SetValue(form, bills);
+                var work = new System.ComponentModel.DoWorkEventArgs(1);
+                typeof(frmMonCodeReportInfo).GetMethod("bgwJGMUpload_DoWork", inner).Invoke(form, new object[] { null, work });
+
+                Assert.Equal(blanks, service.GetCountUploadMonCode(blank));
+                Assert.StartsWith("监管码文件上报失败！", work.Result.ToString());
+            }
+            finally
+            {
+                form.Dispose();
+                Directory.Delete(dir, true);
+                DBHelper.ExecuteNonQuery("delete from JXC_Trd_SaleMain where SaleNo=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, saleNo) });
+            }
+        }
     }
 }

@@ -462,7 +462,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                     {
                         System.IO.FileInfo file = fileList[j];
                         //后缀为.xml的文件备份，删除之前上传的
-                        if (file.Name.ToString().Substring(file.Name.Length - 4).Equals(".xml"))
+                        if (file.Name.ToString().Substring(file.Name.Length - 4).Equals(".xml") && modeluploadlist.Exists(m => m.RptFileName == file.Name))
                         {
                             // Copying with overwrite and then deleting acts as a move that
                             // replaces any older backup of the same name. The copy must finish

@@ -233,7 +233,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
             try
             {
                 //获取单子文件
-                DataSet ds = new DataSet();
+                DataSet ds = bll.GetMonCodeFalse(Evsatra.Common.SysCommon.Global.GetInstance().MonCodeNowTime);
                 List<JXC_Trs_uploadMonCode> modelupload = new List<JXC_Trs_uploadMonCode>();
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -242,7 +242,10 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                         string Error = "";
                         JXC_Trs_uploadMonCode model = new JXC_Trs_uploadMonCode();
                         bool IsSucess = BuildMonCodeFile(dr[0].ToString(), out Error, out model);
-                        modelupload.Add(model);
+                        if (IsSucess && model != null)
+                        {
+                            modelupload.Add(model);
+                        }
                     }
                     if (modelupload.Count > 0)
                     {
@@ -1127,7 +1130,8 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                     {
                         string Error = "";
                         JXC_Trs_uploadMonCode model = new JXC_Trs_uploadMonCode();
-                        if (!BuildMonCodeFile(dr[0].ToString(), out Error, out model))
+                        bool built = BuildMonCodeFile(dr[0].ToString(), out Error, out model);
+                        if (!built)
                         {
                             if (!string.IsNullOrEmpty(Error))
                             {
@@ -1140,7 +1144,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                         }
                         // A null record means the user cancelled that document, and no row is
                         // added for it.
-                        if (model != null)//暂时验证
+                        if (built && model != null)//暂时验证
                         {
                             list.Add(model);
                         }
@@ -1149,6 +1153,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                 // Files are moved to MonCodeBackup only after the status rows are saved. If
                 // AddUploadMonCode fails, every .xml stays in the build folder and is picked up
                 // again by the next upload. If no record was produced at all, nothing is moved.
+                object buildError = e.Result;
                 if (list.Count > 0)
                 {
                     if (bll.AddUploadMonCode(list))
@@ -1161,10 +1166,10 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                         for (int i = 0; i < arrlist.Length; i++)
                         {
                             FileInfo fl = arrlist[i];
-                            if (fl.Name.ToString().Substring(fl.Name.Length - 4).Equals(".xml"))
+                            if (fl.Name.ToString().Substring(fl.Name.Length - 4).Equals(".xml") && list.Exists(m => m.RptFileName == fl.Name))
                             {
-                                // Every .xml at the top of the build folder is moved, including
-                                // ones whose upload failed. Resending reads them back from
+                                // Every .xml at the top of the build folder that has a status
+                                // record is moved, including ones whose upload failed. Resending reads them back from
                                 // MonCodeBackup. The copy overwrites a same-named file already in
                                 // the backup, then the original is deleted.
                                 File.Copy(dirInfo + @"\" + fl.Name, dirPath + @"\" + fl.Name, true);
@@ -1181,6 +1186,10 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                 else
                 {
                     e.Result = "无监管码文件上报！";
+                }
+                if (buildError != null)
+                {
+                    e.Result = buildError + "\r\n" + e.Result;
                 }
             }
             catch (Exception ex)
@@ -1353,9 +1362,9 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                 ConsoleAPI.WriteLine("数量"+listmodel.Count);
                 if (listmodel.Count > 0)
                 {
-                    // Resent rows are updated in place rather than added. Afterwards, any .xml
-                    // still in the build folder is moved to MonCodeBackup. The resent files
-                    // themselves are already there.
+                    // Resent rows are updated in place rather than added. The resent files are
+                    // already in MonCodeBackup; an .xml in the build folder moves there only when
+                    // it has a status row, so an unsent one stays for the next upload.
                     if (bll.UpdateUploadMonCode(listmodel))
                     {
                         if (!Directory.Exists(beifen))
@@ -1366,7 +1375,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                         for (int i = 0; i < arrlist.Length; i++)
                         {
                             FileInfo fl = arrlist[i];
-                            if (fl.Name.ToString().Substring(fl.Name.Length - 4).Equals(".xml"))
+                            if (fl.Name.ToString().Substring(fl.Name.Length - 4).Equals(".xml") && listmodel.Exists(m => m.RptFileName == fl.Name))
                             {
                                 File.Copy(yuanshi + @"\" + fl.Name, beifen + @"\" + fl.Name, true);
                                 File.Delete(yuanshi + @"\" + fl.Name);
@@ -1603,7 +1612,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                     for (int i = 0; i < arrlist.Length; i++)
                     {
                         FileInfo fl = arrlist[i];
-                        if (fl.Name.ToString().Substring(fl.Name.Length - 4).Equals(".xml"))
+                        if (fl.Name.ToString().Substring(fl.Name.Length - 4).Equals(".xml") && modeluploadlist.Exists(m => m.RptFileName == fl.Name))
                         {
                             File.Copy(dirInfo + @"\" + fl.Name, dirPath + @"\" + fl.Name, true);
                             File.Delete(dirInfo + @"\" + fl.Name);
