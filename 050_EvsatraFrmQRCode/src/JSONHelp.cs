@@ -44,7 +44,13 @@ namespace Evsatra.Frm.QRCode
         {
             // Each drug's pairs need a closing addItemOk call, or that drug's object is never
             // closed in the output.
-            this.arrData.Add("\"" + name + "\":\"" + value + "\"");
+            this.arrData.Add("\"" + name + "\":\"" + Esc(value) + "\"");
+        }
+
+        private static string Esc(object v)
+        {
+            string s = v == null ? "" : v.ToString();
+            return s.Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
         
 
@@ -61,14 +67,14 @@ namespace Evsatra.Frm.QRCode
             SB.Append("\"repInfo\":");
 
             SB.Append("{");
-            SB.Append("\"entId\":\"" + this.model.entId + "\",");
-            SB.Append("\"areaId\":\"" + this.model.areaId + "\",");
-            SB.Append("\"billNo\":\"" + this.model.billNo + "\",");
-            SB.Append("\"repType\":\"" + this.model.repType + "\",");
-            SB.Append("\"hospitalName\":\"" + this.model.hospitalName + "\",");
-            SB.Append("\"doctorName\":\"" + this.model.doctorName + "\",");
-            SB.Append("\"patientName\":\"" + this.model.patientName + "\",");
-            SB.Append("\"paperNo\":\"" + this.model.paperNo + "\"");
+            SB.Append("\"entId\":\"" + Esc(this.model.entId) + "\",");
+            SB.Append("\"areaId\":\"" + Esc(this.model.areaId) + "\",");
+            SB.Append("\"billNo\":\"" + Esc(this.model.billNo) + "\",");
+            SB.Append("\"repType\":\"" + Esc(this.model.repType) + "\",");
+            SB.Append("\"hospitalName\":\"" + Esc(this.model.hospitalName) + "\",");
+            SB.Append("\"doctorName\":\"" + Esc(this.model.doctorName) + "\",");
+            SB.Append("\"patientName\":\"" + Esc(this.model.patientName) + "\",");
+            SB.Append("\"paperNo\":\"" + Esc(this.model.paperNo) + "\"");
             
             SB.Append("},");
 

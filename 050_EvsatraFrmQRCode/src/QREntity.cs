@@ -2,8 +2,8 @@ namespace Evsatra.Frm.QRCode
 {
     /// <summary>
     /// Prescription header. JSONHelp.ToString writes each property as a string field of "repInfo",
-    /// from entId to paperNo, placed between quotes without change. A null property comes out as an
-    /// empty string.
+    /// from entId to paperNo, placed between quotes with its backslashes and quotes escaped. A null
+    /// property comes out as an empty string.
     /// </summary>
     public class QREntity
     {
