@@ -10,6 +10,7 @@ using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
+using Evsatra.Frm.StatisticQuery.Balance;
 using Evsatra.Frm.StatisticQuery.Cashier;
 using Evsatra.Frm.StatisticQuery.InAndOut;
 using Evsatra.Frm.StatisticQuery.MonthBalance;
@@ -37,6 +38,7 @@ namespace Stats.Tests
         {
             Exec("delete from jxc_trd_salepay where OperID=?op");
             Exec("delete from jxc_trd_rtninmain where OperID=?op");
+            Exec("delete from jxc_trd_rtninlist where RtnNo=?code");
             Exec("delete from jxc_sta_cashierdaybalance where CashierID=?op");
             foreach (string table in new[] { "jxc_trd_salemain", "jxc_trd_salelist" })
             {
@@ -156,6 +158,22 @@ namespace Stats.Tests
             }
             Assert.Equal(0, Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from jxc_sta_cashierdaybalance where CashierID=?op", CommandType.Text, new[] { DBFactory.CreateParameter("?op", oper) })));
             Assert.Equal(0, Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from jxc_sta_monbalan where StmMakeUser=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) })));
+        }
+
+        [Fact]
+        public void SalesAmountCountWithReturnsCountsEachListedDayOnce()
+        {
+            DateTime day = new DateTime(1995, 1, 1).AddDays(DateTime.Now.Ticks % 3000);
+            // sales on two days and a checked return on the second
+            Exec("insert into jxc_trd_salelist (ID,SaleNo,Payment,OperID,OperTime) values (concat(?code,'a'),concat(?code,'a'),10,?op,?p0),(concat(?code,'b'),concat(?code,'b'),20,?op,?p1)", day, day.AddDays(1));
+            Exec("insert into jxc_trd_rtninlist (ID,RtnNo,RtnTime,TotalAmt,ChkState) values (?code,?code,?p0,5,1)", day.AddDays(1));
+            // frmBalance's 含退货 conditions, narrowed to these rows
+            string query = " b.OperID=" + oper + " ";
+            string queryTR = " l.RtnNo='" + code + "' and l.ChkState = true ";
+            BalanceService service = new BalanceService();
+
+            Assert.Equal(2, service.GetCountBalance(query, queryTR, true));
+            Assert.Equal(2, service.GetListBalance(query, 1, 15, "", true, queryTR).Tables[0].Rows.Count);
         }
     }
 }

@@ -22,9 +22,9 @@ namespace Evsatra.Frm.StatisticQuery.Balance
             StringBuilder strCountSql = new StringBuilder();
             if (ckTotalAmt)
             {
-                strCountSql.Append(" SELECT SUM(number) as number FROM ( ");
+                strCountSql.Append(" SELECT COUNT(1) as number FROM ( ");
             }
-            strCountSql.Append("select count(1) as number from ( select * from JXC_Trd_SaleList b ");
+            strCountSql.Append(ckTotalAmt ? "select date(OperTime) as StdDay from ( select * from JXC_Trd_SaleList b " : "select count(1) as number from ( select * from JXC_Trd_SaleList b ");
             if (query != null && !string.IsNullOrEmpty(query.Trim()))
             {
                 strCountSql.Append(" where " + query);
@@ -33,7 +33,7 @@ namespace Evsatra.Frm.StatisticQuery.Balance
             if (ckTotalAmt)
             {
                 strCountSql.Append(" UNION ");
-                strCountSql.Append(" SELECT COUNT(1) as number FROM (SELECT  * from jxc_trd_rtninlist l ");
+                strCountSql.Append(" SELECT DATE(RtnTime) as StdDay FROM (SELECT  * from jxc_trd_rtninlist l ");
                 if(queryTR != null && !string.IsNullOrEmpty(queryTR.Trim()))
                 {
                     strCountSql.Append("WHERE " + queryTR);
@@ -116,6 +116,10 @@ namespace Evsatra.Frm.StatisticQuery.Balance
                 strSqlList.Append(" ) as a ");
                 strSqlList.Append("GROUP BY a.StdDay");
             }
+            if (order != null && !string.IsNullOrEmpty(order.Trim()))
+            {
+                strSqlList.Append(" order by " + order);
+            }
             strSqlList.Append(ExcuteDataSql.DataPage(pageIndex, pageSize));
             return DBHelper.GetDataSet(strSqlList.ToString().Trim(), CommandType.Text, null);
         }
@@ -132,9 +136,9 @@ namespace Evsatra.Frm.StatisticQuery.Balance
             StringBuilder strCountSql = new StringBuilder();
             if(ckTotalAmt)
             {
-                strCountSql.Append("SELECT COUNT(number) FROM ( ");
+                strCountSql.Append("SELECT COUNT(1) FROM ( ");
             }
-            strCountSql.Append(" select count(1) as number from (select * from JXC_Trd_SaleList b ");
+            strCountSql.Append(ckTotalAmt ? " select OperID from (select * from JXC_Trd_SaleList b " : " select count(1) as number from (select * from JXC_Trd_SaleList b ");
             if (query != null && !string.IsNullOrEmpty(query.Trim()))
             {
                 strCountSql.Append(" where " + query);
@@ -143,7 +147,7 @@ namespace Evsatra.Frm.StatisticQuery.Balance
             if(ckTotalAmt)
             {
                 strCountSql.Append(" UNION ");
-                strCountSql.Append(" SELECT COUNT(1) as number  from (SELECT l.RtnNo from jxc_trd_rtninlist l LEFT JOIN jxc_trd_rtninmain m on l.RtnNo=m.RtnNo  left JOIN jxc_trd_salelist x on  m.BillFileNo=x.saleno  ");
+                strCountSql.Append(" SELECT OperID  from (SELECT m.OperID from jxc_trd_rtninlist l LEFT JOIN jxc_trd_rtninmain m on l.RtnNo=m.RtnNo  left JOIN jxc_trd_salelist x on  m.BillFileNo=x.saleno  ");
 
                 if(queryTR!=null&&!string.IsNullOrEmpty(queryTR.Trim()))
                 {
@@ -227,6 +231,10 @@ namespace Evsatra.Frm.StatisticQuery.Balance
                 strSqlList.Append(" group by m.OperID  ");
                 strSqlList.Append(" ) as a ");
                 strSqlList.Append("GROUP BY a.CashierID");
+            }
+            if (order != null && !string.IsNullOrEmpty(order.Trim()))
+            {
+                strSqlList.Append(" order by " + order);
             }
             strSqlList.Append(ExcuteDataSql.DataPage(pageIndex, pageSize));
             return DBHelper.GetDataSet(strSqlList.ToString().Trim(), CommandType.Text, null);
