@@ -42,7 +42,17 @@ namespace Evsatra.Frm.StatisticQuery.BuyInMain
             try
             {
                 GetData getdata = new GetData(BindData);
-                IAsyncResult ar = getdata.BeginInvoke(null, null);
+                IAsyncResult ar = getdata.BeginInvoke(delegate(IAsyncResult r)
+                {
+                    try
+                    {
+                        getdata.EndInvoke(r);
+                    }
+                    catch (Exception ex)
+                    {
+                        ErrorHandler.LogError("Evsatra.Frm.StatisticQuery", "数据绑定出错!", ex, true);
+                    }
+                }, null);
 
                 page.SetBtnState();
             }
