@@ -11,6 +11,7 @@ using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Frm.StatisticQuery.Balance;
+using Evsatra.Frm.StatisticQuery.BuyInStatistics;
 using Evsatra.Frm.StatisticQuery.Cashier;
 using Evsatra.Frm.StatisticQuery.InAndOut;
 using Evsatra.Frm.StatisticQuery.MonthBalance;
@@ -174,6 +175,19 @@ namespace Stats.Tests
 
             Assert.Equal(2, service.GetCountBalance(query, queryTR, true));
             Assert.Equal(2, service.GetListBalance(query, 1, 15, "", true, queryTR).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void SupplierBuyInTotalCountsTwoAlikeLines()
+        {
+            DateTime time = new DateTime(1995, 1, 1).AddDays(DateTime.Now.Ticks % 3000).AddHours(10);
+            // the same good received twice from one supplier, at the same time and amount
+            Exec("insert into jxc_trd_buylist (ID,InStkNo,SupplierID,SupplierName,GoodCode,GoodArrTime,State,TotalAmt) values (concat(?code,'a'),?code,?code,?code,?code,?p0,1,20),(concat(?code,'b'),?code,?code,?code,?code,?p0,1,20)", time);
+            // frmBuyInStatistics' supplier name filter
+            string query = " SupplierName like '%" + code + "%' ";
+
+            DataTable suppliers = new BuyInStatisticsService().GetSupList(query, time.Date, time.Date.AddDays(1), 1, 15, "StdSum desc").Tables[0];
+            Assert.Equal(40m, Convert.ToDecimal(suppliers.Rows[0]["StdSum"]));
         }
     }
 }

@@ -65,7 +65,7 @@ namespace Evsatra.Frm.StatisticQuery.BuyInStatistics
             builder.Append(" from  ");
             builder.Append(" (SELECT SupplierID,SupplierName,GoodArrTime,TotalAmt,GoodType,GoodCode  ");
             builder.Append(" from jxc_trd_buylist where  jxc_trd_buylist.State = true and GoodArrTime between '{0}' and '{1}' ");
-            builder.Append(" UNION ");
+            builder.Append(" UNION ALL ");
             builder.Append(" SELECT SupplierID,SupplierName,RtnTime GoodArrTime,0 - TotalAmt TotalAmt,GoodType,GoodCode ");
             builder.Append("from jxc_trd_rtnoutlist where jxc_trd_rtnoutlist.State = true and jxc_trd_rtnoutlist.RtnTime between '{0}' and '{1}' ");
             builder.Append(" ) a  ");
@@ -109,7 +109,7 @@ namespace Evsatra.Frm.StatisticQuery.BuyInStatistics
             builder.Append(" from  ");
             builder.Append(" (SELECT SupplierID,SupplierName,GoodArrTime,TotalAmt,GoodType,GoodCode  ");
             builder.Append(" from jxc_trd_buylist where  jxc_trd_buylist.State = true and GoodArrTime between '{0}' and '{1}' ");
-            builder.Append(" UNION ");
+            builder.Append(" UNION ALL ");
             builder.Append(" SELECT SupplierID,SupplierName,RtnTime GoodArrTime,0 - TotalAmt TotalAmt,GoodType,GoodCode ");
             builder.Append("from jxc_trd_rtnoutlist where jxc_trd_rtnoutlist.State = true and jxc_trd_rtnoutlist.RtnTime between '{0}' and '{1}' ");
             builder.Append(" ) a  ");
@@ -119,15 +119,15 @@ namespace Evsatra.Frm.StatisticQuery.BuyInStatistics
             builder.Replace("{0}", dtStart.ToString("yyyy-MM-dd HH:mm:ss"));
             builder.Replace("{1}", dtEnd.ToString("yyyy-MM-dd HH:mm:ss"));
 
-            if (order != null && !string.IsNullOrEmpty(order.Trim()))
-            {
-                builder.Append(" order by " + order);
-            }
-
             builder.Append(") as dataTable");
             if (query != null && !string.IsNullOrEmpty(query.Trim()))
             {
                 builder.Append(" where " + query);
+            }
+
+            if (order != null && !string.IsNullOrEmpty(order.Trim()))
+            {
+                builder.Append(" order by " + order);
             }
 
             builder.Append(ExcuteDataSql.DataPage(pageIndex, pageSize));
@@ -292,7 +292,7 @@ namespace Evsatra.Frm.StatisticQuery.BuyInStatistics
             builder.Append("from  ");
             builder.Append("(SELECT SupplierID,SupplierName,GoodArrTime,TotalAmt,GoodType,GoodCode,Quantity,IsRetailUnit,Price   ");
             builder.Append(" from jxc_trd_buylist where  jxc_trd_buylist.State = true and GoodArrTime between '{0}' and '{1}' ");
-            builder.Append(" UNION   ");
+            builder.Append(" UNION ALL   ");
             builder.Append(" SELECT SupplierID,SupplierName,RtnTime GoodArrTime,0 - TotalAmt TotalAmt,GoodType,GoodCode,0 - Quantity Quantity,IsRetailUnit,Price   ");
             builder.Append(" from jxc_trd_rtnoutlist where  jxc_trd_rtnoutlist.State = true and jxc_trd_rtnoutlist.RtnTime between '{0}' and '{1}' ");
             builder.Append(" ) a  ");
@@ -331,7 +331,7 @@ namespace Evsatra.Frm.StatisticQuery.BuyInStatistics
             builder.Append("from  ");
             builder.Append("(SELECT SupplierID,SupplierName,GoodArrTime,TotalAmt,GoodType,GoodCode,Quantity,IsRetailUnit,Price   ");
             builder.Append(" from jxc_trd_buylist where  jxc_trd_buylist.State = true and GoodArrTime between '{0}' and '{1}' ");
-            builder.Append(" UNION   ");
+            builder.Append(" UNION ALL   ");
             builder.Append(" SELECT SupplierID,SupplierName,RtnTime GoodArrTime,0 - TotalAmt TotalAmt,GoodType,GoodCode,0 - Quantity Quantity,IsRetailUnit,Price   ");
             builder.Append(" from jxc_trd_rtnoutlist where  jxc_trd_rtnoutlist.State = true and jxc_trd_rtnoutlist.RtnTime between '{0}' and '{1}' ");
             builder.Append(" ) a  ");
