@@ -140,11 +140,10 @@ namespace Evsatra.Frm.StatisticQuery.Cashier
 
             try
             {
-                // BindData runs on a thread-pool thread. The catch covers only starting that call,
-                // because an exception inside BindData would surface only through EndInvoke, which
-                // is not called here.
-                GetData getData = new GetData(BindData);
-                getData.BeginInvoke(null, null);
+                // BindData is posted to the UI thread so it can read and update the controls.
+                // Exceptions inside it are logged by BindDataLogged.
+                GetData getData = new GetData(BindDataLogged);
+                this.BeginInvoke(getData);
             }
             catch (Exception err)
             {
@@ -153,6 +152,17 @@ namespace Evsatra.Frm.StatisticQuery.Cashier
         }
         //委托
         public delegate void GetData();
+        private void BindDataLogged()
+        {
+            try
+            {
+                BindData();
+            }
+            catch (Exception err)
+            {
+                ErrorHandler.LogError("Evsatra.Frm.StatisticQuery","数据绑定失败！", err, true);
+            }
+        }
         //翻页事件
         private void page_list_PageIndexChanged(object sender, EventArgs e)
         {
@@ -305,8 +315,7 @@ namespace Evsatra.Frm.StatisticQuery.Cashier
         //完成数据绑，将datatable和gridcontrol进行数据绑定
         public void FillData()
         {
-            // BindData calls this from a worker thread, so the call is marshalled back to the UI
-            // thread. There, InvokeRequired is false and the grid is bound.
+            // BindData runs on the UI thread, so InvokeRequired is false and the grid is bound.
             if (gridControlData.InvokeRequired)
             {
                 FillGrid fillGrid = new FillGrid(FillData);
