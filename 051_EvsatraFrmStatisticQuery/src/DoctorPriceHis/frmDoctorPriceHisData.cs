@@ -227,7 +227,17 @@ namespace Evsatra.Frm.StatisticQuery.DoctorPriceHis
             try
             {
                 GetData getDataAsync = new GetData(BindData);
-                getDataAsync.BeginInvoke(null, null);
+                getDataAsync.BeginInvoke(delegate(IAsyncResult ar)
+                {
+                    try
+                    {
+                        getDataAsync.EndInvoke(ar);
+                    }
+                    catch (Exception ex)
+                    {
+                        ErrorHandler.LogError("JXC.Frm.StatisticQuery", "数据绑定失败！", ex, true);
+                    }
+                }, null);
             }
             catch (Exception err)
             {
