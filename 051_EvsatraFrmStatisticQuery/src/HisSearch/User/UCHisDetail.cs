@@ -96,13 +96,16 @@ namespace Evsatra.Frm.StatisticQuery.HisSearch.User
         /// </summary>
         public void BindData()
         {
-            dataSource = bll.GetListDetail(query, page_list.PageIndex, page_list.PageSize, this.dgvHisDetailList.Sort[0] + " " + this.dgvHisDetailList.Sort[1]);
-            FillData();
-            page_list.SetBtnState();
-            if (dataSource.Count <= 0 && this.isQuery)
+            string sort = "";
+            int pageIndex = 0, pageSize = 0;
+            this.Invoke((MethodInvoker)delegate
             {
-                CommonUtil.ShowInformation("无符合条件的信息！");
-            }
+                sort = this.dgvHisDetailList.Sort[0] + " " + this.dgvHisDetailList.Sort[1];
+                pageIndex = page_list.PageIndex;
+                pageSize = page_list.PageSize;
+            });
+            dataSource = bll.GetListDetail(query, pageIndex, pageSize, sort);
+            FillData();
 
 
         }
@@ -121,6 +124,11 @@ namespace Evsatra.Frm.StatisticQuery.HisSearch.User
             else
             {
                 this.dgvHisDetailList.DataSource = dataSource;
+                page_list.SetBtnState();
+                if (dataSource.Count <= 0 && this.isQuery)
+                {
+                    CommonUtil.ShowInformation("无符合条件的信息！");
+                }
             }
         }
         /// <summary>
