@@ -194,14 +194,25 @@ namespace Evsatra.Frm.StatisticQuery.HisSearch.User
         /// </summary>
         public void BindData()
         {
+            int pageIndex = 0;
+            int pageSize = 0;
+            string order = "";
+            // Paging and sort values are read on the UI thread.
+            this.Invoke((MethodInvoker)delegate
+            {
+                pageIndex = page_list.PageIndex;
+                pageSize = page_list.PageSize;
+                order = dgvHisMainList.Sort[0] + " " + dgvHisMainList.Sort[1];
+            });
+
             dataSource = bll.GetList(query,
-               page_list.PageIndex,
-               page_list.PageSize,
-               dgvHisMainList.Sort[0] + " " + dgvHisMainList.Sort[1]);
+               pageIndex,
+               pageSize,
+               order);
 
             FillData();
 
-            page_list.SetBtnState();
+            this.BeginInvoke((MethodInvoker)delegate { page_list.SetBtnState(); });
 
             // The empty-result message appears only after an explicit search, not on the first
             // load. isQuery is never set back to false.
@@ -238,8 +249,9 @@ namespace Evsatra.Frm.StatisticQuery.HisSearch.User
         {
             try
             {
-                // Flow: parse the whole file, clearing each type already stored once the user
-                // agrees, then save all main rows, then all detail rows, then search again.
+                // Flow: parse the whole file, noting each type already stored that the user
+                // agrees to clear, then clear those types, then save all main rows, then all
+                // detail rows, then search again.
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Filter = "XML文件|*.xml";
                 DialogResult result = ofd.ShowDialog();
@@ -250,6 +262,7 @@ namespace Evsatra.Frm.StatisticQuery.HisSearch.User
                     string path = ofd.FileName.ToString();
                     List<jxc_his_buymain> his_buymain_list = new List<jxc_his_buymain>();
                     List<jxc_his_buylist> his_buylist_list = new List<jxc_his_buylist>();
+                    List<string> clearTypes = new List<string>();
                     XmlDocument xmldoc = new XmlDocument();
                     // With no resolver, external DTDs and entities referenced by the file are not
                     // fetched while loading.
@@ -278,10 +291,10 @@ namespace Evsatra.Frm.StatisticQuery.HisSearch.User
 
                                         // Records are added only after the whole file is parsed,
                                         // so this count sees only records stored before this
-                                        // import. Once a type has been deleted, later trans_main
-                                        // nodes of that type find no records and do not prompt
+                                        // import. Once a type has been accepted for clearing,
+                                        // later trans_main nodes of that type do not prompt
                                         // again.
-                                        if (check(buymain.trans_type))
+                                        if (!clearTypes.Contains(buymain.trans_type) && check(buymain.trans_type))
                                         {
                                             string msg = "";
                                             // The type text is compared exactly, so a value
@@ -307,33 +320,13 @@ namespace Evsatra.Frm.StatisticQuery.HisSearch.User
                                             if (!CommonUtil.ShowQuestion("已存在" + msg + "记录，是否清空原记录，重新导入！"))
                                             {
                                                 // Declining stops the whole import with nothing
-                                                // added. Types already cleared for earlier
-                                                // trans_main nodes stay cleared.
+                                                // added or cleared.
                                                 return;
                                             }
 
                                             Application.DoEvents();
 
-                                            // Single quotes are doubled so the text value stays
-                                            // inside the SQL literal, for example O'1 becomes
-                                            // 'O''1'.
-                                            string tempQuery = string.Format(" {0} = '{1}'  ", "jxc_his_buymain.trans_type", buymain.trans_type.Replace("'", "''"));
-                                            string tempDetailQuery = string.Format(" {0} = '{1}'  ", "jxc_his_buylist.trans_type", buymain.trans_type.Replace("'", "''"));
-
-                                            try
-                                            {
-                                                // Main rows are deleted before detail rows. If
-                                                // either call throws, the import returns before
-                                                // anything is added, and whatever was already
-                                                // deleted stays deleted.
-                                                bll.DeleteData(tempQuery);
-                                                bll.DeleteDataDetail(tempDetailQuery);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                ErrorHandler.LogError("UCHisMain", "数据删除失败,请重新操作！", ex, true);
-                                                return;
-                                            }
+                                            clearTypes.Add(buymain.trans_type);
                                         }
                                     }
                                     else if (gNode.Name.Equals("s_ent_name"))
@@ -442,6 +435,30 @@ namespace Evsatra.Frm.StatisticQuery.HisSearch.User
                                 }
                                 his_buylist_list.Add(buylist);
                             }
+                        }
+                    }
+
+                    foreach (string clearType in clearTypes)
+                    {
+                        // Single quotes are doubled so the text value stays
+                        // inside the SQL literal, for example O'1 becomes
+                        // 'O''1'.
+                        string tempQuery = string.Format(" {0} = '{1}'  ", "jxc_his_buymain.trans_type", clearType.Replace("'", "''"));
+                        string tempDetailQuery = string.Format(" {0} = '{1}'  ", "jxc_his_buylist.trans_type", clearType.Replace("'", "''"));
+
+                        try
+                        {
+                            // Main rows are deleted before detail rows. If
+                            // either call throws, the import returns before
+                            // anything is added, and whatever was already
+                            // deleted stays deleted.
+                            bll.DeleteData(tempQuery);
+                            bll.DeleteDataDetail(tempDetailQuery);
+                        }
+                        catch (Exception ex)
+                        {
+                            ErrorHandler.LogError("UCHisMain", "数据删除失败,请重新操作！", ex, true);
+                            return;
                         }
                     }
 
