@@ -39,9 +39,9 @@ namespace Evsatra.Frm.StatisticQuery.MonthBalance
             try
             {
                 GetData get_data = new GetData(BindData);
-                // BindData runs on a thread-pool thread, so the grid is updated only through
-                // FillData, which marshals back to the UI thread.
-                get_data.BeginInvoke(null, null);
+                // BindData runs on the UI thread, so its errors reach the catch below and the
+                // grid is updated through FillData.
+                get_data();
             }
             catch (Exception ex)
             {
@@ -121,7 +121,7 @@ namespace Evsatra.Frm.StatisticQuery.MonthBalance
         /// </summary>
         public void FillData()
         {
-            // When called from the worker thread, this posts itself to the UI thread and then sets
+            // When called off the UI thread, this posts itself to the UI thread and then sets
             // DataSource there.
             if (dgvMonthBalanceList.InvokeRequired)
             {
