@@ -274,6 +274,13 @@ namespace Evsatra.Frm.StatisticQuery.MonthList
         {
             try
             {
+                if (e.Error != null)
+                {
+                    dtList.Clear();
+                    pbData.Value = 0;
+                    Enabled = true;
+                    return;
+                }
                 // The month record is written only after every day has been totalled, and it spans
                 // dtStart to the selected date.
                 bll.AddMonth(new JXC_Sta_MonBalan()
