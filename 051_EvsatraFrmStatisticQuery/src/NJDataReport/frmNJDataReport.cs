@@ -302,7 +302,7 @@ namespace Evsatra.Frm.StatisticQuery.NJDataReport
                     //无过期时间则默认为5年后
                     Module0.InnerXml += "<Fg_yxq>" + CommonService.GetInstance().GetNow().AddYears(5).ToString("yyyy-MM-dd") + "</Fg_yxq>";
                 }
-                Module0.InnerXml += "<Fg_rq>" + CommonService.GetInstance().GetNow() + "</Fg_rq>";
+                Module0.InnerXml += "<Fg_rq>" + CommonService.GetInstance().GetNow().ToString("yyyy-MM-dd HH:mm:ss") + "</Fg_rq>";
                 Module0.InnerXml += "<Fg_jcdw>" + CommonUtil.EncodeString(dRow["StkQty"].ToString()) + "</Fg_jcdw>";
                 xmlRoot.AppendChild(Module0);
             }
