@@ -109,6 +109,24 @@ namespace Stats.Tests
             }
         }
 
+        // 销售利润查询, 利润率 ticked: a page holds the sales within the rate even where a newer one lies outside it
+        [Fact]
+        public void ProfitPageWithTheRateFilterHoldsTheSalesWithinTheRate()
+        {
+            AddGoodWithBatch();
+            DateTime now = DateTime.Now;
+            // 2 at cost 1 (80% profit) a minute ago, 1 at cost 9 (10%) now
+            foreach (int[] sale in new[] { new[] { 2, 1, -1 }, new[] { 1, 9, 0 } })
+            {
+                DBHelper.ExecuteNonQuery("insert into jxc_trd_salelist (ID,SaleNo,GoodCode,GoodName,BatchNo,Quantity,Price,Payment,Cost,IsRetail,TrdTime,SellerID) values (?no,?no,?code,'统计测试药','B1',?qty,5,10,?cost,0,?t,1)",
+                    CommandType.Text, new[] { DBFactory.CreateParameter("?no", "S" + sale[1] + code), DBFactory.CreateParameter("?code", code), DBFactory.CreateParameter("?qty", sale[0]), DBFactory.CreateParameter("?cost", sale[1]), DBFactory.CreateParameter("?t", now.AddMinutes(sale[2])) });
+            }
+
+            DataTable page = new ProfitsService().GetList("GoodCode='" + code + "'", now.AddMinutes(-5), now.AddMinutes(5), 1, 1, "TrdTime desc", true, 0.5m, 1m).Tables[0];
+            Assert.Single(page.Rows);
+            Assert.Equal(2m, Convert.ToDecimal(page.Rows[0]["BuyInSum"]));
+        }
+
         [Fact]
         public void LoginLogRowIsWrittenReadAndDeleted()
         {

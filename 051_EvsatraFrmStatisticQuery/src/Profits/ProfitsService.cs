@@ -58,6 +58,10 @@ namespace Evsatra.Frm.StatisticQuery.Profits
             {
                 querysql = "select count(*) from (" + querysql + ") a where a.Percent>=" + NumStart.ToString() + " and a.Percent<=" + NumEnd.ToString();
             }
+            else
+            {
+                querysql = "select count(*) from (" + querysql + ") a";
+            }
             object obj = DBHelper.ExecuteScalar(querysql, CommandType.Text, null);
             return Convert.ToInt32(obj);
         }
@@ -117,16 +121,16 @@ namespace Evsatra.Frm.StatisticQuery.Profits
             {
                 sbSql.Append(" where " + query);
             }
-            if (order != null && !string.IsNullOrEmpty(order.Trim()))
-            {
-                sbSql.Append(" order by " + order);
-            }
-            sbSql.Append(ExcuteDataSql.DataPage(pageIndex, pageSize));
             string querysql=sbSql.ToString();
             if (ISLV)
             {
                 querysql="select * from ("+querysql+") a where a.Percent>="+NumStart.ToString()+" and a.Percent<="+NumEnd.ToString();
             }
+            if (order != null && !string.IsNullOrEmpty(order.Trim()))
+            {
+                querysql += " order by " + order;
+            }
+            querysql += ExcuteDataSql.DataPage(pageIndex, pageSize);
             return DBHelper.GetDataSet(querysql, CommandType.Text, null);
         }
 
