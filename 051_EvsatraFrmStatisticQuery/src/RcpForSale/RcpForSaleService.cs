@@ -29,7 +29,7 @@ namespace Evsatra.Frm.StatisticQuery.RcpForSale
             {
                 strSql.Append(" and " + query);
             }
-            strSql.Append("GROUP BY jxc_trd_rcpforsale.SaleNo) as dataTable ");
+            strSql.Append(" GROUP BY jxc_trd_rcpforsale.SaleNo) as dataTable ");
             object Count = DBHelper.ExecuteScalar(strSql.ToString().Trim(), CommandType.Text, null);
             return Convert.ToInt32(Count);
         }
@@ -47,7 +47,7 @@ namespace Evsatra.Frm.StatisticQuery.RcpForSale
             {
                 strSql.Append(" and " + query);
             }
-            strSql.Append("GROUP BY jxc_trd_rcpforsale.SaleNo ");
+            strSql.Append(" GROUP BY jxc_trd_rcpforsale.SaleNo ");
             if (order != null && !string.IsNullOrEmpty(order.Trim()))
             {
                 strSql.Append(" order by " + order);
@@ -72,7 +72,7 @@ namespace Evsatra.Frm.StatisticQuery.RcpForSale
             {
                 strSql.Append(" and " + query);
             }
-            strSql.Append("GROUP BY jxc_trd_rcpforsale.SaleNo ");
+            strSql.Append(" GROUP BY jxc_trd_rcpforsale.SaleNo ");
             if (order != null && !string.IsNullOrEmpty(order.Trim()))
             {
                 strSql.Append(" order by " + order);
