@@ -11,6 +11,7 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Frm.StatisticQuery;
 using Evsatra.Frm.StatisticQuery.Log;
 using Evsatra.Frm.StatisticQuery.Profits;
+using Evsatra.Frm.StatisticQuery.RcpForSale;
 using Evsatra.Frm.StatisticQuery.Stock;
 using Xunit;
 
@@ -125,6 +126,28 @@ namespace Stats.Tests
             DataTable page = new ProfitsService().GetList("GoodCode='" + code + "'", now.AddMinutes(-5), now.AddMinutes(5), 1, 1, "TrdTime desc", true, 0.5m, 1m).Tables[0];
             Assert.Single(page.Rows);
             Assert.Equal(2m, Convert.ToDecimal(page.Rows[0]["BuyInSum"]));
+        }
+
+        // 处方登记 修改: a registration the till stored as 男 (Sex true) shows as 男 and stays so when saved unchanged
+        [Fact]
+        public void RcpRegistrationKeepsItsSexWhenSavedUnchanged()
+        {
+            DBHelper.ExecuteNonQuery("insert into jxc_trd_rcpforsale (ID,SaleNo,IsInnerRcp,ClientName,Sex,Age) values (?code,?code,1,'统计测试',1,30)",
+                CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+            try
+            {
+                using (frmRcpForSaleEdit form = new frmRcpForSaleEdit { Model = new RcpForSaleService().GetRcpForSaleModel(code) })
+                {
+                    form.Show();
+                    Assert.Equal("男", form.Controls.Find("cbSex", true)[0].Text);
+                    typeof(frmRcpForSaleEdit).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Assert.True(Convert.ToBoolean(DBHelper.ExecuteScalar("select Sex from jxc_trd_rcpforsale where ID=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) })));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_trd_rcpforsale where ID=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+            }
         }
 
         [Fact]

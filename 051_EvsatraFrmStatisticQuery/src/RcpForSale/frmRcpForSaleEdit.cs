@@ -32,7 +32,7 @@ namespace Evsatra.Frm.StatisticQuery.RcpForSale
                 this.BindCmBox();
 
                 this.txtClientName.Text = Model.ClientName;
-                this.cbSex.SelectedIndex = Model.Sex == true ? 1 : 0;
+                this.cbSex.SelectedIndex = Model.Sex == true ? 0 : 1;
                 this.txtIDNum.Text = Model.IDNum;
                 // NumericUpDown throws if the age is outside 0..99999999; the catch then leaves
                 // every later field unloaded.
