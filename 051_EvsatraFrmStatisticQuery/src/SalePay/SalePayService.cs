@@ -40,7 +40,7 @@ namespace Evsatra.Frm.StatisticQuery.SalePay
             sql.Append(" FROM jxc_trd_salepay s LEFT JOIN jxc_s_user u ON s.OperID=u.ID ");
             sql.Append(" LEFT JOIN JXC_B_Cambist c ON s.PayCode=c.Code ");
             //判断条件查询语句是否有数据，如果有则连接成where
-            if (!string.IsNullOrEmpty(query)) sql.Append("WHERE " + query);
+            if (!string.IsNullOrEmpty(query)) sql.Append("WHERE " + query + " ");
             //判断排列语句是否有数据，如果有则连接
             if (!string.IsNullOrEmpty(order)) sql.Append("ORDER BY " + order);
             //判断分布语句添加
