@@ -863,7 +863,6 @@ namespace Evsatra.Frm.StatisticQuery.SpecialDrugs
             this.cmbSpecialDrug.Name = "cmbSpecialDrug";
             this.cmbSpecialDrug.Size = new System.Drawing.Size(245, 26);
             this.cmbSpecialDrug.TabIndex = 88;
-            this.cmbSpecialDrug.SelectedIndexChanged += new System.EventHandler(this.cmbMiType_SelectedIndexChanged);
             // 
             // UcSpecialDrugQuery
             // 
