@@ -213,7 +213,7 @@ namespace Evsatra.Frm.StatisticQuery.SupplierInOut
             string strEndTime = DataTypeConvert.datetime_to_string(endTime.AddMinutes(5));
             payStr.Append("from jxc_trd_salepay where PayTime BETWEEN '" + strStartTime + "' and '" + strEndTime + "'  group BY saleNo) as b on a.SaleNo = b.saleNo");
 
-            string sql = "select a.*," + list + " from ( " + sb_temp.ToString() + " ) as a " + payStr.ToString() + " " + ExcuteDataSql.DataPage(pageIndex, pageSize);
+            string sql = "select a.*," + list + " from ( " + sb_temp.ToString() + " ) as a " + payStr.ToString() + " ";
 
             StringBuilder sb_temp2 = new StringBuilder();
             sb_temp2.Append("SELECT jxc_trd_virtualsalemain.SaleNo,jxc_trd_virtualsalemain.DealType,jxc_trd_virtualsalemain.TrdTime,jxc_trd_virtualsalemain.RcpNo,jxc_trd_virtualsalemain.DueAmt,(jxc_trd_virtualsalemain.DueAmt-jxc_trd_virtualsalemain.Payment) as FavorableAmt,jxc_trd_virtualsalemain.Payment,jxc_trd_virtualsalemain.PayType,jxc_trd_virtualsalemain.SBPayAmt,jxc_trd_virtualsalemain.PerPayAmt,jxc_trd_virtualsalemain.MemberID,jxc_trd_virtualsalemain.OperID,jxc_trd_virtualsalemain.OperName,jxc_trd_virtualsalemain.OperTime,jxc_trd_virtualsalemain.Integral,jxc_trd_virtualsalemain.BusiNumber,jxc_trd_virtualsalemain.SSNumber,jxc_trd_virtualsalemain.IDType,jxc_trd_virtualsalemain.ClientCard,jxc_trd_virtualsalemain.RxSaleName,jxc_trd_virtualsalemain.IdentityCard,jxc_b_member.`Name` as MemberName,jxc_s_user.UserName as DoctorName FROM jxc_trd_virtualsalemain  LEFT JOIN jxc_b_member ON jxc_b_member.ID = jxc_trd_virtualsalemain.MemberID LEFT JOIN jxc_s_user ON jxc_trd_virtualsalemain.DoctorId=jxc_s_user.ID");
@@ -238,9 +238,9 @@ namespace Evsatra.Frm.StatisticQuery.SupplierInOut
             string strEndTime2 = DataTypeConvert.datetime_to_string(endTime.AddMinutes(5));
             payStr2.Append("from jxc_trd_virtualsalepay where PayTime BETWEEN '" + strStartTime2 + "' and '" + strEndTime2 + "'  group BY saleNo) as b on a.SaleNo = b.saleNo");
 
-            string sql2 = "select a.*," + list2 + " from ( " + sb_temp2.ToString() + " ) as a " + payStr2.ToString() + " " + ExcuteDataSql.DataPage(pageIndex, pageSize);
+            string sql2 = "select a.*," + list2 + " from ( " + sb_temp2.ToString() + " ) as a " + payStr2.ToString() + " ";
 
-            string sql3 = "select c.* from (" + sql + " union all " + sql2 + ") c " + (string.IsNullOrWhiteSpace(order) ? "" : "  order by " + order + " ") + "";
+            string sql3 = "select c.* from (" + sql + " union all " + sql2 + ") c " + (string.IsNullOrWhiteSpace(order) ? "" : "  order by " + order + " ") + " " + ExcuteDataSql.DataPage(pageIndex, pageSize);
 
 
             return DBHelper.GetDataTable(sql3, CommandType.Text, null);
