@@ -396,8 +396,8 @@ namespace Evsatra.Frm.StatisticQuery.SynthesizeStatistic
             {
                 string value = a[columnName]?.ToString() ?? defaultColumnValue;
                 value = string.IsNullOrWhiteSpace(value) ? defaultColumnValue : value;
-                // Previous-period rows match compareValue exactly, including case.
-                return value == compareValue;
+                // Previous-period rows match compareValue ignoring case.
+                return value.ToUpper() == compareValue.ToUpper();
             });
             temp.shqkds = templastList.GroupBy(a => a["SaleNo"].ToString()).Count();
             temp.shqkps = temp.shqkds == 0 ? 0 : Math.Round(templastList.Sum(SumQuality) / temp.shqkds, 4);
