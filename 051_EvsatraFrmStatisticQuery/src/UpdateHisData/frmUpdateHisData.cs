@@ -223,10 +223,20 @@ namespace Evsatra.Frm.StatisticQuery.UpdateHisData
         {
             try
             {
-                // BindData runs on a thread-pool thread. This try only covers starting the call,
-                // not errors raised inside BindData.
+                // BindData runs on a thread-pool thread. This try only covers starting the call;
+                // errors raised inside BindData are caught when the call is ended.
                 GetData method = new GetData(this.BindData);
-                method.BeginInvoke(null, null);
+                method.BeginInvoke(delegate (IAsyncResult ar)
+                {
+                    try
+                    {
+                        method.EndInvoke(ar);
+                    }
+                    catch (Exception bindEx)
+                    {
+                        Evsatra.Base.Utility.ErrorHandler.LogError("JXC.Frm.StatisticQuery", "数据绑定失败！", bindEx, true);
+                    }
+                }, null);
             }
             catch (Exception ex)
             {
@@ -299,7 +309,6 @@ namespace Evsatra.Frm.StatisticQuery.UpdateHisData
             // Page index is 1-based. Rows are ordered by AdjTime oldest first.
             this.list = this.bll.GetList(this.query, this.page_list.PageIndex, this.page_list.PageSize, "AdjTime asc");
             this.FillData();
-            this.page_list.SetBtnState();
         }
         public void FillData()
         {
@@ -313,6 +322,7 @@ namespace Evsatra.Frm.StatisticQuery.UpdateHisData
             else
             {
                 this.gridControlData.DataSource = this.list.Tables[0];
+                this.page_list.SetBtnState();
             }
         }
 
