@@ -152,7 +152,7 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                         // The first definition of a name fixes its match mode, and duplicates keep
                         // it. Text uses like, while Date and Drop use "=". A date is compared as
                         // its yyyy-MM-dd text.
-                        if (!dicParam.ContainsKey(d.ParamName))
+                        if (!dicParam.ContainsKey(d.ParamName.Replace('？', '?')))
                         {
                             string glyph = "like";
                             if (d.ParamType == "Text")
@@ -171,7 +171,7 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                             {
                                 glyph = "like";
                             }
-                            dicParam.Add(d.ParamName, glyph);
+                            dicParam.Add(d.ParamName.Replace('？', '?'), glyph);
                         }
                         control.Tag = d.ParamName;
                         control.Width = 150;
@@ -296,9 +296,8 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                 }
                 else
                 {
-                    // Passing true leaves the goods-code input out of the conditions used for the
-                    // count.
-                    pm = this.GetParams(true);
+                    // The count uses the same inputs as Bind, so it matches the rows shown.
+                    pm = this.GetParams();
                     sql = this.GetSqlStr(pm);
                 }
 
@@ -374,9 +373,9 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                 }
             });
 
-            // The returned text is the lowercased query. The first "where" anywhere in it decides
-            // whether the conditions follow " where " or " and ".
-            string sql = this.TSQL.ToLower();
+            // The returned text is the stored query. The first "where" anywhere in it, in any case,
+            // decides whether the conditions follow " where " or " and ".
+            string sql = this.TSQL;
             if (!string.IsNullOrWhiteSpace(queryStr))
             {
                 // Each clause from GetParamStr ends in "and", so cutting at the last "and" drops
@@ -384,7 +383,7 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                 // code like ?code and  d=?d ".
                 queryStr = queryStr.Substring(0, queryStr.LastIndexOf("and"));
 
-                sql += sql.IndexOf("where") == -1 ? " where " + queryStr : " and " + queryStr;
+                sql += sql.IndexOf("where", StringComparison.OrdinalIgnoreCase) == -1 ? " where " + queryStr : " and " + queryStr;
             }
             return sql;
         }
