@@ -238,9 +238,9 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                 {
                     if (rep.RepCk)
                     {
-                        // Parameters are fetched with the server Id, before it is replaced by the
-                        // local Id below.
-                        var result = GetReportParams(rep.Id);
+                        // Parameters are fetched with the server Id held in DranenixID, since Id
+                        // may be replaced by the local Id below.
+                        var result = GetReportParams((int)rep.DranenixID);
                         if (result.Data)
                         {
                             jxc_s_customerreportconfig_save saveRep = new jxc_s_customerreportconfig_save()
