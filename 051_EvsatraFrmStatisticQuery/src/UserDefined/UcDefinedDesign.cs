@@ -46,7 +46,7 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
         private void SetSummarizeButton()
         {
             //根据SQL语句是否有*，来决定什么时候显示增删功能，由于DataGridView的Columns不好修改
-            if (Customerreportconfig.TSql.Contains("*"))
+            if (Customerreportconfig.TSql != null && Customerreportconfig.TSql.Contains("*"))
             {
                 btnSummarizingAdd.Visible = true;
                 btnSummarizingDelete.Visible = true;
