@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Reflection;
@@ -13,6 +14,7 @@ using Evsatra.Frm.StatisticQuery.Log;
 using Evsatra.Frm.StatisticQuery.Profits;
 using Evsatra.Frm.StatisticQuery.RcpForSale;
 using Evsatra.Frm.StatisticQuery.Stock;
+using Evsatra.Frm.StatisticQuery.UserDefined;
 using Xunit;
 
 namespace Stats.Tests
@@ -196,6 +198,27 @@ namespace Stats.Tests
             Assert.IsType<Evsatra.Frm.StatisticQuery.TapMenu.frmSaleMainTapMenu>(ModulProtal.GetTargetForm(EnumFrm.frm查询统计销售出库主表));
             Assert.IsType<Evsatra.Frm.StatisticQuery.Balance.frmBalance>(ModulProtal.GetTargetForm(EnumFrm.frmSettlementStatement));
             Assert.IsType<Form>(ModulProtal.GetTargetForm(EnumFrm.frmGoods));
+        }
+
+        [Fact]
+        public void DownloadedServerReportsThatShareATitleAreAllSaved()
+        {
+            // 服务器报表's 下载 with two ticked reports of one title
+            int server = (int)(DateTime.Now.Ticks % 100000000) + 100000000;
+            List<jxc_s_customerreportconfig_save> reports = new List<jxc_s_customerreportconfig_save>();
+            for (int i = 0; i < 2; i++)
+            {
+                reports.Add(new jxc_s_customerreportconfig_save { RepConfig = new jxc_s_customerreportconfig_bind { Title = code, TSql = "select 1", DranenixID = server + i, DranenixVersion = "1" } });
+            }
+            try
+            {
+                Assert.True(new UserDefinedService().SaveServerReport(reports)[code]);
+                Assert.Equal(2, Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from jxc_s_customerreportconfig where Title=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) })));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_s_customerreportconfig where Title=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+            }
         }
     }
 }

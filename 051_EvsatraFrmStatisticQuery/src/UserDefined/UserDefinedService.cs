@@ -339,8 +339,8 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
         /// <returns></returns>
         public Dictionary<string, bool> SaveServerReport(List<jxc_s_customerreportconfig_save> model)
         {
-            // Results are keyed by Title. A second downloaded report with the same title makes Add
-            // throw.
+            // Results are keyed by Title. Reports sharing a title share one entry, which is false
+            // if any of them failed.
             Dictionary<string, bool> _resultDic = new Dictionary<string, bool>();
             foreach (jxc_s_customerreportconfig_save repconfig in model)
             {
@@ -351,7 +351,7 @@ namespace Evsatra.Frm.StatisticQuery.UserDefined
                 if (string.IsNullOrWhiteSpace(saveSQL))
                     continue;
                 bool ok = DBHelper.ExecuteNonQueryTran(saveSQL, new List<System.Data.Common.DbParameter[]> { param.ToArray() });
-                _resultDic.Add(repconfig.RepConfig.Title, ok);
+                _resultDic[repconfig.RepConfig.Title] = ok && (!_resultDic.ContainsKey(repconfig.RepConfig.Title) || _resultDic[repconfig.RepConfig.Title]);
             }
             return _resultDic;
         }
