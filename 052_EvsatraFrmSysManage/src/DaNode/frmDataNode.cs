@@ -223,6 +223,8 @@ namespace Evsatra.Frm.SysManage.DaNode
                         //还原基础账套数据，并清空多余数据
                         DataBaseControl.Restore(backupBaCodePath, DbConst.GetInstance().HostName, accCode);
                         string DbName = DbConst.GetInstance().DbName;
+                        try
+                        {
                         // Later DBHelper calls follow DbName, so switching it here makes ClearInfo
                         // delete from the restored copy instead of the live database.
                         DbConst.GetInstance().DbName = accCode;
@@ -242,7 +244,8 @@ namespace Evsatra.Frm.SysManage.DaNode
                             // call is meant to act on the live database.
                             DbConst.GetInstance().DbName = DbName; //恢复为原数据库
                             //清空默认数据库中年结年份的数据
-                            this.ClearInfoDefault(dtStart, dtEnd);
+                            if (!this.ClearInfoDefault(dtStart, dtEnd))
+                                return;
 
                             // At this point the year's records are already gone from the live
                             // database. An existing file only skips the last backup and leaves the
@@ -258,6 +261,11 @@ namespace Evsatra.Frm.SysManage.DaNode
                                 DataBaseControl.Backup(backupAACodePath, DbConst.GetInstance().HostName, DbConst.StdAccCode, DbConst.StdAccName);
                                 isCreateAccSuccess = true;
                             }
+                        }
+                        }
+                        finally
+                        {
+                            DbConst.GetInstance().DbName = DbName; //恢复为原数据库
                         }
                     }
                 }
