@@ -136,5 +136,22 @@ namespace Screens10.Tests
             Assert.Equal(3m, Convert.ToDecimal(Scalar("select Cost from jxc_good_baseinfo where GoodCode=?code", code)));
             Assert.Equal(3m, Convert.ToDecimal(Scalar("select Cost from jxc_trd_salelist where GoodCode=?code", code)));
         }
+
+        [Fact]
+        public void BatchInitialisationAddsToTheMatchedGoodsOwnBatch()
+        {
+            UseScratchCopy();
+            // the matched good already holds batch B1, which the sheet lists again under its own (temp) code
+            DBHelper.ExecuteNonQuery("insert into jxc_good_baseinfo (GoodCode,GoodName,State) values (?code,'初始化测试',1)", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+            DBHelper.ExecuteNonQuery("insert into jxc_good_batch (GoodCode,BatchNo,StkQty,RetailsStkQty) values (?code,'B1',1,0)", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+            DBHelper.ExecuteNonQuery("insert into jxc_good_baseinfotemp (ID,GoodCode,NewGoodCode) values (?tmp,?tmp,?code)", CommandType.Text,
+                new[] { DBFactory.CreateParameter("?tmp", "t" + code), DBFactory.CreateParameter("?code", code) });
+            DBHelper.ExecuteNonQuery("insert into jxc_good_batchtemp (GoodCode,BatchNo,StkQty,RetailsStkQty,NewPurcPrice) values (?tmp,'B1',4,0,2.5)", CommandType.Text,
+                new[] { DBFactory.CreateParameter("?tmp", "t" + code) });
+
+            Assert.True(new JXC_Good_BaseInfoService().InitalBatch());
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(1) from jxc_good_batch where GoodCode=?code", code)));
+            Assert.Equal(5m, Convert.ToDecimal(Scalar("select StkQty from jxc_good_batch where GoodCode=?code", code)));
+        }
     }
 }

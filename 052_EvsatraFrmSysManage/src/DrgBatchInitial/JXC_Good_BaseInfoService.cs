@@ -598,12 +598,9 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                     good.Append(")");
                     good.Append(" Values( ");
 
-                    if (dtGood.Columns.Contains("有效期"))
-                        good.Append("'" + SqlEscape(row["有效期"].ToString()) + "',");
-                    if (dtGood.Columns.Contains("储存温度"))
-                        good.Append("'" + SqlEscape(row["储存温度"].ToString()) + "',");
-                    if (dtGood.Columns.Contains("处方分类"))
-                        good.Append("'" + SqlEscape(row["处方分类"].ToString()) + "',");
+                    good.Append("'" + SqlEscape(dtGood.Columns.Contains("有效期") ? row["有效期"].ToString() : "") + "',");
+                    good.Append("'" + SqlEscape(dtGood.Columns.Contains("储存温度") ? row["储存温度"].ToString() : "") + "',");
+                    good.Append("'" + SqlEscape(dtGood.Columns.Contains("处方分类") ? row["处方分类"].ToString() : "") + "',");
 
                     good.Append("'" + SqlEscape(row["货品编码"].ToString()) + "',");
                     good.Append("'" + SqlEscape(row["条形码"].ToString()) + "',");
@@ -733,7 +730,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
 
                                 }
 
-                                if (!string.IsNullOrEmpty(row["货品状态"].ToString()))
+                                if (CommonUtil.ConvertToInt(row["货品状态"]))
                                 {
                                     good.Append("'" + this.GetState(System.Convert.ToInt32(row["货品状态"].ToString())) + "',");
                                 
@@ -962,9 +959,9 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
 
                             string purcPrice = row["进货价格"].ToString();
 
-                            if (CommonUtil.ConvertToInt(dv[0]["拆零数量"].ToString()))
+                            if (string.IsNullOrEmpty(dv[0]["拆零数量"].ToString()) || CommonUtil.ConvertToInt(dv[0]["拆零数量"].ToString()))
                             {
-                                int PackToUnitCount = Convert.ToInt32(dv[0]["拆零数量"].ToString());
+                                int PackToUnitCount = string.IsNullOrEmpty(dv[0]["拆零数量"].ToString()) ? 0 : Convert.ToInt32(dv[0]["拆零数量"].ToString());
 
                                 // 因为此处的价格为单位的进货价  这里需要进行单位价格转换
                                 string unitPrice = "0";
@@ -1090,7 +1087,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
         {
             List<string> sqlList = new List<string>();
             StringBuilder sb = new StringBuilder();
-            sb.Append("  UPDATE JXC_Good_Batch b, jxc_good_batchtemp t SET  ");
+            sb.Append("  UPDATE JXC_Good_Batch b, jxc_good_batchtemp t, jxc_good_baseinfotemp bi SET  ");
             sb.Append("b.StkQty=b.StkQty+t.StkQty , ");
             sb.Append("b.NewPurcPrice=t.NewPurcPrice , ");
             sb.Append("b.NewRetailsPurcPrice=t.NewRetailsPurcPrice , ");
@@ -1103,7 +1100,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
             sb.Append("b.MftDateAccuracy=t.MftDateAccuracy, ");
             sb.Append("b.ValidPeriodAccuracy=t.ValidPeriodAccuracy, ");
             sb.Append("b.LastMdfTime=SYSDATE() ");
-            sb.Append(" where b.goodcode=t.goodcode and b.batchno=t.batchno ");
+            sb.Append(" where b.goodcode=bi.NewGoodCode and t.GoodCode=bi.GoodCode and b.batchno=t.batchno ");
 
             sqlList.Add(sb.ToString());
 
@@ -1114,7 +1111,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
             sb.Append("t.ValidPeriodAccuracy,t.RetailsStkQty,t.NewRetailsPurcPrice,t.StkQty,t.NewPurcPrice,t.FirstCreateTime,t.LastMdfTime from jxc_good_batchtemp t  ");
             sb.Append("inner join jxc_good_baseinfotemp bi on t.GoodCode=bi.GoodCode ");
             sb.Append(" where exists (select b.GoodCode from jxc_good_baseinfo b where bi.NewGoodCode=b.GoodCode) ");
-            sb.Append(" and  not EXISTS(select goodcode from JXC_Good_Batch where goodcode=t.goodcode and batchno=t.batchno) ");
+            sb.Append(" and  not EXISTS(select goodcode from JXC_Good_Batch where goodcode=bi.NewGoodCode and batchno=t.batchno) ");
 
             sqlList.Add(sb.ToString());
 
@@ -1152,7 +1149,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
             int maxCode = Convert.ToInt32(this.GetMaxGoodCode(0));
             dtGood.Columns.Add("NewGoodCode");
             List<string> sqlList = new List<string>();
-            sqlList.Add("TRUNCATE TABLE JXC_Good_Batch;");
+            sqlList.Add("DELETE FROM JXC_Good_Batch;");
 
             foreach (DataRow row in dtGood.Rows)
             {
@@ -1170,7 +1167,6 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                     good.Append(" Values( ");
 
                     good.Append("'" + maxCode.ToString() + "',");
-                    row["NewGoodCode"] = maxCode.ToString();
                     good.Append("'" + SqlEscape(row["条形码"].ToString()) + "',");
                     good.Append("'" + SqlEscape(CommonUtil.ToDBC(row["规格"].ToString())) + "',");
                     good.Append("'" + SqlEscape(row["产地"].ToString()) + "',");
@@ -1288,7 +1284,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                                     good.Append(row["拆零价"].ToString() + ",");
 
                                 }
-                                good.Append("'" + this.GetState(System.Convert.ToInt32(row["货品状态"].ToString())) + "',");
+                                good.Append("'" + this.GetState(CommonUtil.ConvertToInt(row["货品状态"]) ? System.Convert.ToInt32(row["货品状态"].ToString()) : 1) + "',");
 
                                 if (CommonUtil.ConvertToInt(row["分类"]))
                                 {
@@ -1323,6 +1319,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
 
                                 sqlList.Add(good.ToString());
                                 goodCount = goodCount + 1;
+                                row["NewGoodCode"] = maxCode.ToString();
                                 maxCode = maxCode + 1;
 
                             }
@@ -1365,7 +1362,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                     }
                     dv.RowFilter = "货品编码='" + row["货品编码"].ToString().Replace("'", "''") + "'";
 
-                    if (dv.Count == 0)
+                    if (dv.Count == 0 || string.IsNullOrEmpty(dv[0]["NewGoodCode"].ToString()))
                     {
                         errDtBatch.Rows.Add(row.ItemArray);
                         continue;
