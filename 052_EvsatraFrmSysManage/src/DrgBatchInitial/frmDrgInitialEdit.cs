@@ -59,6 +59,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
         JXC_Good_BaseInfoTempEx _entitygoodtemp = new JXC_Good_BaseInfoTempEx();
         private bool _iscancontinue = true;
         private int _validrowindex = -1;
+        private int dupCheckRowIndex = -1;
 
         List<JXC_Good_BaseInfoTemp> ListGood = new List<JXC_Good_BaseInfoTemp>();
 
@@ -268,7 +269,6 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
         {
             try
             {
-                lblTips.Visible = false;
                 if (string.IsNullOrEmpty(ApvNo))
                 {
                     CommonUtil.ShowWarning("批准文号不能为空，请重新获取！");
@@ -605,7 +605,9 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                 // The list form moves to its next entry first; BindForm then reloads this form
                 // from EntityGoodTemp.
                 frmInitialList.BindNxtValues(false);
+                isFirstBind = true;
                 BindForm();
+                isFirstBind = false;
             }
             catch (Exception er)
             {
@@ -789,7 +791,10 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
 
             // This duplicate check runs before the loose-unit and settlement-mode checks, so a
             // duplicate is reported first.
-            if (DuplicationData(strApvNo, strStyle, Unit.ToString(), PackQty.ToString(), ProductName, Factory, out errorMsg))
+            dupCheckRowIndex = dgvRow.Index;
+            bool isDup = DuplicationData(strApvNo, strStyle, Unit.ToString(), PackQty.ToString(), ProductName, Factory, out errorMsg);
+            dupCheckRowIndex = -1;
+            if (isDup)
             {
                 return false;
             }
@@ -951,7 +956,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                 {
                     // The row being validated is skipped, so it never counts as a duplicate of
                     // itself.
-                    if (i == dgvExMatchList.CurrentCell.RowIndex)
+                    if (i == (dupCheckRowIndex >= 0 ? dupCheckRowIndex : dgvExMatchList.CurrentCell.RowIndex))
                     {
                         continue;
                     }
@@ -1050,7 +1055,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                 // The unit and rate are reloaded from the entity every time the box is toggled, so
                 // values typed on the form are discarded.
                 cmbBRetailUnit.Text = string.IsNullOrEmpty(EntityGoodTemp.RetailUnit) ? "请选择" : EntityGoodTemp.RetailUnit;
-                nUDRetailRate.Value = EntityGoodTemp.RetailRate;
+                nUDRetailRate.Value = EntityGoodTemp.RetailRate < this.nUDRetailRate.Minimum ? this.nUDRetailRate.Minimum : EntityGoodTemp.RetailRate;
                 if (IsRetail)
                 {
                     if (EntityGoodTemp != null)
@@ -1211,6 +1216,17 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                         CommonUtil.ShowWarning("请选择商品类型！");
                         return;
                     }
+                    if (string.IsNullOrEmpty(this.txtBGoodName.Text))
+                    {
+                        CommonUtil.ShowWarning("商品名称不能为空!");
+                        return;
+                    }
+                    if (this.cmbBStmMode.SelectedIndex < 1)
+                    {
+                        CommonUtil.ShowWarning("结算方式不能为空，请选择！");
+                        return;
+                    }
+                    EntityGoodTemp = this.BindFrmToModel(EntityGoodTemp);
                     EntityGoodTemp.GoodType = goodType;
                 }
                 JXC_Good_BaseInfo EntityGood = new JXC_Good_BaseInfo();
@@ -1279,6 +1295,12 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                 pcB.Visible = false;
                 return;
             }
+            this.pcB.Visible = true;
+            this.pcB.Image = this.pcB.InitialImage;
+            btnBMatch.Enabled = false;
+            btnBNextRecord.Enabled = false;
+            btnBAgainGet.Enabled = false;
+            lblTips.Visible = false;
             // RunWorkerCompleted runs on the thread that started the worker, where it rebuilds the
             // grid from ListGood.
             BackgroundWorker worker = new BackgroundWorker();
@@ -1286,7 +1308,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
             worker.WorkerReportsProgress = true;
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
-            worker.RunWorkerAsync(1);
+            worker.RunWorkerAsync(new string[] { this.txtBNApvNo.Text, this.txtBNBarCode.Text });
         }
 
         private void btnBClose_Click(object sender, EventArgs e)
@@ -1528,6 +1550,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
             }
             // The progress picture is hidden even when loading failed, because this runs outside
             // the try.
+            btnBAgainGet.Enabled = true;
             this.pcB.Visible = false;
             pcB.Image = null;
         }
@@ -1536,13 +1559,8 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
         {
             try
             {
-                this.pcB.Visible = true;
-                this.pcB.Image = this.pcB.InitialImage;
-                btnBMatch.Enabled = false;
-                btnBNextRecord.Enabled = false;
-                btnBAgainGet.Enabled = false;
-                this.BindListInfo(this.txtBNApvNo.Text, this.txtBNBarCode.Text);
-                btnBAgainGet.Enabled = true;
+                string[] args = (string[])e.Argument;
+                this.BindListInfo(args[0], args[1]);
             }
             catch (Exception ex)
             {

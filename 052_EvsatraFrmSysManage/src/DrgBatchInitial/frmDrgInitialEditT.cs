@@ -1208,7 +1208,9 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                     // This needs frmInitialList to be set by the caller. BindForm then rebinds
                     // from EntityGoodTemp as it stands after BindNxtValues.
                     this.frmInitialList.BindNxtValues(false);
+                    this.isFirstBind = true;
                     this.BindForm();
+                    this.isFirstBind = false;
                 }
 
             }
@@ -1231,6 +1233,12 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
             }
             else
             {
+                this.pcB.Visible = true;
+                pcB.Image = pcB.InitialImage;
+                this.btnBMatch.Enabled = false;
+                this.btnBNextRecord.Enabled = false;
+                this.btnBAgainGet.Enabled = false;
+                lblTips.Visible = false;
 
                 BackgroundWorker w = new BackgroundWorker();
                 w.WorkerSupportsCancellation = true;
@@ -1238,7 +1246,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                 w.WorkerReportsProgress = true;
                 w.DoWork += new DoWorkEventHandler(worker_DoWork);
                 w.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
-                w.RunWorkerAsync(1);
+                w.RunWorkerAsync(new string[] { this.txtBNApvNo.Text, this.txtBBarCode.Text });
             }
 
         }
@@ -1291,6 +1299,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
         /// </summary>
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            this.btnBAgainGet.Enabled = true;
             try
             {
                 lastIndex = -1;
@@ -1359,16 +1368,10 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
         {
             try
             {
-                this.pcB.Visible = true;
-                pcB.Image = pcB.InitialImage;
-                // Match and next are re-enabled by SetOperBtnEnable in worker_RunWorkerCompleted.
-                // btnBAgainGet is re-enabled here once the download returns.
-                this.btnBMatch.Enabled = false;
-                this.btnBNextRecord.Enabled = false;
-                this.btnBAgainGet.Enabled = false;
-                
-                BindListInfo(this.txtBNApvNo.Text, this.txtBBarCode.Text);
-                this.btnBAgainGet.Enabled = true;
+                // Match and next are re-enabled by SetOperBtnEnable in worker_RunWorkerCompleted,
+                // btnBAgainGet once the download returns.
+                string[] args = (string[])e.Argument;
+                BindListInfo(args[0], args[1]);
             }
             catch (Exception ex)
             {
@@ -1473,7 +1476,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                 this.cmbBRetailUnit.Text = string.IsNullOrEmpty(this.EntityGoodTemp.RetailUnit) ? "请选择" : this.EntityGoodTemp.RetailUnit;
                 // Setting the rate raises txtBRetailRate_ValueChanged, which also recomputes the
                 // retail price.
-                this.txtBRetailRate.Value = this.EntityGoodTemp.RetailRate;
+                this.txtBRetailRate.Value = this.EntityGoodTemp.RetailRate < this.txtBRetailRate.Minimum ? this.txtBRetailRate.Minimum : this.EntityGoodTemp.RetailRate;
 
                 if (IsRestrict)
                 {
