@@ -245,6 +245,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                 // query stays empty.
                 _query = _query.IndexOf("and") > 0 ? _query.Substring(0, _query.Length - 4) : "";
                 query = _query;
+                page.PageIndex = 1;
                 dgvDrgInitialList_BindingDataSourceChanged(null, null);
             }
             catch (Exception exp)
@@ -561,7 +562,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
         //当数据保存后有效记录位置未发生变化，只改变化了数据源，故需此方法重绑数据定位
         public void BindFrontRecord()
         {
-            frmInitialEdit = new frmDrgInitialEdit();
+            frmInitialEdit = frmInitialEdit ?? new frmDrgInitialEdit();
             int rowIndex = frmInitialEdit.ValidRowIndex;
             if (rowIndex < 0) return;
             dgvDrgInitialList.Rows[rowIndex].Selected = true;
