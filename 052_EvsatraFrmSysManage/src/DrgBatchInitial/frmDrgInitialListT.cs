@@ -773,7 +773,7 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
 
         public void BindFrontRecord()
         {
-            frmInitialEdit = new frmDrgInitialEditT();
+            if (frmInitialEdit == null) frmInitialEdit = new frmDrgInitialEditT();
             int ValidRowIndex = frmInitialEdit.ValidRowIndex;
             if (ValidRowIndex >= 0)
             {
