@@ -294,8 +294,12 @@ namespace Evsatra.Frm.SysManage.KeyValueSet
                     txtValue.Text = string.Empty;
                 }
                 txtValue.TextChanged += txtValue_TextChanged;
+                if (txtValue.Focused)
+                {
+                    return true;
+                }
             }
-            // The key is still handed on to the base class, so it keeps its normal effect in the
+            // Otherwise the key is handed on to the base class, so it keeps its normal effect in the
             // window after being recorded.
             return base.ProcessCmdKey(ref msg, keyData);
         }
