@@ -338,7 +338,7 @@ namespace Evsatra.Frm.SysManage.RolePermission
             }
             string strWhere = string.Format(" RoleName = '{0}'", CommonUtil.InputText(txtBRoleName.Text));
             List<JXC_S_RolePermission> list = bllRolePermiss.GetList(strWhere, null);
-            if ((list.Count > 0 && operType == 0) || (operType == 1 && list.Count > 1))
+            if ((list.Count > 0 && operType == 0) || (operType == 1 && (list.Count > 1 || (list.Count > 0 && list[0].ID != Model.ID))))
             {
                 CommonUtil.ShowError(string.Format("已存在角色名{0}", txtBRoleName.Text));
                 txtBRoleName.Focus();
