@@ -323,6 +323,7 @@ namespace Evsatra.Frm.SysManage.User
                 {
                     query += string.Format(" AND UserName like '%{0}%' ", CommonUtil.InputText(txtUserName.Text.Trim()));
                 }
+                pageUser.PageIndex = 1;
                 dgvExUser_BindingDataSourceChanged(null, null);
             }
             catch (Exception ex)
