@@ -20,6 +20,7 @@ namespace Evsatra.Frm.SysManage.User
         JXC_S_UserService userService = new JXC_S_UserService();
         int? UserID = 0;
         List<ListViewItem> listOldItem = new List<ListViewItem>();//原来的用户关联角色
+        bool roleLoadFailed = false;//原有角色加载失败时不更新用户角色
         public int flag = 0;
 
         public frmUserEdit()
@@ -106,7 +107,10 @@ namespace Evsatra.Frm.SysManage.User
                     else if (flag == 1)
                     {
                         ReturnFlag = userService.Update(model);
-                        this.AddUserRoleList(model.ID.ToString());
+                        if (!roleLoadFailed)
+                        {
+                            this.AddUserRoleList(model.ID.ToString());
+                        }
                     }
                     else if (flag == 2)
                     {
@@ -575,7 +579,8 @@ namespace Evsatra.Frm.SysManage.User
             }
             catch (Exception ex)
             {
-                ErrorHandler.LogError("JXC.Frm.SysManage.User", "加载已选择角色列表出错！", ex, false);
+                roleLoadFailed = true;
+                ErrorHandler.LogError("JXC.Frm.SysManage.User", "加载已选择角色列表出错！", ex, true);
             }
         }
 
