@@ -415,8 +415,8 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                                                         if (!string.IsNullOrEmpty(batchInfo1))
                                                         {
                                                             // In this branch the single-item code result is
-                                                            // split on semicolons.
-                                                            string[] batArray = Regex.Split(batchInfo1, ";");
+                                                            // split on commas.
+                                                            string[] batArray = Regex.Split(batchInfo1, ",");
                                                             txtBatchNo.Text = batArray[0];
                                                             dateMftDate.Value = Convert.ToDateTime(batArray[1]);
                                                             dateUseMonth.Value = Convert.ToDateTime(CommonHandle.GetDateFromStr(batArray[2]));
