@@ -599,11 +599,11 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                         else
                         {
                             List<JXC_Trd_BuyList> lstResult = (List<JXC_Trd_BuyList>)gridControl1.DataSource;
-                            // The old row is matched by product code and only the first match is
-                            // removed. If two lines share a code, the wrong one may be replaced.
+                            // The old row is matched by instance, so only the edited line is
+                            // removed even when two lines share a code.
                             for (int j = 0; j < lstResult.Count; j++)
                             {
-                                if (lstResult[j].GoodCode == frm.listModel.GoodCode)
+                                if (object.ReferenceEquals(lstResult[j], oldList))
                                 {
                                     lstResult.Remove(lstResult[j]);
                                     break;

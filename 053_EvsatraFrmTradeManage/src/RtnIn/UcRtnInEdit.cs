@@ -396,12 +396,12 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                             else
                             {
                                 List<JXC_Trd_RtnInList> lst = (List<JXC_Trd_RtnInList>)gridControl1.DataSource;
-                                // Only the first line with the same goods code is replaced. It is
-                                // removed and the edited copy is appended, so the edited line
-                                // moves to the end of the grid.
+                                // The edited line is matched by instance, so only it is replaced
+                                // even when two lines share a code. It is removed and the edited
+                                // copy is appended, so the edited line moves to the end of the grid.
                                 for (int i = 0; i < lst.Count; i++)
                                 {
-                                    if (lst[i].GoodCode == frm.listModel.GoodCode)
+                                    if (object.ReferenceEquals(lst[i], list))
                                     {
                                         lst.Remove(lst[i]);
                                         break;
