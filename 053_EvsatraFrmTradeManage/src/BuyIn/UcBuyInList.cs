@@ -164,7 +164,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                 query = "";
                 query = string.Format(" GoodArrTime >= '{0}' and GoodArrTime < '{1}' ", 
                     DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),
-                    DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                    DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
                 if (!string.IsNullOrEmpty(txtInStkNo.Text.Trim()))
                 {
                     query += string.Format(" and InStkNo like '%{0}%' ", CommonUtil.InputText(txtInStkNo.Text.Trim()));
@@ -185,6 +185,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                 {
                     query += string.Format("  and BatchNo like '%{0}%' ", CommonUtil.InputText(txtBatchNo.Text.Trim()));
                 }
+                txtGoodCode_Leave(null, null);
                 if (!string.IsNullOrEmpty(txtGoodCode.Text.Trim()) || goodCodes.Count > 0)
                 {
                     if (goodCodes.Count > 0)
