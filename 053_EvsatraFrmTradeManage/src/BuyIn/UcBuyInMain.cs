@@ -214,10 +214,9 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                 query = "";
                 
  
-                // The simple search uses "<=" on the end date. The initial query in LoadMain
-                // instead uses "<" on the end date plus one day, so the two can return different
-                // upper bounds.
-                query = string.Format("  GoodArrTime >= '{0}' and  GoodArrTime <= '{1}' ", DataTypeConvert.datetime_to_datestring(this.timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(this.timeSpan1.EndDate));
+                // The simple search uses "<" on the end date plus one day, like the initial query
+                // in LoadMain, so the whole end date is included.
+                query = string.Format("  GoodArrTime >= '{0}' and  GoodArrTime< '{1}' ", DataTypeConvert.datetime_to_datestring(this.timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(this.timeSpan1.EndDate.AddDays(1)));
               
                 // Each non-blank box adds an AND ... LIKE '%text%' condition to the date range.
                 // Whitespace-only input adds nothing.
