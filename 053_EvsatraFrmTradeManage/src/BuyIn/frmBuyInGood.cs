@@ -88,7 +88,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                             return;
                         }
                     
-                        if (!ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, listModel.BatchNo,Convert.ToInt32( txtQuantity.Value), 0))
+                        if (!ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, listModel.BatchNo,Convert.ToInt32( txtQlfQty.Value), 0))
                         {
                             return;
                         }
@@ -146,7 +146,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                         goodFlag = 4;
                         // goodFlag 4 makes GetBatchModel and GetAdjustModel remove the whole
                         // qualified quantity.
-                        if (!ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, listModel.BatchNo, Convert.ToInt32(txtQuantity.Value), 1))
+                        if (!ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, listModel.BatchNo, oGoodCount, 1))
                         {
                             return;
                         }
@@ -154,6 +154,8 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                         // The line's original value is taken out of the receipt. For example, 10
                         // at 2.50 lowers the total by 25.00.
                         mainModel.TotalAmt = mainModel.TotalAmt - oGoodCount * oPrice;
+                        mainModel.PresellTotalAmt = mainModel.PresellTotalAmt - oGoodCount * listModel.PresellPrice;
+                        mainModel.PreProfit = mainModel.PresellTotalAmt - mainModel.TotalAmt;
                         mainModel.WaitPayAmt = mainModel.TotalAmt;
 
                         JXC_Good_Batch batch = GetBatchModel(listModel);
@@ -166,6 +168,8 @@ namespace Evsatra.Frm.TradeManage.BuyIn
 
                         listModel = GetListModelFromFrm();
                         mainModel.TotalAmt = mainModel.TotalAmt - oGoodCount * oPrice;
+                        mainModel.PresellTotalAmt = mainModel.PresellTotalAmt - oGoodCount * listModel.PresellPrice;
+                        mainModel.PreProfit = mainModel.PresellTotalAmt - mainModel.TotalAmt;
                         mainModel.WaitPayAmt = mainModel.TotalAmt;
                         buyInService.DelBuyInModel(mainModel, listModel );
                     }
@@ -920,8 +924,8 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             }
             else if (this.goodFlag == 4)
             {
-                // A delete removes the whole qualified quantity of the line.
-                stkQty = -model.QlfQty;
+                // A delete removes the whole original qualified quantity of the line.
+                stkQty = -this.oGoodCount;
             }
             batch.IsRetailUnit = model.IsRetailUnit;
 
@@ -966,7 +970,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             }
             else if (this.goodFlag == 4)
             {
-                stkQty = -model.QlfQty;
+                stkQty = -this.oGoodCount;
             }
             adj.IsRetailUnit = model.IsRetailUnit;
             if (model.IsRetailUnit)
