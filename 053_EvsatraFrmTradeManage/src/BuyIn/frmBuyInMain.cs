@@ -132,6 +132,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
 
         private void btnAudit_Click(object sender, EventArgs e)
         {
+            bool auditPending = false;
             try
             {
                 // An empty grid has no lines to cost or stock, so the audit is refused.
@@ -146,9 +147,10 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                     if (!Model.ChkState)
                     {
                         // The flag is set before the service calls so the saved header carries the
-                        // audited state. It is put back to false at the failed upload below so the
-                        // same form can retry the audit.
+                        // audited state. It is put back to false when the upload fails or a step
+                        // throws before the audit call returns, so the same form can retry the audit.
                         Model.ChkState = true;
+                        auditPending = true;
                         List<JXC_Trd_BuyList> list_buyList = dgvBuyList.DataSource as List<JXC_Trd_BuyList>;
 
                         List<JXC_Good_Batch> list_Batch = new List<JXC_Good_Batch>();
@@ -237,6 +239,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                         {
                             buyInService.Audit(Model, list_Batch, list_GoodInfo);
                         }
+                        auditPending = false;
                         // The price log is written only after the audit call has returned without
                         // throwing.
                         if (list_logHidden.Count > 0)
@@ -255,6 +258,10 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             }
             catch (Exception ex)
             {
+                if (auditPending)
+                {
+                    Model.ChkState = false;
+                }
                 ErrorHandler.LogError("JXC.Frm.TradeManage", "入库单审核失败!", ex, true);
             }
         }
