@@ -113,8 +113,16 @@ namespace Evsatra.Frm.TradeManage.BuyIn
         private void btnAudit_Click(object sender, EventArgs e)
         {
             // An item counts as fractional when Quantity is greater than its truncation, for
-            // example 2.5 > 2. A null chainBuyLists skips this check and locks the order straight
-            // away.
+            // example 2.5 > 2. The items are reloaded when they do not belong to the current order,
+            // and the audit stops if they still cannot be loaded. With no order selected, a null
+            // chainBuyLists skips this check.
+            var current = (dgvBuyMain.DataSource != null && dgvBuyMain.CurrentRow != null) ? dgvBuyMain.GetModelByRow<ChainBuyMain>(dgvBuyMain.CurrentRow) : null;
+            if (current != null && (chainBuyMain == null || chainBuyMain.OrderNo != current.OrderNo)) dgvBuyMain_Click(null, null);
+            if (current != null && (chainBuyMain == null || chainBuyMain.OrderNo != current.OrderNo))
+            {
+                MessageBox.Show("未能加载当前订单明细，请重试！");
+                return;
+            }
             if (chainBuyLists != null && chainBuyLists.Where(a => a.Quantity > (int)a.Quantity).ToList().Count > 0)
             {
                 MessageBox.Show("当前明细有小数，请转换后审核！");
