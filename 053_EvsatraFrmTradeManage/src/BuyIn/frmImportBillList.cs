@@ -42,6 +42,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
         }
 
         DataTable dTableImport;
+        private List<int> importRowIndex;
 
         private List<JXC_Trd_BuyList> _listModelList;
         public List<JXC_Trd_BuyList> ListModelList
@@ -1007,7 +1008,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                 // Enter on an expiry date cell jumps to the next row's batch number, matching the
                 // order in which these fields are filled in. Otherwise Enter acts as Tab inside
                 // the grid.
-                if (this.dgvBuyInList.Columns[this.dgvBuyInList.CurrentCell.ColumnIndex].DataPropertyName == "UsefulDateEx" && this.dgvBuyInList.CurrentCell.RowIndex != this.dgvBuyInList.RowCount - 1)
+                if (this.dgvBuyInList.CurrentCell != null && this.dgvBuyInList.Columns[this.dgvBuyInList.CurrentCell.ColumnIndex].DataPropertyName == "UsefulDateEx" && this.dgvBuyInList.CurrentCell.RowIndex != this.dgvBuyInList.RowCount - 1)
                 {
                     this.dgvBuyInList.CurrentCell = this.dgvBuyInList.Rows[this.dgvBuyInList.CurrentCell.RowIndex + 1].Cells["BatchNo"];
                     return true;
@@ -1071,6 +1072,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                     // The split batch copies every property of the current row but gets a new ID,
                     // so tracking codes tied to the original row do not attach to the copy.
                     AddModel.ID = CommonUtil.CreateGUID();
+                    this.importRowIndex?.Insert(this.dgvBuyInList.CurrentRow.Index + 1, this.importRowIndex[this.dgvBuyInList.CurrentRow.Index]);
                     this.dgvBuyInList.AddRow<JXC_Trd_BuyList>(this.dgvBuyInList.CurrentRow.Index + 1, AddModel);
                 }
             }
@@ -1459,16 +1461,17 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                     return;
                 }
 
-                // The grid row index is used directly as the index into the imported DataTable, so
-                // both are read at the same position.
+                // The grid row index is mapped to the imported DataTable row that the grid row
+                // was built from.
                 int rIndex = this.dgvBuyInList.CurrentCell.RowIndex;
-                string rGoodNo = this.dTableImport.Rows[rIndex]["药品编码"] == null ? "" : this.dTableImport.Rows[rIndex]["药品编码"].ToString();
-                string rGoodName = this.dTableImport.Rows[rIndex]["药品名称"] == null ? "" : this.dTableImport.Rows[rIndex]["药品名称"].ToString();
-                string rGoodFactor = this.dTableImport.Rows[rIndex]["生产厂家"] == null ? "" : this.dTableImport.Rows[rIndex]["生产厂家"].ToString();
+                int sIndex = this.importRowIndex[rIndex];
+                string rGoodNo = this.dTableImport.Rows[sIndex]["药品编码"] == null ? "" : this.dTableImport.Rows[sIndex]["药品编码"].ToString();
+                string rGoodName = this.dTableImport.Rows[sIndex]["药品名称"] == null ? "" : this.dTableImport.Rows[sIndex]["药品名称"].ToString();
+                string rGoodFactor = this.dTableImport.Rows[sIndex]["生产厂家"] == null ? "" : this.dTableImport.Rows[sIndex]["生产厂家"].ToString();
                 // "规格/单位" is split on a single space. The first part is the specification and the
                 // second, if present, is the unit. For example, "10mg*20 盒" gives spec "10mg*20"
                 // and unit "盒". A value with no space leaves the unit empty.
-                string[] rAux = (this.dTableImport.Rows[rIndex]["规格/单位"] == null ? "" : this.dTableImport.Rows[rIndex]["规格/单位"].ToString()).Split(' ');
+                string[] rAux = (this.dTableImport.Rows[sIndex]["规格/单位"] == null ? "" : this.dTableImport.Rows[sIndex]["规格/单位"].ToString()).Split(' ');
                 string ruSpecifi = rAux[0];
                 string rUnit = "";
                 if (rAux.Length >= 2)
@@ -1577,6 +1580,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                 }
                 DateTime now = DateTime.Now;
                 List<JXC_Trd_BuyList> listModelList = new List<JXC_Trd_BuyList>();
+                List<int> rowIndexes = new List<int>();
                 for (int i = 0; i < this.dTableImport.Rows.Count; i++)
                 {
                     string rGoodNo = this.dTableImport.Rows[i]["药品编码"] == null ? "" : this.dTableImport.Rows[i]["药品编码"].ToString();
@@ -1648,16 +1652,18 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                         UsefulDateEx = rUTime.ToString("yyyy-MM-dd"),
                         Style = model?.Style,
                         RetailRate = 0,
-                        ID = "",
+                        ID = CommonUtil.CreateGUID(),
                         DoesType = model?.DoesType,
                         ApvNo = model?.ApvNo,
                         BusiPrice = rPrice,
                     };
                     listModelList.Add(buyModel);
+                    rowIndexes.Add(i);
                 }
 
                 // Replacing the data source rebuilds the grid rows. Row colouring therefore has to
                 // run afterwards, or it would apply to rows that no longer exist.
+                this.importRowIndex = rowIndexes;
                 this.dgvBuyInList.DataSource = listModelList;
                 this.SetDgvRowColor();
             }
