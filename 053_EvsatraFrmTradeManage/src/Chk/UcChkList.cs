@@ -96,7 +96,7 @@ namespace Evsatra.Frm.TradeManage.Chk
             try
             {
                 //日期查询条件
-                query = string.Format(" ChkTime >= '{0}' and ChkTime<='{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate)); 
+                query = string.Format(" ChkTime >= '{0}' and ChkTime<'{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1))); 
                 //盘点单号
                 if (!string.IsNullOrEmpty(txtChkNo.Text.Trim()))
                 {
