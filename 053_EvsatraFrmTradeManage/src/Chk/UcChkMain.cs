@@ -196,9 +196,9 @@ namespace Evsatra.Frm.TradeManage.Chk
             {
                 query = "";
                 //日期
-                query = string.Format(" ChkTime >= '{0}' and ChkTime<='{1}' ",
+                query = string.Format(" ChkTime >= '{0}' and ChkTime<'{1}' ",
                     DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),
-                    DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                    DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
                 //单据号
                 if (!string.IsNullOrEmpty(txtChkNo.Text.Trim()))
                 {
