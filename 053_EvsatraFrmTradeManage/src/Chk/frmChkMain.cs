@@ -136,7 +136,19 @@ namespace Evsatra.Frm.TradeManage.Chk
                     // The new state is set on Model before the service call, so the service
                     // receives the target state.
                     Model.ChkState = false;
-                    if (this.chkService.AuditNo(Model, chkList))
+                    bool reversed = false;
+                    try
+                    {
+                        reversed = this.chkService.AuditNo(Model, chkList);
+                    }
+                    finally
+                    {
+                        if (!reversed)
+                        {
+                            Model.ChkState = true;
+                        }
+                    }
+                    if (reversed)
                     {
                         this.btnAudit.Text = "生 效";
                         this.lbChkState.Text = "未生效";
@@ -173,6 +185,8 @@ namespace Evsatra.Frm.TradeManage.Chk
                         // FirstChkTime, and DateTime.MinValue means it has never been confirmed.
                         // Every later confirm fills AdjSubmitTime instead.
                         DateTime serverTime = commonService.GetNow();
+                        var oldFirstChkTime = Model.FirstChkTime;
+                        var oldAdjSubmitTime = Model.AdjSubmitTime;
                         if (Model.FirstChkTime == DateTime.MinValue)
                         {
                             Model.FirstChkTime = serverTime;
@@ -183,7 +197,21 @@ namespace Evsatra.Frm.TradeManage.Chk
                         }
 
                         Model.ChkState = true;
-                        if (chkService.Audit(Model, chkList))
+                        bool audited = false;
+                        try
+                        {
+                            audited = chkService.Audit(Model, chkList);
+                        }
+                        finally
+                        {
+                            if (!audited)
+                            {
+                                Model.ChkState = false;
+                                Model.FirstChkTime = oldFirstChkTime;
+                                Model.AdjSubmitTime = oldAdjSubmitTime;
+                            }
+                        }
+                        if (audited)
                         {
                             this.btnAudit.Text = "反生效";
                             this.lbChkState.Text = "已生效";
