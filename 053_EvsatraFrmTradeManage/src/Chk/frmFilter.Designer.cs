@@ -130,7 +130,7 @@ namespace Evsatra.Frm.TradeManage.Chk
       }
       if (this.cbAccurate.Checked)
       {
-        if (str == filter)
+        if (filter == "" || str == filter)
           return true;
       }
       else if (type == 1)
