@@ -18,6 +18,7 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.Purchase;
 using Evsatra.Frm.TradeManage.BuyIn;
 using Evsatra.Frm.TradeManage.Chk;
+using Evsatra.Frm.TradeManage.Coupon;
 using Evsatra.Frm.TradeManage.Destroy;
 using Evsatra.Frm.TradeManage.DisDrug;
 using Evsatra.Frm.TradeManage.SpotCheckOut;
@@ -703,6 +704,35 @@ namespace Trade.Tests
             picker.Dispose();
             picked?.Dispose(); // closed but not disposed: left to the finalizer, its Dispose fails in GDI+ as the domain unloads
             return ((Control)field(screen, "txtPurNo")).Text;
+        }
+
+        // 积分兑券: the member's points change (a sale) while the exchange screen holds him; the exchange takes its
+        // points off the stored balance, and the coupon is his.
+        [Fact]
+        public void ACouponExchangeTakesItsPointsOffTheStoredBalance()
+        {
+            string no = NewCode("Q");
+            string card = NewCode("M");
+            Exec("insert into jxc_trd_couponmain(CouponNo,Amount,StartTime,EndTime,MaxCreateCount,IntegralExchangeValue,IntegralExchangeCount,PermitPersonType) values(?c,5,'2026-01-01',date_add(now(),interval 1 day),10,30,1,'JFDH')", no);
+            Exec("insert into jxc_b_member(Name,CardNo,CurrIntegral,TotalIntegral,State) values('测试会员',?c,100,100,1)", card);
+            try
+            {
+                int id = (int)Scalar("select ID from jxc_b_member where CardNo=?c", card);
+                JXC_B_Member member = new JXC_B_Member { ID = id, Name = "测试会员", CardNo = card, CurrIntegral = 100, TotalIntegral = 100 };
+                Exec("update jxc_b_member set CurrIntegral=CurrIntegral+20,TotalIntegral=TotalIntegral+20 where CardNo=?c", card);
+                jxc_trd_couponmain coupon = new CouponServer().GetCouponJFDH().Single(c => c.CouponNo == no);
+                Assert.True(new CouponServer().ExchangeCoupon(coupon, member, 1));
+                Assert.Equal(90m, Scalar("select CurrIntegral from jxc_b_member where CardNo=?c", card));
+                Assert.Equal(30m, Scalar("select UsedIntegral from jxc_b_member where CardNo=?c", card));
+                Assert.Equal(id, Scalar("select MemberId from jxc_trd_couponlist where CouponNo=?c", no));
+            }
+            finally
+            {
+                Exec("delete from jxc_trd_couponlist where CouponNo=?c", no);
+                Exec("delete from jxc_trd_couponmain where CouponNo=?c", no);
+                Exec("delete from memberpointrecord where JxcMemberId=(select ID from jxc_b_member where CardNo=?c)", card);
+                Exec("delete from jxc_b_member where CardNo=?c", card);
+            }
         }
     }
 

@@ -504,7 +504,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
             #region 扣除积分
             //记录会员积分减少
-            lstSql.Add(string.Format("UPDATE jxc_b_member SET UsedIntegral= {0},CurrIntegral= {1} WHERE ID={2}", member.UsedIntegral + model.IntegralExchangeValue * model.UseNum, member.CurrIntegral - model.IntegralExchangeValue * model.UseNum, member.ID));
+            lstSql.Add(string.Format("UPDATE jxc_b_member SET UsedIntegral= IFNULL(UsedIntegral,0) + {0},CurrIntegral= IFNULL(CurrIntegral,0) - {0} WHERE ID={1}", model.IntegralExchangeValue * model.UseNum, member.ID));
             //添加会员积分记录
             lstSql.Add(string.Format("INSERT INTO memberpointrecord ( JxcMemberId, InitialIntegral, TotalIntegral, UsedIntegral, CurrIntegralFormer, ChangePoint, CurrIntegral, PharmacyID, OperatorID, OperaTime,OperaType)" +
                 " VALUES ( {0}, {1}, {2}, {3}, {4}, {5}, {6}, '{7}', '{8}', Now(),'2')",

@@ -535,8 +535,8 @@ namespace Evsatra.Frm.TradeManage.Coupon
             //更新会员已用积分、当前积分，添加积分记录
 
             //更新会员积分
-            list.Add(string.Format("UPDATE jxc_b_member SET UsedIntegral= {0},CurrIntegral= {1} WHERE ID={2}", member.UsedIntegral + model.IntegralExchangeValue * num,
-                member.CurrIntegral - model.IntegralExchangeValue * num, member.ID));
+            list.Add(string.Format("UPDATE jxc_b_member SET UsedIntegral= IFNULL(UsedIntegral,0) + {0},CurrIntegral= IFNULL(CurrIntegral,0) - {0} WHERE ID={1}", model.IntegralExchangeValue * num,
+                member.ID));
 
             //添加积分兑换记录
             list.Add(string.Format("INSERT INTO `jxc`.`memberpointrecord` ( `JxcMemberId`, `InitialIntegral`, `TotalIntegral`, `UsedIntegral`, `CurrIntegralFormer`, `ChangePoint`, `CurrIntegral`, `PharmacyID`, `OperatorID`, `OperaTime`,`OperaType`) VALUES ( {0}, {1}, {2}, {3}, {4}, {5}, {6}, '{7}', '{8}', Now(),'2')", member.ID,
@@ -621,6 +621,7 @@ namespace Evsatra.Frm.TradeManage.Coupon
             }
             sbSql.Append(@" GROUP BY
 			                        CouponNo,
+                                    CouCode,
 			                        Amount,
 			                        MinSaleAmount,
 			                        StartTime,
