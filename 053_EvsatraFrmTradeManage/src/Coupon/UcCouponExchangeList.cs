@@ -69,10 +69,9 @@ namespace Evsatra.Frm.TradeManage.Coupon
             }
 
             //会员姓名
-            if (!string.IsNullOrWhiteSpace(txtExChangeName.Text))
+            if ("hyzdh".Equals(cmbCreateUser.SelectedValue.ToString()) && !string.IsNullOrWhiteSpace(txtExChangeName.Text))
             {
-                // Applied independently of the creator choice, so a hidden name box still filters
-                // if it holds text.
+                // Applied only with the self-redemption entry, when the name box is shown.
                 this.query += " and memberName like '%" + EscapeSql(txtExChangeName.Text) + "%'";
             }
 
