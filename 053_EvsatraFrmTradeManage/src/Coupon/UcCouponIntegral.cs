@@ -37,17 +37,17 @@ namespace Evsatra.Frm.TradeManage.Coupon
                 var m = f.Model;//会员
                 // Each PermitPerson code admits one card type (HY→1, DZK→2, LNK→3); any other code
                 // admits every card type.
-                if (Model.PermitPerson == "HY" && m.CardType != 1)
+                if (Model?.PermitPerson == "HY" && m.CardType != 1)
                 {
                     MessageBox.Show("会员卡类型不匹配，该优惠券仅限普通会员");
                     return;
                 }
-                if (Model.PermitPerson == "LNK" && m.CardType != 3)
+                if (Model?.PermitPerson == "LNK" && m.CardType != 3)
                 {
                     MessageBox.Show("会员卡类型不匹配，该优惠券仅限老年卡会员");
                     return;
                 }
-                if (Model.PermitPerson == "DZK" && m.CardType != 2)
+                if (Model?.PermitPerson == "DZK" && m.CardType != 2)
                 { 
                     MessageBox.Show("会员卡类型不匹配，该优惠券仅限打折卡会员");
                     return;
