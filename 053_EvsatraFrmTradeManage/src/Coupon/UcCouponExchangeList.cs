@@ -125,6 +125,7 @@ namespace Evsatra.Frm.TradeManage.Coupon
         // 查询
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            this.wfPager.PageIndex = 1;
             BindData();
         }
 

@@ -97,6 +97,7 @@ namespace Evsatra.Frm.TradeManage.Coupon
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            wfPager.PageIndex = 1;
             BindData();
         }
 
