@@ -121,7 +121,7 @@ namespace Evsatra.Frm.TradeManage.Destroy
                             return;
                         // The quantity is compared with oGoodCount, the quantity as loaded, so
                         // only the growth of the destroyed amount is weighed against stock.
-                        if (!ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, listModel.BatchNo,Convert.ToInt32(txtQuantity.Value), 0))
+                        if (!ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, cbBatchNo.Text.Trim(),Convert.ToInt32(txtQuantity.Value), 0))
                         {
                             return;
                         }
@@ -193,9 +193,10 @@ namespace Evsatra.Frm.TradeManage.Destroy
                         mainModel.TotalAmt = mainModel.TotalAmt - listModel.TotalAmt;
 
                         
-                        // The delete's stock return is built from the form, so the quantity in the
-                        // box sets how much goes back to the batch.
+                        // The delete's stock return is built from the form, with the quantity as
+                        // loaded going back to the batch.
                         listModel = GetListModelFromFrm();
+                        listModel.Quantity = oGoodCount;
                         JXC_Good_Batch batchModel = GetBatchModel(listModel);
                         JXC_Trd_StkAdjust adjModel = GetAdjustModel(listModel);
                         loService.AdjDelLOModel(mainModel, listModel, batchModel, adjModel);
@@ -408,10 +409,10 @@ namespace Evsatra.Frm.TradeManage.Destroy
         {
             try
             {
-                // Index 1 is the retail unit and index 0 the whole unit, as built in BindGoodInfo.
-                // Setting the price and the retail check box each raise a recalculation of the
-                // total.
-                if (cbUnit.SelectedIndex == 1)
+                // The item with Value "1" is the retail unit and the other the whole unit, as built
+                // in BindGoodInfo. Setting the price and the retail check box each raise a
+                // recalculation of the total.
+                if (cbUnit.SelectedItem is ComboBoxItem && "1".Equals(((ComboBoxItem)cbUnit.SelectedItem).Value))
                 {
                     if (this.baseInfoModel != null)
                         txtPrice.Value = this.baseInfoModel.NewRetailPurcPrice;
@@ -475,6 +476,7 @@ namespace Evsatra.Frm.TradeManage.Destroy
             cbBatchNo.DataSource = batchList;
             cbBatchNo.DisplayMember = "Text";
             cbBatchNo.ValueMember = "Value";
+			if (batchList.Count > 0)
 			cbBatchNo.SelectedIndex = 0;
         }
 
@@ -658,12 +660,12 @@ namespace Evsatra.Frm.TradeManage.Destroy
             #region 处理错误数据信息
 
             string loadErrorInfo = "";
-            if (cbUnit.Items.Contains(model.Unit))
+            if (cbUnit.FindStringExact(model.Unit) < 0)
             {
                 loadErrorInfo += string.Format("当前商品单位({0})不存在;\r\n", model.Unit);
             }
 
-            if (cbBatchNo.Items.Contains(model.BatchNo))
+            if (cbBatchNo.FindStringExact(model.BatchNo) < 0)
             {
                 loadErrorInfo += string.Format("当前商品批次({0})无效或不存在;\r\n", model.BatchNo);
             }
@@ -853,9 +855,8 @@ namespace Evsatra.Frm.TradeManage.Destroy
             if (model.Unit != null)
             {
                 // Unit values: "0" is the whole unit, "1" the retail unit.
-                // cbUnit_SelectedIndexChanged keys on the index, not the Value. Index 1 means
-                // retail only when both units exist; with no Unit, the retail unit sits at index
-                // 0.
+                // cbUnit_SelectedIndexChanged keys on the Value, so with no Unit the retail unit
+                // at index 0 is still taken as retail.
                 comboList.Add(new ComboBoxItem { Value = "0", Text = model.Unit });
             }
             if (model.RetailUnit != null)

@@ -303,10 +303,10 @@ namespace Evsatra.Frm.TradeManage.DisDrug
         {
             try
             {
-                // Index 1 is the retail unit with the retail purchase price, index 0 the base unit
-                // with the purchase price; any other index clears the batch list and sets the
-                // price to 0.
-                if (cbUnit.SelectedIndex == 1)
+                // The unit of Value "1" is the retail unit with the retail purchase price, any other
+                // at index 0 the base unit with the purchase price; no unit clears the batch list
+                // and sets the price to 0.
+                if (cbUnit.SelectedItem is ComboBoxItem && "1".Equals(((ComboBoxItem)cbUnit.SelectedItem).Value))
                 {
                     if (baseInfoModel != null)
                     {

@@ -354,8 +354,8 @@ namespace Evsatra.Frm.TradeManage.DisDrug
         {
             try
             {
-                // The indexes follow the order in which BindGoodInfo adds the units.
-                if (cbUnit.SelectedIndex == 1)                    //零售单位
+                // The unit of Value "1" is the retail unit, as BindGoodInfo adds the units.
+                if (cbUnit.SelectedItem is ComboBoxItem && "1".Equals(((ComboBoxItem)cbUnit.SelectedItem).Value))                    //零售单位
                 {
                     if (baseInfoModel != null)
                     {
