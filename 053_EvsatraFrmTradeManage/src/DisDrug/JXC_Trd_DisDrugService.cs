@@ -260,7 +260,7 @@ namespace Evsatra.Frm.TradeManage.DisDrug
 			strSql.Append(" where ID=?ID  ");
 
 			DbParameter[] parameters = {
-					DBFactory.CreateParameter("?ID",DbType.String,32, ID)			};
+					DBFactory.CreateParameter("?ID",DbType.String,36, ID)			};
 			return DBHelper.ReaderToModel<JXC_Trd_DisDrugList>(strSql.ToString().Trim(), System.Data.CommandType.Text, parameters);
 		}
 
@@ -426,7 +426,7 @@ namespace Evsatra.Frm.TradeManage.DisDrug
 			strSql.Append(" where ID=?ID  ");
 
 			DbParameter[] parameters = {
-					DBFactory.CreateParameter("?ID",DbType.String,32, ID)			};
+					DBFactory.CreateParameter("?ID",DbType.String,36, ID)			};
 			int i=DBHelper.ExecuteNonQuery(strSql.ToString().Trim(), System.Data.CommandType.Text, parameters);
 			return i>0;
 		}
