@@ -361,8 +361,11 @@ namespace Evsatra.Frm.TradeManage.DisDrug
             this.cbBatchNo.DataSource = datasource;
             this.cbBatchNo.DisplayMember = "Text";
             this.cbBatchNo.ValueMember = "Value";
-            // Setting SelectedIndex to 0 throws if the list is empty.
-            this.cbBatchNo.SelectedIndex = 0;
+            // The first batch is selected only when the list has any entries.
+            if (datasource != null && datasource.Count > 0)
+            {
+                this.cbBatchNo.SelectedIndex = 0;
+            }
 
         }
 
