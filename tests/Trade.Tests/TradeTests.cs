@@ -534,6 +534,40 @@ namespace Trade.Tests
             Assert.Equal(4m, GoodStock(good));
             Assert.True(new JXC_Trd_DestroyService().GetLOMainModel(no).ChkState);
         }
+        // 调拨出库 (UcDisDrugEdit): a line added to an audited bill is booked as a sale line under the bill's sale.
+        [Fact]
+        public void ALineAddedToAnAuditedTransferIsBookedUnderItsSale()
+        {
+            JXC_Trd_DisDrugService service = new JXC_Trd_DisDrugService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 9);
+            string no = NewCode("CK");
+            DateTime now = DateTime.Now;
+            JXC_Trd_DisDrugMain main = new JXC_Trd_DisDrugMain { DisDrugNo = no, DisDrugTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", Payment = 8m };
+            Assert.True(service.AddDisDrugMain(main));
+            JXC_Trd_DisDrugList line = new JXC_Trd_DisDrugList { DisDrugNo = no, DisDrugTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m };
+            Assert.True(service.AddDisDrugModel(main, line, new JXC_Trd_MonCode()));
+            UcDisDrugEdit screen = new UcDisDrugEdit { Model = main };
+            string saleNo = NewCode("XS6");
+            Assert.True(service.Audit(main, screen.GetSaleMainModel(main, saleNo), screen.GetSaleModelList(new List<JXC_Trd_DisDrugList> { line }, saleNo),
+                new List<JXC_Good_Batch> { screen.GetBatchModel(line, 3) }, 1));
+
+            new StyleSet(); // the main window sets the styles up before any screen opens
+            using (Form host = new Form())
+            {
+                UcDisDrugEdit edit = new UcDisDrugEdit { Flag = 3, Model = service.GetDisDrugMainModel(no) };
+                host.Controls.Add(edit);
+                host.Show();
+                Assert.Null(Dialogs.Answering(edit.LoadEdit));
+                edit.BindGoodInfo(new TradeService().GetBaseInfoModel(good));
+                Func<string, object> field = name => typeof(UcDisDrugEdit).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+                ((ComboBox)field("cbBatchNo")).Text = batchNo;
+                ((NumericUpDown)field("txtQuantity")).Value = 2;
+                Assert.Null(Dialogs.Answering(() => typeof(UcDisDrugEdit).GetMethod("btnSaveGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty })));
+            }
+            Assert.Equal(2, service.GetSaleGoodList("SaleNo='" + saleNo + "'", "").Count);
+        }
+
             // 供应商结算 (UcWaitPay, UcPayMain): a received line waits for payment under its supplier; paying 4 of its
         // 10 books the pay line and total and leaves 6 waiting.
         [Fact]

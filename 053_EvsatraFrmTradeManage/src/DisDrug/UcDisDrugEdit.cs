@@ -272,10 +272,10 @@ namespace Evsatra.Frm.TradeManage.DisDrug
                         {
                             return;
                         }
-                        // saleNo stays empty here; the sale number looked up into obj is not used
-                        // by the following calls.
-                        string saleNo = "";
+                        // saleNo is the sale number already recorded for this bill, looked up into
+                        // obj and used by the following calls.
                         object obj = commonService.GetFieldValue("jxc_trd_salemain", "SaleNo", "RcpNo='" + SqlText(this.Model.DisDrugNo) + "'");
+                        string saleNo = Convert.ToString(obj);
                         JXC_Trd_SaleMain saleMainModel = GetSaleMainModel(Model, saleNo);
                         List<JXC_Trd_SaleList> saleListModel = GetSaleModelList(listAdd,saleNo);
                         // The numeric argument to GetBatchModel and GetAdjustModel differs by
