@@ -180,6 +180,7 @@ namespace Evsatra.Frm.TradeManage.DisDrug
                             CommonUtil.InputText(txtBatchNo.Text.Trim())
                         );
                 }
+                this.txtGoodCode_Leave(null, null);
                 if (!string.IsNullOrEmpty(this.txtGoodCode.Text.Trim()) || goodCodes.Count > 0)
                 {
                     if (goodCodes.Count > 0)
