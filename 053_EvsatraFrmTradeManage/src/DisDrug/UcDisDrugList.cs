@@ -146,9 +146,9 @@ namespace Evsatra.Frm.TradeManage.DisDrug
             try
             {
                 this.query = "";
-                this.query = string.Format(" DisDrugTime >= '{0}' and DisDrugTime<='{1}' "
+                this.query = string.Format(" DisDrugTime >= '{0}' and DisDrugTime<'{1}' "
                 , DataTypeConvert.datetime_to_datestring(this.timeSpan1.StartDate)
-                , DataTypeConvert.datetime_to_datestring(this.timeSpan1.EndDate));
+                , DataTypeConvert.datetime_to_datestring(this.timeSpan1.EndDate.AddDays(1)));
 
                 if (!string.IsNullOrEmpty(this.txtDisDrugNo.Text.Trim()))
                 {

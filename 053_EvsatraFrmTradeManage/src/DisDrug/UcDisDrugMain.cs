@@ -142,7 +142,7 @@ namespace Evsatra.Frm.TradeManage.DisDrug
             try
             {
                 query = "";
-                query = string.Format(" DisDrugTime >= '{0}' and DisDrugTime<='{1}' ",DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                query = string.Format(" DisDrugTime >= '{0}' and DisDrugTime<'{1}' ",DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
                 if (!string.IsNullOrEmpty(txtInvoiceNo.Text.Trim()))
                 {
                     query += string.Format(" and InvoiceNo like '%{0}%' ", CommonUtil.InputText(txtInvoiceNo.Text.Trim()));
@@ -187,13 +187,13 @@ namespace Evsatra.Frm.TradeManage.DisDrug
                 frmDisDrugMain fr = new frmDisDrugMain();
                 fr.Flag = 1;
                 fr.Model = model;
-                fr.ShowDialog();
+                DialogResult rlt = fr.ShowDialog();
                 this.dgvDisDrugMain.SelectionChanged -= new EventHandler(dgvRtnMain_SelectionChanged);
                 this.dgvDisDrugMain.UpdateRow<JXC_Trd_DisDrugMain>(this.dgvDisDrugMain.CurrentRow.Index, fr.Model);
                 this.dgvDisDrugMain.SelectionChanged += new EventHandler(dgvRtnMain_SelectionChanged);
 
 
-                if (Global.GetInstance().IsRealTimeGenerateFile && Global.GetInstance().IsUseMonCode)
+                if (rlt == DialogResult.OK && Global.GetInstance().IsRealTimeGenerateFile && Global.GetInstance().IsUseMonCode)
                 {
                     trdService.BuildMonCodeFile(model.DisDrugNo);//生成监管码上传文件
                 }
