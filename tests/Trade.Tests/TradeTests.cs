@@ -568,6 +568,50 @@ namespace Trade.Tests
             Assert.Equal(2, service.GetSaleGoodList("SaleNo='" + saleNo + "'", "").Count);
         }
 
+        // 调拨出库 → 商品明细 (frmDisDrugGood): a line of an audited bill, its quantity box changed from 4 to 6 and then
+        // deleted, gives its batch back the 4 the bill took.
+        [Fact]
+        public void DeletingAnEditedLineOfAnAuditedTransferReturnsItsQuantity()
+        {
+            JXC_Trd_DisDrugService service = new JXC_Trd_DisDrugService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 9);
+            string no = NewCode("CK");
+            DateTime now = DateTime.Now;
+            JXC_Trd_DisDrugMain main = new JXC_Trd_DisDrugMain { DisDrugNo = no, DisDrugTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", Payment = 8m };
+            Assert.True(service.AddDisDrugMain(main));
+            JXC_Trd_DisDrugList line = new JXC_Trd_DisDrugList { DisDrugNo = no, DisDrugTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m };
+            Assert.True(service.AddDisDrugModel(main, line, new JXC_Trd_MonCode()));
+            UcDisDrugEdit screen = new UcDisDrugEdit { Model = main };
+            string saleNo = NewCode("XS6");
+            Assert.True(service.Audit(main, screen.GetSaleMainModel(main, saleNo), screen.GetSaleModelList(new List<JXC_Trd_DisDrugList> { line }, saleNo),
+                new List<JXC_Good_Batch> { screen.GetBatchModel(line, 3) }, 1));
+            Assert.Equal(5m, BatchStock(good, batchNo));
+
+            using (frmDisDrugGood form = new frmDisDrugGood { flag = 2, mainModel = service.GetDisDrugMainModel(no), listModel = service.GetDisDrugList("DisDrugNo='" + no + "'", "")[0] })
+            {
+                form.Show();
+                ((NumericUpDown)typeof(frmDisDrugGood).GetField("txtQuantity", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Value = 6;
+                // the question 将删除商品…是否继续? answered 是
+                System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+                yes.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                        {
+                            f.DialogResult = DialogResult.Yes;
+                            return;
+                        }
+                    }
+                };
+                yes.Start();
+                typeof(frmDisDrugGood).GetMethod("btnDelGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                yes.Dispose();
+            }
+            Assert.Equal(9m, BatchStock(good, batchNo));
+        }
+
             // 供应商结算 (UcWaitPay, UcPayMain): a received line waits for payment under its supplier; paying 4 of its
         // 10 books the pay line and total and leaves 6 waiting.
         [Fact]

@@ -948,9 +948,9 @@ namespace Evsatra.Frm.TradeManage.DisDrug
             }
             else if (goodFlag == 4)
             {
-                // On delete the whole line quantity is taken as a negative delta, e.g. 15 gives
+                // On delete the original line quantity is taken as a negative delta, e.g. 15 gives
                 // −15.
-                newBatchStk = -model.Quantity;                     //商品数量减少
+                newBatchStk = -oGoodCount;                         //商品数量减少
             }
             // The delta and price go to the retail fields or the purchase fields depending on the
             // unit, and the other pair is left at its default.
@@ -994,7 +994,7 @@ namespace Evsatra.Frm.TradeManage.DisDrug
             }
             else if (goodFlag == 4)
             {
-                newBatchStk = -model.Quantity;                     //商品数量减少
+                newBatchStk = -oGoodCount;                         //商品数量减少
             }
             adjustModel.IsRetailUnit = model.IsRetailUnit;
             if (model.IsRetailUnit)
