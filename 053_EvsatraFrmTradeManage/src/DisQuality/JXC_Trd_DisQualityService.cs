@@ -175,9 +175,9 @@ namespace Evsatra.Frm.TradeManage.DisQuality
             {
                 if (hideStkQtyIsZero)
                 {
-                    // This keeps only batches where a held quantity is above zero. Rows where both
-                    // quantities are NULL or zero are left out.
-                    hideZero = " and (NoSaleQty>0 or NoSaleRetailQty>0) ";
+                    // This keeps only batches where a stock quantity is above zero. Rows where both
+                    // stock quantities are zero are left out.
+                    hideZero = " and (StkQty>0 or RetailsStkQty>0) ";
                 }
                 // SupplierName is returned as an empty column so this branch yields the same
                 // columns as the purchase-list branch.
@@ -193,9 +193,9 @@ namespace Evsatra.Frm.TradeManage.DisQuality
                 }
                 if (hideStkQtyIsZero)
                 {
-                    // This uses the same held-quantity filter as the whole-batch branch, so both
+                    // This uses the same stock filter as the whole-batch branch, so both
                     // branches filter alike.
-                    hideZero = " and (NoSaleQty>0 or NoSaleRetailQty>0) ";
+                    hideZero = " and (bt.StkQty>0 or bt.RetailsStkQty>0) ";
                 }
                 // The join rows are collapsed to one row per batch by GROUP BY. The
                 // bt.BatchNo=bl.BatchNo test sits in WHERE, so batches with no matching purchase
