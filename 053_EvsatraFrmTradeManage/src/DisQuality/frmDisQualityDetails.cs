@@ -318,7 +318,7 @@ namespace Evsatra.Frm.TradeManage.DisQuality
                 bool isCurlHandel;
                 EvsaTra.Base.Busi.Api.BackResult<bool> backResult;
                 isCurlHandel = ApiElralorServer.AddDisQualityInfo(jxc, out backResult).CurlIsSucess();
-                if (isCurlHandel && backResult != null && backResult?.Data != null)
+                if (isCurlHandel && backResult != null && backResult.Data)
                 {
                     MessageBox.Show("提交总部审批成功！");
                     DialogResult = DialogResult.OK;
@@ -329,6 +329,11 @@ namespace Evsatra.Frm.TradeManage.DisQuality
                 // If the text does not parse, the quantity becomes 0. Verifity has already
                 // rejected an empty field.
                 int.TryParse(txtDisQuantity.Text, out int disQuantity);
+                if (jxc_Trd_Disquality == null)
+                {
+                    MessageBox.Show("未加载到不合格记录，无法变更！");
+                    return;
+                }
                 jxc_Trd_Disquality.GoodCode = gscGoods.txtGoodCode.Text;
                 jxc_Trd_Disquality.GoodName = txtGoodName.Text;
                 jxc_Trd_Disquality.Factory = txtFactory.Text;
@@ -363,7 +368,7 @@ namespace Evsatra.Frm.TradeManage.DisQuality
                         bool isCurlHandel1;
                         EvsaTra.Base.Busi.Api.BackResult<bool> backResult1;
                         isCurlHandel1 = ApiElralorServer.UpdateDisQualityInfo(jxc_Trd_Disquality, out backResult1).CurlIsSucess();
-                        if (isCurlHandel1 && backResult1 != null && backResult1?.Data != null)
+                        if (isCurlHandel1 && backResult1 != null && backResult1.Data)
                         {
                             MessageBox.Show("更新成功，等待后台审核。");
                         }
@@ -500,7 +505,7 @@ namespace Evsatra.Frm.TradeManage.DisQuality
                     bool isCurlHandel;
                     EvsaTra.Base.Busi.Api.BackResult<bool> backResult;
                     isCurlHandel = ApiElralorServer.UpdateDisQualityInfo(jxc_Trd_Disquality, out backResult).CurlIsSucess();
-                    if (isCurlHandel && backResult != null && backResult?.Data != null)
+                    if (isCurlHandel && backResult != null && backResult.Data)
                     {
                         // The local record and the batch's no-sale quantity are written only after
                         // the server update succeeds. The dialog still closes with OK when that
