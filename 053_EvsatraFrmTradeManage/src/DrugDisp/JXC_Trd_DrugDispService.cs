@@ -20,6 +20,12 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
     {
         private CommonService commonService = new CommonService();
 
+        private static string SqlStr(object value)
+        {
+            if (value == null) return string.Empty;
+            return value.ToString().Replace("\\", "\\\\").Replace("'", "''");
+        }
+
 
         #region  BasicMethod
 
@@ -937,11 +943,11 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update JXC_Trd_DrugDispMain set ");
-            strSql.Append(" DrugDispNo = '" + model.DrugDispNo + "', ");
-            strSql.Append(" DeptName = '" + model.DeptName + "', ");
+            strSql.Append(" DrugDispNo = '" + SqlStr(model.DrugDispNo) + "', ");
+            strSql.Append(" DeptName = '" + SqlStr(model.DeptName) + "', ");
             strSql.Append(" IsSale = " + model.IsSale.ToString() + ", ");
             strSql.Append(" Times = " + model.Times + ", ");
-            strSql.Append(" TotalAmt = " + string.Format("(SELECT sum(TotalAmt) from JXC_Trd_DrugDispList where DrugDispNo='{0}')", model.DrugDispNo) + ", ");
+            strSql.Append(" TotalAmt = " + string.Format("(SELECT sum(TotalAmt) from JXC_Trd_DrugDispList where DrugDispNo='{0}')", SqlStr(model.DrugDispNo)) + ", ");
             strSql.Append(" Payment = " + model.Payment + ", ");
             strSql.Append(" FavorableAmt = " + model.FavorableAmt + ", ");
             strSql.Append(" Integral = " + model.Integral + ", ");
@@ -949,22 +955,22 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             strSql.Append(" PerPayAmt = " + model.PerPayAmt + ", ");
             strSql.Append(" CashPayAmt = " + model.CashPayAmt + ", ");
             strSql.Append(" CardPayAmt = " + model.CardPayAmt + ", ");
-            strSql.Append(" CardType = '" + model.CardType + "', ");
-            strSql.Append(" CardNo = '" + model.CardNo + "', ");
+            strSql.Append(" CardType = '" + SqlStr(model.CardType) + "', ");
+            strSql.Append(" CardNo = '" + SqlStr(model.CardNo) + "', ");
             strSql.Append(" DrugDispTime = '" + model.DrugDispTime.datetime_to_string() + "', ");
             strSql.Append(" ChkState = " + model.ChkState.ToString() + ", ");
-            strSql.Append(" Remark = '" + model.Remark + "', ");
+            strSql.Append(" Remark = '" + SqlStr(model.Remark) + "', ");
             strSql.Append(" IDType = " + (model.IDType == null ? "null" : model.IDType.ToString()) + ", ");
             strSql.Append(" SellerID = " + (model.SellerID == null ? "null" : model.SellerID.ToString()) + ", ");
-            strSql.Append(" SellerName = '" + model.SellerName + "', ");
+            strSql.Append(" SellerName = '" + SqlStr(model.SellerName) + "', ");
             strSql.Append(" MemberID = " + (model.MemberID == null ? "null" : model.MemberID.ToString()) + ", ");
-            strSql.Append(" MemberName = '" + model.MemberName + "', ");
+            strSql.Append(" MemberName = '" + SqlStr(model.MemberName) + "', ");
             strSql.Append(" MakerID = " + model.MakerID + ", ");
-            strSql.Append(" MakerName = '" + model.MakerName + "', ");
+            strSql.Append(" MakerName = '" + SqlStr(model.MakerName) + "', ");
             strSql.Append(" MakeTime = '" + model.MakeTime.datetime_to_string() + "', ");
             strSql.Append(" AuditorID = " + (model.AuditorID == null ? "null" : model.AuditorID.ToString()) + ", ");
-            strSql.Append(" NotepaperNo = '" + model.NotepaperNo + "', ");
-            strSql.Append(" AuditorName = '" + model.AuditorName + "', ");
+            strSql.Append(" NotepaperNo = '" + SqlStr(model.NotepaperNo) + "', ");
+            strSql.Append(" AuditorName = '" + SqlStr(model.AuditorName) + "', ");
 
 
             if (model.FirstChkTime != DateTime.MinValue)
@@ -977,15 +983,15 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             }
 
             strSql.Append(" IsInnerRcp = " + model.IsInnerRcp.ToString() + ", ");
-            strSql.Append(" Client = '" + model.Client + "', ");
+            strSql.Append(" Client = '" + SqlStr(model.Client) + "', ");
             strSql.Append(" ClientSex = " + model.ClientSex.ToString() + ", ");
             strSql.Append(" ClientAge = " + model.ClientAge + ", ");
-            strSql.Append(" ClientCard = '" + model.ClientCard + "', ");
-            strSql.Append(" Hospital = '" + model.Hospital + "', ");
+            strSql.Append(" ClientCard = '" + SqlStr(model.ClientCard) + "', ");
+            strSql.Append(" Hospital = '" + SqlStr(model.Hospital) + "', ");
             strSql.Append(" DeptID = " + (model.DeptID == null ? "null" : model.DeptID.ToString()) + ",");
-            strSql.Append(" DoctName = '" + model.DoctName + "', ");
+            strSql.Append(" DoctName = '" + SqlStr(model.DoctName) + "', ");
             strSql.Append(" DoctID = " + (model.DoctID == null ? "null" : model.DoctID.ToString()));
-            strSql.Append(" where DrugDispNo='" + model.DrugDispNo + "'");
+            strSql.Append(" where DrugDispNo='" + SqlStr(model.DrugDispNo) + "'");
             return strSql.ToString();
         }
 
@@ -1007,14 +1013,14 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             strSql.Append(") values (");
 
 
-            strSql.Append("'" + model.ID + "',");
-            strSql.Append("'" + model.GoodName + "','" + model.Factory + "','");
-            strSql.Append(model.BatchNo + "'," + (model.MftDate == null ? "null" : "'" + model.MftDate.datetime_to_string() + "'") + ",");
+            strSql.Append("'" + SqlStr(model.ID) + "',");
+            strSql.Append("'" + SqlStr(model.GoodName) + "','" + SqlStr(model.Factory) + "','");
+            strSql.Append(SqlStr(model.BatchNo) + "'," + (model.MftDate == null ? "null" : "'" + model.MftDate.datetime_to_string() + "'") + ",");
 
-            strSql.Append((model.UsefulDate == null ? "null" : "'" + model.UsefulDate.datetime_to_string() + "'") + ",'" + model.MftDateEx + "','" + model.UsefulDateEx + "'," + model.Quantity + ",'");
-            strSql.Append(model.Unit + "'," + model.IsRetailUnit + ",");
+            strSql.Append((model.UsefulDate == null ? "null" : "'" + model.UsefulDate.datetime_to_string() + "'") + ",'" + SqlStr(model.MftDateEx) + "','" + SqlStr(model.UsefulDateEx) + "'," + model.Quantity + ",'");
+            strSql.Append(SqlStr(model.Unit) + "'," + model.IsRetailUnit + ",");
             strSql.Append(model.Price + "," + model.TotalAmt + "," + model.Integral + ",'");
-            strSql.Append(model.DrugDispNo + "',");
+            strSql.Append(SqlStr(model.DrugDispNo) + "',");
             strSql.Append(model.MonCode.ToString() + ",");
             strSql.Append(model.PackLevel + ",'" + model.DrugDispTime + "',");
             strSql.Append(model.PackRate + "," + model.ChkState + ",");
@@ -1034,20 +1040,20 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             {
                 strSql.Append("null,");
             }
-            strSql.Append("'" + model.Client + "','");
-            strSql.Append(model.GoodCode + "','" + model.GoodStdCode + "',");
-            strSql.Append("'" + model.Style + "',");
-            strSql.Append((model.GoodType == null ? "null" : model.GoodType.ToString()) + ",'" + model.DrugName + "',");
+            strSql.Append("'" + SqlStr(model.Client) + "','");
+            strSql.Append(SqlStr(model.GoodCode) + "','" + SqlStr(model.GoodStdCode) + "',");
+            strSql.Append("'" + SqlStr(model.Style) + "',");
+            strSql.Append((model.GoodType == null ? "null" : model.GoodType.ToString()) + ",'" + SqlStr(model.DrugName) + "',");
             strSql.Append(model.RptBeforeStatus + ", ");
             strSql.Append(model.RptStatus + ", ");
-            strSql.Append(" '" + model.RptFileName + "',");
-            strSql.Append(" '" + model.GbCode + "', ");
-            strSql.Append(" '" + model.MinUnit + "', ");
+            strSql.Append(" '" + SqlStr(model.RptFileName) + "',");
+            strSql.Append(" '" + SqlStr(model.GbCode) + "', ");
+            strSql.Append(" '" + SqlStr(model.MinUnit) + "', ");
             strSql.Append(model.MinUnitCount + ", ");
             strSql.Append(model.ConvertRate + ",");
             strSql.Append(model.RcpQty + ",");
             strSql.Append(model.RetailRate + ", ");
-            strSql.Append("'" + model.DoesType + "') ");
+            strSql.Append("'" + SqlStr(model.DoesType) + "') ");
             return strSql.ToString();
         }
 
@@ -1060,9 +1066,9 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update JXC_Trd_DrugDispList set ");
-            strSql.Append(" GoodName = '" + model.GoodName + "', ");
-            strSql.Append(" Factory = '" + model.Factory + "', ");
-            strSql.Append(" BatchNo = '" + model.BatchNo + "', ");
+            strSql.Append(" GoodName = '" + SqlStr(model.GoodName) + "', ");
+            strSql.Append(" Factory = '" + SqlStr(model.Factory) + "', ");
+            strSql.Append(" BatchNo = '" + SqlStr(model.BatchNo) + "', ");
             strSql.Append(" MftDate = " + (model.MftDate == null ? "null" : "'" + model.MftDate.datetime_to_string() + "'") + ", ");
             strSql.Append(" UsefulDate = " + (model.UsefulDate == null ? "null" : "'" + model.UsefulDate.datetime_to_string() + "'") + ", ");
             strSql.Append(" MftDateEx = '" + model.MftDateEx + "', ");
@@ -1084,13 +1090,13 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             {
                 strSql.Append(" AdjSubmitTime = '" + model.AdjSubmitTime.datetime_to_string() + "', ");
             }
-            strSql.Append(" Client= '" + model.Client.ToString() + "', ");
-            strSql.Append(" Factory = '" + model.Factory + "', ");
+            strSql.Append(" Client= '" + SqlStr(model.Client) + "', ");
+            strSql.Append(" Factory = '" + SqlStr(model.Factory) + "', ");
             strSql.Append(" GoodCode = '" + model.GoodCode + "', ");
             strSql.Append(" GoodStdCode = '" + model.GoodStdCode + "', ");
             strSql.Append(" Style = '" + model.Style + "', ");
             strSql.Append(" GoodType = " + (model.GoodType == null ? "null" : model.GoodType.ToString()) + ", ");
-            strSql.Append(" DrugName = '" + model.DrugName + "',");
+            strSql.Append(" DrugName = '" + SqlStr(model.DrugName) + "',");
             strSql.Append(" GbCode ='" + model.GbCode + "', ");
             strSql.Append(" MinUnit = '" + model.MinUnit + "', ");
             strSql.Append(" MinUnitCount =" + model.MinUnitCount + ", ");
@@ -1123,20 +1129,20 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             strSql.Append("insert into JXC_Trd_SaleMain(");
             strSql.Append("SaleNo,RxSaleName,IdentityCard,PerPayAmt,Integral,MemberID,OperID,OperName,OperTime,RptStatus,RptFileName,DealType,TrdTime,RcpNo,DueAmt,FavorableAmt,Payment,PayType,SBPayAmt,RptBeforeStatus,IsMonCode");
             strSql.Append(") values (");
-            strSql.Append("'" + model.SaleNo + "', ");
-            strSql.Append("'" + model.RxSaleName + "', ");
-            strSql.Append("'" + model.IdentityCard + "', ");
+            strSql.Append("'" + SqlStr(model.SaleNo) + "', ");
+            strSql.Append("'" + SqlStr(model.RxSaleName) + "', ");
+            strSql.Append("'" + SqlStr(model.IdentityCard) + "', ");
             strSql.Append(model.PerPayAmt + ", ");
             strSql.Append(model.Integral + ", ");
             strSql.Append(model.MemberID + ", ");
             strSql.Append(model.OperID + ", ");
-            strSql.Append("'" + model.OperName + "', ");
+            strSql.Append("'" + SqlStr(model.OperName) + "', ");
             strSql.Append("'" + model.OperTime.datetime_to_string() + "', ");
             strSql.Append(model.RptStatus + ", ");
-            strSql.Append("'" + model.RptFileName + "', ");
+            strSql.Append("'" + SqlStr(model.RptFileName) + "', ");
             strSql.Append(model.DealType + ", ");
             strSql.Append("'" + model.TrdTime.datetime_to_string() + "', ");
-            strSql.Append(" '" + model.RcpNo + "',");
+            strSql.Append(" '" + SqlStr(model.RcpNo) + "',");
             strSql.Append(model.DueAmt + ", ");
             strSql.Append(model.FavorableAmt + ", ");
             strSql.Append(model.Payment + ", ");
@@ -1157,8 +1163,8 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update JXC_Trd_SaleMain set ");
-            strSql.Append(" RxSaleName = '" + model.RxSaleName + "', ");
-            strSql.Append(" IdentityCard = '" + model.IdentityCard + "', ");
+            strSql.Append(" RxSaleName = '" + SqlStr(model.RxSaleName) + "', ");
+            strSql.Append(" IdentityCard = '" + SqlStr(model.IdentityCard) + "', ");
             strSql.Append(" PerPayAmt = " + model.PerPayAmt + ", ");
             strSql.Append(" Integral = " + model.Integral + ", ");
             strSql.Append(" MemberID = " + model.MemberID + ", ");
@@ -1190,12 +1196,12 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             strSql.Append("ID,ProductName,Factory,DoCode,DoesType,Style,BatchNo,MftDate,UsefulDate,MftDateEx,UsefulDateEx,IsImport,SaleNo,FactoryAddr,DrgType,ApvNo,IsRetail,Unit,Quantity,Price,Payment,CommAmt,Integral,TrdTime,RcpDrgType,SBNo,YBDrgType,RxType,SellerID,MemberID,DealType,SaleType,GiftGoodCode,OperID,GoodCode,OperTime,RptStatus,RptFileName,RcpID,RptBeforeStatus,MonCode,MinUnit,MinUnitCount,ConvertRate,GoodStdCode,GBCode,GoodType,GoodBarCode,GoodName,RetailRate,cost");
             strSql.Append(") values (");
             strSql.Append("'" + model.ID + "',");
-            strSql.Append("'" + model.GoodName + "',");
-            strSql.Append("'" + model.Factory + "',");
+            strSql.Append("'" + SqlStr(model.GoodName) + "',");
+            strSql.Append("'" + SqlStr(model.Factory) + "',");
             strSql.Append("'" + model.DoCode + "',");
             strSql.Append("'" + model.DoesType + "',");
             strSql.Append("'" + model.Style + "',");
-            strSql.Append("'" + model.BatchNo + "',");
+            strSql.Append("'" + SqlStr(model.BatchNo) + "',");
             strSql.Append((model.MftDate == null ? "null" : "'" + model.MftDate.datetime_to_string() + "'") + ",");
             strSql.Append((model.UsefulDate == null ? "null" : "'" + model.UsefulDate.datetime_to_string() + "'") + ",");
             strSql.Append("'" + model.MftDateEx + "',");
@@ -1237,7 +1243,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             strSql.Append("'" + model.GBCode + "',");
             strSql.Append(model.GoodType + ",");
             strSql.Append("'" + model.GoodBarCode + "',");
-            strSql.Append("'" + model.GoodName + "',");
+            strSql.Append("'" + SqlStr(model.GoodName) + "',");
             strSql.Append(model.RetailRate + ",");
             strSql.Append(model.Cost);
             strSql.Append(") ");
@@ -1253,12 +1259,12 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update JXC_Trd_SaleList");
             strSql.Append(" set ");
-            strSql.Append("GoodName= '" + model.GoodName + "',");
-            strSql.Append("Factory='" + model.Factory + "',");
+            strSql.Append("GoodName= '" + SqlStr(model.GoodName) + "',");
+            strSql.Append("Factory='" + SqlStr(model.Factory) + "',");
             strSql.Append("DoCode='" + model.DoCode + "',");
             strSql.Append("DoesType='" + model.DoesType + "',");
             strSql.Append("Style='" + model.Style + "',");
-            strSql.Append("BatchNo='" + model.BatchNo + "',");
+            strSql.Append("BatchNo='" + SqlStr(model.BatchNo) + "',");
             strSql.Append(" MftDate = " + (model.MftDate == null ? "null" : "'" + model.MftDate.datetime_to_string() + "'") + ", ");
             strSql.Append(" UsefulDate = " + (model.UsefulDate == null ? "null" : "'" + model.UsefulDate.datetime_to_string() + "'") + ", ");
             strSql.Append(" MftDateEx = '" + model.MftDateEx + "', ");
@@ -1295,7 +1301,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             strSql.Append("GBCode='" + model.GBCode + "',");
             strSql.Append("GoodType='" + model.GoodType + "',");
             strSql.Append("GoodBarCode='" + model.GoodBarCode + "',");
-            strSql.Append("GoodName='" + model.GoodName + "',");
+            strSql.Append("GoodName='" + SqlStr(model.GoodName) + "',");
             strSql.Append("RetailRate=" + model.RetailRate + ",");
             strSql.Append("Cost=" + model.Cost);
             strSql.Append(" where RcpID='" + model.RcpID + "'");
@@ -1401,7 +1407,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             strSql.Append(" Status=true,");
             strSql.Append(" LastMdfTime=SYSDATE(), ");
             strSql.Append(" LatelySaleTime= " + "'" + model.LatelySaleTime.datetime_to_string() + "'");
-            strSql.Append(string.Format(" where GoodCode='{0}' and BatchNo='{1}' ", model.GoodCode, model.BatchNo));
+            strSql.Append(string.Format(" where GoodCode='{0}' and BatchNo='{1}' ", model.GoodCode, SqlStr(model.BatchNo)));
             return strSql.ToString();
         }
         /// <summary>
@@ -1422,7 +1428,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             strSql.Append("'" + model.TrdListID + "',");
             strSql.Append("'" + model.GoodCode + "',");
             strSql.Append("'" + model.GoodStdCode + "',");
-            strSql.Append("'" + model.BatchNo + "',");
+            strSql.Append("'" + SqlStr(model.BatchNo) + "',");
             strSql.Append((-model.AllStcAdjQty) + ",");
             strSql.Append((-model.RetailStcAdjQty) + ", ");
             strSql.Append("'', ");
