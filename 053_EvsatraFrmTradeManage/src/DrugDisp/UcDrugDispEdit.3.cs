@@ -204,9 +204,6 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             this.lbMinUnit.Text = model.MinUnit;
             this.lbMinUnitCount.Text = model.MinUnitCount.ToString();
             this.lbConvertRate.Text = model.ConvertRate.ToString();
-            // RetailRate is taken from the label before it is written back, so the label keeps its
-            // current value and the model's own RetailRate is replaced.
-            model.RetailRate = Convert.ToInt32(this.lbRetailRate.Text);
             // The points rate is reset to 0 on every bind, so Integral in GetListModelFromFrm is 0
             // unless the label is changed elsewhere.
             this.lbGradeRate.Text = "0";
