@@ -309,7 +309,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
   
 
                 saleModel.SellerID = !cbSeller.SelectedValueEX_Int.HasValue ? 0 : Convert.ToInt32(cbSeller.SelectedValueEX_Int);
-                saleModel.MemberID =(txtMember).Tag == null ? 0 : Convert.ToInt32(txtMember.Tag);
+                saleModel.MemberID =(txtMember).Tag == null || string.IsNullOrEmpty(txtMember.Tag.ToString()) ? 0 : Convert.ToInt32(txtMember.Tag);
 
                 saleModel.DealType = 5;
                 string tempPriceCode = "";
