@@ -443,9 +443,8 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
                 // on mainModel.TotalAmt already holding the sum of the lines saved before.
                 mainModel.TotalAmt = mainModel.TotalAmt + (decimal)(listModel.Quantity) * listModel.Price;//本次单据总价
                 #region 监管码模型
-                // The model is always created, even with no code typed, so the later null test
-                // never skips and the MonCode check near the end reads an empty property instead
-                // of failing.
+                // The model is always created, even with no code typed, so the MonCode checks
+                // below read an empty property instead of failing.
                 JXC_Trd_MonCode monCodeModel = new JXC_Trd_MonCode();
                 if (!string.IsNullOrEmpty(txtMonCode.Text.Trim()))
                 {
@@ -480,7 +479,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
                     JXC_Trd_StkAdjust adjModel = GetAdjustModel(listModel, 4);
 
                     // 如果门诊发药云监管，更改销售单IsMoncode
-                    if (monCodeModel != null)
+                    if (!string.IsNullOrEmpty(monCodeModel.MonCode))
                     {
                         saleMainModel.IsMonCode = true;
                     }
