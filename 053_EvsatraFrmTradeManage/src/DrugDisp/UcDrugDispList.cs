@@ -157,6 +157,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
                     query += string.Format("  and BatchNo like '%{0}%' ", CommonUtil.InputText(this.txtBatchNo.Text.Trim()));
                 }
 
+                txtGoodCode_Leave(null, null);
                 if (!string.IsNullOrEmpty(this.txtGoodCode.Text.Trim())||goodCodes.Count>0)
                 {
                     if (goodCodes.Count > 0)
