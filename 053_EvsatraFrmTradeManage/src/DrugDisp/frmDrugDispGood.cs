@@ -129,7 +129,8 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
                         // With flag 0 only the increase over the loaded count is checked against
                         // stock. Example: 5 loaded and 8 entered checks 3 more units; 8 loaded and
                         // 5 entered passes without a query.
-                        if (!ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, listModel.BatchNo, Convert.ToInt32(this.txtQuantity.Value), 0))
+                        string newBatchNo = this.cbBatchNo.Text.Trim();
+                        if (!ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, newBatchNo, Convert.ToInt32(this.txtQuantity.Value), newBatchNo == listModel.BatchNo ? 0 : 1))
                         {
                             return;
                         }
@@ -957,7 +958,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             //删除
             else if (goodFlag == 4)
             {
-                qty = -model.Quantity;
+                qty = -oGoodCount;
             }
 
             batch.IsRetailUnit = model.IsRetailUnit;
@@ -1141,7 +1142,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             //删除
             else if (goodFlag == 4)
             {
-                qty = -model.Quantity;
+                qty = -oGoodCount;
             }
 
             adjustModel.IsRetailUnit = model.IsRetailUnit;
