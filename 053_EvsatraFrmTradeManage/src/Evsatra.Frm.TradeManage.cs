@@ -529,9 +529,9 @@ namespace Evsatra.Frm.TradeManage
                 
                 using (FileStream fs = new FileStream(buildFilePath + "\\" + fileName + ".xml", FileMode.Create))
                 {
-                    using (StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default))
+                    using (StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.UTF8))
                     {
-                        sw.Write("<?xml version=\"1.0\"?>");
+                        sw.Write("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                         sw.Write(@"
 <Document xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xmlns:xsd=""http://www.w3.org/2001/XMLSchema"" SN=""000000000000"" License=""GICOM手持终端"" Version=""2.10"">");
                         sw.Write(@"
