@@ -322,6 +322,11 @@ namespace Evsatra.Frm.Other.TransOut
         {
             BackResult<List<TransOutMain>> transSendMainBackResult;
             var res = ApiTranOutServer.GetTransOutMainsReceive(Global.Instance.CorpInfo.CorpCode, out transSendMainBackResult);
+            if (!res || transSendMainBackResult == null)
+            {
+                MessageBox.Show("获取调拨单失败！", "提示");
+                return;
+            }
             // The callback receives the indexes of the rows picked in the dialog, and only the
             // first one is used. Lines are fetched again from the service for the chosen transfer
             // number.
