@@ -288,7 +288,7 @@ namespace Evsatra.Frm.Other.TransOut
                     cmbBatchNo.SelectedIndexChanged -= cmbBatchNo_SelectedIndexChanged;
                     cmbBatchNo.DataSource = dt;
                     cmbBatchNo.DisplayMember = "BatchNo";
-                    cmbBatchNo.ValueMember = "BatchNoOld";
+                    cmbBatchNo.ValueMember = "BatchNo";
                     cmbBatchNo.SelectedIndex = -1;
                     cmbBatchNo.SelectedIndexChanged += cmbBatchNo_SelectedIndexChanged;
                     if (dt.Rows.Count > 0)
@@ -457,11 +457,13 @@ namespace Evsatra.Frm.Other.TransOut
         /// </summary>
         private void txtRetailQuantity_TextChanged(object sender, EventArgs e)
         {
-            // This only ever disables split-unit transfer. int.Parse throws if the text is not an
-            // integer.
-            if (int.Parse(txtRetailQuantity.Text) == 0)
+            // Split-unit transfer is enabled only when split stock is non-zero, and unticked when it is
+            // not. Text that is not a number counts as zero.
+            decimal.TryParse(txtRetailQuantity.Text, out decimal retailCount);
+            chkIsRetailUnit.Enabled = retailCount != 0;
+            if (retailCount == 0)
             {
-                chkIsRetailUnit.Enabled = false;
+                chkIsRetailUnit.Checked = false;
             }
         }
 
@@ -528,9 +530,10 @@ namespace Evsatra.Frm.Other.TransOut
                 this.errorProvider.SetError(this.cmbBatchNo, "请选择批号！");
                 return false;
             }
-            // Stock is read as an integer. A quantity above whole stock is rejected, and so is any
-            // quantity when whole stock is zero, even if split stock exists.
-            int.TryParse(txtStk.Text, out int count);
+            // Stock is read as an integer, split stock when split-unit transfer is checked and whole
+            // stock otherwise. A quantity above that stock is rejected, and so is any quantity when
+            // that stock is zero.
+            int.TryParse(this.chkIsRetailUnit.Checked ? txtRetailQuantity.Text : txtStk.Text, out int count);
             if (count == 0 || count < nudQuantity.Value)
             {
                 this.errorProvider.SetError(nudQuantity, "输入数量有误！");
@@ -832,9 +835,9 @@ namespace Evsatra.Frm.Other.TransOut
                 _SaleInfo.SalePrice = l.Price;
                 _SaleInfo.OldPrice = l.Price;
                 _SaleInfo.SalerID = cmbAudit.SelectedValue?.ToString();
-                // Allprice is computed from the good's sale price, while SalePrice and OldPrice
-                // hold the transfer price, so the two can differ.
-                _SaleInfo.Allprice = l.Quantity * l.SalePrice;
+                // Allprice is computed from the transfer price, the same price held by SalePrice
+                // and OldPrice.
+                _SaleInfo.Allprice = l.Quantity * l.Price;
                 return _SaleInfo;
 
             }));
