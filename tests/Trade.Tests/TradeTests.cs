@@ -510,6 +510,31 @@ namespace Trade.Tests
             Assert.Single(service.GetSaleGoodList("SaleNo='" + saleNo + "'", ""));
         }
 
+        // 调拨接收 (UcTransOutReceiveEdit, 入库 ticked): confirming a received transfer books the purchase bill and the
+        // audited goods receipt under the transfer's number beside the stock it raises.
+        [Fact]
+        public void ReceivedTransferBooksPurchaseAndReceipt()
+        {
+            var server = new Evsatra.Frm.Other.TransOut.jxc_trd_TransOut_Server();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 3);
+            string tranNo = NewCode("DB"), purNo = NewCode("CG"), inStkNo = NewCode("GJ");
+            DateTime now = DateTime.Now;
+            var line = new Evsatra.Busi.Entity.Model.jxc_trd_tranoutreceivelist { Id = NewCode("L"), TranNo = tranNo, GoodCode = good, GoodName = "测试药品", Unit = "盒", Quantity = 4, Price = 2m, TotalAmt = 8m, BatchNo = batchNo, BatchNoOld = batchNo, UsefulDate = "2028-01-01", MftDate = "2025-01-01" };
+            var main = new Evsatra.Busi.Entity.Model.jxc_trd_tranoutreceivemain { TranNo = tranNo, ReceiveAuditorId = "1", ReceiveAuditorName = "admin", PurNo = purNo };
+            var purMain = new JXC_Trd_PurchaseMain { PurNo = purNo, PurTime = now, ChkState = true, MakerID = 1, MakerName = "admin", PurManID = 1, PurManName = "admin", AuditorID = 1, AuditorName = "admin", State = true, TotalAmt = 8m };
+            var purLine = new JXC_Trd_PurchaseList { Id = NewCode("P"), PurNo = purNo, PurTime = now, GoodCode = good, GoodName = "测试药品", Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, ChkState = true, BatchNo = batchNo, BatchNoOld = batchNo, MftDate = "2025-01-01", UsefulDate = "2028-01-01", CreateTime = now };
+            var buyMain = new JXC_Trd_BuyMain { InStkNo = inStkNo, GoodArrTime = now, OrdNo = tranNo, TotalAmt = 8m, Payment = 8m, OperID = 1, OperName = "admin", ChkState = true, MakerID = 1, MakerName = "admin", MakeTime = now, AuditorID = 1, AuditorName = "admin", FirstChkTime = now, AdjSubmitTime = now, IsVisible = true };
+            var buyLine = new JXC_Trd_BuyList { InStkNo = inStkNo, GoodCode = good, BatchNo = batchNo, BatchNoOld = batchNo, Quantity = 4, Price = 2m };
+
+            Assert.True(server.TranOutReceiveAudit(main, new List<Evsatra.Busi.Entity.Model.jxc_trd_tranoutreceivelist> { line }, purMain, new List<JXC_Trd_PurchaseList> { purLine }, buyMain, new List<JXC_Trd_BuyList> { buyLine }));
+
+            Assert.Equal(7m, BatchStock(good, batchNo));
+            Assert.Equal(1m, Scalar("select count(*) from JXC_Trd_PurchaseList where PurNo=?c", purNo));
+            Assert.Equal(1m, Scalar("select ChkState from JXC_Trd_PurchaseMain where PurNo=?c", purNo));
+            Assert.Equal(1m, Scalar("select ChkState from JXC_Trd_BuyMain where OrdNo=?c", tranNo));
+        }
+
         // 销毁 (UcDestroyEdit, the spot-check register over the loss tables): the XH bill saved with a line, then
         // audited with the batch the screen builds: the destroyed quantity leaves the batch and the goods.
         [Fact]

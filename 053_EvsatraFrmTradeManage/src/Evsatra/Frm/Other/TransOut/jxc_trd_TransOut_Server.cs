@@ -47,11 +47,11 @@ namespace Evsatra.Frm.Other.TransOut
                 + "', SendUseToken = '"
                 + main.SendUseToken
                 + "', SendContacts = '"
-                + main.SendContacts
+                + EscapeSql(main.SendContacts)
                 + "', SendContactsTel = '"
-                + main.SendContactsTel
+                + EscapeSql(main.SendContactsTel)
                 + "', Remark = '"
-                + main.Remark
+                + EscapeSql(main.Remark)
                 + "',ReceiveCorpName = '"
                 + main.ReceiveCorpName
                 + "', SendCorpName = '"
@@ -72,11 +72,11 @@ namespace Evsatra.Frm.Other.TransOut
                 + "', '"
                 + main.SendUseToken
                 + "',  '"
-                + main.SendContacts
+                + EscapeSql(main.SendContacts)
                 + "',  '"
-                + main.SendContactsTel
+                + EscapeSql(main.SendContactsTel)
                 + "' ,CURRENT_TIMESTAMP,'"
-                + main.Remark
+                + EscapeSql(main.Remark)
                 + "','"
                 + main.SendCorpName
                 + "','"
@@ -84,6 +84,11 @@ namespace Evsatra.Frm.Other.TransOut
                 + "' from dual where not exists(select * from jxc_trd_tranoutsendmain where TranNo = '"
                 + main.TranNo
                 + "'));";
+        }
+
+        private static string EscapeSql(string value)
+        {
+            return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
         }
 
         /// <summary>
@@ -304,7 +309,7 @@ sendList.TranNo
             strSql.Append("'" + sale.SaleNum + "',");    //销售单位数量
             strSql.Append("'" + sale.SalePrice + "',");  //销售价
 
-            if (GlobalSale.GetInstance().IsSltBatchNoSale)
+            if (GlobalSale.GetInstance().IsSltBatchNoSale && !string.IsNullOrEmpty(sale.BatchNoOld))
             {
                 if (!string.IsNullOrEmpty(sale.BatchNoOld))
                 {
@@ -548,9 +553,10 @@ sendList.TranNo
             var sqls = new List<string>();
 
             sqls.Add("delete from JXC_Trd_SaleList where SaleNo='"+saleNo+"'");
+            sqls.Add("delete from JXC_Trd_SalePay where SaleNo=?SaleNo");
             sqls.Add("delete from JXC_Trd_SaleMain where SaleNo='" + saleNo + "'");
             sqls.Add("update jxc_trd_tranoutsendmain set SaleNo='',SendAuditTime='0000-00-00',RemoteTranNo='' where tranNo='" + tranNo + "'");
-            return DBHelper.ExecuteNonQueryTran(sqls);
+            return DBHelper.ExecuteNonQueryTran(sqls, new List<DbParameter[]> { null, new[] { DBFactory.CreateParameter("?SaleNo", DbType.String, saleNo) }, null, null });
         }
 
         public bool DeleteTranOutSendList(string id)
@@ -604,6 +610,12 @@ sendList.TranNo
             var sqls = new List<string>();
             sqls.Add(GetTranOutReceiveMainSQL(main));
             sqls.AddRange(list.Select(l => GetTranOutReceiveListSQL(l)));
+            sqls.Add(GetTranOutReceivePurMianAddSQL(purMain));
+            sqls.AddRange(purList.Select(l => GetTranOutReceivePurListAddSQL(l)));
+            sqls.Add(GetTranOutReceivePurMianUpdateSQL(purMain));
+            sqls.Add(GetTranOutReceivePurMianUpdateAllSQL(purMain));
+            sqls.Add(GetTranOutReceivePurListUpdateAllSQL(purMain.PurNo));
+            sqls.Add(GetBuyMainSql(buyMain));
             sqls.AddRange(buyLists.Select(a => GetBuyListSql(a)));
 
             return DBHelper.ExecuteNonQueryTran(sqls);
@@ -615,8 +627,8 @@ sendList.TranNo
         /// <param name="main"></param>
         private string GetTranOutReceiveMainSQL(jxc_trd_tranoutreceivemain main)
         {
-            string sql = "update jxc_trd_tranoutreceivemain set TranNo = '" + main.TranNo + "',ReceiveCorpCode = '" + main.ReceiveCorpCode + "',SendCorpCode = '" + main.SendCorpCode + "',ReceiveAuditorId = '" + main.ReceiveAuditorId + "',ReceiveAuditorName = '" + main.ReceiveAuditorName + "',ReceiveAuditTime = CURRENT_TIMESTAMP,ReceiveUseToken = '" + main.ReceiveUseToken + "',ReceiveContacts = '" + main.ReceiveContacts + "',ReceiveContactsTel = '" + main.ReceiveContactsTel + "',Remark = '" + main.Remark + "',ReceiveCorpName = '" + main.ReceiveCorpName + "',SendCorpName = '" + main.SendCorpName + "' where TranNo='" + main.TranNo + "';";
-            sql += "insert into jxc_trd_tranoutreceivemain(TranNo ,ReceiveCorpCode ,SendCorpCode ,ReceiveAuditorId ,ReceiveAuditorName ,ReceiveAuditTime ,ReceiveUseToken ,ReceiveContacts ,ReceiveContactsTel ,CreateTime,Remark,ReceiveCorpName,SendCorpName )(select '" + main.TranNo + "','" + main.ReceiveCorpCode + "','" + main.SendCorpCode + "','" + main.ReceiveAuditorId + "','" + main.ReceiveAuditorName + "',CURRENT_TIMESTAMP,'" + main.ReceiveUseToken + "','" + main.ReceiveContacts + "','" + main.ReceiveContactsTel + "',CURRENT_TIMESTAMP,'" + main.Remark + "','" + main.ReceiveCorpName + "','"+main.SendCorpName+"' from dual where not exists(select * from jxc_trd_tranoutreceivemain where TranNo='" + main.TranNo + "'));";
+            string sql = "update jxc_trd_tranoutreceivemain set TranNo = '" + main.TranNo + "',ReceiveCorpCode = '" + main.ReceiveCorpCode + "',SendCorpCode = '" + main.SendCorpCode + "',ReceiveAuditorId = '" + main.ReceiveAuditorId + "',ReceiveAuditorName = '" + main.ReceiveAuditorName + "',ReceiveAuditTime = CURRENT_TIMESTAMP,ReceiveUseToken = '" + main.ReceiveUseToken + "',ReceiveContacts = '" + EscapeSql(main.ReceiveContacts) + "',ReceiveContactsTel = '" + EscapeSql(main.ReceiveContactsTel) + "',Remark = '" + EscapeSql(main.Remark) + "',ReceiveCorpName = '" + main.ReceiveCorpName + "',SendCorpName = '" + main.SendCorpName + "' where TranNo='" + main.TranNo + "';";
+            sql += "insert into jxc_trd_tranoutreceivemain(TranNo ,ReceiveCorpCode ,SendCorpCode ,ReceiveAuditorId ,ReceiveAuditorName ,ReceiveAuditTime ,ReceiveUseToken ,ReceiveContacts ,ReceiveContactsTel ,CreateTime,Remark,ReceiveCorpName,SendCorpName )(select '" + main.TranNo + "','" + main.ReceiveCorpCode + "','" + main.SendCorpCode + "','" + main.ReceiveAuditorId + "','" + main.ReceiveAuditorName + "',CURRENT_TIMESTAMP,'" + main.ReceiveUseToken + "','" + EscapeSql(main.ReceiveContacts) + "','" + EscapeSql(main.ReceiveContactsTel) + "',CURRENT_TIMESTAMP,'" + EscapeSql(main.Remark) + "','" + main.ReceiveCorpName + "','"+main.SendCorpName+"' from dual where not exists(select * from jxc_trd_tranoutreceivemain where TranNo='" + main.TranNo + "'));";
             return sql;
         }
 
@@ -626,7 +638,7 @@ sendList.TranNo
         /// <param name="list"></param>
         private string GetTranOutReceiveListSQL(jxc_trd_tranoutreceivelist list)
         {
-            var sql = string.Format("update jxc_trd_tranoutreceivelist set TranNo = '{0}',GoodCode = '{1}',GoodStdCode = '{2}',GoodType = '{3}',GoodName = '{4}',ProductName = '{5}',Factory = '{6}',Style = '{7}',Quantity = '{8}',Unit = '{9}',IsRetailUnit = '{10}',Price = '{11}',TotalAmt = '{12}',DoesType = '{13}',AdjSubmitTime = CURRENT_TIMESTAMP,ApvNo = '{14}',FactoryAddr = '{15}',UsefulDate = '{16}',MftDate = '{17}',BatchNo = '{18}',SalePrice = '{19}' where TranNo='{20}' and GoodCode = '{21}' and BatchNo = '{22}';", list.TranNo, list.GoodCode,
+            var sql = string.Format("update jxc_trd_tranoutreceivelist set TranNo = '{0}',GoodCode = '{1}',GoodStdCode = '{2}',GoodType = '{3}',GoodName = '{4}',ProductName = '{5}',Factory = '{6}',Style = '{7}',Quantity = '{8}',Unit = '{9}',IsRetailUnit = {10},Price = '{11}',TotalAmt = '{12}',DoesType = '{13}',AdjSubmitTime = CURRENT_TIMESTAMP,ApvNo = '{14}',FactoryAddr = '{15}',UsefulDate = '{16}',MftDate = '{17}',BatchNo = '{18}',SalePrice = '{19}' where TranNo='{20}' and GoodCode = '{21}' and BatchNo = '{22}';", list.TranNo, list.GoodCode,
                 list.GoodStdCode, list.GoodType, list.GoodName, list.ProductName, list.Factory, list.Style, list.Quantity, list.Unit, list.IsRetailUnit, list.Price, list.TotalAmt, list.DoesType, list.ApvNo, list.FactoryAddr, list.UsefulDate, list.MftDate, list.BatchNoOld, list.SalePrice, list.TranNo, list.GoodCode, list.BatchNoOld);
             sql += string.Format("insert into jxc_trd_tranoutreceivelist(Id,TranNo ,GoodCode ,GoodStdCode ,GoodType ,GoodName ,ProductName ,Factory ,Style ,Quantity ,Unit ,IsRetailUnit ,Price ,TotalAmt ,CreateTime ,DoesType ,AdjSubmitTime ,ApvNo ,FactoryAddr ,UsefulDate ,MftDate ,BatchNo ,SalePrice)(select '{0}','{1}','{2}','{3}',{4},'{5}','{6}','{7}','{8}',{9},'{10}',{11},{12},{13},CURRENT_TIMESTAMP,'{14}',CURRENT_TIMESTAMP,'{15}','{16}','{17}','{18}','{19}','{20}' from dual where not exists(select * from jxc_trd_tranoutreceivelist where TranNo='{21}' and GoodCode = '{22}' and BatchNo = '{23}'));", list.Id, list.TranNo, list.GoodCode,
                 list.GoodStdCode, list.GoodType, list.GoodName, list.ProductName, list.Factory, list.Style, list.Quantity, list.Unit, list.IsRetailUnit, list.Price, list.TotalAmt, list.DoesType, list.ApvNo, list.FactoryAddr, list.UsefulDate, list.MftDate, list.BatchNoOld, list.SalePrice, list.TranNo, list.GoodCode, list.BatchNoOld);
@@ -647,7 +659,7 @@ sendList.TranNo
             strSql.Append(" PurNo,PurTime,PurManID,PurManName,TotalAmt,Remark,MakerID,MakerName,SupplierID,SupplierName ");
             strSql.Append(") values (");
             strSql.Append(string.Format(@" '{0}','{1}','{2}','{3}',{4},'{5}','{6}','{7}','{8}','{9}'",
-                  model.PurNo, model.PurTime, model.PurManID, model.PurManName, model.TotalAmt, model.Remark, model.MakerID, model.MakerName, model.SupplierID, model.SupplierName));
+                  model.PurNo, model.PurTime, model.PurManID, model.PurManName, model.TotalAmt, EscapeSql(model.Remark), model.MakerID, model.MakerName, model.SupplierID, model.SupplierName));
             strSql.Append(" )");
             return strSql.ToString();
         }
@@ -728,7 +740,7 @@ sendList.TranNo
             strSql.Append(" PurManID = '" + model.PurManID + "', ");
             strSql.Append(" PurManName = '" + model.PurManName + "',");
             strSql.Append(" TotalAmt = " + string.Format(@"(SELECT sum(TotalAmt) from JXC_Trd_PurchaseList where PurNo='{0}')", model.PurNo) + ", ");
-            strSql.Append(" Remark = '" + model.Remark + "', ");
+            strSql.Append(" Remark = '" + EscapeSql(model.Remark) + "', ");
             strSql.Append(" MakerID = " + model.MakerID + ", ");
             strSql.Append(" MakerName = '" + model.MakerName + "',");
             strSql.Append(" SupplierID = '" + model.SupplierID + "',");
@@ -754,7 +766,7 @@ sendList.TranNo
             strSql.Append(" PurManID = " + model.PurManID + ", ");
             strSql.Append(" PurManName = '" + model.PurManName + "', ");
             strSql.Append(" TotalAmt = " + model.TotalAmt + " ,");
-            strSql.Append(" Remark = '" + model.Remark + "', ");
+            strSql.Append(" Remark = '" + EscapeSql(model.Remark) + "', ");
             strSql.Append(" OrderNo = '" + model.OrderNo + "', ");
             strSql.Append(" IsVisible = " + model.IsVisible);
             strSql.Append(" where PurNo = '" + model.PurNo + "'");
@@ -763,8 +775,8 @@ sendList.TranNo
 
         private string GetBuyMainSql(JXC_Trd_BuyMain main)
         {
-            var sql = string.Format(@"insert into  JXC_Trd_BuyMain(InStkNo,GoodArrTime,OrdNo,SupplierID,SupplierName,TotalAmt,WaitPayAmt,Payment,RePsnID,RePsnName,OperID,OperName,InspectorID,InspectorName,ChkState,Remark,BillType,MakerID,MakerName,MakeTime,AuditorID,AuditorName,FirstChkTime,AdjSubmitTime,IsVisible)values('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}','{21}','{22}','{23}',{24})",
-                        main.InStkNo, main.GoodArrTime, main.OrdNo, main.SupplierID, main.SupplierName, main.TotalAmt, main.WaitPayAmt, main.Payment, main.RePsnID, main.RePsnName, main.OperID, main.OperName, main.InspectorID, main.InspectorName, main.ChkState, main.Remark, main.BillType, main.MakerID, main.MakerName, main.MakeTime, main.AuditorID, main.AuditorName, main.FirstChkTime, main.AdjSubmitTime, main.IsVisible);
+            var sql = string.Format(@"insert into  JXC_Trd_BuyMain(InStkNo,GoodArrTime,OrdNo,SupplierID,SupplierName,TotalAmt,WaitPayAmt,Payment,RePsnID,RePsnName,OperID,OperName,InspectorID,InspectorName,ChkState,Remark,BillType,MakerID,MakerName,MakeTime,AuditorID,AuditorName,FirstChkTime,AdjSubmitTime,IsVisible)values('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}',{14},'{15}','{16}','{17}','{18}','{19}','{20}','{21}','{22}','{23}',{24})",
+                        main.InStkNo, main.GoodArrTime, main.OrdNo, main.SupplierID, main.SupplierName, main.TotalAmt, main.WaitPayAmt, main.Payment, main.RePsnID, main.RePsnName, main.OperID, main.OperName, main.InspectorID, main.InspectorName, main.ChkState, EscapeSql(main.Remark), main.BillType, main.MakerID, main.MakerName, main.MakeTime, main.AuditorID, main.AuditorName, main.FirstChkTime, main.AdjSubmitTime, main.IsVisible);
 
             return sql;
         }
@@ -804,7 +816,8 @@ sendList.TranNo
             sqls.Add("delete  from jxc_trd_tranoutreceivemain where tranNo='" + tranNo + "'");
             sqls.Add("delete  from JXC_Trd_PurchaseList where PurNo='"+ purNo + "'");
             sqls.Add("delete  from JXC_Trd_PurchaseMain where PurNo='" + purNo + "'");
-            return DBHelper.ExecuteNonQueryTran(sqls);
+            sqls.Add("delete  from JXC_Trd_BuyMain where OrdNo=?TranNo");
+            return DBHelper.ExecuteNonQueryTran(sqls, new List<DbParameter[]> { null, null, null, null, new[] { DBFactory.CreateParameter("?TranNo", DbType.String, tranNo) } });
         }
 
 
