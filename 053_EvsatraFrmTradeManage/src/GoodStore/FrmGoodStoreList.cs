@@ -127,6 +127,7 @@ namespace Evsatra.Frm.TradeManage.GoodStore
             lbGoodType.Text = model.GoodType.ToString();
             txtUnit.Text = model.Unit;
             txtQuantity.Value = model.Quantity.Value;
+            txtRemarkList.Text = model.Remark;
             cbIsRetailUnit.Checked = model.IsRetailUnit;   
 
         }
