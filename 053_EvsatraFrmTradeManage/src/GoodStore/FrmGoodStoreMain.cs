@@ -215,10 +215,20 @@ namespace Evsatra.Frm.TradeManage.GoodStore
                     if (Model.State == 0)
                     {
                         // State is set on the shared Model before the save. If AuditUpdate returns
-                        // false or throws, the in-memory Model still holds 1 while the stored
-                        // record does not.
+                        // false or throws, the in-memory Model is set back to 0.
                         Model.State = 1;
-                        bool IsSucceed = storeMainService.AuditUpdate(Model);
+                        bool IsSucceed = false;
+                        try
+                        {
+                            IsSucceed = storeMainService.AuditUpdate(Model);
+                        }
+                        finally
+                        {
+                            if (!IsSucceed)
+                            {
+                                Model.State = 0;
+                            }
+                        }
                         if (IsSucceed)
                         {
                             CommonUtil.ShowInformation("审核成功！");
