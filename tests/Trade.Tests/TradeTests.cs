@@ -535,6 +535,25 @@ namespace Trade.Tests
             Assert.Equal(1m, Scalar("select ChkState from JXC_Trd_BuyMain where OrdNo=?c", tranNo));
         }
 
+        // 常用药单 (FrmGoodStoreEdit over UcGoodStoreEdit): a stored list opened for editing stays that list, so its
+        // lines show and later saves go to it.
+        [Fact]
+        public void AStoredGoodsListOpensAsItself()
+        {
+            new StyleSet(); // the main window sets the styles up before any screen opens
+            var service = new Evsatra.Frm.TradeManage.GoodStore.JXC_Good_StoreMainService();
+            string code = NewCode("YK");
+            Assert.True(service.AddGoodStoreMain(new JXC_Good_StoreMain { ID = Guid.NewGuid().ToString("N"), StoreCode = code, StoreName = "常用药", MakerID = 1, MakerName = "admin" }));
+            var screen = new Evsatra.Frm.TradeManage.GoodStore.UcGoodStoreEdit { Model = service.GetGoodStoreMainModel(code), Flag = 1, IsLoadUse = false };
+            using (var host = new Panel())
+            {
+                host.Controls.Add(screen);
+                screen.LoadEdit();
+            }
+            Assert.Equal(code, screen.Model.StoreCode);
+            service.Delete(code);
+        }
+
         // 销毁 (UcDestroyEdit, the spot-check register over the loss tables): the XH bill saved with a line, then
         // audited with the batch the screen builds: the destroyed quantity leaves the batch and the goods.
         [Fact]

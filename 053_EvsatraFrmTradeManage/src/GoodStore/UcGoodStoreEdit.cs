@@ -104,9 +104,9 @@ namespace Evsatra.Frm.TradeManage.GoodStore
                 {
                     //GroupBox内所有控件
                     CommonUtil.SetContainerReadEable(gbDetail, false);
-                    // The code set here is replaced inside BindMainModelToForm, which always
-                    // writes GetNo() into StoreCode. The text box therefore shows the cached bill
-                    // number.
+                    // The code set here is replaced inside BindMainModelToForm, which writes
+                    // GetNo() into StoreCode for any model other than the loaded Model. The text
+                    // box therefore shows the cached bill number.
                     var model = new JXC_Good_StoreMain();
                     model.StoreCode = GetStoreCodeNo();
                     BindMainModelToForm(model);
@@ -188,9 +188,9 @@ namespace Evsatra.Frm.TradeManage.GoodStore
         {
             // A null header binds as a blank, unaudited list.
             if (curModel == null) curModel = new JXC_Good_StoreMain();
-            // The passed model is changed in place: its StoreCode always becomes the cached bill
-            // number from GetNo.
-            curModel.StoreCode = GetNo();
+            // The passed model is changed in place: unless it is the loaded Model, its StoreCode
+            // becomes the cached bill number from GetNo.
+            if (curModel != Model) curModel.StoreCode = GetNo();
 
             txtGStoreCode.Text = curModel.StoreCode;
             txtGStoreName.Text = curModel.StoreName;
