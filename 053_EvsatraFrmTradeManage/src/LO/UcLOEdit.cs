@@ -1242,7 +1242,8 @@ namespace Evsatra.Frm.TradeManage.LO
             cbBatchNo.ValueMember = "Value";
             // The first batch is selected at once, which also fills the dates through
             // cbBatchNo_SelectedIndexChanged.
-            cbBatchNo.SelectedIndex = 0;
+            if (list.Count > 0)
+                cbBatchNo.SelectedIndex = 0;
         }
 
         private void cbIsRetailUnit_CheckedChanged(object sender, EventArgs e)
@@ -2214,7 +2215,9 @@ namespace Evsatra.Frm.TradeManage.LO
                                 #region 审核后
 
                                 //验证损溢单保存商品是否超出库房库存数量
-                                if (!ValidateGoodQuanty(new List<JXC_Trd_LOList>() { model }))
+                                if (model.LoType == 1 && !ValidateGoodQuanty(new List<JXC_Trd_LOList>() { new JXC_Trd_LOList() {
+                                    GoodCode = model.GoodCode, GoodName = model.GoodName, BatchNo = model.BatchNo,
+                                    IsRetailUnit = model.IsRetailUnit, Quantity = model.Quantity, LoType = 0 } }))
                                 {
                                     txtMonCode.Text = "";
                                     CommonUtil.SetControlFocus(txtMonCode);
