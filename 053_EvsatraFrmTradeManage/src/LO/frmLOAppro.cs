@@ -174,11 +174,11 @@ namespace Evsatra.Frm.TradeManage.LO
             if (loListModel.ChkState)
             {
                 //审批状态
-                if (loListModel.FirstChkTime > dateFirstChkTime.Value)
+                if (loListModel.FirstChkTime > dateFirstChkTime.MinDate)
                 {
                     dateFirstChkTime.Value = loListModel.FirstChkTime;
                 }
-                if (loListModel.AdjSubmitTime > dateAdjSubmitTime.Value)
+                if (loListModel.AdjSubmitTime > dateAdjSubmitTime.MinDate)
                 {
                     dateAdjSubmitTime.Value = loListModel.AdjSubmitTime;
                 }
@@ -258,8 +258,14 @@ namespace Evsatra.Frm.TradeManage.LO
             listModel.GoodName = txtGoodName.Text.Trim();
             listModel.Factory = txtFactory.Text.Trim();
             listModel.BatchNo = txtBatchNo.Text.Trim();
-            listModel.MftDate = dateMftDate.Value;
-            listModel.UsefulDate = dateUseMonth.Value;
+            if (listModel.MftDate.HasValue)
+            {
+                listModel.MftDate = dateMftDate.Value;
+            }
+            if (listModel.UsefulDate.HasValue)
+            {
+                listModel.UsefulDate = dateUseMonth.Value;
+            }
             // The quantity box uses whole numbers with a range of 0 to 99999999, so the conversion
             // keeps the shown value.
             listModel.Quantity = Convert.ToInt32(txtQuantity.Value);
@@ -355,8 +361,7 @@ namespace Evsatra.Frm.TradeManage.LO
             {
                 dateAdjSubmitTime.Value = Convert.ToDateTime(loListModel.AdjSubmitTime);
             }
-            // The bind runs after the direct assignments. The check times may be set again there,
-            // but only forward.
+            // The bind runs after the direct assignments. The check times may be set again there.
             BindListModelToForm(loListModel);
         }
 
