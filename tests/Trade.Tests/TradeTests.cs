@@ -161,6 +161,44 @@ namespace Trade.Tests
             Assert.Single(new PurchaseService().GetPurListList(no));
         }
 
+        // 损溢管理 → 商品编辑 on an audited bill (frmLOGood, flag 2): the quantity box changed, then 删除 answered yes:
+        // the batch gets back the stored loss of 4, not the 6 typed in
+        [Fact]
+        public void DeletingAnAuditedLossLineReturnsItsStoredQuantity()
+        {
+            JXC_Trd_LOService service = new JXC_Trd_LOService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 10);
+            string no = NewCode("SY");
+            DateTime now = DateTime.Now;
+            JXC_Trd_LOMain main = new JXC_Trd_LOMain { LoNo = no, MakeTime = now, EnterTime = now, TotalAmt = 8m, MakerID = 1, MakerName = "admin", ChkState = true };
+            JXC_Trd_LOList line = new JXC_Trd_LOList { ID = NewCode("L"), LoNo = no, EnterTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo,
+                LoType = 0, Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, ChkState = true };
+            Assert.True(service.AddLOMain(main));
+            Assert.True(service.AddLOList(line));
+            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                .ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            try
+            {
+                using (frmLOGood editor = new frmLOGood { flag = 2, mainModel = main, listModel = line })
+                {
+                    editor.Show();
+                    ((NumericUpDown)typeof(frmLOGood).GetField("txtQuantity", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).Value = 6;
+                    yes.Start();
+                    typeof(frmLOGood).GetMethod("btnDelGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(0m, Scalar("select count(*) from JXC_Trd_LOList where LoNo=?c", no));
+                Assert.Equal(14m, BatchStock(good, batchNo));
+            }
+            finally
+            {
+                yes.Dispose();
+                Exec("delete from JXC_Trd_LOMain where LoNo=?c", no);
+                Exec("delete from jxc_trd_stkadjust where GoodCode=?c", good);
+            }
+        }
+
         // 采购订单 导入订单 (UcPurchaseEditN): the header saved (保存), a two-line sheet saved as the order (SaveDraft) and
         // loaded back (GetDraftList), each line given its good as 选择商品 does (ConvertEntity, AddPurchaseList), checked as
         // 提交并审核 checks (ValidateDataResult) and audited: one header, whose lines keep the sheet's codes and their goods.

@@ -196,7 +196,7 @@ namespace Evsatra.Frm.TradeManage.LO
                         if (listModel.LoType != 0)
                         { 
                             //验证负库存
-                            if (!ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, listModel.BatchNo, Convert.ToInt32(txtQuantity.Value),1))
+                            if (!ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, listModel.BatchNo, oGoodCount,1))
                             {
                                 return;
                             }
@@ -208,6 +208,7 @@ namespace Evsatra.Frm.TradeManage.LO
                         mainModel.TotalAmt = mainModel.TotalAmt - listModel.TotalAmt; 
 
                         listModel = GetListModelFromFrm(); 
+                        listModel.Quantity = oGoodCount;
 
                         JXC_Good_Batch batchModel = GetBatchModel(listModel);
                         JXC_Trd_StkAdjust adjModel = GetAdjustModel(listModel); 
@@ -822,7 +823,7 @@ namespace Evsatra.Frm.TradeManage.LO
                 model.ChkState = true;
             }
             model.FirstChkTime = this.dateFirstChkTime.Value;
-            model.AdjSubmitTime =this.dateFirstChkTime.Value;
+            model.AdjSubmitTime =this.dateAdjSubmitTime.Value;
             model.EnterTime = model.EnterTime = this.dateEnterTime.Value;
 
             model.LoType = this.cbLoType.SelectedValueEX_Int;
