@@ -392,6 +392,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 frmDrgFstApv frm = new frmDrgFstApv();
                 frm.Text += "详细信息";
                 frm.EntityGoodInfo = GetGoodBaseInfo(); ;
+                if (frm.EntityGoodInfo == null) return;
                 frm.EntityFirstApv = EntityApvT;
                 frm.OperType = 2;
                 frm.GoodType = frm.EntityGoodInfo.GoodType;
@@ -408,6 +409,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
                 frmDrgFstApv frm = new frmDrgFstApv();
                 frm.EntityGoodInfo = GetGoodBaseInfo();
+                if (frm.EntityGoodInfo == null) return;
                 frm.EntityFirstApv = EntityApvT;
                 frm.OperType = 1;
                 frm.GoodType = frm.EntityGoodInfo.GoodType;
@@ -504,7 +506,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 var chk = dgvExGoodApvInfo.Rows[i].Cells["SelfSelect"];
                 // The cell value is compared as text, so both a bool true and the string "True"
                 // count as checked.
-                if (chk != null && chk.Value.ToString().ToLower().Equals("true"))
+                if (chk != null && Convert.ToString(chk.Value).ToLower().Equals("true"))
                 {
                     var id = dgvExGoodApvInfo.Rows[i].Cells["ID"].Value;
                     var gc = dgvExGoodApvInfo.Rows[i].Cells["GoodCode"].Value;
