@@ -972,27 +972,26 @@ namespace Evsatra.Frm.TradeManage.Purchase
         //计算单行金额
         public void SetTxtTotalAmtValue()
         {
-            // Convert.ToInt32 rounds to the nearest whole number, with ties going to the even
-            // value. The quantity control allows 4 decimal places, so 2.5 counts as 2 and 3.5 as 4
-            // in this total.
-            int quantity = Convert.ToInt32(txtQuantity.Value);
+            // The quantity is used as entered. The quantity control allows 4 decimal places, so
+            // 2.5 counts as 2.5 in this total.
+            decimal quantity = txtQuantity.Value;
             // The price is parsed from the displayed Text, so the total follows the value as shown
             // with the control's decimal places. For example, quantity 3 at a price of 12.5 gives
             // 37.5.
             decimal price = decimal.Parse(this.txtPrice.Text);
-            decimal total = (int)quantity * price;
+            decimal total = quantity * price;
             nudPriceSum.Value = total;
         }
 
         //计算合计金额
         public void SetTxtTotalAmtValueSum()
         {
-            // This uses the same whole-number rounding of the quantity as SetTxtTotalAmtValue, but
+            // This uses the same quantity as SetTxtTotalAmtValue, but
             // multiplies by the business price, and the result is what save adds to the order
             // total.
-            int quantity = Convert.ToInt32(txtQuantity.Value);
+            decimal quantity = txtQuantity.Value;
             decimal price = decimal.Parse(nudBusiPrice.Text);
-            decimal total = (int)quantity * price;
+            decimal total = quantity * price;
             txtTotalAmt_list.Value = total;
         }
         #endregion

@@ -387,9 +387,8 @@ namespace Evsatra.Frm.TradeManage.Purchase
         /// </summary>
         public void SetTxtTotalAmtValue()
         {
-            // Quantity is truncated to an int before multiplying. Example: quantity 3 and price
-            // 2.50 give 7.50.
-            int quantity = Convert.ToInt32(this.txtQuantity.Value);
+            // The quantity is used as entered. Example: quantity 3 and price 2.50 give 7.50.
+            decimal quantity = this.txtQuantity.Value;
             decimal busiPrice = this.txtPrice.Value;
             decimal priceSum = quantity * busiPrice;
             this.nudPriceSum.Value = priceSum;
@@ -401,7 +400,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
         private void SeTextTotalAmtValueSum()
         {
-            int quantity = Convert.ToInt32(this.txtQuantity.Value);
+            decimal quantity = this.txtQuantity.Value;
             // decimal.Parse on the control text throws if the text is not a number.
             decimal price = decimal.Parse(this.nudBusiPrice.Text);
             decimal totalAmt = quantity * price;
