@@ -555,7 +555,8 @@ namespace Evsatra.Frm.TradeManage.Purchase
             this.txtTotalAmt_list.Value = model.TotalAmt;//合计金额
             this.txtPurNo.Text = model.PurNo;
             this.txtSupplier.Text = model.SupplierName;//供应商
-            this.datePurTime.Value = model.PurTime;
+            if (model.PurTime > this.datePurTime.MinDate)
+                this.datePurTime.Value = model.PurTime;
             // Baseline for the header adjustment on save. Reset and ResetFrm capture it again from
             // the model they bind.
             oldTotalAmt_list = model.TotalAmt;
