@@ -395,16 +395,16 @@ namespace Evsatra.Frm.TradeManage.Purchase
             List<string> listSql = new List<string>();
 
             //清单中有效 则更新清单，无效则不更新
+            mainModel.AdjSubmitTime = now;
             if (listModel != null)
             {
                 listModel.AdjSubmitTime = DateTime.MinValue;
+                listModel.AdjSubmitTime = Convert.ToDateTime(mainModel.AdjSubmitTime);
+                //第一次复核时间等于提交时间
+                listModel.FirstChkTime = mainModel.FirstChkTime.Value;
+                // 增加清单数据
+                listSql.Add(GetListAddSql(listModel));
             }
-            mainModel.AdjSubmitTime = now;
-            listModel.AdjSubmitTime = Convert.ToDateTime(mainModel.AdjSubmitTime);
-            //第一次复核时间等于提交时间
-            listModel.FirstChkTime = mainModel.FirstChkTime.Value;
-            // 增加清单数据
-            listSql.Add(GetListAddSql(listModel));
             // 修改订单主表
             listSql.Add(GetMainUpdateSql(mainModel));
 
@@ -497,15 +497,15 @@ namespace Evsatra.Frm.TradeManage.Purchase
             mainModel.AdjSubmitTime = DateTime.MinValue;
             List<string> listSql = new List<string>();
 
+            mainModel.AdjSubmitTime = now;
             if (listModel != null)
             {
                 listModel.AdjSubmitTime = DateTime.MinValue;
-            }
-            mainModel.AdjSubmitTime = now;
-            listModel.AdjSubmitTime = Convert.ToDateTime(mainModel.AdjSubmitTime);
+                listModel.AdjSubmitTime = Convert.ToDateTime(mainModel.AdjSubmitTime);
 
-            // 修改清单数据
-            listSql.Add(GetListUpdateSql(listModel));
+                // 修改清单数据
+                listSql.Add(GetListUpdateSql(listModel));
+            }
             // 修改订单主表
             listSql.Add(GetMainUpdateSql(mainModel));
 
@@ -566,16 +566,15 @@ namespace Evsatra.Frm.TradeManage.Purchase
             mainModel.AdjSubmitTime = DateTime.MinValue;
             //清单中有效 则更新清单，无效则不更新
             List<string> listSql = new List<string>();
+            mainModel.AdjSubmitTime = now;
             if (listModel != null)
             {
                 listModel.AdjSubmitTime = DateTime.MinValue;
+                listModel.AdjSubmitTime = Convert.ToDateTime(mainModel.AdjSubmitTime);
+
+                // 删除清单数据
+                listSql.Add(GetListDelSql(listModel));
             }
-
-            mainModel.AdjSubmitTime = now;
-            listModel.AdjSubmitTime = Convert.ToDateTime(mainModel.AdjSubmitTime);
-
-            // 删除清单数据
-            listSql.Add(GetListDelSql(listModel));
             // 修改订单主表
             listSql.Add(GetMainUpdateSql(mainModel));
             return DBHelper.ExecuteNonQueryTran(listSql);
