@@ -259,7 +259,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             }
             mainModel.AdjSubmitTime = nowTime;
             listModel.AdjSubmitTime = Convert.ToDateTime(mainModel.AdjSubmitTime);
-            listModel.FirstChkTime = mainModel.FirstChkTime.Value;
+            listModel.FirstChkTime = mainModel.FirstChkTime ?? DateTime.MinValue;
             sqlList.Add(GetListAddSql(listModel));
             sqlList.Add(GetMainUpdateSql(mainModel));
             return DBHelper.ExecuteNonQueryTran(sqlList);
@@ -372,8 +372,11 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 listModel.AdjSubmitTime = DateTime.MinValue;
             }
             mainModel.AdjSubmitTime = nowTime;
-            listModel.AdjSubmitTime = Convert.ToDateTime(mainModel.AdjSubmitTime);
-            sqlList.Add(GetListDelSql(listModel));
+            if (listModel != null)
+            {
+                listModel.AdjSubmitTime = Convert.ToDateTime(mainModel.AdjSubmitTime);
+                sqlList.Add(GetListDelSql(listModel));
+            }
             sqlList.Add(GetMainUpdateSql(mainModel));
             return DBHelper.ExecuteNonQueryTran(sqlList);
         }
