@@ -159,7 +159,7 @@ namespace Evsatra.Frm.TradeManage.LO
                 // 编码是SY开头的是损溢单
                 query = " LoNo Like 'SY%' And";
                 //  按填制时间
-                query += string.Format(" EnterTime >= '{0}' and EnterTime <= '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                query += string.Format(" EnterTime >= '{0}' and EnterTime < '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
 
                 if (!string.IsNullOrEmpty(txtLONo.Text.Trim()))
                 {

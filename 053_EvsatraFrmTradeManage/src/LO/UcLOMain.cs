@@ -123,8 +123,8 @@ namespace Evsatra.Frm.TradeManage.LO
             try
             {
                 query = "LoNo Like 'SY%' And";
-                query += string.Format(" EnterTime >= '{0}' and EnterTime <= '{1}' ",
-                          DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                query += string.Format(" EnterTime >= '{0}' and EnterTime < '{1}' ",
+                          DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
                 if (!string.IsNullOrEmpty(txtLoNo.Text.Trim()))
                 {
                     query += string.Format("  and LoNo like '%{0}%' ", CommonUtil.InputText(txtLoNo.Text.Trim()));

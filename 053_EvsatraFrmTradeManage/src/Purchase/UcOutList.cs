@@ -42,7 +42,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             try
             {
-                this.query = string.Format(" PurTime >= '{0}' and  PurTime<= '{1}' ", DataTypeConvert.datetime_to_datestring(this.tsPurTime.StartDate), DataTypeConvert.datetime_to_datestring(this.tsPurTime.EndDate));
+                this.query = string.Format(" PurTime >= '{0}' and  PurTime< '{1}' ", DataTypeConvert.datetime_to_datestring(this.tsPurTime.StartDate), DataTypeConvert.datetime_to_datestring(this.tsPurTime.EndDate.AddDays(1)));
                 if (!string.IsNullOrEmpty(this.txtPurNo.Text.Trim())) this.query += string.Format(" and PurNo like '%{0}%' ", CommonUtil.InputText(this.txtPurNo.Text.Trim()));
                 if (!string.IsNullOrEmpty(this.txtGoodName.Text.Trim())) this.query += string.Format(" and GoodName like '%{0}%' ", CommonUtil.InputText(this.txtGoodName.Text.Trim()));
                 if (!string.IsNullOrEmpty(this.txtFactory.Text.Trim())) this.query += string.Format("  and Factory like '%{0}%' ", CommonUtil.InputText(this.txtFactory.Text.Trim()));

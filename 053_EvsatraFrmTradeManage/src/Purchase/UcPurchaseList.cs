@@ -36,8 +36,8 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             try
             {
-                query = string.Format(" PurTime >= '{0}' and  PurTime<= '{1}' ",
-                    tsPurTime.StartDate.datetime_to_datestring(), tsPurTime.EndDate.datetime_to_datestring());
+                query = string.Format(" PurTime >= '{0}' and  PurTime< '{1}' ",
+                    tsPurTime.StartDate.datetime_to_datestring(), tsPurTime.EndDate.AddDays(1).datetime_to_datestring());
 
                 if (!string.IsNullOrEmpty(txtPurNo.Text.Trim()))
                 {

@@ -43,7 +43,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             try
             {
-                query = string.Format(" PurTime >= '{0}' and  PurTime<= '{1}' ", DataTypeConvert.datetime_to_datestring(tsPurTime.StartDate), DataTypeConvert.datetime_to_datestring(tsPurTime.EndDate));
+                query = string.Format(" PurTime >= '{0}' and  PurTime< '{1}' ", DataTypeConvert.datetime_to_datestring(tsPurTime.StartDate), DataTypeConvert.datetime_to_datestring(tsPurTime.EndDate.AddDays(1)));
                 if (!string.IsNullOrEmpty(txtPurNo.Text.Trim()))
                 {
                     query += string.Format(" and PurNo like '%{0}%' ", CommonUtil.InputText(txtPurNo.Text.Trim()));
