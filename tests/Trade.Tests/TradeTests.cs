@@ -199,6 +199,23 @@ namespace Trade.Tests
             }
         }
 
+        // 销售出库 (UcOutEdit) 提交: a saved draft loaded (a line of good A), a good B added through the search, then the
+        // stock check: every line's good is looked up, and A's 12 against its batch of 10 is reported short
+        [Fact]
+        public void SubmitChecksStockOfLoadedAndSearchedGoods()
+        {
+            string batchA = NewCode("B"), batchB = NewCode("B");
+            string goodA = NewGood(batchA, 10), goodB = NewGood(batchB, 10);
+            UcOutEdit screen = new UcOutEdit();
+            Action<string, object> set = (name, value) => typeof(UcOutEdit).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, value);
+            set("listServerOrders", new List<JXC_Trd_OutList> { new JXC_Trd_OutList { GoodCode = goodA, BatchNo = batchA, Quantity = 12 },
+                new JXC_Trd_OutList { GoodCode = goodB, BatchNo = batchB, Quantity = 1 }, null });
+            set("selectedGoodsInfos", new List<JXC_Good_BaseInfo> { new JXC_Good_BaseInfo { GoodCode = goodB, BatchNo = batchB, StkQty = 10 } });
+            var shortRows = (Dictionary<int, string>)typeof(UcOutEdit).GetMethod("ValidateCount", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null);
+            Assert.Equal(new[] { 0 }, shortRows.Keys.ToArray());
+            Assert.Equal("库存不足【当前库存10】", shortRows[0]);
+        }
+
         // 采购订单 导入订单 (UcPurchaseEditN): the header saved (保存), a two-line sheet saved as the order (SaveDraft) and
         // loaded back (GetDraftList), each line given its good as 选择商品 does (ConvertEntity, AddPurchaseList), checked as
         // 提交并审核 checks (ValidateDataResult) and audited: one header, whose lines keep the sheet's codes and their goods.

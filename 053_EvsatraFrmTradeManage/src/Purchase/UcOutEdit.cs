@@ -232,9 +232,9 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 else
                     bUnique = false;
             }
-            // Every focus change that reaches this point arms the latch, so the next time a
-            // Quantity or Price cell loses focus its check is skipped once.
-            bUnique = true;
+            // Every focus change that reaches this point clears the latch, so the next time a
+            // Quantity or Price cell loses focus its check runs.
+            bUnique = false;
         }
         #endregion
         #region 控件失去焦点的事件
@@ -830,9 +830,9 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             Dictionary<int, string> dic = new Dictionary<int, string>();
             Dictionary<string,int> dicCount=new Dictionary<string, int>();
-            // The cache is filled from the server only when empty. It is reset after a successful
-            // submit, so goods picked for the next document start over.
-            if (selectedGoodsInfos.Count == 0)
+            // The cache is filled from the server when it lacks a good on the document. It is reset
+            // after a successful submit, so goods picked for the next document start over.
+            if (listServerOrders.Any(r => r != null && selectedGoodsInfos.All(g => g.GoodCode != r.GoodCode)))
             {
                 selectedGoodsInfos = purchaseService.GetGoodInfo(listServerOrders);
             }
