@@ -112,6 +112,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
         private void txtPrice_Leave(object sender, EventArgs e)
         {
+            SetTxtTotalAmtValue();  //金额
             SeTextTotalAmtValueSum();
         }
 
