@@ -237,7 +237,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             model.MakerID = Convert.ToInt32(Global.GetInstance().UserInfo.ID);
 
             model.PurManID = Convert.ToInt32(cbPurManName.SelectedValue);
-            model.PurManName = Global.GetInstance().UserInfo.LoginName;
+            model.PurManName = cbPurManName.Text.Trim();
 
             model.AuditorID = Global.GetInstance().UserInfo.ID;
             model.AuditorName = Global.GetInstance().UserInfo.LoginName;
@@ -628,8 +628,10 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 // midway leaves the lines already saved in place.
                 dgvPurList_BindingDataSourceChanged(null, null);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                dgvPurList_BindingDataSourceChanged(null, null);
+                MessageBox.Show("提取计划明细失败：" + ex.Message, "系统提示");
             }
         }
 
