@@ -114,7 +114,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
             if (this.dgvPurList != null)
             {
-                if (this.dgvPurList.CurrentRow.Index > -1)//选中当前行
+                if (this.dgvPurList.CurrentRow != null && this.dgvPurList.CurrentRow.Index > -1)//选中当前行
                 {
                     if (this.dgvPurList.Columns.Contains("spid"))
                     {
@@ -193,7 +193,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
             if (this.dgvPurList != null)
             {
-                if (this.dgvPurList.CurrentRow.Index > -1)//选中当前行
+                if (this.dgvPurList.CurrentRow != null && this.dgvPurList.CurrentRow.Index > -1)//选中当前行
                 {
                     if (this.dgvPurList.Columns.Contains("spid"))
                     {
@@ -412,7 +412,14 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 if (dt.Columns.Contains("BusiPrice"))
                 {
                     // Without a BusiPrice column the purchase price doubles as the business price.
-                    model.BusiPrice = decimal.Parse(dt.Rows[i]["BusiPrice"]?.ToString() ?? "0");
+                    try
+                    {
+                        model.BusiPrice = decimal.Parse(dt.Rows[i]["BusiPrice"]?.ToString() ?? "0");
+                    }
+                    catch
+                    {
+                        model.BusiPrice = new decimal(0);
+                    }
                 }
                 else
                 {
