@@ -56,7 +56,8 @@ namespace Evsatra.Frm.TradeManage.Purchase
                         // multiply twice. Example: stored quantity 2, rate 10, shown quantity 20
                         // gives 20/10 = 2, so nothing changes.
                         if (
-                             outquantity != (txtQuantity.Value / conversionrate)
+                             conversionrate == 0
+                             || outquantity != (txtQuantity.Value / conversionrate)
                              || ms != nudBusiPrice.Value * conversionrate
                              || bz != (txtPrice.Value * conversionrate)
                             )
@@ -159,11 +160,12 @@ namespace Evsatra.Frm.TradeManage.Purchase
                     int int_one = 0;
                     Decimal a;
                     // Parse throws when the Quantity cell is null or not numeric.
-                    a = Decimal.Parse(this.dgvPurList.Rows[i].Cells["Quantity"].Value.ToString().TrimEnd());
+                    if (!Decimal.TryParse(this.dgvPurList.Rows[i].Cells["Quantity"].Value?.ToString().TrimEnd(), out a))
+                        continue;
                     // Casting to int drops the fraction. A value that differs from its cast is not
                     // a whole number, for example 2.5 against 2.
                     int_one = (int)a;
-                    if (int_one != a && !String.IsNullOrEmpty(this.dgvPurList.Rows[i].Cells["GoodCode"].Value.ToString().TrimEnd()))
+                    if (int_one != a && !String.IsNullOrEmpty(this.dgvPurList.Rows[i].Cells["GoodCode"].Value?.ToString().TrimEnd()))
                     {
                         // Only rows with a fractional quantity and a good code are split up. The
                         // row ID and the row index are passed on.
@@ -186,7 +188,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                     if (dgvPurList.Rows[i].Index > -1 && dgvPurList.Columns.Contains("spid"))
                     {
                         // Only rows with a remote spid but no local GoodCode need a download.
-                        if (!String.IsNullOrEmpty(this.dgvPurList.Rows[i].Cells["spid"].Value.ToString()) && String.IsNullOrEmpty(this.dgvPurList.Rows[i].Cells["GoodCode"].Value == null ? "" : this.dgvPurList.Rows[i].Cells["GoodCode"].Value.ToString().TrimEnd()))
+                        if (!String.IsNullOrEmpty(this.dgvPurList.Rows[i].Cells["spid"].Value?.ToString()) && String.IsNullOrEmpty(this.dgvPurList.Rows[i].Cells["GoodCode"].Value == null ? "" : this.dgvPurList.Rows[i].Cells["GoodCode"].Value.ToString().TrimEnd()))
                         {
 
                             // The spid is sent as a quoted literal with its single quotes doubled.
@@ -205,7 +207,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                                     // GoodCode and are not downloaded again.
                                     for (int j = 0; j < dgvPurList.RowCount; j++)
                                     {
-                                        if (this.dgvPurList.Rows[j].Cells["spid"].Value.ToString().TrimEnd() == this.dgvPurList.Rows[i].Cells["spid"].Value.ToString().TrimEnd())
+                                        if (this.dgvPurList.Rows[j].Cells["spid"].Value?.ToString().TrimEnd() == this.dgvPurList.Rows[i].Cells["spid"].Value.ToString().TrimEnd())
                                         {
                                             dgvPurList.Rows[j].Cells["GoodCode"].Value = newgid;
                                             JXC_Trd_PurchaseService tt = new JXC_Trd_PurchaseService();
