@@ -560,7 +560,9 @@ namespace Evsatra.Frm.TradeManage.Purchase
 
                     this.txtBusiPriceSum.Text = frm.PurMain.TotalAmt.ToString();
                     Model = frm.PurMain;
-                    this.dgvPurList.CurrentRow.Cells["SalePrice"].Value = frm.PurList.SalePrice;
+                    if (frm.PurList != null)
+                        this.dgvPurList.CurrentRow.Cells["SalePrice"].Value = frm.PurList.SalePrice;
+                    var rowColors = new Dictionary<object, string>();
                     // Before the edited row is replaced or removed, each row whose MonCode cell is
                     // empty gets its current text colour stored there as an HTML colour string.
                     for (int i = 0; i < dgvPurList.RowCount; i++)
@@ -569,7 +571,9 @@ namespace Evsatra.Frm.TradeManage.Purchase
                         {
                             if (string.IsNullOrEmpty(StringExt.ToSafeString(dgvPurList.Rows[i].Cells["MonCode"].Value).TrimEnd()))
                             {//如果不是监管商品，查询后改前端显示
-                                dgvPurList.Rows[i].Cells["MonCode"].Value = System.Drawing.ColorTranslator.ToHtml(dgvPurList.Rows[i].DefaultCellStyle.ForeColor);
+                                string colorHtml = System.Drawing.ColorTranslator.ToHtml(dgvPurList.Rows[i].DefaultCellStyle.ForeColor);
+                                dgvPurList.Rows[i].Cells["MonCode"].Value = colorHtml;
+                                rowColors[dgvPurList.Rows[i].DataBoundItem] = colorHtml;
                             }
                         }
                     }
@@ -587,16 +591,18 @@ namespace Evsatra.Frm.TradeManage.Purchase
                        
                     }
 
-                    // Any MonCode cell that now holds text is read back as a colour, applied to
-                    // the row and then cleared, so row colours survive the change.
+                    // Each row whose colour was stored above gets it back, and its MonCode cell is
+                    // cleared if it still holds that colour, so row colours survive the change.
                     for (int i = 0; i < dgvPurList.RowCount; i++)
                     {
                         if (dgvPurList.Rows[i].Cells["MonCode"] != null)
                         {
-                            if (!string.IsNullOrEmpty(dgvPurList.Rows[i].Cells["MonCode"].Value.ToString().TrimEnd()))
+                            string storedHtml;
+                            if (rowColors.TryGetValue(dgvPurList.Rows[i].DataBoundItem, out storedHtml))
                             {
-                                dgvPurList.Rows[i].DefaultCellStyle.ForeColor = System.Drawing.ColorTranslator.FromHtml(dgvPurList.Rows[i].Cells["MonCode"].Value.ToString());
-                                dgvPurList.Rows[i].Cells["MonCode"].Value=string.Empty;
+                                dgvPurList.Rows[i].DefaultCellStyle.ForeColor = System.Drawing.ColorTranslator.FromHtml(storedHtml);
+                                if (StringExt.ToSafeString(dgvPurList.Rows[i].Cells["MonCode"].Value) == storedHtml)
+                                    dgvPurList.Rows[i].Cells["MonCode"].Value=string.Empty;
                                             }
                         }
                     }
