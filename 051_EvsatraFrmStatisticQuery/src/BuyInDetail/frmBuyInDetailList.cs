@@ -551,6 +551,11 @@ namespace Evsatra.Frm.StatisticQuery.BuyInDetail
         /// </summary>
         public void BindData()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new GetData(BindData));
+                return;
+            }
             dataSource = buyInService.GetBuyList(query, page.PageIndex, page.PageSize, sort[0] + " " + sort[1]);
             FillData();
             page.SetBtnState();
