@@ -57,9 +57,23 @@ namespace Evsatra.Frm.StatisticQuery.InAndOut
             try
             {
                 GetData rn = new GetData(BindData);
-                // BindData runs on a thread-pool thread and does not block the UI. The grid itself
-                // is only touched through FillData, which moves back to the UI thread.
-                rn.BeginInvoke(null, null);
+                // BindData runs its query on a thread-pool thread and does not block the UI. The
+                // controls are only touched on the UI thread; its errors are shown there too.
+                rn.BeginInvoke(delegate(IAsyncResult ar)
+                {
+                    try
+                    {
+                        rn.EndInvoke(ar);
+                    }
+                    catch (Exception ex)
+                    {
+                        // A form closed while its query ran has nothing left to show the error on.
+                        if (!this.IsDisposed) this.BeginInvoke((MethodInvoker)delegate
+                        {
+                            ErrorHandler.LogError("JXC.Frm.StatisticQuery", "商品进出情况明细绑定失败！", ex, true);
+                        });
+                    }
+                }, null);
             }
             catch (Exception ex)
             {
@@ -630,16 +644,30 @@ namespace Evsatra.Frm.StatisticQuery.InAndOut
             // The type filter comes from the last search, but the good code and dates are read
             // from the controls as they are now. The sort expression becomes, for example, "
             // dataTable.InStkNo asc".
-            list = bll.GetList(query, page_list.PageIndex, page_list.PageSize, " dataTable." + sort[0] + " " + sort[1], this.txtGoodCode.Text.ToString().Trim(), timeSpan1.dtpStartDate.Value, timeSpan1.dtpEndDate.Value);
-
-            FillData();
-            page_list.SetBtnState();
-            // isQuery stays false until the first search, so paging before any search gives no "no
-            // data" message.
-            if (list.Tables[0].Rows.Count <= 0 && isQuery)
+            string goodCode = null;
+            DateTime startDate = DateTime.MinValue, endDate = DateTime.MinValue;
+            int pageIndex = 0, pageSize = 0;
+            this.Invoke((MethodInvoker)delegate
             {
-                CommonUtil.ShowInformation("无符合条件的信息！");
-            }
+                goodCode = this.txtGoodCode.Text.ToString().Trim();
+                startDate = timeSpan1.dtpStartDate.Value;
+                endDate = timeSpan1.dtpEndDate.Value;
+                pageIndex = page_list.PageIndex;
+                pageSize = page_list.PageSize;
+            });
+            list = bll.GetList(query, pageIndex, pageSize, " dataTable." + sort[0] + " " + sort[1], goodCode, startDate, endDate);
+
+            this.Invoke((MethodInvoker)delegate
+            {
+                FillData();
+                page_list.SetBtnState();
+                // isQuery stays false until the first search, so paging before any search gives no "no
+                // data" message.
+                if (list.Tables[0].Rows.Count <= 0 && isQuery)
+                {
+                    CommonUtil.ShowInformation("无符合条件的信息！");
+                }
+            });
         }
 
         /// <summary>
@@ -652,7 +680,7 @@ namespace Evsatra.Frm.StatisticQuery.InAndOut
         /// </summary>
         public void FillData()
         {
-            // Called from the pool thread, so it re-posts itself to the UI thread without waiting.
+            // If called from the pool thread, it re-posts itself to the UI thread without waiting.
             // The DataSource is only set on the UI thread.
             if (gridControlData.InvokeRequired)
             {
