@@ -167,7 +167,21 @@ namespace Evsatra.Frm.StatisticQuery.InAndOut
             try
             {
                 GetData params1 = BindData;
-                params1.BeginInvoke(null, null);
+                params1.BeginInvoke(ar =>
+                {
+                    try
+                    {
+                        params1.EndInvoke(ar);
+                    }
+                    catch (Exception exAsync)
+                    {
+                        // A form closed while its query ran has nothing left to show the error on.
+                        if (!this.IsDisposed) this.BeginInvoke((MethodInvoker)delegate
+                        {
+                            ErrorHandler.LogError("JXC.Frm.StatisticQuery", "商品进出情况查询绑定失败！", exAsync, true);
+                        });
+                    }
+                }, null);
             }
             catch (Exception ex)
             {
@@ -179,13 +193,25 @@ namespace Evsatra.Frm.StatisticQuery.InAndOut
 
         public void BindData()
         {
-            list = bll.GetListQuery(query, page_list.PageIndex, page_list.PageSize, " a." + sort[0] + " " + sort[1], timeSpan1.dtpStartDate.Value, timeSpan1.dtpEndDate.Value);
-            FillData();
-            page_list.SetBtnState();
-            if (list.Tables[0].Rows.Count <= 0 && isQuery)
+            int pageIndex = 0, pageSize = 0;
+            DateTime startDate = DateTime.MinValue, endDate = DateTime.MinValue;
+            this.Invoke((MethodInvoker)delegate
             {
-                CommonUtil.ShowInformation("无符合条件的信息！");
-            }
+                pageIndex = page_list.PageIndex;
+                pageSize = page_list.PageSize;
+                startDate = timeSpan1.dtpStartDate.Value;
+                endDate = timeSpan1.dtpEndDate.Value;
+            });
+            list = bll.GetListQuery(query, pageIndex, pageSize, " a." + sort[0] + " " + sort[1], startDate, endDate);
+            this.Invoke((MethodInvoker)delegate
+            {
+                FillData();
+                page_list.SetBtnState();
+                if (list.Tables[0].Rows.Count <= 0 && isQuery)
+                {
+                    CommonUtil.ShowInformation("无符合条件的信息！");
+                }
+            });
         }
 
         private struct SearchCondition
