@@ -291,6 +291,7 @@ namespace Evsatra.Frm.StatisticQuery.MtRecord
                     DBFactory.CreateParameter("?MTStyle",DbType.Int32,model.MTStyle),
                     DBFactory.CreateParameter("?MTUseful",DbType.Int32,model.MTUseful),
 					DBFactory.CreateParameter("?Style",DbType.String,128,model.Style),
+                    DBFactory.CreateParameter("?LastMTDate",DbType.DateTime,model.LastMTDate),
                     DBFactory.CreateParameter("?ApvNo",DbType.String,64,model.ApvNo)
               };
 			 int result = DBHelper.ExecuteNonQuery(strSql.ToString().Trim(), CommandType.Text, parameters);
@@ -353,7 +354,7 @@ namespace Evsatra.Frm.StatisticQuery.MtRecord
                     DBFactory.CreateParameter("?MTUseful",DbType.Int32,model.MTUseful),
                     DBFactory.CreateParameter("?Style",DbType.String,128,model.Style),
                     DBFactory.CreateParameter("?LastMTDate",DbType.DateTime,model.LastMTDate),
-					DBFactory.CreateParameter(" ?ApvNo",DbType.String,64,model.ApvNo)
+					DBFactory.CreateParameter("?ApvNo",DbType.String,64,model.ApvNo)
               };
 			 int result = DBHelper.ExecuteNonQuery(strSql.ToString().Trim(), CommandType.Text, parameters);
 			 return result > 0;
