@@ -99,7 +99,23 @@ namespace Evsatra.Frm.StatisticQuery.SaleMain
             try
             {
                 GetData g = new GetData(this.BindData);
-                g.BeginInvoke(null, null);
+                g.BeginInvoke(delegate(IAsyncResult ar)
+                {
+                    try
+                    {
+                        g.EndInvoke(ar);
+                    }
+                    catch (Exception err)
+                    {
+                        if (!this.IsDisposed && this.IsHandleCreated)
+                        {
+                            this.BeginInvoke((MethodInvoker)delegate
+                            {
+                                ErrorHandler.LogError("JXC.Frm.StatisticQuery", "销售信息绑定失败！", err, true);
+                            });
+                        }
+                    }
+                }, null);
             }
             catch (Exception ex)
             {
@@ -341,14 +357,24 @@ namespace Evsatra.Frm.StatisticQuery.SaleMain
         }
         public void BindData()
         {
-            dataSource = bll.GetList(query, page_list.PageIndex, page_list.PageSize, sort[0] + " " + sort[1]);
+            int pageIndex = 0, pageSize = 0;
+            this.Invoke((MethodInvoker)delegate
+            {
+                pageIndex = page_list.PageIndex;
+                pageSize = page_list.PageSize;
+            });
+            dataSource = bll.GetList(query, pageIndex, pageSize, sort[0] + " " + sort[1]);
 
             FillData();
-            page_list.SetBtnState();
-            if (dataSource.Count <= 0 && isQuery)
+            List<JXC_Trd_SaleMain> loaded = dataSource;
+            this.BeginInvoke((MethodInvoker)delegate
             {
-                CommonUtil.ShowInformation("无符合条件的信息！");
-            }
+                page_list.SetBtnState();
+                if (loaded.Count <= 0 && isQuery)
+                {
+                    CommonUtil.ShowInformation("无符合条件的信息！");
+                }
+            });
         }
         List<JXC_Trd_SaleMain> dataSource = new List<JXC_Trd_SaleMain>();
         public void FillData()
