@@ -288,6 +288,45 @@ namespace Trade.Tests
             Assert.Equal(3m, Scalar("select NewPurcPrice from jxc_good_baseinfo where GoodCode=?c", good));
         }
 
+        // A receipt line edited (frmBuyInGood, unaudited: UpdateBuyInModel) on a receipt whose remark holds a quote
+        // is saved, and the remark is read back as typed.
+        [Fact]
+        public void ReceiptWithAQuoteInItsRemarkIsSaved()
+        {
+            JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
+            string good = NewGood();
+            string no = NewCode("GJ");
+            DateTime now = DateTime.Now;
+            JXC_Trd_BuyMain main = new JXC_Trd_BuyMain { InStkNo = no, GoodArrTime = now, MakeTime = now, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Assert.True(service.AddBuyMain(main));
+            JXC_Trd_BuyList line = new JXC_Trd_BuyList { InStkNo = no, SupplierID = "S1", GoodCode = good, GoodName = "测试药品", BatchNo = NewCode("B"), Quantity = 4, QlfQty = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, GoodArrTime = now };
+            Assert.True(service.AddBuyInModel(main, line, new JXC_Trd_MonCode(), 2m));
+
+            main.Remark = "O'Neil 送货";
+            line.Quantity = line.QlfQty = 5;
+            line.TotalAmt = 10m;
+            Assert.True(service.UpdateBuyInModel(main, line, new JXC_Trd_MonCode(), true));
+            Assert.Equal("O'Neil 送货", service.GetBuyMainModel(no).Remark);
+        }
+
+        // A receipt made from a downloaded order (UcBuyInEdit.6: AddBuyInMainAndBuyInList) with no invoice or transport
+        // start time keeps both empty.
+        [Fact]
+        public void ReceiptWithoutInvoiceTimeKeepsItEmpty()
+        {
+            JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
+            string good = NewGood();
+            string no = NewCode("GJ");
+            DateTime now = DateTime.Now;
+            JXC_Trd_BuyMain main = new JXC_Trd_BuyMain { InStkNo = no, GoodArrTime = now, MakeTime = now, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商", TotalAmt = 8m };
+            JXC_Trd_BuyList line = new JXC_Trd_BuyList { ID = CommonUtil.CreateGUID(), InStkNo = no, GoodCode = good, GoodName = "测试药品", BatchNo = NewCode("B"), Quantity = 4, QlfQty = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, GoodArrTime = now };
+            Assert.True(service.AddBuyInMainAndBuyInList(main, new List<JXC_Trd_BuyList> { line }, null, null));
+
+            JXC_Trd_BuyMain saved = service.GetBuyMainModel(no);
+            Assert.Null(saved.KPTime);
+            Assert.Null(saved.TrsStaTime);
+        }
+
         // A line saved onto an already audited receipt (UcBuyInEdit.btnSaveGood, ChkState): AdjAddBuyInModel puts it
         // into stock at once and records the stock adjustment.
         [Fact]

@@ -1407,13 +1407,13 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update JXC_Trd_BuyMain set ");
             strSql.Append(" RePsnID = " + (!model.RePsnID.HasValue ? "null" : model.RePsnID.ToString()) + ", ");
-            strSql.Append(" RePsnName = '" + model.RePsnName + "', ");
+            strSql.Append(" RePsnName = '" + SqlText(model.RePsnName) + "', ");
             strSql.Append(" OperID = " + (!model.OperID.HasValue ? "null" : model.OperID.ToString()) + ", ");
-            strSql.Append(" OperName = '" + model.OperName + "', ");
+            strSql.Append(" OperName = '" + SqlText(model.OperName) + "', ");
             strSql.Append(" InspectorID = " + (!model.InspectorID.HasValue ? "null" : model.InspectorID.ToString()) + ", ");
-            strSql.Append(" InspectorName = '" + model.InspectorName + "', ");
+            strSql.Append(" InspectorName = '" + SqlText(model.InspectorName) + "', ");
             strSql.Append(" ChkState = " + model.ChkState.ToString() + ", ");
-            strSql.Append(" Remark = '" + model.Remark + "', ");
+            strSql.Append(" Remark = '" + SqlText(model.Remark) + "', ");
             strSql.Append(" BillType = " + (!model.BillType.HasValue ? "null" : model.BillType.ToString()) + ",");
             if (model.AdjSubmitTime.HasValue && model.AdjSubmitTime != DateTime.MinValue)
             {
@@ -1427,20 +1427,20 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             {
                 strSql.Append(" TrsStaTime ='" + model.TrsStaTime.datetime_to_string() + "', ");
             }
-            strSql.Append(" GoodsNo = '" + model.GoodsNo + "', ");
-            strSql.Append(" TrsStaTemp = '" + model.TrsStaTemp + "', ");
-            strSql.Append(" TrsProHigh = '" + model.TrsProHigh + "', ");
-            strSql.Append(" TrsProLow = '" + model.TrsProLow + "', ");
-            strSql.Append(" TrsTool = '" + model.TrsTool + "', ");
-            strSql.Append(" ToolNo = '" + model.ToolNo + "', ");
-            strSql.Append(" ArrTemp = '" + model.ArrTemp + "', ");
+            strSql.Append(" GoodsNo = '" + SqlText(model.GoodsNo) + "', ");
+            strSql.Append(" TrsStaTemp = '" + SqlText(model.TrsStaTemp) + "', ");
+            strSql.Append(" TrsProHigh = '" + SqlText(model.TrsProHigh) + "', ");
+            strSql.Append(" TrsProLow = '" + SqlText(model.TrsProLow) + "', ");
+            strSql.Append(" TrsTool = '" + SqlText(model.TrsTool) + "', ");
+            strSql.Append(" ToolNo = '" + SqlText(model.ToolNo) + "', ");
+            strSql.Append(" ArrTemp = '" + SqlText(model.ArrTemp) + "', ");
             strSql.Append(" GoodArrTime = '" + model.GoodArrTime.datetime_to_string() + "', ");
-            strSql.Append(" OrdNo = '" + model.OrdNo + "', ");
-            strSql.Append(" UpStreamNo = '" + model.UpStreamNo + "', ");
-            strSql.Append(" InvoiceNo ='" + model.InvoiceNo + "', ");
-            strSql.Append(" BillFileNo = '" + model.BillFileNo + "', ");
-            strSql.Append(" SupplierID = '" + (model.SupplierID == null ? "null" : model.SupplierID.ToString()) + "', ");
-            strSql.Append(" SupplierName = '" + model.SupplierName + "', ");
+            strSql.Append(" OrdNo = '" + SqlText(model.OrdNo) + "', ");
+            strSql.Append(" UpStreamNo = '" + SqlText(model.UpStreamNo) + "', ");
+            strSql.Append(" InvoiceNo ='" + SqlText(model.InvoiceNo) + "', ");
+            strSql.Append(" BillFileNo = '" + SqlText(model.BillFileNo) + "', ");
+            strSql.Append(" SupplierID = '" + (model.SupplierID == null ? "null" : SqlText(model.SupplierID)) + "', ");
+            strSql.Append(" SupplierName = '" + SqlText(model.SupplierName) + "', ");
             strSql.Append(" Payment = " + model.Payment + ", ");
             strSql.Append(" WaitPayAmt = " + string.Format("(SELECT sum(TotalAmt) from jxc_trd_buylist where InStkNo='{0}')-Payment", model.InStkNo) + ", ");
             strSql.Append(" TotalAmt = " + string.Format("(SELECT sum(TotalAmt) from jxc_trd_buylist where InStkNo='{0}')", model.InStkNo) + ", ");
@@ -1448,11 +1448,16 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             strSql.Append(" PresellTotalAmt = " + model.PresellTotalAmt + ",");
             strSql.Append(" PreProfit = " + model.PreProfit + ",");
 
-            strSql.Append(" ShippingAddress = '" + model.ShippingAddress + "',");
-            strSql.Append(" DeliveryAddress = '" + model.DeliveryAddress + "'");
+            strSql.Append(" ShippingAddress = '" + SqlText(model.ShippingAddress) + "',");
+            strSql.Append(" DeliveryAddress = '" + SqlText(model.DeliveryAddress) + "'");
 
             strSql.Append(" where InStkNo= '" + model.InStkNo + "'");
             return strSql.ToString();
+        }
+
+        private static string SqlText(object value)
+        {
+            return value == null ? "" : value.ToString().Replace("\\", "\\\\").Replace("'", "''");
         }
 
         /// <summary>
@@ -1468,19 +1473,19 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             strSql.Append("AdjSubmitTime,");
             strSql.Append("SupplierID,SupplierName,GoodCode,GoodStdCode,Style,GoodType,DrugName,RptBeforeStatus,RptStatus,RptFileName,GbCode,MinUnit,MinUnitCount,ConvertRate,RetailRate,IsOrdNo,PresellPrice,PresellTotalAmt,PreProfit,DoesType,ApvNo,FactoryAddr");
             strSql.Append(") values (");
-            strSql.Append("'" + model.ID + "',");
-            strSql.Append("'" + model.GoodName + "','" + model.Factory + "','");
-            strSql.Append(model.BatchNo + "',");
+            strSql.Append("'" + SqlText(model.ID) + "',");
+            strSql.Append("'" + SqlText(model.GoodName) + "','" + SqlText(model.Factory) + "','");
+            strSql.Append(SqlText(model.BatchNo) + "',");
             strSql.Append((!model.MftDate.HasValue ? "null" : "'" + model.MftDate.datetime_to_string() + "'") + ",");
             strSql.Append((!model.UsefulDate.HasValue ? "null" : "'" + model.UsefulDate.datetime_to_string() + "'") + ", ");
-            strSql.Append("'" + model.MftDateEx + "','" + model.UsefulDateEx + "'," + model.Quantity + ",'");
-            strSql.Append(model.Unit + "'," + model.IsRetailUnit + ",");
+            strSql.Append("'" + SqlText(model.MftDateEx) + "','" + SqlText(model.UsefulDateEx) + "'," + model.Quantity + ",'");
+            strSql.Append(SqlText(model.Unit) + "'," + model.IsRetailUnit + ",");
             strSql.Append(model.Price + "," + model.TotalAmt + ",'");
-            strSql.Append(model.InStkNo + "',");
+            strSql.Append(SqlText(model.InStkNo) + "',");
             strSql.Append(model.QlfQty + "," + model.UnqlfQty + ",'");
-            strSql.Append(model.UnqlfRsn + "','" + model.FaceQlty + "','");
-            strSql.Append(model.PackCase + "','" + model.QltyCase + "','");
-            strSql.Append(model.VerifyRst + "'," + model.MonCode + ",");
+            strSql.Append(SqlText(model.UnqlfRsn) + "','" + SqlText(model.FaceQlty) + "','");
+            strSql.Append(SqlText(model.PackCase) + "','" + SqlText(model.QltyCase) + "','");
+            strSql.Append(SqlText(model.VerifyRst) + "'," + model.MonCode + ",");
             strSql.Append(model.PackLevel + ",'" + model.GoodArrTime.datetime_to_string() + "',");
             strSql.Append(model.PackRate + "," + model.State + ",");
             if (model.FirstChkTime != DateTime.MinValue)
@@ -1499,15 +1504,15 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             {
                 strSql.Append("null,");
             }
-            strSql.Append("'" + model.SupplierID + "','" + model.SupplierName + "','");
-            strSql.Append(model.GoodCode + "','" + model.GoodStdCode + "',");
-            strSql.Append("'" + model.Style + "',");
-            strSql.Append(model.GoodType + ",'" + model.DrugName + "',");
+            strSql.Append("'" + SqlText(model.SupplierID) + "','" + SqlText(model.SupplierName) + "','");
+            strSql.Append(SqlText(model.GoodCode) + "','" + SqlText(model.GoodStdCode) + "',");
+            strSql.Append("'" + SqlText(model.Style) + "',");
+            strSql.Append(model.GoodType + ",'" + SqlText(model.DrugName) + "',");
             strSql.Append(model.RptBeforeStatus + ", ");
             strSql.Append(model.RptStatus + ", ");
-            strSql.Append(" '" + model.RptFileName + "', ");
-            strSql.Append(" '" + model.GbCode + "', ");
-            strSql.Append(" '" + model.MinUnit + "', ");
+            strSql.Append(" '" + SqlText(model.RptFileName) + "', ");
+            strSql.Append(" '" + SqlText(model.GbCode) + "', ");
+            strSql.Append(" '" + SqlText(model.MinUnit) + "', ");
             strSql.Append(model.MinUnitCount + ", ");
             strSql.Append(model.ConvertRate + ", ");
             strSql.Append(model.RetailRate + ",");
@@ -1515,9 +1520,9 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             strSql.Append(model.PresellPrice + ",");
             strSql.Append(model.PresellTotalAmt + ",");
             strSql.Append(model.PreProfit + ",");
-            strSql.Append("'" + model.DoesType + "',");
-            strSql.Append("'" + model.ApvNo + "',");
-            strSql.Append("'" + model.FactoryAddr + "')");
+            strSql.Append("'" + SqlText(model.DoesType) + "',");
+            strSql.Append("'" + SqlText(model.ApvNo) + "',");
+            strSql.Append("'" + SqlText(model.FactoryAddr) + "')");
             return strSql.ToString();
         }
 
@@ -1525,26 +1530,26 @@ namespace Evsatra.Frm.TradeManage.BuyIn
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update JXC_Trd_BuyList set ");
-            strSql.Append(" GoodName = '" + model.GoodName + "', ");
-            strSql.Append(" Factory = '" + model.Factory + "', ");
-            strSql.Append(" BatchNo = '" + model.BatchNo + "', ");
+            strSql.Append(" GoodName = '" + SqlText(model.GoodName) + "', ");
+            strSql.Append(" Factory = '" + SqlText(model.Factory) + "', ");
+            strSql.Append(" BatchNo = '" + SqlText(model.BatchNo) + "', ");
             strSql.Append(" MftDate = " + (!model.MftDate.HasValue ? "null" : "'" + model.MftDate.datetime_to_string() + "'") + ", ");
             strSql.Append(" UsefulDate = " + (!model.UsefulDate.HasValue ? "null" : "'" + model.UsefulDate.datetime_to_string() + "'") + ", ");
-            strSql.Append(" MftDateEx = '" + model.MftDateEx + "', ");
-            strSql.Append(" UsefulDateEx = '" + model.UsefulDateEx + "', ");
+            strSql.Append(" MftDateEx = '" + SqlText(model.MftDateEx) + "', ");
+            strSql.Append(" UsefulDateEx = '" + SqlText(model.UsefulDateEx) + "', ");
             strSql.Append(" Quantity = " + model.Quantity + ", ");
-            strSql.Append(" Unit = '" + model.Unit + "', ");
+            strSql.Append(" Unit = '" + SqlText(model.Unit) + "', ");
             strSql.Append(" IsRetailUnit = " + model.IsRetailUnit.ToString() + ", ");
             strSql.Append(" Price = " + model.Price + ", ");
             strSql.Append(" TotalAmt = " + model.TotalAmt + ", ");
-            strSql.Append(" InStkNo = '" + model.InStkNo + "', ");
+            strSql.Append(" InStkNo = '" + SqlText(model.InStkNo) + "', ");
             strSql.Append(" QlfQty = " + model.QlfQty + ", ");
             strSql.Append(" UnqlfQty = " + model.UnqlfQty + ", ");
-            strSql.Append(" UnqlfRsn = '" + model.UnqlfRsn + "', ");
-            strSql.Append(" FaceQlty = '" + model.FaceQlty + "', ");
-            strSql.Append(" PackCase = '" + model.PackCase + "', ");
-            strSql.Append(" QltyCase = '" + model.QltyCase + "', ");
-            strSql.Append(" VerifyRst = '" + model.VerifyRst + "', ");
+            strSql.Append(" UnqlfRsn = '" + SqlText(model.UnqlfRsn) + "', ");
+            strSql.Append(" FaceQlty = '" + SqlText(model.FaceQlty) + "', ");
+            strSql.Append(" PackCase = '" + SqlText(model.PackCase) + "', ");
+            strSql.Append(" QltyCase = '" + SqlText(model.QltyCase) + "', ");
+            strSql.Append(" VerifyRst = '" + SqlText(model.VerifyRst) + "', ");
             strSql.Append(" MonCode = " + model.MonCode.ToString() + ", ");
             strSql.Append(" PackLevel = " + model.PackLevel + ", ");
             strSql.Append(" GoodArrTime = '" + model.GoodArrTime.datetime_to_string() + "', ");
@@ -1554,25 +1559,25 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             {
                 strSql.Append(" AdjSubmitTime = '" + model.AdjSubmitTime.datetime_to_string() + "', ");
             }
-            strSql.Append(" SupplierID = '" + model.SupplierID.ToString() + "', ");
-            strSql.Append(" SupplierName = '" + model.SupplierName + "', ");
-            strSql.Append(" GoodCode = '" + model.GoodCode + "', ");
-            strSql.Append(" GoodStdCode = '" + model.GoodStdCode + "', ");
-            strSql.Append(" Style = '" + model.Style + "', ");
+            strSql.Append(" SupplierID = '" + SqlText(model.SupplierID.ToString()) + "', ");
+            strSql.Append(" SupplierName = '" + SqlText(model.SupplierName) + "', ");
+            strSql.Append(" GoodCode = '" + SqlText(model.GoodCode) + "', ");
+            strSql.Append(" GoodStdCode = '" + SqlText(model.GoodStdCode) + "', ");
+            strSql.Append(" Style = '" + SqlText(model.Style) + "', ");
             strSql.Append(" GoodType = '" + model.GoodType + "', ");
-            strSql.Append(" DrugName = '" + model.DrugName + "',");
+            strSql.Append(" DrugName = '" + SqlText(model.DrugName) + "',");
 
-            strSql.Append(" GbCode ='" + model.GbCode + "', ");
-            strSql.Append(" MinUnit = '" + model.MinUnit + "', ");
+            strSql.Append(" GbCode ='" + SqlText(model.GbCode) + "', ");
+            strSql.Append(" MinUnit = '" + SqlText(model.MinUnit) + "', ");
             strSql.Append(" MinUnitCount =" + model.MinUnitCount + ", ");
             strSql.Append(" ConvertRate =" + model.ConvertRate + ",");
             strSql.Append(" RetailRate =" + model.RetailRate + ",");
 
             strSql.Append(" PresellTotalAmt =" + model.PresellTotalAmt + ",");
             strSql.Append(" PreProfit =" + model.PreProfit + ",");
-            strSql.Append(" DoesType ='" + model.DoesType + "',");
-            strSql.Append(" ApvNo ='" + model.ApvNo + "',");
-            strSql.Append(" FactoryAddr ='" + model.FactoryAddr + "'");
+            strSql.Append(" DoesType ='" + SqlText(model.DoesType) + "',");
+            strSql.Append(" ApvNo ='" + SqlText(model.ApvNo) + "',");
+            strSql.Append(" FactoryAddr ='" + SqlText(model.FactoryAddr) + "'");
             strSql.Append(" where ID='" + model.ID + "'");
             return strSql.ToString();
         }
@@ -1766,50 +1771,50 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             strSql.Append("KPTime,GoodsNo,TrsStaTime,TrsStaTemp,TrsProHigh,TrsProLow,ArrTemp,TrsTool,ToolNo,");
             strSql.Append("RptFileName,RptBeforeStatus,RptStatus,OrdNo,InvoiceNo,BillFileNo,SupplierID,SupplierName,TotalAmt,WaitPayAmt,UpStreamNo,IsMonCode,PresellTotalAmt,PreProfit,ShippingAddress,DeliveryAddress");
             strSql.Append(") values (");
-            strSql.Append("'" + model.InStkNo + "',");
+            strSql.Append("'" + SqlText(model.InStkNo) + "',");
             strSql.Append(model.Payment + " , ");
             strSql.Append((!model.RePsnID.HasValue ? "null" : model.RePsnID.ToString()) + " , ");
-            strSql.Append("' " + model.RePsnName + "',");
+            strSql.Append("' " + SqlText(model.RePsnName) + "',");
             strSql.Append((!model.OperID.HasValue ? "null" : model.OperID.ToString()) + ",'");
-            strSql.Append(model.OperName + "',");
+            strSql.Append(SqlText(model.OperName) + "',");
             strSql.Append((!model.InspectorID.HasValue ? "null" : model.InspectorID.ToString()) + ",'");
             strSql.Append((model.InspectorName == null ? "null" : model.InspectorName) + "',");
             strSql.Append(model.ChkState.ToString() + ",'");
-            strSql.Append(model.Remark + "',");
+            strSql.Append(SqlText(model.Remark) + "',");
             strSql.Append((!model.BillType.HasValue ? "null " : model.BillType.ToString()) + ",'");
             strSql.Append(model.GoodArrTime + "',");
             strSql.Append((!model.MakerID.HasValue ? "null" : model.MakerID.ToString()) + ",'");
-            strSql.Append(model.MakerName + "','");
+            strSql.Append(SqlText(model.MakerName) + "','");
             strSql.Append(model.MakeTime + "',");
             strSql.Append((!model.AuditorID.HasValue ? "null" : model.AuditorID.ToString()) + ",'");
-            strSql.Append(model.AuditorName + "','");
-            strSql.Append((!model.KPTime.HasValue ? "null" : Convert.ToDateTime(model.KPTime).ToString()) + "','");
-            strSql.Append(model.GoodsNo + "','");
-            strSql.Append((!model.TrsStaTime.HasValue ? "null" : Convert.ToDateTime(model.TrsStaTime).ToString()) + "','");
-            strSql.Append(model.TrsStaTemp + "','");
-            strSql.Append(model.TrsProHigh + "','");
-            strSql.Append(model.TrsProLow + "','");
-            strSql.Append(model.ArrTemp + "','");
-            strSql.Append(model.TrsTool + "','");
-            strSql.Append(model.ToolNo + "','");
-            strSql.Append(model.RptFileName + "',");
+            strSql.Append(SqlText(model.AuditorName) + "',");
+            strSql.Append((!model.KPTime.HasValue ? "null" : "'" + Convert.ToDateTime(model.KPTime).ToString() + "'") + ",'");
+            strSql.Append(SqlText(model.GoodsNo) + "',");
+            strSql.Append((!model.TrsStaTime.HasValue ? "null" : "'" + Convert.ToDateTime(model.TrsStaTime).ToString() + "'") + ",'");
+            strSql.Append(SqlText(model.TrsStaTemp) + "','");
+            strSql.Append(SqlText(model.TrsProHigh) + "','");
+            strSql.Append(SqlText(model.TrsProLow) + "','");
+            strSql.Append(SqlText(model.ArrTemp) + "','");
+            strSql.Append(SqlText(model.TrsTool) + "','");
+            strSql.Append(SqlText(model.ToolNo) + "','");
+            strSql.Append(SqlText(model.RptFileName) + "',");
             strSql.Append(model.RptBeforeStatus + ",");
             strSql.Append(model.RptStatus + ",'");
-            strSql.Append(model.OrdNo + "','");
-            strSql.Append(model.InvoiceNo + "','");
-            strSql.Append(model.BillFileNo + "','");
-            strSql.Append(model.SupplierID + "','");
-            strSql.Append(model.SupplierName + "',");
+            strSql.Append(SqlText(model.OrdNo) + "','");
+            strSql.Append(SqlText(model.InvoiceNo) + "','");
+            strSql.Append(SqlText(model.BillFileNo) + "','");
+            strSql.Append(SqlText(model.SupplierID) + "','");
+            strSql.Append(SqlText(model.SupplierName) + "',");
             strSql.Append(model.TotalAmt + ",");
             strSql.Append(model.WaitPayAmt + ",'");
-            strSql.Append(model.UpStreamNo + "',");
+            strSql.Append(SqlText(model.UpStreamNo) + "',");
             strSql.Append(model.IsMonCode.ToString() + ",");
             strSql.Append(model.PresellTotalAmt + ",");
             strSql.Append(model.PreProfit + ",'");
 
-            strSql.Append(model.ShippingAddress + "','");
+            strSql.Append(SqlText(model.ShippingAddress) + "','");
 
-            strSql.Append(model.DeliveryAddress + "'");
+            strSql.Append(SqlText(model.DeliveryAddress) + "'");
             strSql.Append(") ");
             return strSql.ToString().Trim();
         }
@@ -1819,25 +1824,25 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update JXC_Trd_BuyMain set ");
             strSql.Append(" RePsnID = " + (!model.RePsnID.HasValue ? "null" : model.RePsnID.ToString()) + ", ");
-            strSql.Append(" RePsnName = '" + model.RePsnName + "', ");
+            strSql.Append(" RePsnName = '" + SqlText(model.RePsnName) + "', ");
             strSql.Append(" OperID = " + (!model.OperID.HasValue ? "null" : model.OperID.ToString()) + ", ");
-            strSql.Append(" OperName = '" + model.OperName + "', ");
+            strSql.Append(" OperName = '" + SqlText(model.OperName) + "', ");
             strSql.Append(" InspectorID = " + (!model.InspectorID.HasValue ? "null" : model.InspectorID.ToString()) + ", ");
-            strSql.Append(" InspectorName = '" + model.InspectorName + "', ");
+            strSql.Append(" InspectorName = '" + SqlText(model.InspectorName) + "', ");
             strSql.Append(" ChkState = " + model.ChkState.ToString() + ", ");
-            strSql.Append(" Remark = '" + model.Remark + "', ");
+            strSql.Append(" Remark = '" + SqlText(model.Remark) + "', ");
             strSql.Append(" BillType = " + (!model.BillType.HasValue ? "null" : model.BillType.ToString()) + ",");
             if (model.AdjSubmitTime.HasValue && model.AdjSubmitTime != DateTime.MinValue)
             {
                 strSql.Append(" AdjSubmitTime ='" + model.AdjSubmitTime.datetime_to_string() + "', ");
             }
             strSql.Append(" GoodArrTime = '" + model.GoodArrTime.datetime_to_string() + "', ");
-            strSql.Append(" OrdNo = '" + model.OrdNo + "', ");
-            strSql.Append(" UpStreamNo = '" + model.UpStreamNo + "', ");
-            strSql.Append(" InvoiceNo ='" + model.InvoiceNo + "', ");
-            strSql.Append(" BillFileNo = '" + model.BillFileNo + "', ");
+            strSql.Append(" OrdNo = '" + SqlText(model.OrdNo) + "', ");
+            strSql.Append(" UpStreamNo = '" + SqlText(model.UpStreamNo) + "', ");
+            strSql.Append(" InvoiceNo ='" + SqlText(model.InvoiceNo) + "', ");
+            strSql.Append(" BillFileNo = '" + SqlText(model.BillFileNo) + "', ");
             strSql.Append(" SupplierID = '" + (model.SupplierID == null ? "null" : model.SupplierID.ToString()) + "', ");
-            strSql.Append(" SupplierName = '" + model.SupplierName + "', ");
+            strSql.Append(" SupplierName = '" + SqlText(model.SupplierName) + "', ");
             strSql.Append(" WaitPayAmt = " + model.WaitPayAmt + ", ");
             strSql.Append(" Payment = " + model.Payment + ", ");
             strSql.Append(" TotalAmt = " + model.TotalAmt + ", ");
