@@ -4804,6 +4804,23 @@ CREATE TABLE `SyncData` (
   PRIMARY KEY (`id`)
 );
 
+-- memberpointrecord: a member's points before and after a change, which a points-for-coupon exchange (053, 044) writes
+CREATE TABLE `memberpointrecord` (
+  `ID` INT NOT NULL AUTO_INCREMENT,
+  `JxcMemberId` INT,
+  `InitialIntegral` DECIMAL(18,4) DEFAULT 0,
+  `TotalIntegral` DECIMAL(18,4) DEFAULT 0,
+  `UsedIntegral` DECIMAL(18,4) DEFAULT 0,
+  `CurrIntegralFormer` DECIMAL(18,4) DEFAULT 0,
+  `ChangePoint` DECIMAL(18,4) DEFAULT 0,
+  `CurrIntegral` DECIMAL(18,4) DEFAULT 0,
+  `PharmacyID` VARCHAR(50),
+  `OperatorID` VARCHAR(100),
+  `OperaTime` DATETIME NULL,
+  `OperaType` VARCHAR(10),
+  PRIMARY KEY (`ID`)
+);
+
 -- operadatawcf: the sold/received lines queued for the WCF upload (the till writes them at checkout; 002 creates it at its
 -- start with 018's OperaDataLocalTableCreate, in the same form, which a till started first on a fresh load did not have)
 CREATE TABLE IF NOT EXISTS operadatawcf (ID int NOT NULL AUTO_INCREMENT PRIMARY KEY, OperaType int, OperaTime varchar(20), OrderNo varchar(50), OrderTime varchar(20), SupplierName varchar(150), GoodCode varchar(50), GoodName varchar(150), Factory varchar(150), ConvertRate varchar(50), BatchNo varchar(50), MftDate varchar(20), UsefulDate varchar(20), Unit varchar(20), Style varchar(50), ApvNo varchar(50), Quantity decimal(18,4), Price decimal(18,4), TotalAmt decimal(18,4), IsUpload int NOT NULL DEFAULT 0);
