@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Reflection;
@@ -11,7 +12,9 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Frm.StatisticQuery;
 using Evsatra.Frm.StatisticQuery.Log;
 using Evsatra.Frm.StatisticQuery.Profits;
+using Evsatra.Frm.StatisticQuery.RcpForSale;
 using Evsatra.Frm.StatisticQuery.Stock;
+using Evsatra.Frm.StatisticQuery.UserDefined;
 using Xunit;
 
 namespace Stats.Tests
@@ -109,6 +112,46 @@ namespace Stats.Tests
             }
         }
 
+        // 销售利润查询, 利润率 ticked: a page holds the sales within the rate even where a newer one lies outside it
+        [Fact]
+        public void ProfitPageWithTheRateFilterHoldsTheSalesWithinTheRate()
+        {
+            AddGoodWithBatch();
+            DateTime now = DateTime.Now;
+            // 2 at cost 1 (80% profit) a minute ago, 1 at cost 9 (10%) now
+            foreach (int[] sale in new[] { new[] { 2, 1, -1 }, new[] { 1, 9, 0 } })
+            {
+                DBHelper.ExecuteNonQuery("insert into jxc_trd_salelist (ID,SaleNo,GoodCode,GoodName,BatchNo,Quantity,Price,Payment,Cost,IsRetail,TrdTime,SellerID) values (?no,?no,?code,'统计测试药','B1',?qty,5,10,?cost,0,?t,1)",
+                    CommandType.Text, new[] { DBFactory.CreateParameter("?no", "S" + sale[1] + code), DBFactory.CreateParameter("?code", code), DBFactory.CreateParameter("?qty", sale[0]), DBFactory.CreateParameter("?cost", sale[1]), DBFactory.CreateParameter("?t", now.AddMinutes(sale[2])) });
+            }
+
+            DataTable page = new ProfitsService().GetList("GoodCode='" + code + "'", now.AddMinutes(-5), now.AddMinutes(5), 1, 1, "TrdTime desc", true, 0.5m, 1m).Tables[0];
+            Assert.Single(page.Rows);
+            Assert.Equal(2m, Convert.ToDecimal(page.Rows[0]["BuyInSum"]));
+        }
+
+        // 处方登记 修改: a registration the till stored as 男 (Sex true) shows as 男 and stays so when saved unchanged
+        [Fact]
+        public void RcpRegistrationKeepsItsSexWhenSavedUnchanged()
+        {
+            DBHelper.ExecuteNonQuery("insert into jxc_trd_rcpforsale (ID,SaleNo,IsInnerRcp,ClientName,Sex,Age) values (?code,?code,1,'统计测试',1,30)",
+                CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+            try
+            {
+                using (frmRcpForSaleEdit form = new frmRcpForSaleEdit { Model = new RcpForSaleService().GetRcpForSaleModel(code) })
+                {
+                    form.Show();
+                    Assert.Equal("男", form.Controls.Find("cbSex", true)[0].Text);
+                    typeof(frmRcpForSaleEdit).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Assert.True(Convert.ToBoolean(DBHelper.ExecuteScalar("select Sex from jxc_trd_rcpforsale where ID=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) })));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_trd_rcpforsale where ID=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+            }
+        }
+
         [Fact]
         public void LoginLogRowIsWrittenReadAndDeleted()
         {
@@ -155,6 +198,27 @@ namespace Stats.Tests
             Assert.IsType<Evsatra.Frm.StatisticQuery.TapMenu.frmSaleMainTapMenu>(ModulProtal.GetTargetForm(EnumFrm.frm查询统计销售出库主表));
             Assert.IsType<Evsatra.Frm.StatisticQuery.Balance.frmBalance>(ModulProtal.GetTargetForm(EnumFrm.frmSettlementStatement));
             Assert.IsType<Form>(ModulProtal.GetTargetForm(EnumFrm.frmGoods));
+        }
+
+        [Fact]
+        public void DownloadedServerReportsThatShareATitleAreAllSaved()
+        {
+            // 服务器报表's 下载 with two ticked reports of one title
+            int server = (int)(DateTime.Now.Ticks % 100000000) + 100000000;
+            List<jxc_s_customerreportconfig_save> reports = new List<jxc_s_customerreportconfig_save>();
+            for (int i = 0; i < 2; i++)
+            {
+                reports.Add(new jxc_s_customerreportconfig_save { RepConfig = new jxc_s_customerreportconfig_bind { Title = code, TSql = "select 1", DranenixID = server + i, DranenixVersion = "1" } });
+            }
+            try
+            {
+                Assert.True(new UserDefinedService().SaveServerReport(reports)[code]);
+                Assert.Equal(2, Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from jxc_s_customerreportconfig where Title=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) })));
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_s_customerreportconfig where Title=?code", CommandType.Text, new[] { DBFactory.CreateParameter("?code", code) });
+            }
         }
     }
 }

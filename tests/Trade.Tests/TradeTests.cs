@@ -18,6 +18,7 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Common.UserDataCrl.Purchase;
 using Evsatra.Frm.TradeManage.BuyIn;
 using Evsatra.Frm.TradeManage.Chk;
+using Evsatra.Frm.TradeManage.Coupon;
 using Evsatra.Frm.TradeManage.Destroy;
 using Evsatra.Frm.TradeManage.DisDrug;
 using Evsatra.Frm.TradeManage.SpotCheckOut;
@@ -160,6 +161,61 @@ namespace Trade.Tests
             Assert.Single(new PurchaseService().GetPurListList(no));
         }
 
+        // 损溢管理 → 商品编辑 on an audited bill (frmLOGood, flag 2): the quantity box changed, then 删除 answered yes:
+        // the batch gets back the stored loss of 4, not the 6 typed in
+        [Fact]
+        public void DeletingAnAuditedLossLineReturnsItsStoredQuantity()
+        {
+            JXC_Trd_LOService service = new JXC_Trd_LOService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 10);
+            string no = NewCode("SY");
+            DateTime now = DateTime.Now;
+            JXC_Trd_LOMain main = new JXC_Trd_LOMain { LoNo = no, MakeTime = now, EnterTime = now, TotalAmt = 8m, MakerID = 1, MakerName = "admin", ChkState = true };
+            JXC_Trd_LOList line = new JXC_Trd_LOList { ID = NewCode("L"), LoNo = no, EnterTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo,
+                LoType = 0, Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, ChkState = true };
+            Assert.True(service.AddLOMain(main));
+            Assert.True(service.AddLOList(line));
+            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                .ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            try
+            {
+                using (frmLOGood editor = new frmLOGood { flag = 2, mainModel = main, listModel = line })
+                {
+                    editor.Show();
+                    ((NumericUpDown)typeof(frmLOGood).GetField("txtQuantity", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).Value = 6;
+                    yes.Start();
+                    typeof(frmLOGood).GetMethod("btnDelGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(0m, Scalar("select count(*) from JXC_Trd_LOList where LoNo=?c", no));
+                Assert.Equal(14m, BatchStock(good, batchNo));
+            }
+            finally
+            {
+                yes.Dispose();
+                Exec("delete from JXC_Trd_LOMain where LoNo=?c", no);
+                Exec("delete from jxc_trd_stkadjust where GoodCode=?c", good);
+            }
+        }
+
+        // 销售出库 (UcOutEdit) 提交: a saved draft loaded (a line of good A), a good B added through the search, then the
+        // stock check: every line's good is looked up, and A's 12 against its batch of 10 is reported short
+        [Fact]
+        public void SubmitChecksStockOfLoadedAndSearchedGoods()
+        {
+            string batchA = NewCode("B"), batchB = NewCode("B");
+            string goodA = NewGood(batchA, 10), goodB = NewGood(batchB, 10);
+            UcOutEdit screen = new UcOutEdit();
+            Action<string, object> set = (name, value) => typeof(UcOutEdit).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, value);
+            set("listServerOrders", new List<JXC_Trd_OutList> { new JXC_Trd_OutList { GoodCode = goodA, BatchNo = batchA, Quantity = 12 },
+                new JXC_Trd_OutList { GoodCode = goodB, BatchNo = batchB, Quantity = 1 }, null });
+            set("selectedGoodsInfos", new List<JXC_Good_BaseInfo> { new JXC_Good_BaseInfo { GoodCode = goodB, BatchNo = batchB, StkQty = 10 } });
+            var shortRows = (Dictionary<int, string>)typeof(UcOutEdit).GetMethod("ValidateCount", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null);
+            Assert.Equal(new[] { 0 }, shortRows.Keys.ToArray());
+            Assert.Equal("库存不足【当前库存10】", shortRows[0]);
+        }
+
         // 采购订单 导入订单 (UcPurchaseEditN): the header saved (保存), a two-line sheet saved as the order (SaveDraft) and
         // loaded back (GetDraftList), each line given its good as 选择商品 does (ConvertEntity, AddPurchaseList), checked as
         // 提交并审核 checks (ValidateDataResult) and audited: one header, whose lines keep the sheet's codes and their goods.
@@ -230,6 +286,45 @@ namespace Trade.Tests
             Assert.Equal(15m, GoodStock(good));
             Assert.True(service.GetBuyMainModel(no).ChkState);
             Assert.Equal(3m, Scalar("select NewPurcPrice from jxc_good_baseinfo where GoodCode=?c", good));
+        }
+
+        // A receipt line edited (frmBuyInGood, unaudited: UpdateBuyInModel) on a receipt whose remark holds a quote
+        // is saved, and the remark is read back as typed.
+        [Fact]
+        public void ReceiptWithAQuoteInItsRemarkIsSaved()
+        {
+            JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
+            string good = NewGood();
+            string no = NewCode("GJ");
+            DateTime now = DateTime.Now;
+            JXC_Trd_BuyMain main = new JXC_Trd_BuyMain { InStkNo = no, GoodArrTime = now, MakeTime = now, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Assert.True(service.AddBuyMain(main));
+            JXC_Trd_BuyList line = new JXC_Trd_BuyList { InStkNo = no, SupplierID = "S1", GoodCode = good, GoodName = "测试药品", BatchNo = NewCode("B"), Quantity = 4, QlfQty = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, GoodArrTime = now };
+            Assert.True(service.AddBuyInModel(main, line, new JXC_Trd_MonCode(), 2m));
+
+            main.Remark = "O'Neil 送货";
+            line.Quantity = line.QlfQty = 5;
+            line.TotalAmt = 10m;
+            Assert.True(service.UpdateBuyInModel(main, line, new JXC_Trd_MonCode(), true));
+            Assert.Equal("O'Neil 送货", service.GetBuyMainModel(no).Remark);
+        }
+
+        // A receipt made from a downloaded order (UcBuyInEdit.6: AddBuyInMainAndBuyInList) with no invoice or transport
+        // start time keeps both empty.
+        [Fact]
+        public void ReceiptWithoutInvoiceTimeKeepsItEmpty()
+        {
+            JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
+            string good = NewGood();
+            string no = NewCode("GJ");
+            DateTime now = DateTime.Now;
+            JXC_Trd_BuyMain main = new JXC_Trd_BuyMain { InStkNo = no, GoodArrTime = now, MakeTime = now, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商", TotalAmt = 8m };
+            JXC_Trd_BuyList line = new JXC_Trd_BuyList { ID = CommonUtil.CreateGUID(), InStkNo = no, GoodCode = good, GoodName = "测试药品", BatchNo = NewCode("B"), Quantity = 4, QlfQty = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, GoodArrTime = now };
+            Assert.True(service.AddBuyInMainAndBuyInList(main, new List<JXC_Trd_BuyList> { line }, null, null));
+
+            JXC_Trd_BuyMain saved = service.GetBuyMainModel(no);
+            Assert.Null(saved.KPTime);
+            Assert.Null(saved.TrsStaTime);
         }
 
         // A line saved onto an already audited receipt (UcBuyInEdit.btnSaveGood, ChkState): AdjAddBuyInModel puts it
@@ -509,6 +604,50 @@ namespace Trade.Tests
             Assert.Single(service.GetSaleGoodList("SaleNo='" + saleNo + "'", ""));
         }
 
+        // 调拨接收 (UcTransOutReceiveEdit, 入库 ticked): confirming a received transfer books the purchase bill and the
+        // audited goods receipt under the transfer's number beside the stock it raises.
+        [Fact]
+        public void ReceivedTransferBooksPurchaseAndReceipt()
+        {
+            var server = new Evsatra.Frm.Other.TransOut.jxc_trd_TransOut_Server();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 3);
+            string tranNo = NewCode("DB"), purNo = NewCode("CG"), inStkNo = NewCode("GJ");
+            DateTime now = DateTime.Now;
+            var line = new Evsatra.Busi.Entity.Model.jxc_trd_tranoutreceivelist { Id = NewCode("L"), TranNo = tranNo, GoodCode = good, GoodName = "测试药品", Unit = "盒", Quantity = 4, Price = 2m, TotalAmt = 8m, BatchNo = batchNo, BatchNoOld = batchNo, UsefulDate = "2028-01-01", MftDate = "2025-01-01" };
+            var main = new Evsatra.Busi.Entity.Model.jxc_trd_tranoutreceivemain { TranNo = tranNo, ReceiveAuditorId = "1", ReceiveAuditorName = "admin", PurNo = purNo };
+            var purMain = new JXC_Trd_PurchaseMain { PurNo = purNo, PurTime = now, ChkState = true, MakerID = 1, MakerName = "admin", PurManID = 1, PurManName = "admin", AuditorID = 1, AuditorName = "admin", State = true, TotalAmt = 8m };
+            var purLine = new JXC_Trd_PurchaseList { Id = NewCode("P"), PurNo = purNo, PurTime = now, GoodCode = good, GoodName = "测试药品", Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, ChkState = true, BatchNo = batchNo, BatchNoOld = batchNo, MftDate = "2025-01-01", UsefulDate = "2028-01-01", CreateTime = now };
+            var buyMain = new JXC_Trd_BuyMain { InStkNo = inStkNo, GoodArrTime = now, OrdNo = tranNo, TotalAmt = 8m, Payment = 8m, OperID = 1, OperName = "admin", ChkState = true, MakerID = 1, MakerName = "admin", MakeTime = now, AuditorID = 1, AuditorName = "admin", FirstChkTime = now, AdjSubmitTime = now, IsVisible = true };
+            var buyLine = new JXC_Trd_BuyList { InStkNo = inStkNo, GoodCode = good, BatchNo = batchNo, BatchNoOld = batchNo, Quantity = 4, Price = 2m };
+
+            Assert.True(server.TranOutReceiveAudit(main, new List<Evsatra.Busi.Entity.Model.jxc_trd_tranoutreceivelist> { line }, purMain, new List<JXC_Trd_PurchaseList> { purLine }, buyMain, new List<JXC_Trd_BuyList> { buyLine }));
+
+            Assert.Equal(7m, BatchStock(good, batchNo));
+            Assert.Equal(1m, Scalar("select count(*) from JXC_Trd_PurchaseList where PurNo=?c", purNo));
+            Assert.Equal(1m, Scalar("select ChkState from JXC_Trd_PurchaseMain where PurNo=?c", purNo));
+            Assert.Equal(1m, Scalar("select ChkState from JXC_Trd_BuyMain where OrdNo=?c", tranNo));
+        }
+
+        // 常用药单 (FrmGoodStoreEdit over UcGoodStoreEdit): a stored list opened for editing stays that list, so its
+        // lines show and later saves go to it.
+        [Fact]
+        public void AStoredGoodsListOpensAsItself()
+        {
+            new StyleSet(); // the main window sets the styles up before any screen opens
+            var service = new Evsatra.Frm.TradeManage.GoodStore.JXC_Good_StoreMainService();
+            string code = NewCode("YK");
+            Assert.True(service.AddGoodStoreMain(new JXC_Good_StoreMain { ID = Guid.NewGuid().ToString("N"), StoreCode = code, StoreName = "常用药", MakerID = 1, MakerName = "admin" }));
+            var screen = new Evsatra.Frm.TradeManage.GoodStore.UcGoodStoreEdit { Model = service.GetGoodStoreMainModel(code), Flag = 1, IsLoadUse = false };
+            using (var host = new Panel())
+            {
+                host.Controls.Add(screen);
+                screen.LoadEdit();
+            }
+            Assert.Equal(code, screen.Model.StoreCode);
+            service.Delete(code);
+        }
+
         // 销毁 (UcDestroyEdit, the spot-check register over the loss tables): the XH bill saved with a line, then
         // audited with the batch the screen builds: the destroyed quantity leaves the batch and the goods.
         [Fact]
@@ -533,6 +672,84 @@ namespace Trade.Tests
             Assert.Equal(4m, GoodStock(good));
             Assert.True(new JXC_Trd_DestroyService().GetLOMainModel(no).ChkState);
         }
+        // 调拨出库 (UcDisDrugEdit): a line added to an audited bill is booked as a sale line under the bill's sale.
+        [Fact]
+        public void ALineAddedToAnAuditedTransferIsBookedUnderItsSale()
+        {
+            JXC_Trd_DisDrugService service = new JXC_Trd_DisDrugService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 9);
+            string no = NewCode("CK");
+            DateTime now = DateTime.Now;
+            JXC_Trd_DisDrugMain main = new JXC_Trd_DisDrugMain { DisDrugNo = no, DisDrugTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", Payment = 8m };
+            Assert.True(service.AddDisDrugMain(main));
+            JXC_Trd_DisDrugList line = new JXC_Trd_DisDrugList { DisDrugNo = no, DisDrugTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m };
+            Assert.True(service.AddDisDrugModel(main, line, new JXC_Trd_MonCode()));
+            UcDisDrugEdit screen = new UcDisDrugEdit { Model = main };
+            string saleNo = NewCode("XS6");
+            Assert.True(service.Audit(main, screen.GetSaleMainModel(main, saleNo), screen.GetSaleModelList(new List<JXC_Trd_DisDrugList> { line }, saleNo),
+                new List<JXC_Good_Batch> { screen.GetBatchModel(line, 3) }, 1));
+
+            new StyleSet(); // the main window sets the styles up before any screen opens
+            using (Form host = new Form())
+            {
+                UcDisDrugEdit edit = new UcDisDrugEdit { Flag = 3, Model = service.GetDisDrugMainModel(no) };
+                host.Controls.Add(edit);
+                host.Show();
+                Assert.Null(Dialogs.Answering(edit.LoadEdit));
+                edit.BindGoodInfo(new TradeService().GetBaseInfoModel(good));
+                Func<string, object> field = name => typeof(UcDisDrugEdit).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+                ((ComboBox)field("cbBatchNo")).Text = batchNo;
+                ((NumericUpDown)field("txtQuantity")).Value = 2;
+                Assert.Null(Dialogs.Answering(() => typeof(UcDisDrugEdit).GetMethod("btnSaveGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty })));
+            }
+            Assert.Equal(2, service.GetSaleGoodList("SaleNo='" + saleNo + "'", "").Count);
+        }
+
+        // 调拨出库 → 商品明细 (frmDisDrugGood): a line of an audited bill, its quantity box changed from 4 to 6 and then
+        // deleted, gives its batch back the 4 the bill took.
+        [Fact]
+        public void DeletingAnEditedLineOfAnAuditedTransferReturnsItsQuantity()
+        {
+            JXC_Trd_DisDrugService service = new JXC_Trd_DisDrugService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 9);
+            string no = NewCode("CK");
+            DateTime now = DateTime.Now;
+            JXC_Trd_DisDrugMain main = new JXC_Trd_DisDrugMain { DisDrugNo = no, DisDrugTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", Payment = 8m };
+            Assert.True(service.AddDisDrugMain(main));
+            JXC_Trd_DisDrugList line = new JXC_Trd_DisDrugList { DisDrugNo = no, DisDrugTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m };
+            Assert.True(service.AddDisDrugModel(main, line, new JXC_Trd_MonCode()));
+            UcDisDrugEdit screen = new UcDisDrugEdit { Model = main };
+            string saleNo = NewCode("XS6");
+            Assert.True(service.Audit(main, screen.GetSaleMainModel(main, saleNo), screen.GetSaleModelList(new List<JXC_Trd_DisDrugList> { line }, saleNo),
+                new List<JXC_Good_Batch> { screen.GetBatchModel(line, 3) }, 1));
+            Assert.Equal(5m, BatchStock(good, batchNo));
+
+            using (frmDisDrugGood form = new frmDisDrugGood { flag = 2, mainModel = service.GetDisDrugMainModel(no), listModel = service.GetDisDrugList("DisDrugNo='" + no + "'", "")[0] })
+            {
+                form.Show();
+                ((NumericUpDown)typeof(frmDisDrugGood).GetField("txtQuantity", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Value = 6;
+                // the question 将删除商品…是否继续? answered 是
+                System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+                yes.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                        {
+                            f.DialogResult = DialogResult.Yes;
+                            return;
+                        }
+                    }
+                };
+                yes.Start();
+                typeof(frmDisDrugGood).GetMethod("btnDelGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                yes.Dispose();
+            }
+            Assert.Equal(9m, BatchStock(good, batchNo));
+        }
+
             // 供应商结算 (UcWaitPay, UcPayMain): a received line waits for payment under its supplier; paying 4 of its
         // 10 books the pay line and total and leaves 6 waiting.
         [Fact]
@@ -703,6 +920,35 @@ namespace Trade.Tests
             picker.Dispose();
             picked?.Dispose(); // closed but not disposed: left to the finalizer, its Dispose fails in GDI+ as the domain unloads
             return ((Control)field(screen, "txtPurNo")).Text;
+        }
+
+        // 积分兑券: the member's points change (a sale) while the exchange screen holds him; the exchange takes its
+        // points off the stored balance, and the coupon is his.
+        [Fact]
+        public void ACouponExchangeTakesItsPointsOffTheStoredBalance()
+        {
+            string no = NewCode("Q");
+            string card = NewCode("M");
+            Exec("insert into jxc_trd_couponmain(CouponNo,Amount,StartTime,EndTime,MaxCreateCount,IntegralExchangeValue,IntegralExchangeCount,PermitPersonType) values(?c,5,'2026-01-01',date_add(now(),interval 1 day),10,30,1,'JFDH')", no);
+            Exec("insert into jxc_b_member(Name,CardNo,CurrIntegral,TotalIntegral,State) values('测试会员',?c,100,100,1)", card);
+            try
+            {
+                int id = (int)Scalar("select ID from jxc_b_member where CardNo=?c", card);
+                JXC_B_Member member = new JXC_B_Member { ID = id, Name = "测试会员", CardNo = card, CurrIntegral = 100, TotalIntegral = 100 };
+                Exec("update jxc_b_member set CurrIntegral=CurrIntegral+20,TotalIntegral=TotalIntegral+20 where CardNo=?c", card);
+                jxc_trd_couponmain coupon = new CouponServer().GetCouponJFDH().Single(c => c.CouponNo == no);
+                Assert.True(new CouponServer().ExchangeCoupon(coupon, member, 1));
+                Assert.Equal(90m, Scalar("select CurrIntegral from jxc_b_member where CardNo=?c", card));
+                Assert.Equal(30m, Scalar("select UsedIntegral from jxc_b_member where CardNo=?c", card));
+                Assert.Equal(id, Scalar("select MemberId from jxc_trd_couponlist where CouponNo=?c", no));
+            }
+            finally
+            {
+                Exec("delete from jxc_trd_couponlist where CouponNo=?c", no);
+                Exec("delete from jxc_trd_couponmain where CouponNo=?c", no);
+                Exec("delete from memberpointrecord where JxcMemberId=(select ID from jxc_b_member where CardNo=?c)", card);
+                Exec("delete from jxc_b_member where CardNo=?c", card);
+            }
         }
     }
 

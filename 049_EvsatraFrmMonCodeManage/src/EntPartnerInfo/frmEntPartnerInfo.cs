@@ -149,9 +149,12 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
                     return;
                 }
 
-                int i = 1;
-                bgwDelCorpMonCode.RunWorkerAsync(i);
+                bgwDelCorpMonCode.RunWorkerAsync(model);
                 showProcessDelCorpMonCode();
+
+                // The list is requeried after the delete so the removed partner no longer
+                // appears.
+                btnBSearch_Click(null, null);
 
                 #endregion
 
@@ -270,11 +273,8 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
                 // This blocks until bgwDLCorpMonCode_RunWorkerCompleted sets the dialog's
                 // DialogResult, so totalRecords and list are already filled below.
                 showProcessDLCorpMonCode();
-                // Rebinding happens only when the platform reports at least one record.
-                if (totalRecords > 0)
-                {
-                    BindDgvEnt();
-                }
+                // The grid is rebound after every query, so an empty result clears the old rows.
+                BindDgvEnt();
             }
             catch (Exception ex)
             {
@@ -414,8 +414,10 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
         public void GetMyentPartnerList()
         {
             string filename = string.Empty;
-            string corpName = CommonUtil.InputText(txtBName.Text);
-            string gysSelfNumber = CommonUtil.InputText(txtBCode.Text);
+            string corpName = string.Empty;
+            string gysSelfNumber = string.Empty;
+            int pageIndex = 0;
+            int pageSize = 0;
             List<JXC_S_EntPartnerInfo> listall = new List<JXC_S_EntPartnerInfo>();
 
             string strErrorMsg = "";
@@ -425,8 +427,15 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
                 // A fresh list replaces the old one, so binding and export see only the page just
                 // fetched.
                 list = new List<JXC_S_EntPartnerInfo>();
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    corpName = CommonUtil.InputText(txtBName.Text);
+                    gysSelfNumber = CommonUtil.InputText(txtBCode.Text);
+                    pageIndex = pageMain.PageIndex;
+                    pageSize = pageMain.PageSize;
+                }));
                 // totalRecords comes back from the platform and drives the pager's record count.
-                listall = EntPartner.queryMyEntPartnerInfoList(pageMain.PageIndex, pageMain.PageSize, corpName, gysSelfNumber, out strErrorMsg, out totalRecords);
+                listall = EntPartner.queryMyEntPartnerInfoList(pageIndex, pageSize, corpName, gysSelfNumber, out strErrorMsg, out totalRecords);
                 if (listall.Count > 0)
                 {
                     foreach (var item in listall)
@@ -553,19 +562,13 @@ namespace Evsatra.Frm.MonCodeManage.EntPartnerInfo
         {
             try
             {
-                //选中列索引
-                int selectedRowIndex = this.dgvEntPartnerInfo.CurrentRow.Index;
-                //根据dgv的选中行获取集合数据源的行
-                JXC_S_EntPartnerInfo model = this.dgvEntPartnerInfo.GetModelByRowIndex<JXC_S_EntPartnerInfo>(selectedRowIndex);
+                //选中行的往来单位由界面线程传入
+                JXC_S_EntPartnerInfo model = e.Argument as JXC_S_EntPartnerInfo;
                 // A partner without a MonCodeID cannot be deleted on the platform.
                 if (model != null&&!string.IsNullOrEmpty(model.MonCodeID))
                 {
 
                    DeleteEntPartner(model.MonCodeID);
-
-                   // The list is requeried after the delete so the removed partner no longer
-                   // appears.
-                   btnBSearch_Click(null, null);
 
                 }
                 else

@@ -379,8 +379,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                             CommonUtil.ShowInformation("未检查到key设备，请检查是否正确安装key!");
                             return;
                         }
-                        int flag = 1;
-                        this.bgwUploadFailOne.RunWorkerAsync(flag);
+                        this.bgwUploadFailOne.RunWorkerAsync(this.dgvMonCodetList.GetModelByRow<JXC_Trs_uploadMonCode>(this.dgvMonCodetList.CurrentRow));
                         showProcessUploadFailOne();
                     }
                 }
@@ -402,7 +401,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
             try
             {
                 string error = string.Empty;
-                JXC_Trs_uploadMonCode model = this.dgvMonCodetList.GetModelByRow<JXC_Trs_uploadMonCode>(this.dgvMonCodetList.CurrentRow);
+                JXC_Trs_uploadMonCode model = e.Argument as JXC_Trs_uploadMonCode;
                 JXC_Trs_uploadMonCode modelupload = new JXC_Trs_uploadMonCode();
                 List<JXC_Trs_uploadMonCode> modeluploadlist = new List<JXC_Trs_uploadMonCode>();
                 //获取路径信息  
@@ -441,6 +440,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                 {
                     e.Result = errorupload;
                 }
+                return;
             }
             //处理状态为0、1时，添加到集合中，用于修改数据表记录
             if (modelupload != null)
@@ -462,7 +462,7 @@ namespace Evsatra.Frm.MonCodeManage.MonCodeReport
                     {
                         System.IO.FileInfo file = fileList[j];
                         //后缀为.xml的文件备份，删除之前上传的
-                        if (file.Name.ToString().Substring(file.Name.Length - 4).Equals(".xml"))
+                        if (file.Name.ToString().Substring(file.Name.Length - 4).Equals(".xml") && modeluploadlist.Exists(m => m.RptFileName == file.Name))
                         {
                             // Copying with overwrite and then deleting acts as a move that
                             // replaces any older backup of the same name. The copy must finish

@@ -303,10 +303,10 @@ namespace Evsatra.Frm.TradeManage.DisDrug
         {
             try
             {
-                // Index 1 is the retail unit with the retail purchase price, index 0 the base unit
-                // with the purchase price; any other index clears the batch list and sets the
-                // price to 0.
-                if (cbUnit.SelectedIndex == 1)
+                // The unit of Value "1" is the retail unit with the retail purchase price, any other
+                // at index 0 the base unit with the purchase price; no unit clears the batch list
+                // and sets the price to 0.
+                if (cbUnit.SelectedItem is ComboBoxItem && "1".Equals(((ComboBoxItem)cbUnit.SelectedItem).Value))
                 {
                     if (baseInfoModel != null)
                     {
@@ -361,8 +361,11 @@ namespace Evsatra.Frm.TradeManage.DisDrug
             this.cbBatchNo.DataSource = datasource;
             this.cbBatchNo.DisplayMember = "Text";
             this.cbBatchNo.ValueMember = "Value";
-            // Setting SelectedIndex to 0 throws if the list is empty.
-            this.cbBatchNo.SelectedIndex = 0;
+            // The first batch is selected only when the list has any entries.
+            if (datasource != null && datasource.Count > 0)
+            {
+                this.cbBatchNo.SelectedIndex = 0;
+            }
 
         }
 
