@@ -64,7 +64,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                     {
                         // The SPID is passed already wrapped in single quotes, as a literal for an
                         // IN-style list.
-                        var dt = telService.get_spkfk(txtSupplier.Text, "'" + item.SPID + "'");
+                        var dt = telService.get_spkfk(txtSupplier.Text, "'" + EscapeSqlValue(item.SPID) + "'");
                         if (dt != null)
                         {
                             if (dt.Rows.Count > 0)
