@@ -126,7 +126,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             if (!(PurchaseMainModel?.PurManID > 0))
             {
                 mod.PurManID = Convert.ToInt32(this.cbPurManName.SelectedValue);
-                mod.PurManName = Global.GetInstance().UserInfo.LoginName;
+                mod.PurManName = this.cbPurManName.Text;
             }
 
             // The auditor is always set to the current user on every save.
