@@ -161,6 +161,33 @@ namespace Trade.Tests
             Assert.Single(new PurchaseService().GetPurListList(no));
         }
 
+        // Excel 订单导入 (frmImportBillListNew): the column match that 匹配完成 saved for a supplier preselects, when the
+        // form opens again with a sheet, the system field beside its sheet column
+        [Fact]
+        public void SavedColumnMatchIsPreselectedForItsSheetColumn()
+        {
+            string supplier = NewCode("S");
+            try
+            {
+                Assert.True(new JXC_Trd_PurchaseService().UpdateMatchNewPurExcel(new Dictionary<string, string> { { "商品编码", "货号" } }, supplier));
+                using (frmImportBillListNew form = new frmImportBillListNew { SupplierName = supplier })
+                {
+                    Func<string, MethodInfo> method = name => typeof(frmImportBillListNew).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                    method("frmImportBillListNew_Load").Invoke(form, new object[] { null, EventArgs.Empty });
+                    DataTable sheet = new DataTable();
+                    sheet.Columns.Add("货号");
+                    sheet.Rows.Add("A001");
+                    method("CreateDataTable").Invoke(form, new object[] { sheet, new List<string> { "货号" } });
+                    DataGridView grid = (DataGridView)typeof(frmImportBillListNew).GetField("dataGridViewMatch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.Equal("商品编码", ((DataTable)grid.DataSource).Rows[0]["SystemColumn"]);
+                }
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_trd_akeytreasury where SupplierName=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, supplier) });
+            }
+        }
+
         // 损溢管理 → 商品编辑 on an audited bill (frmLOGood, flag 2): the quantity box changed, then 删除 answered yes:
         // the batch gets back the stored loss of 4, not the 6 typed in
         [Fact]

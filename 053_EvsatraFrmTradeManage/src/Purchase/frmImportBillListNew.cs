@@ -16,6 +16,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         public frmImportBillListNew()
         {
             InitializeComponent();
+            strAllDataColumn = new List<string>(strDataColumn);
         }
 
         public string SupplierName { get; set; }
@@ -25,6 +26,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         private DataTable dtExcelOrdersData = null;
         private Dictionary<string, string> dicSheetSystemColumnsMatch = null;
         List<string> strDataColumn = new List<string> { "单号", "订单日期", "商品编码", "商品名称", "规格", "单位", "生产厂商", "批号", "生产日期", "有效期", "数量", "单价", "金额", "批准文号" };
+        readonly List<string> strAllDataColumn;
         string[] strGridColumn = { "SheetColumn", "SheetData", "SystemColumn", "SystemData" };
 
         List<GridViewOrders> listOrders = null;
@@ -67,11 +69,12 @@ namespace Evsatra.Frm.TradeManage.Purchase
                     dr["SheetColumn"] = item;
                     // The first data row is shown as the sample value for each sheet column.
                     dr["SheetData"] = excelData.Rows[0][item].ToString();
-                    // Here the dictionary is looked up by sheet column name to preselect the
+                    // Here the dictionary values are searched by sheet column name to preselect the
                     // stored system field for that column.
-                    if (dicSheetSystemColumnsMatch != null && dicSheetSystemColumnsMatch.ContainsKey(item))
+                    string systemItem = dicSheetSystemColumnsMatch == null ? null : dicSheetSystemColumnsMatch.FirstOrDefault(p => p.Value == item).Key;
+                    if (systemItem != null)
                     {
-                        dr["SystemColumn"] = dicSheetSystemColumnsMatch[item];
+                        dr["SystemColumn"] = systemItem;
                         dr["SystemData"] = excelData.Rows[0][item].ToString();
                     }
                     else
@@ -84,6 +87,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 }
                 // The placeholder is appended after the fourteen system fields so it is always the
                 // last drop-down entry.
+                strDataColumn = new List<string>(strAllDataColumn);
                 strDataColumn.Add("请选择");
                 SystemColumn.DataSource = strDataColumn;
                 dataGridViewMatch.DataSource = dtMatch;
@@ -129,15 +133,14 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 ShowTime(1);
                 System.Threading.Thread thread1 = new System.Threading.Thread(() =>
                 {
-                    // Turns off the cross-thread check so this worker thread can set text boxes
-                    // and the progress bar directly.
+                    // Turns off the cross-thread check for controls.
                     Control.CheckForIllegalCrossThreadCalls = false;//允许跨线程访问控件
                     ShowTime(2);
-                    txtFilePath.Text = theDialog.FileName;
+                    this.Invoke(new Action(() => { txtFilePath.Text = theDialog.FileName; }));
 
                     // The Excel read runs on the worker thread so the dialog stays responsive
                     // while the file loads.
-                    dtExcelOrdersData = ExcelControl.ExcelToDataTable(txtFilePath.Text);
+                    dtExcelOrdersData = ExcelControl.ExcelToDataTable(theDialog.FileName);
                     List<string> excelColumns = ExcelControl.getExcelField(dtExcelOrdersData);
                     // The mapping grid is built on the UI thread, and this waits for it before the
                     // progress bar finishes.
@@ -183,20 +186,23 @@ namespace Evsatra.Frm.TradeManage.Purchase
                     }));
                     break;
                 case 2:
-                    probarImportIn.Value = 45; lblProbarValue.Text = "45%";
+                    this.Invoke(new Action(() => { probarImportIn.Value = 45; lblProbarValue.Text = "45%"; }));
                     System.Threading.Thread.Sleep(800);
-                    lblProbarValue.BackColor = Color.FromArgb(13, 179, 43);
-                    probarImportIn.Value = 80; lblProbarValue.Text = "80%";
+                    this.Invoke(new Action(() =>
+                    {
+                        lblProbarValue.BackColor = Color.FromArgb(13, 179, 43);
+                        probarImportIn.Value = 80; lblProbarValue.Text = "80%";
+                    }));
                     System.Threading.Thread.Sleep(800);
                     break;
                 case 3:
-                    probarImportIn.Value = 100; lblProbarValue.Text = "100%";
+                    this.Invoke(new Action(() => { probarImportIn.Value = 100; lblProbarValue.Text = "100%"; }));
                     System.Threading.Thread.Sleep(300);
-                    probarImportIn.Visible = false;
-                    lblProbarValue.Text = "";
-                    lblProbarValue.BackColor = Color.FromArgb(230, 230, 230);
                     this.Invoke(new Action(() =>
                     {
+                        probarImportIn.Visible = false;
+                        lblProbarValue.Text = "";
+                        lblProbarValue.BackColor = Color.FromArgb(230, 230, 230);
                         lblImportStatus.BorderStyle = BorderStyle.FixedSingle; lblImportStatus.BackColor = Color.White;
                         lblImportStatus.Text = "导入成功";
                     }));
