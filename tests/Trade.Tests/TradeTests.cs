@@ -188,6 +188,18 @@ namespace Trade.Tests
             }
         }
 
+        // 采购入库 → 选择采购单 (frmSelectPurList): a line whose order came without dates (empty text) is taken on
+        // confirming, with no dates
+        [Fact]
+        public void ConfirmedLineWithoutDatesIsTaken()
+        {
+            using (Evsatra.Frm.TradeManage.Purchase.frmSelectPurList form = new Evsatra.Frm.TradeManage.Purchase.frmSelectPurList())
+            {
+                form.SetValueToListModelList(new List<JXC_Trd_BuyList> { new JXC_Trd_BuyList { GoodCode = NewGood(), Unit = "盒", Quantity = 2, MftDateEx = "", UsefulDateEx = "" } });
+                Assert.Equal(DateTime.MinValue, form.ListModelList[0].UsefulDate);
+            }
+        }
+
         // 损溢管理 → 商品编辑 on an audited bill (frmLOGood, flag 2): the quantity box changed, then 删除 answered yes:
         // the batch gets back the stored loss of 4, not the 6 typed in
         [Fact]

@@ -1119,8 +1119,8 @@ namespace Evsatra.Common.UserDataCrl.Purchase
                 model.ConvertRate = goodModel.ConvertRate;
                 model.RetailRate = goodModel.RetailRate;
                 model.DoesType = goodModel.DoesType;
-                model.MftDate = Convert.ToDateTime(model.MftDateEx).Date;
-                model.UsefulDate = Convert.ToDateTime(model.UsefulDateEx).Date;
+                model.MftDate = string.IsNullOrEmpty(model.MftDateEx) ? DateTime.MinValue : Convert.ToDateTime(model.MftDateEx).Date;
+                model.UsefulDate = string.IsNullOrEmpty(model.UsefulDateEx) ? DateTime.MinValue : Convert.ToDateTime(model.UsefulDateEx).Date;
                 // Type-5 goods without a batch get "--" so the batch is never empty for them.
                 if (string.IsNullOrEmpty(model.BatchNo) && service.GetGoodTypeByGoodCode(model.GoodCode) == 5)
                 {

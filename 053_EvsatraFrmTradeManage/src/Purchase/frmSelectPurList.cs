@@ -1029,7 +1029,8 @@ namespace Evsatra.Frm.TradeManage.Purchase
             //鼠标在dgvBuyInList中
             if (keyData == Keys.Return)
             {
-                if (dgvBuyInList.Columns[dgvBuyInList.CurrentCell.ColumnIndex].DataPropertyName == "UsefulDateEx"
+                if (dgvBuyInList.CurrentCell != null
+                    && dgvBuyInList.Columns[dgvBuyInList.CurrentCell.ColumnIndex].DataPropertyName == "UsefulDateEx"
                     && dgvBuyInList.CurrentCell.RowIndex!=dgvBuyInList.RowCount-1)
                 {
                     dgvBuyInList.CurrentCell = dgvBuyInList.Rows[dgvBuyInList.CurrentCell.RowIndex + 1].Cells["BatchNo"];
@@ -1193,10 +1194,10 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 detailModel.RetailRate = bModel.RetailRate;
                 detailModel.DoesType = bModel.DoesType;
                 detailModel.SalePrice = bModel.SalePrice;
-                // An empty date string becomes DateTime.MinValue through Convert.ToDateTime(null).
+                // An empty date string becomes DateTime.MinValue.
                 // Type 5 goods may save that.
-                detailModel.MftDate = Convert.ToDateTime(detailModel.MftDateEx).Date;
-                detailModel.UsefulDate = Convert.ToDateTime(detailModel.UsefulDateEx).Date;
+                detailModel.MftDate = string.IsNullOrEmpty(detailModel.MftDateEx) ? DateTime.MinValue : Convert.ToDateTime(detailModel.MftDateEx).Date;
+                detailModel.UsefulDate = string.IsNullOrEmpty(detailModel.UsefulDateEx) ? DateTime.MinValue : Convert.ToDateTime(detailModel.UsefulDateEx).Date;
 
                 // Lines of goods type 5 may have no batch number. They get "--" so the saved entry
                 // carries a non-empty batch. ValidateList likewise skips the batch, quantity and
