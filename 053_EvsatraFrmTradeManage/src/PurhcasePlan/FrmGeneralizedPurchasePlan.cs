@@ -262,9 +262,9 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
                  }));
              }).BeginInvoke(new AsyncCallback((asy) =>
              {
-                 // Runs when the pool work ends, which can be before the queued UI update has
-                 // drawn the goods.
-                 form.Close();
+                 // Runs when the pool work ends; the close is queued to the UI thread after the
+                 // goods update.
+                 this.BeginInvoke(new MethodInvoker(() => form.Close()));
              }), null);
         }
 
