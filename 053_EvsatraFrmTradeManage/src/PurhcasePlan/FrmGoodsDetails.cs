@@ -33,7 +33,16 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
             // uninitialised.
             new Action(() =>
             {
-                QualityControlResultModel<GoodsDetails> reslut = PlaceOrderServer.GetGoodsDetailInfo(goodCode);
+                QualityControlResultModel<GoodsDetails> reslut;
+                try
+                {
+                    reslut = PlaceOrderServer.GetGoodsDetailInfo(goodCode);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "警告");
+                    return;
+                }
 
                 if (reslut == null)
                 {
