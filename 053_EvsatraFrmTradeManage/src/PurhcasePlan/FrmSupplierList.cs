@@ -54,7 +54,12 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
                 return;
             }
             //主界面图片   20131218 
+            Image oldSearchImage = this.picSearch.Image;
             this.picSearch.Image = System.IO.File.Exists(SkinClass.Instance.CurrentDetial.UcSelectConditionSearch) ? System.Drawing.Image.FromFile(SkinClass.Instance.CurrentDetial.UcSelectConditionSearch) : Resources.SelectConditionSearch;
+            if (oldSearchImage != null && oldSearchImage != Resources.SelectConditionSearch)
+            {
+                oldSearchImage.Dispose();
+            }
 
             // A new background is built on each call. It has two quarter arcs at the left end of
             // rtxInput and lines along its edges, so the borderless box looks framed. The
@@ -68,7 +73,14 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
             g1.DrawLine(p1, rtxInput.Location.X - 10, rtxInput.Location.Y + 4, rtxInput.Location.X - 10, rtxInput.Location.Y + rtxInput.Height - 4);
             g1.DrawLine(p1, rtxInput.Location.X - 5, rtxInput.Location.Y - 1, rtxInput.Location.X + rtxInput.Width, rtxInput.Location.Y - 1);
             g1.DrawLine(p1, rtxInput.Location.X - 5, rtxInput.Location.Y + rtxInput.Height + 1, rtxInput.Location.X + rtxInput.Width, rtxInput.Location.Y + rtxInput.Height + 1);
+            p1.Dispose();
+            g1.Dispose();
+            Image oldBackPic = pnlTop.BackgroundImage;
             pnlTop.BackgroundImage = backPic;
+            if (oldBackPic != null)
+            {
+                oldBackPic.Dispose();
+            }
         }
 
         private void FrmSupplierList_Load(object sender, EventArgs e)
