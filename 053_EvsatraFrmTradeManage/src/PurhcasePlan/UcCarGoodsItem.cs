@@ -365,6 +365,10 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
 		{
 			Image image = goodsImage ?? (File.Exists(SkinClass.Instance.CurrentDetial.UcGoodItem_mytp) ? Image.FromFile(SkinClass.Instance.CurrentDetial.UcGoodItem_mytp) : Resources.NoPicture);
 			graphics.DrawImage(image, goodsImageRectangle);
+			if (image != goodsImage && image != Resources.NoPicture)
+			{
+				image.Dispose();
+			}
 			if (imagePromotion != null)
 			{
 				graphics.DrawImage(imagePromotion, goodsImageRectangle.X, goodsImageRectangle.Y, 45, 45);
@@ -421,8 +425,16 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
 		{
 			Image image = File.Exists(SkinClass.Instance.CurrentDetial.UcCarGoodsItemReduceButton) ? Image.FromFile(SkinClass.Instance.CurrentDetial.UcCarGoodsItemReduceButton) : Resources.CarCountReduce;
 			graphics.DrawImage(image, reduceRectangle);
+			if (image != Resources.CarCountReduce)
+			{
+				image.Dispose();
+			}
 			Image image2 = File.Exists(SkinClass.Instance.CurrentDetial.UcCarGoodsItemPlusButton) ? Image.FromFile(SkinClass.Instance.CurrentDetial.UcCarGoodsItemPlusButton) : Resources.CarCountAdd;
 			graphics.DrawImage(image2, plusRectangle);
+			if (image2 != Resources.CarCountAdd)
+			{
+				image2.Dispose();
+			}
 		}
 
 		private void DrawButtonPic(Graphics graphics)
@@ -430,12 +442,20 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
 			string filePath = IsBuy ? SkinClass.Instance.CurrentDetial.UcCarGoodsItemParticipation : SkinClass.Instance.CurrentDetial.UcCarGoodsItemCancel;
 			Image image = File.Exists(filePath) ? Image.FromFile(filePath) : (IsBuy ? Resources.CarParticipation : Resources.CarCancel);
 			graphics.DrawImage(image, buttonRectangle);
+			if (image != Resources.CarParticipation && image != Resources.CarCancel)
+			{
+				image.Dispose();
+			}
 		}
 
 		private void DrawDeleteImage(Graphics graphics)
 		{
 			Image image = File.Exists(SkinClass.Instance.CurrentDetial.UcCarGoodsItemDeleteButton) ? Image.FromFile(SkinClass.Instance.CurrentDetial.UcCarGoodsItemDeleteButton) : Resources.CarDelete;
 			graphics.DrawImage(image, deleteRectangle);
+			if (image != Resources.CarDelete)
+			{
+				image.Dispose();
+			}
 		}
 
 		private void DrawSelectGoodCode(Graphics graphics)
@@ -486,7 +506,10 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
 				WebResponse response = webRequest.GetResponse();
 				using (Stream stream = response.GetResponseStream())
 				{
-					goodsImage = Image.FromStream(stream);
+					using (Image image = Image.FromStream(stream))
+					{
+						goodsImage = new Bitmap(image);
+					}
 				}
 				MethodInvoker method = delegate
 				{
