@@ -298,6 +298,25 @@ namespace Trade.Tests
             Assert.Equal(codes.Select(c => "SP" + c + " " + c).OrderBy(c => c), service.GetPurchaseList(no).Select(l => l.GoodCodePick + " " + l.GoodCode).OrderBy(c => c));
         }
 
+        // 采购计划 (PurhcasePlan.UcGoodItem) in inventory purchase: a goods card whose middle pack (中包装) starts with no
+        // number loads, ordering the single-unit default of 10.
+        [Fact]
+        public void GoodsCardWithoutPackCountLoads()
+        {
+            EvsaTra.Base.Busi.Api.PurchasePlan.EPlaceOrderType placeType = EvsaTra.Base.Busi.Api.PurchasePlan.PlaceOrderServer.PlaceType;
+            EvsaTra.Base.Busi.Api.PurchasePlan.PlaceOrderServer.PlaceType = EvsaTra.Base.Busi.Api.PurchasePlan.EPlaceOrderType.InventoryPurchase;
+            try
+            {
+                var card = new Evsatra.Frm.TradeManage.PurhcasePlan.UcGoodItem { GoodInfo = new EvsaTra.Base.Busi.Api.Order.GoodsCartInfo { Special = 1, zbz = "盒", kcshl = 100 } };
+                typeof(Evsatra.Frm.TradeManage.PurhcasePlan.UcGoodItem).GetMethod("LoadInitial", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, null);
+                Assert.Equal(10m, card.Count);
+            }
+            finally
+            {
+                EvsaTra.Base.Busi.Api.PurchasePlan.PlaceOrderServer.PlaceType = placeType;
+            }
+        }
+
         // 收货验收 (UcBuyInEdit): the receipt saved, a line added (AddBuyInModel), then audited with the batch the
         // screen builds for it: the new batch and the goods' stock rise by the qualified quantity.
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
@@ -108,13 +109,18 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
                 {
                     return result;
                 }
+                Match match;
                 if (GoodInfo.Special.ToString() == "1")
                 {
-                    result = int.Parse(Regex.Match(this.GoodInfo.zbz, "^\\d+").Value);
+                    match = Regex.Match(this.GoodInfo.zbz, "^\\d+");
                 }
                 else
                 {
-                    result = int.Parse(Regex.Match(this.GoodInfo.DBZ, "^\\d+").Value);
+                    match = Regex.Match(this.GoodInfo.DBZ, "^\\d+");
+                }
+                if (match.Success)
+                {
+                    result = int.Parse(match.Value);
                 }
             }
             return result;
@@ -182,8 +188,9 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
                 WebRequest webRequest = WebRequest.Create(this.GoodInfo.ImgUrl);
                 WebResponse webResponse = webRequest.GetResponse();
                 using (Stream stream = webResponse.GetResponseStream())
+                using (Image downloaded = Image.FromStream(stream))
                 {
-                    GoodsImg = Image.FromStream(stream);
+                    GoodsImg = new Bitmap(downloaded);
                 }
                 this.BeginInvoke(new MethodInvoker(() =>
                 {
@@ -318,7 +325,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
             {
                 GoodsImgClick(this, arg);
             }
-            if (!string.IsNullOrWhiteSpace(this.GoodInfo.GoodCode))
+            if (!string.IsNullOrWhiteSpace(this.GoodInfo.GoodCode) && !bgwLoadLocalStock.IsBusy)
             {
                 bgwLoadLocalStock.RunWorkerAsync();
             }
@@ -395,7 +402,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
 
         private void DrawGoodImg(Graphics graphics)
         {
-            graphics.DrawImage(this.GoodsImg ?? (File.Exists(SkinClass.Instance.CurrentDetial.UcGoodItem_mytp) ? Image.FromFile(SkinClass.Instance.CurrentDetial.UcGoodItem_mytp) : Evsatra.Frm.TradeManage.Properties.Resources.NoPicture), this.goodImgRectangle);
+            graphics.DrawImage(this.GoodsImg ?? GetSkinImage(SkinClass.Instance.CurrentDetial.UcGoodItem_mytp) ?? Evsatra.Frm.TradeManage.Properties.Resources.NoPicture, this.goodImgRectangle);
             if (imagePromotion == null) return;
             else
             {
@@ -452,17 +459,35 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
         }
         private void DrawCountPic(Graphics graphics)
         {
-            Image reduceImg = File.Exists(SkinClass.Instance.CurrentDetial.UcCarGoodsItemReduceButton) ? Image.FromFile(SkinClass.Instance.CurrentDetial.UcCarGoodsItemReduceButton) : Evsatra.Frm.TradeManage.Properties.Resources.CarCountReduce;
+            Image reduceImg = GetSkinImage(SkinClass.Instance.CurrentDetial.UcCarGoodsItemReduceButton) ?? Evsatra.Frm.TradeManage.Properties.Resources.CarCountReduce;
             graphics.DrawImage(reduceImg, this.reduceRectangle);
-            Image addImg = File.Exists(SkinClass.Instance.CurrentDetial.UcCarGoodsItemPlusButton) ? Image.FromFile(SkinClass.Instance.CurrentDetial.UcCarGoodsItemPlusButton) : Evsatra.Frm.TradeManage.Properties.Resources.CarCountAdd;
+            Image addImg = GetSkinImage(SkinClass.Instance.CurrentDetial.UcCarGoodsItemPlusButton) ?? Evsatra.Frm.TradeManage.Properties.Resources.CarCountAdd;
             graphics.DrawImage(addImg, this.addRectangle);
         }
 
         private void DrawCartPic(Graphics graphics)
         {
             string path = IsSelect ? SkinClass.Instance.CurrentDetial.UcGoodItem_ychgwc : this.GoodInfo.kcshl > 0 ? SkinClass.Instance.CurrentDetial.UcGoodItem_jrgwc : SkinClass.Instance.CurrentDetial.UcGoodItem_myshp;
-            Image cartImg = File.Exists(path) ? Image.FromFile(path) : this.IsSelect ? Evsatra.Frm.TradeManage.Properties.Resources.CartCancel : this.GoodInfo.kcshl > decimal.Zero ? Evsatra.Frm.TradeManage.Properties.Resources.CartAdd : Evsatra.Frm.TradeManage.Properties.Resources.CartAddNoStock;
+            Image cartImg = GetSkinImage(path) ?? (this.IsSelect ? Evsatra.Frm.TradeManage.Properties.Resources.CartCancel : this.GoodInfo.kcshl > decimal.Zero ? Evsatra.Frm.TradeManage.Properties.Resources.CartAdd : Evsatra.Frm.TradeManage.Properties.Resources.CartAddNoStock);
             graphics.DrawImage(cartImg, this.cartRectangle);
+        }
+
+        private readonly Dictionary<string, Image> skinImages = new Dictionary<string, Image>();
+
+        private Image GetSkinImage(string path)
+        {
+            if (!File.Exists(path))
+                return null;
+            Image img;
+            if (!skinImages.TryGetValue(path, out img))
+            {
+                using (Image fileImg = Image.FromFile(path))
+                {
+                    img = new Bitmap(fileImg);
+                }
+                skinImages[path] = img;
+            }
+            return img;
         }
 
         private void DrawRegister(Graphics graphics)
