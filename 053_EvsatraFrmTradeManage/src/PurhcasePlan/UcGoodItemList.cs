@@ -89,7 +89,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
             var uc = new UcGoodItem()
             {
                 GoodInfo = goodBaseInfo,
-                Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom)
+                Anchor = ((AnchorStyles.Top
                              | AnchorStyles.Left)
                              | AnchorStyles.Right),
                 Width = ItemWidth
