@@ -103,25 +103,27 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
             var count = (Width - 80) / width;
             foreach (var item in typeof(T).GetProperties())
             {
+                if (item.GetIndexParameters().Length > 0)
+                    continue;
                 // A null property value will throw on ToString, so every property of the source
                 // type must be non-null.
-                var obj = item.GetValue(t, null);
+                var obj = t is string ? (object)t : item.GetValue(t, null);
                 var text = obj.ToString();
                 var length = text.Length;
                 var count1 = 0;
+                var lineCount = count;
                 // After the first line, count1 becomes 1, so later lines are indented by 4
-                // character heights and count is lowered by 4 each loop. count is not restored
-                // between properties.
-                while (length > count + 1)
+                // character heights and hold 4 fewer characters than count.
+                while (length > lineCount + 1)
                 { 
-                    var content = text.Substring(0, count);
+                    var content = text.Substring(0, lineCount);
                     g.DrawString(content, font, brush, 40 + (count1 * 4 * height), top);
                     count1 = 1;
                     //移除
-                    text = text.Remove(0, count);
+                    text = text.Remove(0, lineCount);
                     length = text.Length;
                     top += 5 + height;
-                    count -= count1 * 4;
+                    lineCount = Math.Max(1, count - count1 * 4);
                 }
                 g.DrawString(text, font, brush, 40 + (count1 * 4 * height), top);
                 top += 5 + height;
