@@ -89,7 +89,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
                     // location only fixes a starting order of 5 pixels spacing per item.
                     item.Location = new Point(0, (5 + item.Height) * (count++));
                     return item;
-                }).Select(m => { m.GoodsImgClick += (sender, e) => { FrmGoodsDetails frmGoodsDetails = new FrmGoodsDetails(((GoodBaseInfo)((UcGoodItem)sender).GoodInfo).GoodCode); frmGoodsDetails.ShowDialog(); }; return m; }).ToArray());
+                }).Select(m => { m.GoodsImgClick += (sender, e) => { FrmGoodsDetails frmGoodsDetails = new FrmGoodsDetails(((GoodBaseInfo)((UcGoodItem)sender).GoodInfo).GoodCode); frmGoodsDetails.ShowDialog(); }; return m; }).Reverse().ToArray());
             }
             // Height assumes 120 pixels per item, so the tab page's AutoScroll can reach every
             // item; an empty list collapses the panel to zero.
