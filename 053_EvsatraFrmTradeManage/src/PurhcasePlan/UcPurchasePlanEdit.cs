@@ -195,8 +195,8 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
                 this.nudPriceSale.Value = model.SalePrice;
 
                 // Average daily sales is the summed quantity divided by a fixed 15, counting only
-                // sales at least 15 days old; 45 units gives 3. A null result is shown as 0.
-                object oQty = DBHelper.ExecuteScalar("select sum(Quantity)/15 as Quantity from jxc_trd_salelist where datediff(now(),TrdTime)>=15 and goodcode='" + EscapeSql(model.GoodCode) + "' GROUP BY goodcode ;");
+                // sales from the last 15 days; 45 units gives 3. A null result is shown as 0.
+                object oQty = DBHelper.ExecuteScalar("select sum(Quantity)/15 as Quantity from jxc_trd_salelist where datediff(now(),TrdTime)<15 and goodcode='" + EscapeSql(model.GoodCode) + "' GROUP BY goodcode ;");
                 this.nudQuantityOneDaySale.Value = Convert.ToDecimal(oQty ?? "0");//日均销量
             }
             catch (Exception ex)
