@@ -269,20 +269,22 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
                 : SkinClass.Instance.CurrentDetial.UcPlaceOrderMuditiSelect;
             // A skin file that exists on disk takes precedence; otherwise the built-in resource
             // for the same state is drawn.
-            Image img = File.Exists(skinFile)
-                ? Image.FromFile(skinFile)
-                : IsMulitiSelect
+            using (Image img = File.Exists(skinFile) ? Image.FromFile(skinFile) : null)
+            {
+                graphics.DrawImage(img ?? (IsMulitiSelect
                     ? Resources.PlaceOrderMuditiSelected
-                    : Resources.PlaceOrderMuditiSelect;
-            graphics.DrawImage(img, mulitiSelectRec);
+                    : Resources.PlaceOrderMuditiSelect), mulitiSelectRec);
+            }
         }
 
         private void DrawReset(Graphics graphics)
         {
-            Image img = File.Exists(SkinClass.Instance.CurrentDetial.UcPlaceOrderReset)
+            using (Image img = File.Exists(SkinClass.Instance.CurrentDetial.UcPlaceOrderReset)
                 ? Image.FromFile(SkinClass.Instance.CurrentDetial.UcPlaceOrderReset)
-                : Resources.PlaceOrderReset;
-            graphics.DrawImage(img, resetSelectRec);
+                : null)
+            {
+                graphics.DrawImage(img ?? Resources.PlaceOrderReset, resetSelectRec);
+            }
         }
 
         /// <summary>
@@ -525,7 +527,10 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
             foreach (var item in ListCondition.Where(d => this.IsMulitiSelect || this.IsShowAll || d.IsSelect))
             {
                 //绘制背景
-                graphcisTemp.FillRectangle(new SolidBrush(BackColor), item.Rec);
+                using (SolidBrush backBrush = new SolidBrush(BackColor))
+                {
+                    graphcisTemp.FillRectangle(backBrush, item.Rec);
+                }
                 //绘制文本
                 graphcisTemp.DrawString(item.SelectCondition.Name, ChildFont, childBrush, new PointF(item.Rec.Left + listConditionRecPadding.Left, item.Rec.Top + listConditionRecPadding.Top));
             }
@@ -534,14 +539,23 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
             var unSelectedRecArray = ListCondition.Where(a => !a.IsSelect).Select(a => a.Rec).ToArray();
             if (unSelectedRecArray.Length > 0)
             {
-                graphcisTemp.DrawRectangles(new Pen(BackColor, 1), unSelectedRecArray);
+                using (Pen backPen = new Pen(BackColor, 1))
+                {
+                    graphcisTemp.DrawRectangles(backPen, unSelectedRecArray);
+                }
             }
             var borderRectArray = ListCondition.Where(a => a.IsSelect).Select(a => a.Rec).ToArray();
             if (borderRectArray.Length > 0)
             {
-                graphcisTemp.DrawRectangles(new Pen(listConditionSelectedBorderColor, 1), borderRectArray);
+                using (Pen selectedPen = new Pen(listConditionSelectedBorderColor, 1))
+                {
+                    graphcisTemp.DrawRectangles(selectedPen, borderRectArray);
+                }
             }
+            graphcisTemp.Dispose();
+            Image oldImage = pnlMiddle.BackgroundImage;
             pnlMiddle.BackgroundImage = imageTemp;
+            oldImage?.Dispose();
         }
 
         /// <summary>
