@@ -51,7 +51,10 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
             if (graphics == null)
                 graphics = CreateGraphics();
             //设置搜索图标
-            picSearch.Image = File.Exists(SkinClass.Instance.CurrentDetial.UcSelectConditionSearch) ? Image.FromFile(SkinClass.Instance.CurrentDetial.UcSelectConditionSearch) : Resources.SelectConditionSearch;
+            var oldImage = picSearch.Image;
+            picSearch.Image = File.Exists(SkinClass.Instance.CurrentDetial.UcSelectConditionSearch) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(SkinClass.Instance.CurrentDetial.UcSelectConditionSearch))) : Resources.SelectConditionSearch;
+            if (oldImage != Resources.SelectConditionSearch)
+                oldImage?.Dispose();
             //设置输入框框
             var color = SkinClass.Instance.CurrentMain.ColorRgb;
             // ColorRgb must be "r,g,b" in decimal. Fewer than three parts, or text that is not a
@@ -83,6 +86,11 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
             {
                 Height = 80;
                 return;
+            }
+            foreach (var oldItem in selectConditionList)
+            {
+                Controls.Remove(oldItem);
+                oldItem.Dispose();
             }
             selectConditionList.Clear();
             selectConditionList.AddRange(selectConditions.OrderBy(d => d.Index).Where(d => string.IsNullOrWhiteSpace(d.ParentCode)).Select(main =>
