@@ -20,13 +20,14 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlan
         /// Setting this redraws only the check mark at once through CreateGraphics, without a full
         /// repaint.
         /// </summary>
-        public bool IsSelected { get { return _IsSelect; } set { _IsSelect = value; DrawImage(this.CreateGraphics()); } }
+        public bool IsSelected { get { return _IsSelect; } set { _IsSelect = value; using (Graphics graphics = this.CreateGraphics()) { DrawImage(graphics); } } }
         private bool _IsSelect = false;
 
         public UcSupplierItem(SupplierItem item)
         {
             InitializeComponent();
             supplierItem = item;
+            UcSupplierItem_Resize(this, EventArgs.Empty);
         }
 
         private void UcSupplierItem_Resize(object sender, EventArgs e)
