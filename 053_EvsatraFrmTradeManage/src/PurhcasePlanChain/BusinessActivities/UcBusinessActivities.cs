@@ -93,7 +93,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain.BusinessActivities
             {
                 _CurrentActivitesIndex = 0;
             }
-            Refresh();
+            BeginInvoke((Action)Refresh);
         }
 
         private void UcBusinessActivities_Paint(object sender, PaintEventArgs e)
@@ -138,7 +138,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain.BusinessActivities
             Refresh();
             // The arrows are redrawn right away with the hover image, without waiting for the
             // paint triggered by Refresh.
-            DrawTurn(CreateGraphics());
+            using (Graphics graphics = CreateGraphics()) DrawTurn(graphics);
         }
 
         private void UcBusinessActivities_MouseClick(object sender, MouseEventArgs e)
@@ -298,7 +298,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain.BusinessActivities
                 Activities = backResult?.Data;
                 if (Activities == null || !(Activities.Count > 0))
                 {
-                    Visible = false;
+                    Invoke((Action)(() => Visible = false));
                     return;
                 }
                 _CurrentActivitesIndex = 0;
