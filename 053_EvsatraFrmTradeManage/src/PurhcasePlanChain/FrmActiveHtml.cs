@@ -196,9 +196,10 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
         {
             if (activeProduct == null || activeProduct.Data == null || !(activeProduct.Data.Count > 0))
                 return;
-            // Null here means the page has no grouplist or is not loaded, and the loop would then
-            // throw.
+            // Null here means the page has no grouplist or is not loaded; nothing is bound then.
             HtmlElement groupList = wbsActive.Document.GetElementById("grouplist");
+            if (groupList == null)
+                return;
 
             foreach (var item in activeProduct.Data)
             {
@@ -238,6 +239,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 HtmlElement div1 = div.Document.CreateElement("userdata");
                 div1.SetAttribute("checked", "false");
                 div1.SetAttribute("count", "0");
+                div1.SetAttribute("pihao", String.Format("{0}", item.pihao));
                 // Written unrounded in the current culture, because btnSelect_Click parses it back
                 // with Convert.ToDecimal under the same culture.
                 div1.SetAttribute("zdshj", String.Format("{0}", item.zdshj));
@@ -267,6 +269,8 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
             if (newProduct == null || newProduct.Data == null || !(newProduct.Data.Count > 0))
                 return;
             HtmlElement groupList = wbsNewProduct.Document.GetElementById("grouplist");
+            if (groupList == null)
+                return;
 
             foreach (var item in newProduct.Data)
             {
@@ -299,6 +303,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 HtmlElement div1 = div.Document.CreateElement("userdata");
                 div1.SetAttribute("checked", "false");
                 div1.SetAttribute("count", "0");
+                div1.SetAttribute("pihao", String.Format("{0}", item.pihao));
                 div1.SetAttribute("beizhu", item.beizhu);
                 div1.SetAttribute("jixing", item.jixing ?? "");
                 div1.SetAttribute("zdshj", String.Format("{0}", item.zdshj));
