@@ -940,6 +940,17 @@ namespace Trade.Tests
             }
         }
 
+        // 购物车 (连锁采购): a line sold by its retail unit whose middle pack reads 1盒 takes the count the cart sets
+        [Fact]
+        public void ACartLineWhosePackIsNoNumberTakesItsCount()
+        {
+            using (var line = new Evsatra.Frm.TradeManage.PurhcasePlanChain.UcCartInfo { IsUseSaler = true, IsRetail = true, Zbz = "1盒" })
+            {
+                line.Count = 3;
+                Assert.Equal(3m, line.Count);
+            }
+        }
+
         /// <summary>
         /// A new 采购订单 whose 单据编号 button is pressed, the order double-clicked in the list it opens (FrmNoPickOrders),
         /// then F2 (match the lines' goods, save them): the bill's number, and the message shown if any.

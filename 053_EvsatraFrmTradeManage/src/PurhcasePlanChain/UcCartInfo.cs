@@ -179,7 +179,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                     decimal decimalDefaultValue;
                     decimal.TryParse(this.IsRetail ? this.Zbz : this.Dbz, out decimalDefaultValue);
 
-                    decimal default_reduce = value % decimalDefaultValue;
+                    decimal default_reduce = decimalDefaultValue == 0 ? 0 : value % decimalDefaultValue;
 
                     int intValue = (int)value;
 
@@ -255,6 +255,19 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
         private void UcGoodsInfo_Load(object sender, EventArgs e)
         {
             rtxCount.TextChanged += new EventHandler(rtxCount_TextChanged);
+
+            if (!this.DesignMode)
+            {
+                this.LoadInitial();
+            }
+        }
+
+        private static void DrawImageFile(Graphics graphics, string path, Rectangle rectangle)
+        {
+            using (Image image = Image.FromFile(path))
+            {
+                graphics.DrawImage(image, rectangle);
+            }
         }
 
         /// <summary>
@@ -299,7 +312,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 return;
             }
 
-            graphics.DrawImage(this.IsSelect ? Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcCartInfo_ychcgd) : Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcCartInfo_jrcgd), this.selectRectangle);
+            DrawImageFile(graphics, this.IsSelect ? SkinClassChain.Instance.CurrentDetial.UcCartInfo_ychcgd : SkinClassChain.Instance.CurrentDetial.UcCartInfo_jrcgd, this.selectRectangle);
         }
 
         private void DrawGoodsImg(Graphics graphics)
@@ -310,7 +323,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
             }
             else
             {
-                graphics.DrawImage(Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcCartInfo_mytp), this.goodsImgRectangle);
+                DrawImageFile(graphics, SkinClassChain.Instance.CurrentDetial.UcCartInfo_mytp, this.goodsImgRectangle);
             }
         }
 
@@ -321,7 +334,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 return;
             }
 
-            graphics.DrawImage(Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcCartInfo_schtp), this.closeRectangle);
+            DrawImageFile(graphics, SkinClassChain.Instance.CurrentDetial.UcCartInfo_schtp, this.closeRectangle);
         }
 
         private void DrawRegister(Graphics graphics)
@@ -331,7 +344,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 return;
             }
 
-            graphics.DrawImage(Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcCartInfo_dj), this.registeRectangle);
+            DrawImageFile(graphics, SkinClassChain.Instance.CurrentDetial.UcCartInfo_dj, this.registeRectangle);
         }
 
         private void DrawZpImg(Graphics graphics)
@@ -430,8 +443,8 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 return;
             }
 
-            graphics.DrawImage(Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_shljsh), new Rectangle(this.reduceRectangle.X + 6, this.reduceRectangle.Y, 25, 25));
-            graphics.DrawImage(Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_shltj), new Rectangle(this.addRectangle.X + 6, this.addRectangle.Y, 25, 25));
+            DrawImageFile(graphics, SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_shljsh, new Rectangle(this.reduceRectangle.X + 6, this.reduceRectangle.Y, 25, 25));
+            DrawImageFile(graphics, SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_shltj, new Rectangle(this.addRectangle.X + 6, this.addRectangle.Y, 25, 25));
 
             graphics.DrawRectangle(new Pen(Color.FromArgb(228, 228, 228)), this.reduceRectangle);
             graphics.DrawRectangle(new Pen(Color.FromArgb(228, 228, 228)), this.addRectangle);
@@ -592,7 +605,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 GoodsImg = Image.FromStream(stream);
             }
 
-            DrawGoodsImg(this.CreateGraphics());
+            this.Invoke(new Action(() => DrawGoodsImg(this.CreateGraphics())));
         }
 
         /// <summary>
@@ -631,7 +644,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
 
                     this.Count += step;
 
-                    decimal default_reduce = this.Count % step;
+                    decimal default_reduce = step == 0 ? 0 : this.Count % step;
 
                     if (default_reduce != 0)
                     {
@@ -660,7 +673,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
 
                     this.Count = this.Count - step;
 
-                    decimal default_reduce = this.Count % step;
+                    decimal default_reduce = step == 0 ? 0 : this.Count % step;
 
                     if (default_reduce != 0)
                     {
@@ -746,8 +759,11 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
             if (!this.DesignMode)
             {
                 object isSelectState = DBHelper.ExecuteScalar("select IsBuy from jxc_trd_purchaseplancart where GoodCode='" + EscapeSqlValue(this.GoodCode) + "' and BatchNo='" + EscapeSqlValue(this.BatchNo) + "' limit 0,1");
-                this.IsSelect = CommonUtil.ConvertToBoolean(isSelectState);
-                DrawSelectPic(this.CreateGraphics());
+                this.Invoke(new Action(() =>
+                {
+                    this.IsSelect = CommonUtil.ConvertToBoolean(isSelectState);
+                    DrawSelectPic(this.CreateGraphics());
+                }));
             }
         }
 
@@ -774,7 +790,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 decimal stepValue;
                 decimal.TryParse(this.IsRetail ? this.Zbz : this.Dbz, out stepValue);
 
-                decimal reduce = count % stepValue;
+                decimal reduce = stepValue == 0 ? 0 : count % stepValue;
 
                 if (reduce != 0)
                 {
