@@ -116,7 +116,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 ucGoodsInfo.CartRemove += (ob, arg) => ucGoodsInfo_CartRemove(ucGoodsInfo, ob, arg);
                 // Count is set after the handlers are attached. A missing Count column value falls
                 // back to 1.
-                ucGoodsInfo.Count = System.Convert.ToDecimal(count != null ? count.ToString(): "1");
+                ucGoodsInfo.Count = System.Convert.ToDecimal(count != null && count != DBNull.Value ? count.ToString(): "1");
 
                 list.Add(ucGoodsInfo);                
             }
