@@ -112,7 +112,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                     if (old == value) return;
                     decimal bz;
                     decimal.TryParse(IsRetail ? Zbz : Dbz, out bz);
-                    decimal mod = value % bz;
+                    decimal mod = bz != 0 ? value % bz : 0;
                     int sum = (int)value;
                     if (sum == value)
                     {
@@ -282,8 +282,10 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
         }
         private void DrawCountPic(Graphics graphics)
         {
-            graphics.DrawImage(Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_shljsh), new Rectangle(reduceRectangle.X + 6, reduceRectangle.Y, 25, 25));
-            graphics.DrawImage(Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_shltj), new Rectangle(addRectangle.X + 6, addRectangle.Y, 25, 25));
+            using (var img = Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_shljsh))
+                graphics.DrawImage(img, new Rectangle(reduceRectangle.X + 6, reduceRectangle.Y, 25, 25));
+            using (var img = Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_shltj))
+                graphics.DrawImage(img, new Rectangle(addRectangle.X + 6, addRectangle.Y, 25, 25));
 
             graphics.DrawRectangle(new Pen(Color.FromArgb(228, 228, 228)), reduceRectangle);
             graphics.DrawRectangle(new Pen(Color.FromArgb(228, 228, 228)), addRectangle);
@@ -294,7 +296,8 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
         /// </summary>
         void DrawCartPic(Graphics graphics)
         {
-            graphics.DrawImage(IsSelect ? Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_ychgwc) : (Stock > 0 ? Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_jrgwc) : Resources.CartAdd), cartRectangle);
+            using (var img = IsSelect ? Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_ychgwc) : (Stock > 0 ? Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_jrgwc) : null))
+                graphics.DrawImage(img ?? Resources.CartAdd, cartRectangle);
         }
 
         void DrawGoodsImg(Graphics graphics)
@@ -307,9 +310,12 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 }
                 else
                 {
-                    Bitmap bmp = new Bitmap(Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_mytp));
-                    bmp.SetResolution(goodsImgRectangle.Width - 10, goodsImgRectangle.Height - 10);
-                    graphics.DrawImage(bmp, goodsImgRectangle);
+                    using (var img = Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_mytp))
+                    using (Bitmap bmp = new Bitmap(img))
+                    {
+                        bmp.SetResolution(goodsImgRectangle.Width - 10, goodsImgRectangle.Height - 10);
+                        graphics.DrawImage(bmp, goodsImgRectangle);
+                    }
                     graphics.DrawRectangle(new Pen(Color.FromArgb(228, 228, 228)), new Rectangle(goodsImgRectangle.X - 1, goodsImgRectangle.Y - 1, goodsImgRectangle.Width + 2, goodsImgRectangle.Height + 2));
 
                 }
@@ -318,7 +324,8 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
         }
         private void DrawRegister(Graphics graphics)
         {
-            graphics.DrawImage(Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_dj), registeRectangle);
+            using (var img = Image.FromFile(SkinClassChain.Instance.CurrentDetial.UcGoodsInfo_dj))
+                graphics.DrawImage(img, registeRectangle);
         }
         void DrawBorder(Graphics graphics)
         {
@@ -361,16 +368,19 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
         #endregion
         public void RefreshSkin()
         {
-            DrawFirstColumn(CreateGraphics());
-            DrawSecondColumn(CreateGraphics());
-            DrawThirdColumn(CreateGraphics());
-            DrawFourthColumn(CreateGraphics());
-            DrawCountPic(CreateGraphics());
-            DrawCartPic(CreateGraphics());
-            DrawGoodsImg(CreateGraphics());
-            DrawRegister(CreateGraphics());
-            DrawActivity(CreateGraphics());
-            DrawBorder(CreateGraphics());
+            using (var g = CreateGraphics())
+            {
+                DrawFirstColumn(g);
+                DrawSecondColumn(g);
+                DrawThirdColumn(g);
+                DrawFourthColumn(g);
+                DrawCountPic(g);
+                DrawCartPic(g);
+                DrawGoodsImg(g);
+                DrawRegister(g);
+                DrawActivity(g);
+                DrawBorder(g);
+            }
         }
 
 
@@ -414,8 +424,8 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                     DBHelper.ExecuteScalar(string.Format("update jxc_trd_purchaseplanCart set Count='{0}' where GoodCode='{1}' and BatchNo='{2}' {3};" +
                         "insert into jxc_trd_purchaseplanCart(GoodCode,ImgUrl,GoodName,Supplier,Factory,Style,Zbz,DBZ,BatchNo,Contacts,ContactsTel,Price,SalePrice,LocalStock,Uint,Ysq,Count,CreateTime,Lb,Stock,act_type,special,DoesType,IsUseSaler,IsRetail,match_spid,SalerCode,SalerName,tm,spbh,zjm)" +
                         "(select '{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}','{13}','{14}','{15}','{16}','{17}','{18}','{19}','{20}',CURRENT_TIMESTAMP,'{21}','{22}','{23}','{24}','{25}',{26},{27},'{28}','{29}','{30}','{31}','{32}','{33}'  from dual where not exists(select * from jxc_trd_purchaseplanCart where GoodCode='{34}' and BatchNo='{35}'));",
-                          Count, GoodCode, BatchNo, spActSql, GoodCode, ImgUrl, GoodName, Supplier, Factory, Style, Zbz, Dbz, BatchNo, Contacts, ContactsTel, Price, SalePrice, LocalStock, Uint, Ysq, Count, Lb, Stock, youhui_type_int, activity?.zpid,
-                        DoesType, IsUseSaler, IsRetail, match_spid, SalerCode, SalerName, tm, spbh, zjm, GoodCode, BatchNo));
+                          Count, EscapeSqlValue(GoodCode), EscapeSqlValue(BatchNo), spActSql, EscapeSqlValue(GoodCode), EscapeSqlValue(ImgUrl), EscapeSqlValue(GoodName), EscapeSqlValue(Supplier), EscapeSqlValue(Factory), EscapeSqlValue(Style), EscapeSqlValue(Zbz), EscapeSqlValue(Dbz), EscapeSqlValue(BatchNo), EscapeSqlValue(Contacts), EscapeSqlValue(ContactsTel), EscapeSqlValue(Price), EscapeSqlValue(SalePrice), EscapeSqlValue(LocalStock), EscapeSqlValue(Uint), EscapeSqlValue(Ysq), Count, EscapeSqlValue(Lb), Stock, youhui_type_int, activity?.zpid,
+                        EscapeSqlValue(DoesType), IsUseSaler, IsRetail, EscapeSqlValue(match_spid), EscapeSqlValue(SalerCode), EscapeSqlValue(SalerName), EscapeSqlValue(tm), EscapeSqlValue(spbh), EscapeSqlValue(zjm), EscapeSqlValue(GoodCode), EscapeSqlValue(BatchNo)));
                     if (youhui_type_int == 1 && activity != null)
                     {
                         //获取附赠商品条件图片在这里存储
@@ -442,9 +452,9 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                                 string cart_sql = string.Format("insert into jxc_trd_purchaseplanCart(GoodCode,ImgUrl,GoodName,Supplier,Factory,Style,Zbz,DBZ,BatchNo,Contacts,ContactsTel,Price,SalePrice,LocalStock,Uint,Ysq,Count,CreateTime,Lb,Stock,act_type,special" +
                                     ",IsBuy,IsUseSaler,IsRetail,match_spid,SalerCode,SalerName,tm,spbh,zjm)" +
                                     "values('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}','{12}',0,'{13}','{14}',{15},'{16}','{17}','{18}',21" +
-                                    ",'{19}',{20},{21},{22},'{23}','{24}','{25}','{26}','{27}','{28}')", result.Data.spid, result.Data.ImgUrl, result.Data.spmch, result.Data.shpchd, result.Data.shpchd, result.Data.shpgg, result.Data.zbz, result.Data.bz, result.Data.pihao
-                                    , result.Data.ywy, result.Data.dh, result.Data.zdshj, result.Data.zdshj, result.Data.dw, result.Data.sxrq, mjsl, DateTime.Now, result.Data.lb, result.Data.kcshl, activity.zxgmshl, mjsl > 0, result.Data.IsUseSaler, result.Data.IsRetail, result.Data.match_spid, result.Data.SalerCode, result.Data.SalerName
-                                    ,result.Data.tm,result.Data.spbh,result.Data.zjm);
+                                    ",'{19}',{20},{21},{22},'{23}','{24}','{25}','{26}','{27}','{28}')", EscapeSqlValue(result.Data.spid), EscapeSqlValue(result.Data.ImgUrl?.ToString()), EscapeSqlValue(result.Data.spmch), EscapeSqlValue(result.Data.shpchd), EscapeSqlValue(result.Data.shpchd), EscapeSqlValue(result.Data.shpgg), EscapeSqlValue(result.Data.zbz?.ToString()), EscapeSqlValue(result.Data.bz?.ToString()), EscapeSqlValue(result.Data.pihao)
+                                    , EscapeSqlValue(result.Data.ywy?.ToString()), EscapeSqlValue(result.Data.dh), result.Data.zdshj, result.Data.zdshj, EscapeSqlValue(result.Data.dw), EscapeSqlValue(result.Data.sxrq?.ToString()), mjsl, DateTime.Now, EscapeSqlValue(result.Data.lb), EscapeSqlValue(result.Data.kcshl), EscapeSqlValue(activity.zxgmshl), mjsl > 0, result.Data.IsUseSaler, result.Data.IsRetail, EscapeSqlValue(result.Data.match_spid), EscapeSqlValue(result.Data.SalerCode), EscapeSqlValue(result.Data.SalerName)
+                                    ,EscapeSqlValue(result.Data.tm),EscapeSqlValue(result.Data.spbh),EscapeSqlValue(result.Data.zjm));
                                 DBHelper.ExecuteNonQuery(cart_sql);
                             }
                         }
@@ -452,7 +462,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 }
                 else
                 {
-                    string sql = "delete from jxc_trd_purchaseplanCart where  GoodCode='" + GoodCode + "' and BatchNo='" + BatchNo + "' " + spActSql + ";";
+                    string sql = "delete from jxc_trd_purchaseplanCart where  GoodCode='" + EscapeSqlValue(GoodCode) + "' and BatchNo='" + EscapeSqlValue(BatchNo) + "' " + spActSql + ";";
                     if (youhui_type_int == 1 && activity != null)
                         sql += "delete from jxc_trd_purchaseplanCart where  GoodCode='" + activity.zpid + "' and act_type=21;";
                     DBHelper.ExecuteScalar(sql);
@@ -463,6 +473,11 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
             {
                 MessageBox.Show(ex.Message, "数量操作出错");
             }
+        }
+
+        private static string EscapeSqlValue(string value)
+        {
+            return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
         }
 
         public delegate void ControlClickEventHandler(object sender, EventArgs arg);
@@ -558,7 +573,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 {
                     int.TryParse(IsRetail ? Zbz : Dbz, out var s);
                     Count += s;
-                    var m = Count % s;//包装份数
+                    var m = s != 0 ? Count % s : 0;//包装份数
                     if (m != 0)
                         Count = Count + s - m;
                 }
@@ -573,7 +588,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 {
                     decimal.TryParse(IsRetail ? Zbz : Dbz, out var s);
                     Count -= s;
-                    var m = Count % s;
+                    var m = s != 0 ? Count % s : 0;
                     if (m != 0)
                         Count -= m;
                 }
@@ -627,18 +642,21 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
         private void bgwLoadLocalStock_DoWork(object sender, DoWorkEventArgs e)
         {
             LocalStock = (DBHelper.ExecuteScalar(string.Concat("select StkQty from jxc_good_baseinfo where GoodCode='" + GoodCode + "' LIMIT 0,1"))?.ToString()) ?? "0";
-            jxc_trd_purchaseplancart card = DBHelper.ReaderToModel<jxc_trd_purchaseplancart>(string.Concat("select * from jxc_trd_purchaseplancart where GoodCode='" + GoodCode + "' and BatchNo='" + BatchNo + "'"));
+            jxc_trd_purchaseplancart card = DBHelper.ReaderToModel<jxc_trd_purchaseplancart>(string.Concat("select * from jxc_trd_purchaseplancart where GoodCode='" + EscapeSqlValue(GoodCode) + "' and BatchNo='" + EscapeSqlValue(BatchNo) + "'"));
             //是否选择的处理
-            if (card != null)
+            Invoke((MethodInvoker)delegate
             {
-                IsSelect = true;
-                Count = card.Count;
-            }
-            else
-            {
-                IsSelect = false;
-            }
-            DrawCartPic(CreateGraphics());
+                if (card != null)
+                {
+                    IsSelect = true;
+                    Count = card.Count;
+                }
+                else
+                {
+                    IsSelect = false;
+                }
+                DrawCartPic(CreateGraphics());
+            });
         }
 
         private void rtxCount_KeyDown(object sender, KeyEventArgs e)
@@ -657,7 +675,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                 //相关数量处理
                 decimal.TryParse(rtxCount.Text.Trim(), out var s1);
                 decimal.TryParse(IsRetail ? Zbz : Dbz, out var s2);
-                var m = s1 % s2;
+                var m = s2 != 0 ? s1 % s2 : 0;
                 if (m != 0)
                 {
                     rtxCount.Text = (s1 + s2 - m).ToString();
