@@ -35,10 +35,10 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
         public int LocalStock { set { lblLocalStock.Text = lblLocalStock.Tag?.ToString() + value.ToString(); } }
 
         /// <summary>
-        /// int.Parse throws on an empty box or a number past int range, since the key filter still
+        /// An empty box or a number past int range reads as 0, since the key filter still
         /// allows clearing or typing long digit runs.
         /// </summary>
-        public int Count { get { return int.Parse(rtxCount.Text); }set { rtxCount.Text = value.ToString(); } }
+        public int Count { get { int count; return int.TryParse(rtxCount.Text, out count) ? count : 0; }set { rtxCount.Text = value.ToString(); } }
 
         public string GoodsName { private get; set; } = "";
 
