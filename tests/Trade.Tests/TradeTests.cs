@@ -317,6 +317,28 @@ namespace Trade.Tests
             }
         }
 
+        // 采购计划 (PurhcasePlan.UcPurchasePlanEdit) 选择商品: 45 sold today and 300 a month ago give a daily sale of 3,
+        // the last 15 days' quantity over 15.
+        [Fact]
+        public void PlanLineShowsDailySaleOfTheLastFifteenDays()
+        {
+            string good = NewGood();
+            try
+            {
+                Exec("insert into jxc_trd_salelist(ID,GoodCode,Quantity,TrdTime) values(concat(?c,'a'),?c,?q,now())", good, 45);
+                Exec("insert into jxc_trd_salelist(ID,GoodCode,Quantity,TrdTime) values(concat(?c,'b'),?c,?q,date_sub(now(),interval 30 day))", good, 300);
+                var screen = new Evsatra.Frm.TradeManage.PurhcasePlan.UcPurchasePlanEdit();
+                typeof(Evsatra.Frm.TradeManage.PurhcasePlan.UcPurchasePlanEdit).GetMethod("BindGoodInfo", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(JXC_Good_BaseInfo) }, null)
+                    .Invoke(screen, new object[] { new JXC_Good_BaseInfo { GoodCode = good, GoodName = "测试药品" } });
+                var dailySale = (NumericUpDown)typeof(Evsatra.Frm.TradeManage.PurhcasePlan.UcPurchasePlanEdit).GetField("nudQuantityOneDaySale", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                Assert.Equal(3m, dailySale.Value);
+            }
+            finally
+            {
+                Exec("delete from jxc_trd_salelist where GoodCode=?c", good);
+            }
+        }
+
         // 收货验收 (UcBuyInEdit): the receipt saved, a line added (AddBuyInModel), then audited with the batch the
         // screen builds for it: the new batch and the goods' stock rise by the qualified quantity.
         [Fact]
@@ -937,6 +959,40 @@ namespace Trade.Tests
                 File.Delete(dataFile);
                 WindowsFormsSynchronizationContext.AutoInstall = true;
                 SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        // 采购计划 (连锁): a plan line opened by 修改 and saved again (添加明细) keeps its head-office quantity, picture, remark and batch
+        [Fact]
+        public void AnEditedPlanLineSavedAgainKeepsItsValues()
+        {
+            string no = NewCode("JH");
+            string code = NewCode("G");
+            Exec("insert into jxc_trd_purchaseplanmain(PurPlanNum,PurPlanStatus,SupplierName,SubmitTime) values(?c,0,'测试供应商',now())", no);
+            Exec("insert into jxc_trd_purchaseplanlist(PurPlanNum,GoodCode,GoodName,QuantityZb,Quantity,ImgUrl,RemarkList,BatchNo) values(?c,?b,'测试药品',30,12,'http://127.0.0.1/g.png','新品上市','P2601')", no, 0, code);
+            new StyleSet(); // the main window sets the styles up before any screen opens
+            try
+            {
+                using (Form host = new Form())
+                {
+                    var edit = new Evsatra.Frm.TradeManage.PurhcasePlanChain.UcPurchasePlanEdit { EditType = Evsatra.Frm.TradeManage.PurhcasePlanChain.EPlanEditType.Update, PurPlanNum = no };
+                    host.Controls.Add(edit);
+                    Dialogs.Answering(host.Show);
+                    Func<string, object> field = name => edit.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+                    Func<string, string> click = name => Dialogs.Answering(() => edit.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty }));
+                    ((DataGridView)field("dgvData")).Rows[0].Selected = true;
+                    Assert.Null(click("btnEdit_Click"));
+                    Assert.Equal("添加成功！", click("btnSavePurList_Click"));
+                    DataRow saved = DBHelper.GetDataTable("select QuantityZb,ImgUrl,RemarkList from jxc_trd_purchaseplanlist where PurPlanNum=?c", CommandType.Text,
+                        new[] { DBFactory.CreateParameter("?c", DbType.String, no) }).Rows.Cast<DataRow>().Single();
+                    Assert.Equal("30 http://127.0.0.1/g.png 新品上市", $"{Convert.ToDecimal(saved[0]):0} {saved[1]} {saved[2]}");
+                    Assert.Equal("P2601", ((List<jxc_trd_PurchasePlanList>)field("planLists")).Single().BatchNo); // the batch the audit orders
+                }
+            }
+            finally
+            {
+                Exec("delete from jxc_trd_purchaseplanlist where PurPlanNum=?c", no);
+                Exec("delete from jxc_trd_purchaseplanmain where PurPlanNum=?c", no);
             }
         }
 

@@ -172,6 +172,9 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
             txtDoesType.Text = model.DoesType;
             txtFactory.Text = model.Factory;
             nudPriceZb.Value = model.PriceZb;
+            nudQuantityZb.Value = model.QuantityZb;
+            if (nudQuantity.Maximum < model.Quantity)
+                nudQuantity.Maximum = model.Quantity;
             txtUsefulDate.Text = model.UsefulDate; nudQuantity.Value = model.Quantity;
             nudQuantityCurrent.Value = model.QuantityCurrent;
             nudQuantityOneDaySale.Value = model.QuantityOneDaySale;
@@ -187,6 +190,9 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
 
             txtContacts.Text = model.Contacts;
             txtContactsTel.Text = model.ContactsTel;
+            this.lblRemarkList.Text = model.RemarkList;
+            this.lblImgUrl.Text = model.ImgUrl;
+            this.lbllblBatchNo.Text = model.BatchNo;
         }
 
         private jxc_trd_PurchasePlanList GetPlanListModelFromForm()
@@ -514,6 +520,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
             txtContactsTel.Text = string.Empty;
             this.lblImgUrl.Text = string.Empty;
             this.lbllblBatchNo.Text = string.Empty;
+            this.lblRemarkList.Text = string.Empty;
         }
 
         private void ucGoodCode_Leave(object sender, EventArgs e)
@@ -671,6 +678,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                     this.dgvData.DataSource = null;
                     this.dgvData.DataSource = planLists;
                     this.txtPurPlanNum.Text = planService.GetNewPurPlanNum();
+                    isNeedSaveMain = true;
                     throw new Exception("审核成功");
                 }
                 else
