@@ -120,7 +120,13 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
             {
                 this.myOpaqueLayer1.Visible = true;
                 this.pnlGoodsInfoParent.Height = 0;
+                UcGoodsInfo[] oldRows = this.pnlGoodsInfoParent.Controls.OfType<UcGoodsInfo>().ToArray();
                 this.pnlGoodsInfoParent.Controls.Clear();
+                GoodsList.Clear();
+                foreach (UcGoodsInfo oldRow in oldRows)
+                {
+                    oldRow.Dispose();
+                }
                 this.lblNoData.Visible = false;
                 ChainApiReturnDataWithTotal<ChainApiProductInfo> ret = null;
                 // Failure, a null result and an empty page are all treated the same: show the "no
@@ -177,7 +183,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                             }
                             else
                             {
-                                if (ufind != null)
+                                if (ufind != null && !this.pnlGoodsInfoParent.Controls.Contains(ufind))
                                 {
                                     this.GoodsList.Remove(ufind);
                                 }
@@ -280,8 +286,8 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
         }
 
         /// <summary>
-        /// Every filter change and page change goes through here. The current page index is kept,
-        /// not reset to 1.
+        /// Every page change goes through here, and every search and filter change once
+        /// picSelect_Click has set page 1.
         /// </summary>
         private void page_PageIndexChanged(object sender, EventArgs e)
         {
@@ -346,12 +352,12 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
         }
 
         /// <summary>
-        /// Shared by every selectable filter label. Toggling a label re-queries the current page
+        /// Shared by every selectable filter label. Toggling a label re-queries from page 1
         /// with the new condition strings.
         /// </summary>
         private void ControlCondition_SelectChanged(object sender, EventArgs arg)
         {
-            page_PageIndexChanged(this.page, arg);
+            picSelect_Click(picSelect, arg);
         }
 
         private void ucOrderInfo1_AfterOrderFinish(object obj, EventArgs arg)
