@@ -122,9 +122,8 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
             //  添加条件
             try
             {
-                // This can run on the background worker thread (through LoadApidData), so Invoke
-                // marshals the panel update onto the UI thread. Any exception from it is
-                // swallowed, and the panel keeps whatever it showed before.
+                // Any exception from the panel update is swallowed, and the panel keeps whatever
+                // it showed before.
                 this.Invoke(conditionAddCallBack);
             }
             catch (Exception)
@@ -196,7 +195,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
             // designer width of 704, 704 - 40 - 150 - 20 = 494, and 494 / 122 fits 4 options per
             // row.
             int ww = this.Width - main.Location.X - main.Width - 20;
-            int counts = ww / W;
+            int counts = Math.Max(1, ww / W);
             // 下标从0 开始
             int index = 0;
             // Rows are rounded up. For example, 7 options with 3 per row give 3 rows, and the last
@@ -241,10 +240,13 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
             }
             // Table 0 holds the category headings and table 1 their options, mapped by property
             // name.
-            this.paraMains = ds.Tables[0].ToList<ParaMain>();
-            this.parmLists = ds.Tables[1].ToList<ParaList>();
-            //  设置条件的位置
-            this.SetConditonLocation();
+            this.Invoke(new Action(() =>
+            {
+                this.paraMains = ds.Tables[0].ToList<ParaMain>();
+                this.parmLists = ds.Tables[1].ToList<ParaList>();
+                //  设置条件的位置
+                this.SetConditonLocation();
+            }));
 
         }
 
@@ -259,8 +261,18 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
                     // of being emptied.
                     if (this.ucLabels.Count > 0)
                     {
+                        Control[] oldControls = this.pnlConditons.Controls.Cast<Control>().ToArray();
                         this.pnlConditons.Controls.Clear();
                         this.pnlConditons.Controls.AddRange(this.ucLabels.ToArray());
+                        foreach (Control c in oldControls)
+                        {
+                            if (this.ucLabels.Contains(c))
+                                continue;
+                            Font f = c is UcLabel ? c.Font : null;
+                            c.Dispose();
+                            if (f != null)
+                                f.Dispose();
+                        }
                     }
                 }
                 catch (Exception)
