@@ -545,6 +545,27 @@ namespace Trade.Tests
             }
         }
 
+        // 处方登记: a line whose goods name holds an apostrophe is saved with its prescription
+        [Fact]
+        public void APrescriptionLineWithAnApostropheInItsNameIsSaved()
+        {
+            string no = NewCode("CF");
+            Exec("insert into JXC_Trd_RcpMain(RcpNo,Times,IsSale,ChkState,MakeTime) values(?c,1,0,0,now())", no);
+            Evsatra.Frm.TradeManage.Rcp.JXC_Trd_RcpService service = new Evsatra.Frm.TradeManage.Rcp.JXC_Trd_RcpService();
+            try
+            {
+                JXC_Trd_RcpList line = new JXC_Trd_RcpList { ID = NewCode("L"), RcpNo = no, GoodCode = NewGood(), GoodName = "Children's Cough Syrup", Unit = "瓶", Quantity = 1, Price = 5, TotalAmt = 5, MakeRcpTime = DateTime.Now };
+                Assert.True(service.AddRcpModel(service.GetRcpMainModel(no), line, new JXC_Trd_MonCode()));
+                Assert.Equal("Children's Cough Syrup", service.GetRcpListModel(line.ID).GoodName);
+                Assert.Equal(5m, service.GetRcpMainModel(no).TotalAmt);
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_RcpList where RcpNo=?c", no);
+                Exec("delete from JXC_Trd_RcpMain where RcpNo=?c", no);
+            }
+        }
+
         // 库存盘点 → 选择批次: the batch the user ticks in frmNExistBatch's 选择 column comes onto the partial count
         [Fact]
         public void ATickedBatchComesOntoThePartialCount()

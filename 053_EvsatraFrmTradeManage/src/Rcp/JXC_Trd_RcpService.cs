@@ -605,9 +605,9 @@ namespace Evsatra.Frm.TradeManage.Rcp
             return DBHelper.ExecuteNonQueryTran(
                 new List<string>()
                 {
-                    " delete from JXC_Trd_RcpMain where RcpNo='"+No+"' ;",
-                    " delete from JXC_Trd_RcpList where RcpNo='"+No+"' ;",
-                    " delete from jxc_trd_moncode where TrdNo='"+No+"' ;"
+                    " delete from JXC_Trd_RcpMain where RcpNo='"+SqlText(No)+"' ;",
+                    " delete from JXC_Trd_RcpList where RcpNo='"+SqlText(No)+"' ;",
+                    " delete from jxc_trd_moncode where TrdNo='"+SqlText(No)+"' ;"
                 }
             );
         }
@@ -627,7 +627,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
             lsSql.Add("update JXC_Trd_RcpMain set RptStatus = (case WHEN RptStatus=0 then 1 else case when RptStatus>1 then 4 else 1 END end)  where RcpNo= '"+model.RcpNo+"'");
             lsSql.Add(string.Format("update JXC_Trd_RcpList set MakeRcpTime='{0}',Client='{1}' WHERE RcpNo='{2}'"
                 , DataTypeConvert.datetime_to_string(model.MakeRcpTime)
-                , model.Client
+                , SqlText(model.Client)
                 , model.RcpNo));
 
             return DBHelper.ExecuteNonQueryTran(lsSql);
@@ -1052,11 +1052,11 @@ namespace Evsatra.Frm.TradeManage.Rcp
         {
             StringBuilder str = new StringBuilder();
             str.Append("update JXC_Trd_RcpMain set ");
-            str.Append(" RcpNo = '" + model.RcpNo + "', ");
-            str.Append(" DeptName = '" + model.DeptName + "', ");
+            str.Append(" RcpNo = '" + SqlText(model.RcpNo) + "', ");
+            str.Append(" DeptName = '" + SqlText(model.DeptName) + "', ");
             str.Append(" IsSale = " + model.IsSale.ToString() + ", ");
             str.Append(" Times = " + model.Times + ", ");
-            str.Append(" TotalAmt = " + string.Format("(SELECT sum(TotalAmt) from JXC_Trd_RcpList where RcpNo='{0}')", model.RcpNo) + ", ");
+            str.Append(" TotalAmt = " + string.Format("(SELECT sum(TotalAmt) from JXC_Trd_RcpList where RcpNo='{0}')", SqlText(model.RcpNo)) + ", ");
 
             str.Append(" Payment = " + model.Payment + ", ");
             str.Append(" FavorableAmt = " + model.FavorableAmt + ", ");
@@ -1066,23 +1066,23 @@ namespace Evsatra.Frm.TradeManage.Rcp
             str.Append(" PerPayAmt = " + model.PerPayAmt + ", ");
             str.Append(" CashPayAmt = " + model.CashPayAmt + ", ");
             str.Append(" CardPayAmt = " + model.CardPayAmt + ", ");
-            str.Append(" CardType = '" + model.CardType + "', ");
-            str.Append(" CardNo = '" + model.CardNo + "', ");
+            str.Append(" CardType = '" + SqlText(model.CardType) + "', ");
+            str.Append(" CardNo = '" + SqlText(model.CardNo) + "', ");
             str.Append(" MakeRcpTime = '" + DataTypeConvert.datetime_to_string(model.MakeRcpTime) + "', ");
             str.Append(" ChkState = " + model.ChkState.ToString() + ", ");
-            str.Append(" Remark = '" + model.Remark + "', ");
+            str.Append(" Remark = '" + SqlText(model.Remark) + "', ");
             str.Append(" SellerID = " + (model.SellerID == null ? "null" : model.SellerID.ToString()) + ", ");
-            str.Append(" SellerName = '" + model.SellerName + "', ");
+            str.Append(" SellerName = '" + SqlText(model.SellerName) + "', ");
             str.Append(" IDType = " + (model.IDType == null ? "null" : model.IDType.ToString()) + ", ");
-            str.Append(" ClientCard = '" + model.ClientCard + "', ");
+            str.Append(" ClientCard = '" + SqlText(model.ClientCard) + "', ");
             str.Append(" MemberID = " + (model.MemberID == null ? "null" : model.MemberID.ToString()) + ", ");
-            str.Append(" MemberName = '" + model.MemberName + "', ");
+            str.Append(" MemberName = '" + SqlText(model.MemberName) + "', ");
             str.Append(" MakerID = " + model.MakerID + ", ");
-            str.Append(" MakerName = '" + model.MakerName + "', ");
+            str.Append(" MakerName = '" + SqlText(model.MakerName) + "', ");
             str.Append(" MakeTime = '" + DataTypeConvert.datetime_to_string(model.MakeTime) + "', ");
             str.Append(" AuditorID = " + (model.AuditorID == null ? "null" : model.AuditorID.ToString()) + ", ");
-            str.Append(" NotepaperNo = '" + model.NotepaperNo + "', ");
-            str.Append(" AuditorName = '" + model.AuditorName + "', ");
+            str.Append(" NotepaperNo = '" + SqlText(model.NotepaperNo) + "', ");
+            str.Append(" AuditorName = '" + SqlText(model.AuditorName) + "', ");
             if (model.FirstChkTime != DateTime.MinValue)
             {
                 str.Append(" FirstChkTime ='" + DataTypeConvert.datetime_to_string(model.FirstChkTime) + "', ");
@@ -1092,12 +1092,12 @@ namespace Evsatra.Frm.TradeManage.Rcp
                 str.Append(" AdjSubmitTime ='" + DataTypeConvert.datetime_to_string(model.AdjSubmitTime) + "', ");
             }
             str.Append(" IsInnerRcp = " + model.IsInnerRcp.ToString() + ", ");
-            str.Append(" Client = '" + model.Client + "', ");
-            str.Append(" Hospital = '" + model.Hospital + "', ");
+            str.Append(" Client = '" + SqlText(model.Client) + "', ");
+            str.Append(" Hospital = '" + SqlText(model.Hospital) + "', ");
             str.Append(" DeptID = " + (model.DeptID == null ? "null" : model.DeptID.ToString()) + ",");
-            str.Append(" DoctName = '" + model.DoctName + "', ");
+            str.Append(" DoctName = '" + SqlText(model.DoctName) + "', ");
             str.Append(" DoctID = " + (model.DoctID == null ? "null" : model.DoctID.ToString()));
-            str.Append(" where RcpNo='" + model.RcpNo + "'");
+            str.Append(" where RcpNo='" + SqlText(model.RcpNo) + "'");
             return str.ToString();
 
         }
@@ -1118,15 +1118,15 @@ namespace Evsatra.Frm.TradeManage.Rcp
             str.Append("Client,GoodCode,GoodStdCode,Style,GoodType,DrugName,RptBeforeStatus,");
             str.Append("RptStatus,RptFileName,GbCode,MinUnit,MinUnitCount,ConvertRate,RcpQty,RetailRate,DoesType");            
             str.Append(") values (");
-            str.Append("'" + model.ID +"',");
-            str.Append("'" + model.GoodName + "','" + model.Factory + "','");
-            str.Append(model.BatchNo + "'," +( model.MftDate == null ? "null" : "'" + DataTypeConvert.datetime_to_string(model.MftDate) + "'")+",");
+            str.Append("'" + SqlText(model.ID) +"',");
+            str.Append("'" + SqlText(model.GoodName) + "','" + SqlText(model.Factory) + "','");
+            str.Append(SqlText(model.BatchNo) + "'," +( model.MftDate == null ? "null" : "'" + DataTypeConvert.datetime_to_string(model.MftDate) + "'")+",");
             str.Append((model.UsefulDate == null ? "null" : "'" + DataTypeConvert.datetime_to_string(model.UsefulDate) + "'" )+ ",'" + 
-            model.MftDateEx + "','" + model.UsefulDateEx + "'," +
+            SqlText(model.MftDateEx) + "','" + SqlText(model.UsefulDateEx) + "'," +
             model.Quantity + ",'");
-            str.Append(model.Unit + "'," + model.IsRetailUnit + ",");
+            str.Append(SqlText(model.Unit) + "'," + model.IsRetailUnit + ",");
             str.Append(model.Price + "," + model.TotalAmt + "," + model.Integral + ",'");
-            str.Append(model.RcpNo + "',");
+            str.Append(SqlText(model.RcpNo) + "',");
             str.Append(model.MonCode.ToString()+ "," );
             str.Append(model.PackLevel + ",'" + model.MakeRcpTime + "',");
             str.Append(model.PackRate + "," + model.ChkState+",");
@@ -1146,20 +1146,20 @@ namespace Evsatra.Frm.TradeManage.Rcp
             {
                 str.Append("null,");
             }
-            str.Append("'" + model.Client + "','");
-            str.Append(model.GoodCode + "','" + model.GoodStdCode + "',");
-            str.Append("'" + model.Style + "',");
-            str.Append((model.GoodType==null?"null":model.GoodType.ToString())+",'" + model.DrugName + "',");
+            str.Append("'" + SqlText(model.Client) + "','");
+            str.Append(SqlText(model.GoodCode) + "','" + SqlText(model.GoodStdCode) + "',");
+            str.Append("'" + SqlText(model.Style) + "',");
+            str.Append((model.GoodType==null?"null":model.GoodType.ToString())+",'" + SqlText(model.DrugName) + "',");
             str.Append(model.RptBeforeStatus+", ");
             str.Append(model.RptStatus + ", ");
-            str.Append(" '" + model.RptFileName + "',");
-            str.Append(" '" + model.GbCode + "', ");
-            str.Append(" '" + model.MinUnit + "', ");
+            str.Append(" '" + SqlText(model.RptFileName) + "',");
+            str.Append(" '" + SqlText(model.GbCode) + "', ");
+            str.Append(" '" + SqlText(model.MinUnit) + "', ");
             str.Append(model.MinUnitCount+", ");
             str.Append(model.ConvertRate+",");
             str.Append(model.RcpQty + ",");
             str.Append(model.RetailRate + ", ");
-            str.Append("'" + model.DoesType + "') ");
+            str.Append("'" + SqlText(model.DoesType) + "') ");
             return str.ToString();
         }
 
@@ -1172,9 +1172,9 @@ namespace Evsatra.Frm.TradeManage.Rcp
         {
             StringBuilder str = new StringBuilder();
             str.Append("update JXC_Trd_RcpList set ");
-            str.Append(" GoodName = '" + model.GoodName + "', ");
-            str.Append(" Factory = '" + model.Factory + "', ");
-            str.Append(" BatchNo = '" + model.BatchNo + "', ");
+            str.Append(" GoodName = '" + SqlText(model.GoodName) + "', ");
+            str.Append(" Factory = '" + SqlText(model.Factory) + "', ");
+            str.Append(" BatchNo = '" + SqlText(model.BatchNo) + "', ");
             str.Append(" MftDate = " + (model.MftDate == null ? "null" : "'" + DataTypeConvert.datetime_to_string(model.MftDate) + "'") + ", ");
             str.Append(" UsefulDate = " + (model.UsefulDate == null ? "null" : "'" + DataTypeConvert.datetime_to_string(model.UsefulDate) + "'") + ", ");
             str.Append(" MftDateEx = '" + model.MftDateEx + "', ");
@@ -1196,8 +1196,8 @@ namespace Evsatra.Frm.TradeManage.Rcp
             {
                 str.Append(" AdjSubmitTime = '" + DataTypeConvert.datetime_to_string(model.AdjSubmitTime) + "', ");
             }            
-            str.Append(" Client= '" + model.Client.ToString() + "', ");
-            str.Append(" Factory = '" + model.Factory + "', ");
+            str.Append(" Client= '" + SqlText(model.Client) + "', ");
+            str.Append(" Factory = '" + SqlText(model.Factory) + "', ");
             str.Append(" GoodCode = '" + model.GoodCode + "', ");
             str.Append(" GoodStdCode = '" + model.GoodStdCode + "', ");
             str.Append(" Style = '" + model.Style + "', ");
@@ -1299,12 +1299,12 @@ namespace Evsatra.Frm.TradeManage.Rcp
             str.Append("ID,ProductName,Factory,DoCode,DoesType,Style,BatchNo,MftDate,UsefulDate,MftDateEx,UsefulDateEx,IsImport,SaleNo,FactoryAddr,DrgType,ApvNo,IsRetail,Unit,Quantity,Price,Payment,CommAmt,Integral,TrdTime,RcpDrgType,SBNo,YBDrgType,RxType,SellerID,MemberID,DealType,SaleType,GiftGoodCode,OperID,GoodCode,OperTime,RptStatus,RptFileName,RcpID,RptBeforeStatus,MonCode,MinUnit,MinUnitCount,ConvertRate,GoodStdCode,GBCode,GoodType,GoodBarCode,GoodName,RetailRate,cost");
             str.Append(") values (");
             str.Append("'"+model.ID+"',");
-            str.Append("'"+model.GoodName+"',");
-            str.Append("'" + model.Factory + "',");
+            str.Append("'"+SqlText(model.GoodName)+"',");
+            str.Append("'" + SqlText(model.Factory) + "',");
             str.Append("'" + model.DoCode + "',");
             str.Append("'" + model.DoesType + "',");
             str.Append("'" + model.Style + "',");
-            str.Append("'" + model.BatchNo + "',");
+            str.Append("'" + SqlText(model.BatchNo) + "',");
             str.Append((model.MftDate == null ? "null" : "'" + DataTypeConvert.datetime_to_string(model.MftDate) + "'") + ",");
             str.Append((model.UsefulDate == null ? "null" : "'" + DataTypeConvert.datetime_to_string(model.UsefulDate) + "'") + ",");
             str.Append("'" + model.MftDateEx + "',");
@@ -1346,7 +1346,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
             str.Append("'"+model.GBCode+"',");
             str.Append(model.GoodType + ",");
             str.Append("'"+model.GoodBarCode+"',");
-            str.Append("'"+model.GoodName+"',");
+            str.Append("'"+SqlText(model.GoodName)+"',");
             str.Append(model.RetailRate+",");
             str.Append(model.Cost);            
             str.Append(") ");
@@ -1363,12 +1363,12 @@ namespace Evsatra.Frm.TradeManage.Rcp
             StringBuilder str = new StringBuilder();
             str.Append("update JXC_Trd_SaleList");
             str.Append(" set ");
-            str.Append("GoodName= '" + model.GoodName + "',");
-            str.Append("Factory='" + model.Factory + "',");
+            str.Append("GoodName= '" + SqlText(model.GoodName) + "',");
+            str.Append("Factory='" + SqlText(model.Factory) + "',");
             str.Append("DoCode='" + model.DoCode + "',");
             str.Append("DoesType='" + model.DoesType +"',");
             str.Append("Style='" + model.Style + "',");
-            str.Append("BatchNo='" + model.BatchNo + "',");
+            str.Append("BatchNo='" + SqlText(model.BatchNo) + "',");
             str.Append(" MftDate = " + (model.MftDate == null ? "null" : "'" + DataTypeConvert.datetime_to_string(model.MftDate) + "'") + ", ");
             str.Append(" UsefulDate = " + (model.UsefulDate == null ? "null" : "'" + DataTypeConvert.datetime_to_string(model.UsefulDate) + "'") + ", ");
             str.Append(" MftDateEx = '" + model.MftDateEx + "', ");
@@ -1405,7 +1405,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
             str.Append("GBCode='" + model.GBCode + "',");
             str.Append("GoodType='"+model.GoodType+"',");
             str.Append("GoodBarCode='" + model.GoodBarCode + "',");
-            str.Append("GoodName='" +model.GoodName+"',");
+            str.Append("GoodName='" +SqlText(model.GoodName)+"',");
             str.Append("RetailRate="+model.RetailRate+",");
             str.Append("Cost="+model.Cost);
             str.Append(" where RcpID='" + model.RcpID+"'");
@@ -1518,7 +1518,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
             str.Append(" LastMdfTime=SYSDATE(), ");
             str.Append(" LatelySaleTime= " + "'" + DataTypeConvert.datetime_to_string(model.LatelySaleTime) + "'");
             str.Append(string.Format(" where GoodCode='{0}' and BatchNo='{1}' "
-                ,model.GoodCode,model.BatchNo));
+                ,model.GoodCode,SqlText(model.BatchNo)));
             return str.ToString();
         }
 
@@ -1541,7 +1541,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
             str.Append("'" + model.TrdListID + "',");
             str.Append("'" + model.GoodCode + "',");
             str.Append("'" + model.GoodStdCode + "',");
-            str.Append("'" + model.BatchNo + "',");
+            str.Append("'" + SqlText(model.BatchNo) + "',");
             str.Append((-model.AllStcAdjQty) + ",");
             str.Append((-model.RetailStcAdjQty) + ", ");
             str.Append("'', ");
@@ -1991,5 +1991,11 @@ namespace Evsatra.Frm.TradeManage.Rcp
         #endregion
 
         private CommonService commonService = new CommonService();
+
+        private static string SqlText(object value)
+        {
+            string s = Convert.ToString(value);
+            return s.Replace("\\", "\\\\").Replace("'", "''");
+        }
     }
 }
