@@ -525,7 +525,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                 goodList = trdService.GetGoodList(strQuery, "");
                 // The counts must match before the mappings are saved. A mismatch means some
                 // platform products are not yet local, and the import path is taken instead.
-                if (ListGoodTemp.Count == goodList.Count)
+                if (goodList != null && ListGoodTemp.Count == goodList.Count)
                 {
                     //添加监管码
                     if (lstMap.Count > 0)

@@ -668,7 +668,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
                 goodList = trdService.GetGoodList(strQuery, "");
                 // Mappings are saved and a product is chosen only when every remote product has a
                 // local counterpart. Otherwise the import dialog takes over.
-                if (ListGoodTemp.Count == goodList.Count)//如果监管码的对应商品都存在
+                if (goodList != null && ListGoodTemp.Count == goodList.Count)//如果监管码的对应商品都存在
                 {
                     //查询结果写入本地药品表
                     if (lstMap.Count > 0)

@@ -536,7 +536,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                 strQuery = strQuery.IndexOf("or") > 0 ? strQuery.Substring(0, strQuery.Length - 3) : "";
                 goodList = trdService.GetGoodList(strQuery, "");
                 // goodList is used for this count before the null check below.
-                if (ListGoodTemp.Count == goodList.Count)
+                if (goodList != null && ListGoodTemp.Count == goodList.Count)
                 {
                     #region  查询数据库
                     if (lstMap.Count > 0)

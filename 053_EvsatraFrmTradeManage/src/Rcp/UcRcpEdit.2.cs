@@ -38,8 +38,12 @@ namespace Evsatra.Frm.TradeManage.Rcp
                         // The row's amount and integral are subtracted from the header before
                         // either service call, so the header passed to the service already
                         // excludes this line.
+                        var oldTotalAmt = mainModel.TotalAmt;
+                        var oldIntegral = mainModel.Integral;
                         mainModel.TotalAmt = mainModel.TotalAmt - model.TotalAmt;
                         mainModel.Integral = mainModel.Integral - model.Integral;
+                        try
+                        {
                         if (mainModel.ChkState)
                         {
                             //已销售的方法
@@ -73,6 +77,13 @@ namespace Evsatra.Frm.TradeManage.Rcp
                         else
                         {
                             rcpService.DelRcpModel(mainModel, model);
+                        }
+                        }
+                        catch
+                        {
+                            mainModel.TotalAmt = oldTotalAmt;
+                            mainModel.Integral = oldIntegral;
+                            throw;
                         }
                         this.txtTotalAmt.Text = mainModel.TotalAmt.ToString();
                         // The row is removed only after the service call succeeds. An exception
@@ -551,7 +562,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
                 strQuery = string.Format(" GoodStdCode = '{0}' ", (lstMap[0].GoodStdCode ?? "").Replace("'", "''"));
                 goodList = trdService.GetGoodList(strQuery, "");
                 //一个监管码对应一个商品和一个商品有多个监管码且在用的监管码只有1个
-                if (lstMap.Count == 1)
+                if (lstMap.Count >= 1)
                 {
                     strQuery = string.Format(" GoodStdCode = '{0}' ", (lstMap[0].GoodStdCode ?? "").Replace("'", "''"));
                     goodList = trdService.GetGoodList(strQuery, "");
@@ -598,7 +609,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
                 goodList = trdService.GetGoodList(strQuery, "");
                 // The new maps are saved only when every remote product also exists locally.
                 // Otherwise the import form is opened.
-                if (ListGoodTemp.Count == goodList.Count)
+                if (goodList != null && ListGoodTemp.Count == goodList.Count)
                 {
                     #region
 

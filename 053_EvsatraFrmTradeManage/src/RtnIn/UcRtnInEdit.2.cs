@@ -457,7 +457,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                 // The mappings are saved and used only when every filtered service product has a
                 // local product record. Otherwise the import form opens with the code's drug flag
                 // so the product can be created.
-                if (ListGoodTemp.Count == goodList.Count)
+                if (goodList != null && ListGoodTemp.Count == goodList.Count)
                 {
                     if (lstMap.Count > 0)
                     {

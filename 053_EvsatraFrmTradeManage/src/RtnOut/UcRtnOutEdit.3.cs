@@ -525,7 +525,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 goodList = trdService.GetGoodList(strQuery, "");
                 // The scanned codes are accepted only when every temp good found a matching good;
                 // otherwise the import dialog is shown so the user can add or pick the good.
-                if (ListGoodTemp.Count == goodList.Count)
+                if (goodList != null && ListGoodTemp.Count == goodList.Count)
                 {
                     if (lstMap.Count > 0)
                     {

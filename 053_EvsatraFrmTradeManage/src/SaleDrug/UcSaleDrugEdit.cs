@@ -712,8 +712,12 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                 {
                     // The header totals are lowered by this line's own amount before the delete is
                     // persisted, so the stored header matches the remaining lines.
+                    var oldTotalAmt = mainModel.TotalAmt;
+                    var oldIntegral = mainModel.Integral;
                     mainModel.TotalAmt = mainModel.TotalAmt - model.TotalAmt;
                     mainModel.Integral = mainModel.Integral - model.Integral;
+                    try
+                    {
                     // When the prescription is settled, the matching sale record is passed to the
                     // delete so it is updated together with the prescription.
                     if (mainModel.IsSale)
@@ -731,6 +735,13 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                     else
                     {
                         rcpService.DelRcpModel(mainModel, model);
+                    }
+                    }
+                    catch
+                    {
+                        mainModel.TotalAmt = oldTotalAmt;
+                        mainModel.Integral = oldIntegral;
+                        throw;
                     }
 
                     this.txtTotalAmt.Text = mainModel.TotalAmt.ToString();

@@ -997,7 +997,7 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
                 goodList = trdService.GetGoodList(strQuery, "");
                 // Maps are stored only when every server entry found a local good. Otherwise the
                 // import form opens for monCodeDrgFlag so the missing goods can be added.
-                if (ListGoodTemp.Count == goodList.Count)
+                if (goodList != null && ListGoodTemp.Count == goodList.Count)
                 {
                     if (lstMap.Count > 0)
                     {
