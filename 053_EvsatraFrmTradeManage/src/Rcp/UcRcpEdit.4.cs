@@ -551,7 +551,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
                 saleModel.YBDrgType = good.YBDrgType.ToString(); //处方类型
                 saleModel.RxType = good.RxType;
                 saleModel.SellerID = !(cbSeller.SelectedValueEX_Int).HasValue ? 0 : Convert.ToInt32(cbSeller.SelectedValueEX_Int);
-                saleModel.MemberID = txtMember.Tag == null ? 0 : Convert.ToInt32(txtMember.Tag);
+                saleModel.MemberID = txtMember.Tag == null || string.IsNullOrEmpty(txtMember.Tag.ToString()) ? 0 : Convert.ToInt32(txtMember.Tag);
                 saleModel.DealType = 2;
                 string tempPrice = "";
                 string saleType = "";
