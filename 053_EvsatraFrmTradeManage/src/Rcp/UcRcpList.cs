@@ -164,6 +164,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
                     this.query += string.Format(@"  and l.BatchNo like '%{0}%' ", CommonUtil.InputText(this.txtBatchNo.Text.Trim()));
                 }
                 //商品码
+                this.txtGoodCode_Leave(null, null);
                 if (!string.IsNullOrEmpty(this.txtGoodCode.Text.Trim()) || this.goodCodes.Count>0)
                 {
                     if (goodCodes.Count > 0)
