@@ -566,6 +566,23 @@ namespace Trade.Tests
             }
         }
 
+        // 处方计入销售: the insurance share entered first stays off the own share when the paid amount is changed after it
+        [Fact]
+        public void InsuranceStaysOffTheOwnShareWhenThePaymentChanges()
+        {
+            new StyleSet();
+            using (Evsatra.Frm.TradeManage.Rcp.frmIncludedInSale form = new Evsatra.Frm.TradeManage.Rcp.frmIncludedInSale { Model = new JXC_Trd_RcpMain { TotalAmt = 100 } })
+            {
+                Assert.Null(Dialogs.Answering(form.Show));
+                Func<string, NumericUpDown> box = name => (NumericUpDown)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                box("txtSBPayAmt").Value = 30;
+                box("txtPayment").Value = 90;
+                form.GetMainModelFromFrm();
+                Assert.Equal(60m, form.Model.PerPayAmt);
+                Assert.Equal(60m, form.Model.CashPayAmt);
+            }
+        }
+
         // 库存盘点 → 选择批次: the batch the user ticks in frmNExistBatch's 选择 column comes onto the partial count
         [Fact]
         public void ATickedBatchComesOntoThePartialCount()

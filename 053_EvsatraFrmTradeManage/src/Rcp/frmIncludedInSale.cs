@@ -172,12 +172,13 @@ namespace Evsatra.Frm.TradeManage.Rcp
             try
             {
                 this.txtSBPayAmt.Maximum = this.txtPayment.Value;//社保报销不能大与实收
-                // Example: total 100, paid 90 gives discount 10, own share 90 and cash 90. Cash
-                // maximum is set before cash value so the new value lies inside the allowed range.
+                // Example: total 100, paid 90 gives discount 10 and, with no insurance, own share 90
+                // and cash 90. Cash maximum is set before cash value so the new value lies inside
+                // the allowed range.
                 this.txtFavorableAmt.Value = this.txtTotalAmt.Value - this.txtPayment.Value;//优惠=总价-实际支付
-                this.txtPerPayAmt.Value = this.txtPayment.Value;//自付价格=实际支付
-                this.txtCashPayAmt.Maximum = this.txtPayment.Value;//现金支付不能大于自己支付
-                this.txtCashPayAmt.Value = this.txtPayment.Value;//现金支付=自付价格
+                this.txtPerPayAmt.Value = this.txtPayment.Value - this.txtSBPayAmt.Value;//自付价格=实际支付-社保报销
+                this.txtCashPayAmt.Maximum = this.txtPerPayAmt.Value;//现金支付不能大于自己支付
+                this.txtCashPayAmt.Value = this.txtPerPayAmt.Value;//现金支付=自付价格
             }
             catch (Exception ex)
             {
