@@ -583,6 +583,54 @@ namespace Trade.Tests
             }
         }
 
+        // 处方登记 → 修改商品 → 删除: deleting an audited, sold line after its quantity was edited gives back what it sold
+        [Fact]
+        public void DeletingAnEditedSoldLineGivesBackItsSoldQuantity()
+        {
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 10);
+            string no = NewCode("CF");
+            string sale = NewCode("XS");
+            Exec("insert into JXC_Trd_RcpMain(RcpNo,Times,IsSale,ChkState,MakeTime,TotalAmt) values(?c,1,1,1,now(),10)", no);
+            Exec("insert into JXC_Trd_SaleMain(SaleNo,RcpNo,DealType,TrdTime) values(?c,?b,2,now())", sale, 0, no);
+            Evsatra.Frm.TradeManage.Rcp.JXC_Trd_RcpService service = new Evsatra.Frm.TradeManage.Rcp.JXC_Trd_RcpService();
+            JXC_Trd_RcpList line = new JXC_Trd_RcpList { ID = NewCode("L"), RcpNo = no, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Unit = "盒", Quantity = 5, Price = 2, TotalAmt = 10, GoodType = 0, ChkState = true, MakeRcpTime = DateTime.Now };
+            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                }
+            };
+            try
+            {
+                Assert.True(service.AddRcpModel(service.GetRcpMainModel(no), line, new JXC_Trd_MonCode()));
+                using (Evsatra.Frm.TradeManage.Rcp.frmRcpGood form = new Evsatra.Frm.TradeManage.Rcp.frmRcpGood { flag = 2, listModel = line, mainModel = service.GetRcpMainModel(no) })
+                {
+                    Assert.Null(Dialogs.Answering(form.Show));
+                    ((NumericUpDown)form.GetType().GetField("txtQuantity", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Value = 8;
+                    yes.Start();
+                    form.GetType().GetMethod("btnDelGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Null(service.GetRcpListModel(line.ID));
+                Assert.Equal(15m, BatchStock(good, batchNo));
+            }
+            finally
+            {
+                yes.Dispose();
+                Exec("delete from JXC_Trd_RcpList where RcpNo=?c", no);
+                Exec("delete from JXC_Trd_RcpMain where RcpNo=?c", no);
+                Exec("delete from JXC_Trd_SaleMain where SaleNo=?c", sale);
+                Exec("delete from JXC_Trd_SalePay where SaleNo=?c", sale);
+                Exec("delete from JXC_Trd_StkAdjust where TrdMainID=?c", sale);
+            }
+        }
+
         // 库存盘点 → 选择批次: the batch the user ticks in frmNExistBatch's 选择 column comes onto the partial count
         [Fact]
         public void ATickedBatchComesOntoThePartialCount()

@@ -206,10 +206,10 @@ namespace Evsatra.Frm.TradeManage.Rcp
                 {
                     listModel = GetListModelFromFrm();
                     // The total loses the amount the line had when loaded (oGoodCount × oPrice),
-                    // not what the form shows now. The points taken off, however, come from the
-                    // line just rebuilt from the form.
+                    // not what the form shows now. The points taken off likewise are those the
+                    // line had when loaded (oldIntegral).
                     mainModel.TotalAmt = mainModel.TotalAmt - oGoodCount * oPrice;
-                    mainModel.Integral = mainModel.Integral - listModel.Integral;
+                    mainModel.Integral = mainModel.Integral - oldIntegral;
                     //如果已审核，这更新到库存中
                     if (mainModel.ChkState)
                     {
@@ -978,7 +978,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
             //删除
             if (goodFlag == 4)
             {
-                qty = -model.Quantity;
+                qty = -oGoodCount;
             }
 
             newGoodBatch.IsRetailUnit = model.IsRetailUnit;
@@ -1022,7 +1022,7 @@ namespace Evsatra.Frm.TradeManage.Rcp
             //删除
             if (goodFlag == 4)
             {
-                qty = -model.Quantity;
+                qty = -oGoodCount;
             }
 
             stkAdjustModel.IsRetailUnit = model.IsRetailUnit;
