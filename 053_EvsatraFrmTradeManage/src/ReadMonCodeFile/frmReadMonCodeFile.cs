@@ -450,6 +450,8 @@ namespace Evsatra.Frm.TradeManage.ReadMonCodeFile
 
                     if (!isSave)
                     { buyList.Add(model); }
+                    else
+                    { monCodeList.RemoveAll(m => m.TrdID == model.ID); }
 
                     DataTable monCodeTb = (DataTable)ucMonCode1.dgvMonCode.DataSource;
                    
@@ -893,7 +895,11 @@ namespace Evsatra.Frm.TradeManage.ReadMonCodeFile
                     BindGoodInfoToForm(goodList[0]);
                 }else
                 {
+                    string rateII = txtRateII.Text;
+                    string rateIII = txtRateIII.Text;
                     Reset();
+                    txtRateII.Text = rateII;
+                    txtRateIII.Text = rateIII;
                 }
 
                // A saved group shows its saved line; otherwise the batch is cleared and both dates
