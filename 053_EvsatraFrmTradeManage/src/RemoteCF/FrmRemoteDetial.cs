@@ -47,7 +47,7 @@ namespace Evsatra.Frm.TradeManage.RemoteCF
             {
                 try
                 {
-                    this.picStatic.Load(this.ycsfCurrent.FileUrl.StartsWith("http://") ? this.ycsfCurrent.FileUrl : "http://" + this.ycsfCurrent.FileUrl);
+                    Invoke(new Action(() => this.picStatic.LoadAsync(this.ycsfCurrent.FileUrl.StartsWith("http://") ? this.ycsfCurrent.FileUrl : "http://" + this.ycsfCurrent.FileUrl)));
                     var goodsql = string.Join(@" union ", goodCoodList.Select(goodcode => "select * from jxc_good_baseinfo where goodcode='" + goodcode.Replace("'", "''") + "'"));
                     var goods = DBHelper.ReaderToList<JXC_Good_BaseInfo>(goodsql);
                     Invoke(afterInitialAction, goods);
@@ -72,7 +72,10 @@ namespace Evsatra.Frm.TradeManage.RemoteCF
                 {
                     helper.Get<Ycsf>(ycsfCurrent.objectId, (response, exception) =>
                     {
-                        this.ycsfCurrent = response;
+                        if (exception == null && response != null)
+                        {
+                            this.ycsfCurrent = response;
+                        }
                         Invoke(AfterRefreshAction);
                     });
                 }
@@ -95,11 +98,19 @@ namespace Evsatra.Frm.TradeManage.RemoteCF
             BmobHelper helper = new BmobHelper();
             helper.Update<Ycsf>(temp, (response, exception) =>
             {
-                this.mol.Visible = false;
-                this.btnAuditPass.Enabled = true;
-                this.btnAudioFailed.Enabled = true;
-                afterAuditCallBackAction?.Invoke();
-                Invoke(afterAuditAction);
+                Invoke(new Action(() =>
+                {
+                    this.mol.Visible = false;
+                    this.btnAuditPass.Enabled = true;
+                    this.btnAudioFailed.Enabled = true;
+                    if (exception != null)
+                    {
+                        MessageBox.Show(exception.Message, "提示");
+                        return;
+                    }
+                    afterAuditCallBackAction?.Invoke();
+                    afterAuditAction();
+                }));
             });
         }
 

@@ -186,15 +186,22 @@ namespace Evsatra.Frm.TradeManage.RemoteCF
             btnAudioFailed.Enabled = false;
             BmobHelper help = new BmobHelper();
             // The buttons are re-enabled in the callback, so a second audit cannot start until the
-            // update returns; the callback does not inspect the exception, so completion is
-            // reported either way.
+            // update returns; a failed update shows its error instead of the completion message.
             help.Update<Ycsf>(ycsf, (response, exception) =>
             {
-                mol.Visible = false;
-                btnAuditPass.Enabled = true;
-                btnAudioFailed.Enabled = true;
-                MessageBox.Show("完成更新");
-                btnRefresh.PerformClick();
+                Invoke(new Action(() =>
+                {
+                    mol.Visible = false;
+                    btnAuditPass.Enabled = true;
+                    btnAudioFailed.Enabled = true;
+                    if (exception != null)
+                    {
+                        MessageBox.Show(exception.Message, "提示");
+                        return;
+                    }
+                    MessageBox.Show("完成更新");
+                    btnRefresh.PerformClick();
+                }));
             });
         }
         #endregion
