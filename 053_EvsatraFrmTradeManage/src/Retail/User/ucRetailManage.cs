@@ -351,7 +351,7 @@ namespace Evsatra.Frm.TradeManage.Retail.User
                 {
                     goodtype = 4;
                 }
-                else if (model.GoodType.Equals("中药材"))
+                else if (model.GoodType.Equals("中药饮片"))
                 {
                     goodtype = 5;
                 }
