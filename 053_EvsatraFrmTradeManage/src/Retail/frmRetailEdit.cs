@@ -1048,6 +1048,8 @@ namespace Evsatra.Frm.TradeManage.Retail
         private void btnRetail_Click(object sender, EventArgs e)
         {
             int intRetail = Convert.ToInt32(numRetail.Value);   //记录单次拆零的个数
+            int intOldStkQty = this.intStkQty;
+            int intOldRetailStkQty = this.intRetailStkQty;
             try
             {
                 // A split of zero is refused before any counter changes.
@@ -1082,8 +1084,14 @@ namespace Evsatra.Frm.TradeManage.Retail
                     if (bll.Retail(lstRetail, modelBatch, this.intStkQtyGap, this.intRetailStkQtyGap))
                     {
                         CommonUtil.ShowInformation("拆零成功！");
+                        this.DialogResult = DialogResult.OK;
                     }
-                    this.DialogResult = DialogResult.OK;
+                    else
+                    {
+                        this.intStkQty = intOldStkQty;
+                        this.intRetailStkQty = intOldRetailStkQty;
+                        CommonUtil.ShowInformation("拆零操作失败!");
+                    }
                 }
                 else
                 {
@@ -1092,6 +1100,8 @@ namespace Evsatra.Frm.TradeManage.Retail
             }
             catch (System.Exception ex)
             {
+                this.intStkQty = intOldStkQty;
+                this.intRetailStkQty = intOldRetailStkQty;
                 Evsatra.Base.Utility.ErrorHandler.LogError("JXC.Frm.TradeManage"
                     , "拆零操作失败!", ex, true);
             }
