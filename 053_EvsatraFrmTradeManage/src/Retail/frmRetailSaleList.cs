@@ -78,7 +78,7 @@ namespace Evsatra.Frm.TradeManage.Retail
 
                 // The count is loaded before the page is reset, so the pager has its total when
                 // page one is shown.
-                page_list.RecordCount = bll.GetSaleCount(query, Model.ID);
+                page_list.RecordCount = bll.GetSaleCount(query, (Model == null ? 0 : Model.ID));
                 //设置当前为第一页
                 page_list.PageIndex = 1;
                 //默认排序方法           
@@ -107,7 +107,7 @@ namespace Evsatra.Frm.TradeManage.Retail
         //汇总信息
         private void setInfo()
         {
-            DataSet ds = bll.GetInfo(query, Model.ID);
+            DataSet ds = bll.GetInfo(query, (Model == null ? 0 : Model.ID));
             // A DBNull total, as with no matching sales, shows as 0. Convert.ToInt32 rounds a
             // fractional total to the nearest integer, and halves go to the even neighbour, so 2.5
             // shows as 2.
@@ -132,7 +132,7 @@ namespace Evsatra.Frm.TradeManage.Retail
                                             DataTypeConvert.datetime_to_string(timeSpan1.EndDate));
                 query = strWhere;
 
-                page_list.RecordCount = bll.GetSaleCount(query, Model.ID);
+                page_list.RecordCount = bll.GetSaleCount(query, (Model == null ? 0 : Model.ID));
                 //设置当前为第一页
                 page_list.PageIndex = 1;
                 dgvSaleList_BindingDataSourceChanged(null, null);
@@ -180,7 +180,7 @@ namespace Evsatra.Frm.TradeManage.Retail
 
         public void BindData()
         {
-            list = bll.GetSaleList(query, page_list.PageIndex, page_list.PageSize, dgvSaleList.Sort[0] + " " + dgvSaleList.Sort[1], Model.ID);
+            list = bll.GetSaleList(query, page_list.PageIndex, page_list.PageSize, dgvSaleList.Sort[0] + " " + dgvSaleList.Sort[1], (Model == null ? 0 : Model.ID));
             FillData();
             page_list.SetBtnState();
         }
