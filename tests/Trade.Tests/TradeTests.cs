@@ -430,6 +430,32 @@ namespace Trade.Tests
             Assert.Equal(3m, Scalar("select AllStcAdjQty from jxc_trd_stkadjust where GoodCode=?c and BatchNo=?b and Trdype='GJ'", good, batchNo));
         }
 
+        // 销售退回 (UcRtnInEdit.btnSaveGood): a line saved with its tracking code (AddRtnInModel) stores the goods code
+        // beside the code, not the quantity
+        [Fact]
+        public void ReturnLinesTrackingCodeKeepsItsGoodsCode()
+        {
+            var service = new Evsatra.Frm.TradeManage.RtnIn.JXC_Trd_RtnInService();
+            string good = NewGood();
+            string no = NewCode("TR");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnInMain main = new JXC_Trd_RtnInMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", TotalAmt = 6m };
+            JXC_Trd_RtnInList line = new JXC_Trd_RtnInList { ID = NewCode("L"), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = NewCode("B"), Quantity = 3, Unit = "盒", Price = 2m, TotalAmt = 6m, MonCode = true };
+            JXC_Trd_MonCode code = new JXC_Trd_MonCode { ID = NewCode("M"), TrdNo = no, TrdID = line.ID, MonCode = NewCode("8"), Quantity = 3, GoodCode = good };
+            try
+            {
+                Assert.True(service.AddRtnInMain(main));
+                Assert.True(service.AddRtnInModel(main, line, code));
+                Assert.Equal(1m, Scalar("select count(*) from jxc_trd_moncode where TrdNo=?c and GoodCode=?b", no, good));
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_RtnInMain where RtnNo=?c", no);
+                Exec("delete from JXC_Trd_RtnInList where RtnNo=?c", no);
+                Exec("delete from jxc_trd_moncode where TrdNo=?c", no);
+            }
+        }
+
         // 购进退出 (UcRtnOutEdit): the return saved, a line added, the stock check passed, then audited: the
         // batch and the goods' stock fall by the returned quantity.
         [Fact]

@@ -1122,7 +1122,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             strSql.Append("'" + EscapeSqlText(model.TrdID) + "',");
             strSql.Append("'" + EscapeSqlText(model.MonCode) + "',");
             strSql.Append(model.Quantity + ",");
-            strSql.Append("'" + model.Quantity + "')");
+            strSql.Append("'" + EscapeSqlText(model.GoodCode) + "')");
             return strSql.ToString();
         }
         private static string EscapeSqlText(object value)
