@@ -619,6 +619,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             list = cbiService.GetIDType(0);
             cbIDType.DataSource = list;
             cbIDType.DisplayMember = "Text";
+            cbIDType.ValueMember = "Value";
 
             list = cbiService.GetUserList(0);
             cbSaler.DataSource = list;
