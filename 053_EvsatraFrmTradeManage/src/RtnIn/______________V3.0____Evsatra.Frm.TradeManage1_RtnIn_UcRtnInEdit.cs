@@ -551,6 +551,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                 this.cbOper.Enabled = false;
             }
             this.cbInspector.SelectedValueEX = model.InspectorID;
+            this.cbSMan.SelectedValueEX = model.SManID;
             this.txtRemark.Text = model.Remark;
 
             this.txtMemberName.Text = model.MemberName;
