@@ -39,11 +39,14 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             if (currentPageIndex == 0)
             {
                 JXC_Trd_RtnInMain model = service.GetLastRtnInMainModel();
-                // Here Flag depends only on whether a record exists, and Model is left as it was.
+                // Flag follows the same rule as on load: 0 for a checked record or none, 1 for an unchecked one.
                 if (model != null)
-                    ucRtnInEdit1.Flag = 0;
+                {
+                    ucRtnInEdit1.Model = model;
+                    ucRtnInEdit1.Flag = model.ChkState == true ? 0 : 1;
+                }
                 else
-                    ucRtnInEdit1.Flag = 1;
+                    ucRtnInEdit1.Flag = 0;
                 ucRtnInEdit1.LoadEdit();
             }
             else if (currentPageIndex == 1)
