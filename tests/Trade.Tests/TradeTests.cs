@@ -456,6 +456,46 @@ namespace Trade.Tests
             }
         }
 
+        // 销售退回 → 商品编辑 on an audited return (frmRtnInGood): the quantity box changed, then 删除 answered yes: the
+        // batch gives up the stored return of 4, not the 6 typed in
+        [Fact]
+        public void DeletingAnEditedLineOfAnAuditedReturnTakesOutItsStoredQuantity()
+        {
+            var service = new Evsatra.Frm.TradeManage.RtnIn.JXC_Trd_RtnInService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 10);
+            string no = NewCode("TR");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnInMain main = new JXC_Trd_RtnInMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", TotalAmt = 8m, ChkState = true };
+            JXC_Trd_RtnInList line = new JXC_Trd_RtnInList { ID = NewCode("L"), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo,
+                MftDate = new DateTime(2025, 1, 1), UsefulDate = new DateTime(2028, 1, 1), Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, ChkState = true };
+            Assert.True(service.AddRtnInMain(main));
+            Assert.True(service.AddRtnInModel(main, line, new JXC_Trd_MonCode()));
+            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                .ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            try
+            {
+                using (var editor = new Evsatra.Frm.TradeManage.RtnIn.frmRtnInGood { flag = 2, mainModel = main, listModel = line })
+                {
+                    editor.Show();
+                    ((NumericUpDown)editor.GetType().GetField("txtQuantity", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).Value = 6;
+                    yes.Start();
+                    editor.GetType().GetMethod("btnDelGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(0m, Scalar("select count(*) from JXC_Trd_RtnInList where RtnNo=?c", no));
+                Assert.Equal(6m, BatchStock(good, batchNo));
+            }
+            finally
+            {
+                yes.Dispose();
+                Exec("delete from JXC_Trd_RtnInMain where RtnNo=?c", no);
+                Exec("delete from JXC_Trd_RtnInList where RtnNo=?c", no);
+                Exec("delete from jxc_trd_moncode where TrdNo=?c", no);
+                Exec("delete from jxc_trd_stkadjust where GoodCode=?c", good);
+            }
+        }
+
         // 购进退出 (UcRtnOutEdit): the return saved, a line added, the stock check passed, then audited: the
         // batch and the goods' stock fall by the returned quantity.
         [Fact]

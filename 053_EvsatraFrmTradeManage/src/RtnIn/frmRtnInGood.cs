@@ -154,9 +154,9 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                 {
                     if (mainModel.ChkState)
                     {
-                        // Mode 1 checks removal of the full quantity currently in the form.
+                        // Mode 1 checks removal of the full quantity as loaded.
                         if (!this.ValidateGoodQuanty(listModel.GoodCode, listModel.GoodName, listModel.BatchNo,
-                             Convert.ToInt32(txtQuantity.Value), 1))
+                             oGoodCount, 1))
                         {
                             return;
                         }
@@ -687,7 +687,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             }
             if (model.UsefulDate != null)
             {
-                if (this.dateMftDate.CustomFormat == "yyyy-MM")
+                if (this.dateUseMonth.CustomFormat == "yyyy-MM")
                 {
                     dateUseMonth.Value = new DateTime(model.UsefulDate.Value.Year, model.UsefulDate.Value.Month, 1);
                 }
@@ -928,7 +928,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                 batchModel.ValidPeriodAccuracy = gModel.ValidPeriodAccuracy;
             }
             // The stock change for the batch depends on goodFlag. With 3 it is the new quantity
-            // minus the loaded one (8 − 10 = −2). With 4 it is minus the quantity. Otherwise it is
+            // minus the loaded one (8 − 10 = −2). With 4 it is minus the loaded quantity. Otherwise it is
             // 0. Only the retail or the whole-unit field is set.
             int q = 0;
             if (goodFlag == 3)
@@ -937,7 +937,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             }
             else if (goodFlag == 4)
             {
-                q = -model.Quantity;
+                q = -oGoodCount;
             }
             batchModel.IsRetailUnit = model.IsRetailUnit;
             if (model.IsRetailUnit)
@@ -974,7 +974,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             }
             else if (goodFlag == 4)
             {
-                q = -model.Quantity;
+                q = -oGoodCount;
             }
             adjModel.IsRetailUnit = model.IsRetailUnit;
             if (model.IsRetailUnit)
