@@ -144,6 +144,8 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                         // The flag is set before Audit, so the model handed to the service already
                         // carries ChkState true.
                         Model.ChkState = true;
+                        try
+                        {
                         // BindGoodList always binds a List<JXC_Trd_RtnInList>. One batch record is
                         // built per grid row, in grid order.
                         List<JXC_Trd_RtnInList> listmodel = dgvRtnList.DataSource as List<JXC_Trd_RtnInList>;//列表
@@ -152,7 +154,18 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                         {
                             listbatch.Add(GetBatchModel(list));   
                         }
-                        rtnService.Audit(Model, listbatch);
+                        if (!rtnService.Audit(Model, listbatch))
+                        {
+                            Model.ChkState = false;
+                            CommonUtil.ShowWarning("退入单审核失败!");
+                            return;
+                        }
+                        }
+                        catch
+                        {
+                            Model.ChkState = false;
+                            throw;
+                        }
                     }
                     CommonUtil.ShowInformation("审核成功！");
 
