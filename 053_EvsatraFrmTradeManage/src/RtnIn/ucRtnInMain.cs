@@ -183,13 +183,13 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                 frmRtnInMain showform = new frmRtnInMain();
                 showform.Flag = 1;
                 showform.Model = model;
-                showform.ShowDialog();
+                DialogResult rs = showform.ShowDialog();
 
                 this.dgvRtnMain.SelectionChanged -= dgvRtnMain_SelectionChanged;
                 dgvRtnMain.UpdateRow(this.dgvRtnMain.CurrentRow.Index, showform.Model);
                 this.dgvRtnMain.SelectionChanged += dgvRtnMain_SelectionChanged;
 
-                if (Global.GetInstance().IsRealTimeGenerateFile && Global.GetInstance().IsUseMonCode)
+                if (rs == DialogResult.OK && Global.GetInstance().IsRealTimeGenerateFile && Global.GetInstance().IsUseMonCode)
                 {
                     trdService.BuildMonCodeFile(model.RtnNo);
                 }
