@@ -266,7 +266,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             strSql.Append(" where ID=?ID  ");
 
             DbParameter[] dpsParameters = new DbParameter[] { 
-                DBFactory.CreateParameter("?ID", DbType.String, 32, ID)
+                DBFactory.CreateParameter("?ID", DbType.String, 36, ID)
 				};
             return DBHelper.ReaderToModel<JXC_Trd_RtnOutList>(strSql.ToString().Trim(), CommandType.Text, dpsParameters);
         }
@@ -493,7 +493,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             strSql.Append(" where ID=?ID  ");
 
             DbParameter[] dpsParameters = new DbParameter[] { 
-                DBFactory.CreateParameter("?ID", DbType.String, 32, ID)	
+                DBFactory.CreateParameter("?ID", DbType.String, 36, ID)	
 				};
 
             int rows = DBHelper.ExecuteNonQuery(strSql.ToString().Trim(), CommandType.Text, dpsParameters);
