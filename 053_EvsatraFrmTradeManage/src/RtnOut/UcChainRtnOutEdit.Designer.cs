@@ -777,7 +777,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             // shl
             // 
             this.shl.Caption = "订单数量";
-            this.shl.ColumnEdit = this.repositoryItemDateEdit2;
+            this.shl.ColumnEdit = this.repositoryItemTextEdit11;
             this.shl.FieldName = "shl";
             this.shl.Name = "shl";
             this.shl.OptionsColumn.AllowEdit = false;
@@ -885,7 +885,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             // hshj
             // 
             this.hshj.Caption = "含税价";
-            this.hshj.ColumnEdit = this.repositoryItemDateEdit1;
+            this.hshj.ColumnEdit = this.repositoryItemTextEdit12;
             this.hshj.FieldName = "hshj";
             this.hshj.Name = "hshj";
             this.hshj.OptionsColumn.AllowEdit = false;
