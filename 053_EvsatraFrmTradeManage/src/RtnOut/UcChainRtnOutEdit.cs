@@ -211,6 +211,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             {
                 if (this.dgvRtnList.RowCount > 0)
                 {
+                    bool submitted = false;
                     if (CommonUtil.ShowQuestion("退货单提交后不能修改，是否继续？"))
                     {
                         var mainModel = this.GetMainModelFromFrm();
@@ -360,8 +361,8 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                                 }
 
                                 // A successful submit resets the screen to a fresh slip with a new
-                                // number.
-                                btnAddMain_Click(btnAddMain, null);
+                                // number once the print prompt is done.
+                                submitted = true;
                             }
                             else
                             {
@@ -383,6 +384,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                         if (Global.Instance.IsPrintRtnOut)
                             btnPrint_Click(null, null);
                     }
+                    if (submitted) btnAddMain_Click(btnAddMain, null);
                     #endregion
                 }
                 else
@@ -682,9 +684,9 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             model.AuditorName = Global.GetInstance().UserInfo.LoginName;
             model.FirstChkTime = now;
             model.AdjSubmitTime = now;
-            // Always reset to 0 (not checked) when reading from the form. States: 0 not checked,
+            // Keeps the loaded state; a missing state is read as 0 (not checked). States: 0 not checked,
             // 10 submitted, 20 checked by headquarters, 30 checked locally.
-            model.ChkState = 0;      // 退货单状态 报表 单据状态 
+            model.ChkState = model.ChkState ?? 0;      // 退货单状态 报表 单据状态 
                                      //0未审核 10已提交 20已审核 30 已做库存
 
             model.djbh = StringExt.ToSafeString(this.txtOBuyNo.Text); //人资系统调拨单关联单号
