@@ -64,9 +64,11 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             cbBatchNo.DataSource = batchList;
             cbBatchNo.DisplayMember = "Text";
             cbBatchNo.ValueMember = "Value";
-            // Selecting index 0 assumes the batch list is never empty; an empty list makes this
-            // throw.
-            cbBatchNo.SelectedIndex = 0;
+            // Index 0 is selected only when the batch list has entries.
+            if (batchList != null && batchList.Count > 0)
+            {
+                cbBatchNo.SelectedIndex = 0;
+            }
         }
         #endregion
 
@@ -563,11 +565,18 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                     bf::GoodManage.frmImport frm = new bf::GoodManage.frmImport();
                     frm.moncode = monCodeDrgFlag;
                     frm.IsChecks = true;
-                    // Any result other than Retry takes the dialog's good, which may be null if
-                    // none was chosen, and BindAllData then dereferences it.
+                    // Any result other than Retry takes the dialog's good; when no good is chosen
+                    // the scan is dropped.
                     if (frm.ShowDialog() != DialogResult.Retry)
                     {
                         baseModel = frm.EntityGood;
+                    }
+                    if (baseModel == null)
+                    {
+                        ((Control)txtMonCode).Text = "";
+                        Evsatra.Base.Utility.CommonUtil.SetError(error, (Control)txtMonCode, "未选定监管码对应商品！");
+                        ycommon::CommonHandle.SetMonCodeFocus((Control)txtMonCode);
+                        return;
                     }
                 }
             }
