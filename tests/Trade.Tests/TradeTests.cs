@@ -558,6 +558,58 @@ namespace Trade.Tests
             Assert.DoesNotContain("拆零", single);
         }
 
+        // 购进退出 审核 (UcRtnOutEdit) of two lines of one goods: each line's cost starts from what the one before
+        // left, so stock 20 at 2 with 10 and 5 returned at 1 leaves 5 at (40 − 15) / 5 = 5.
+        [Fact]
+        public void AuditOfTwoLinesOfOneGoodsTakesBothOffTheCost()
+        {
+            JXC_Trd_RtnOutService service = new JXC_Trd_RtnOutService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 20);
+            string no = NewCode("TC");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnOutMain main = new JXC_Trd_RtnOutMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Global.GetInstance().CanNgtvStk = false;
+            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                }
+            };
+            try
+            {
+                Assert.True(service.AddRtnOutMain(main));
+                foreach (int quantity in new[] { 10, 5 })
+                {
+                    JXC_Trd_RtnOutList line = new JXC_Trd_RtnOutList { ID = CommonUtil.CreateGUID(), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = quantity, Unit = "盒", Price = 1m, TotalAmt = quantity };
+                    Assert.True(service.AddRtnOutModel(main, line, new JXC_Trd_MonCode()));
+                }
+                using (Form host = new Form())
+                {
+                    UcRtnOutEdit edit = new UcRtnOutEdit { Model = service.GetRtnOutMainModel(no), Flag = 1 };
+                    host.Controls.Add(edit);
+                    host.Show();
+                    Dialogs.Answering(edit.LoadEdit);
+                    yes.Start();
+                    typeof(UcRtnOutEdit).GetMethod("btnAudit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty });
+                }
+                Assert.True(service.GetRtnOutMainModel(no).ChkState);
+                Assert.Equal(5m, Scalar("select Cost from jxc_good_baseinfo where GoodCode=?c", good));
+            }
+            finally
+            {
+                yes.Dispose();
+                Exec("delete from JXC_Trd_RtnOutList where RtnNo=?c", no);
+                Exec("delete from JXC_Trd_RtnOutMain where RtnNo=?c", no);
+            }
+        }
+
         // 损溢管理: 保存主信息 on a new bill opens its goods group (designed disabled), so lines can be added
         [Fact]
         public void SavingALossBillsHeaderOpensItsGoodsGroup()

@@ -440,13 +440,24 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                             return;
                         }
                         List<JXC_Good_Batch> lstB = new List<JXC_Good_Batch>();
+                        Dictionary<string, JXC_Good_BaseInfo> goodMap = new Dictionary<string, JXC_Good_BaseInfo>();
+                        Dictionary<string, decimal> rtnQtyMap = new Dictionary<string, decimal>();
                         foreach (JXC_Trd_RtnOutList item in listitem)
                         {
                             // Each line recomputes the average cost of the remaining stock: (old
                             // cost × stock − return price × return qty) / (stock − return qty).
                             // Example: cost 10, stock 100, returning 20 at 12 gives (1000 − 240) /
                             // 80 = 9.5.
-                            JXC_Good_BaseInfo gm = rtnService.GetGoodModelByGoodCode(item.GoodCode);
+                            JXC_Good_BaseInfo gm;
+                            if (!goodMap.TryGetValue(item.GoodCode, out gm))
+                            {
+                                gm = rtnService.GetGoodModelByGoodCode(item.GoodCode);
+                                goodMap[item.GoodCode] = gm;
+                            }
+                            string qtyKey = item.GoodCode + "|" + item.IsRetailUnit;
+                            decimal doneQty;
+                            rtnQtyMap.TryGetValue(qtyKey, out doneQty);
+                            decimal stk = (item.IsRetailUnit ? gm.RetailStkQty : gm.StkQty) - doneQty;
                             if (item.IsRetailUnit)
                             {
                                 costOld = gm.RetailCost;
@@ -455,19 +466,19 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                                     // When the return takes all remaining retail stock, the
                                     // divisor would be zero, so the average cost is set to 0
                                     // instead of dividing.
-                                    if ((gm.RetailStkQty - item.Quantity) == 0)
+                                    if ((stk - item.Quantity) == 0)
                                         costNew = 0;   //当退货数量等于有效库存数量时，库存成本均价为0
                                     else
-                                        costNew = (gm.RetailCost * gm.RetailStkQty - item.Price * item.Quantity) / (gm.RetailStkQty - item.Quantity);
+                                        costNew = (gm.RetailCost * stk - item.Price * item.Quantity) / (stk - item.Quantity);
                                 }
                                 else
                                 {
                                     // With no recorded retail cost, the latest retail purchase
                                     // price stands in as the old average in the same formula.
-                                    if ((gm.RetailStkQty - item.Quantity) == 0)
+                                    if ((stk - item.Quantity) == 0)
                                         costNew = 0;
                                     else
-                                        costNew = (gm.NewRetailPurcPrice * gm.RetailStkQty - item.Price * item.Quantity) / (gm.RetailStkQty - item.Quantity);
+                                        costNew = (gm.NewRetailPurcPrice * stk - item.Price * item.Quantity) / (stk - item.Quantity);
                                 }
                                 // Only goods whose cost actually changes are sent for update and
                                 // get a log entry, so an unchanged cost writes nothing.
@@ -476,6 +487,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                                     lstGood.Add(GetGoodModel(gm.GoodCode, costNew, item.IsRetailUnit));
                                     lstLogH.Add(AddLogHidden(Global.GetInstance().UserInfo.ID, Global.GetInstance().UserInfo.UserName, "拆零成本价", gm.GoodCode, costOld, costNew));
                                 }
+                                gm.RetailCost = costNew;
                             }
                             else
                             {
@@ -487,29 +499,31 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                                 {
                                     // Same zero-stock guard as the retail branch: returning
                                     // exactly the stock on hand would divide by zero.
-                                    if ((gm.StkQty - item.Quantity) == 0)
+                                    if ((stk - item.Quantity) == 0)
                                         costNew = 0;   //当退货数量等于有效库存数量时，库存成本均价为0
 
                                     else
-                                        costNew = (gm.Cost * gm.StkQty - item.Price * item.Quantity) / (gm.StkQty - item.Quantity);
+                                        costNew = (gm.Cost * stk - item.Price * item.Quantity) / (stk - item.Quantity);
                                 }
                                 else
                                 {
                                     // With no recorded cost, the latest purchase price stands in
                                     // as the old average.
-                                    if ((gm.StkQty - item.Quantity) == 0)
+                                    if ((stk - item.Quantity) == 0)
                                         costNew = 0;   //当退货数量等于有效库存数量时，库存成本均价为0
                                     else
-                                        costNew = (gm.NewPurcPrice * gm.StkQty - item.Price * item.Quantity) / (gm.StkQty - item.Quantity);
+                                        costNew = (gm.NewPurcPrice * stk - item.Price * item.Quantity) / (stk - item.Quantity);
                                 }
                                 if (costNew != costOld)
                                 {
                                     lstGood.Add(GetGoodModel(gm.GoodCode, costNew, item.IsRetailUnit));
                                     lstLogH.Add(AddLogHidden(Global.GetInstance().UserInfo.ID, Global.GetInstance().UserInfo.UserName, "成本价", gm.GoodCode, costOld, costNew));
                                 }
+                                gm.Cost = costNew;
                             }
                             // Batch records for the audit are built with type 3, while an audited
                             // line saved singly uses type 4.
+                            rtnQtyMap[qtyKey] = doneQty + item.Quantity;
                             lstB.Add(GetBatchModel(item, 3));
                         }
                         // The audit is passed the Model property, not the main object read from

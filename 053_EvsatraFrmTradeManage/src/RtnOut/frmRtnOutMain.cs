@@ -134,13 +134,25 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                         // passed to Audit carries ChkState = true.
                         Model.ChkState = true;
                         List<JXC_Good_Batch> batchList = new List<JXC_Good_Batch>();//退货批次
+                        // Lines of one goods share its record, so each line starts from the cost
+                        // and stock the line before it left.
+                        Dictionary<string, JXC_Good_BaseInfo> goodMap = new Dictionary<string, JXC_Good_BaseInfo>();
                         foreach (JXC_Trd_RtnOutList item in list)
                         {
-                            JXC_Good_BaseInfo model = rtnService.GetGoodModelByGoodCode(item.GoodCode);
+                            JXC_Good_BaseInfo model;
+                            if (!goodMap.TryGetValue(item.GoodCode, out model))
+                            {
+                                model = rtnService.GetGoodModelByGoodCode(item.GoodCode);
+                                goodMap[item.GoodCode] = model;
+                            }
                             if (item.IsRetailUnit)
                             {
                                 costOld = model.RetailCost;
-                                if (model.RetailCost != 0)
+                                if (model.RetailStkQty == item.Quantity)
+                                {
+                                    costNew = 0;   //当退货数量等于有效库存数量时，库存成本均价为0
+                                }
+                                else if (model.RetailCost != 0)
                                 {
                                     // Moving average with the returned goods taken out: (cost ×
                                     // stock − price × qty) / (stock − qty). With RetailCost 10,
@@ -161,11 +173,17 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                                     //产生隐式日志
                                     logList.Add(AddLogHidden(Global.GetInstance().UserInfo.ID, Global.GetInstance().UserInfo.UserName, "拆零成本价", model.GoodCode, costOld, costNew));
                                 }
+                                model.RetailCost = costNew;
+                                model.RetailStkQty -= item.Quantity;
                             }
                             else
                             {
                                 costOld = model.Cost;
-                                if (model.Cost != 0)
+                                if (model.StkQty == item.Quantity)
+                                {
+                                    costNew = 0;   //当退货数量等于有效库存数量时，库存成本均价为0
+                                }
+                                else if (model.Cost != 0)
                                 {
                                     // Same formula as the retail branch, on whole-unit cost and
                                     // stock. With Cost 8, StkQty 50, 10 returned at 6, this gives
@@ -183,6 +201,8 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                                     //产生隐式日志
                                     logList.Add(AddLogHidden(Global.GetInstance().UserInfo.ID, Global.GetInstance().UserInfo.UserName, "成本价", model.GoodCode, costOld, costNew));
                                 }
+                                model.Cost = costNew;
+                                model.StkQty -= item.Quantity;
                             }
                             // GetBatchModel reads the costNew field, so it must run after this
                             // item's cost has been computed. Moving it before the cost branch
