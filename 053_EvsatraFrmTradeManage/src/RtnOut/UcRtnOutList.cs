@@ -162,6 +162,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 {
                     query += string.Format("  and BatchNo like '%{0}%' ", CommonUtil.InputText(txtBatchNo.Text.Trim()));
                 }
+                txtGoodCode_Leave(null, null);
                 if (!string.IsNullOrEmpty(txtGoodCode.Text.Trim()) || goodCodes.Count > 0)
                 {
                     if (goodCodes.Count > 0)
