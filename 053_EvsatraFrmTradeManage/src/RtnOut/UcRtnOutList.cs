@@ -140,7 +140,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             try
             {
                 query = "";
-                query = string.Format(" RtnTime >= '{0}' and RtnTime<='{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                query = string.Format(" RtnTime >= '{0}' and RtnTime<'{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
 
                 if (!string.IsNullOrEmpty(txtRtnNo.Text.Trim()))
                 {

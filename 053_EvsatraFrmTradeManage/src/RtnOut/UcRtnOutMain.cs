@@ -172,8 +172,8 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             {
                 query = "";
 
-                query = string.Format(" RtnTime >= '{0}' and RtnTime<='{1}' ",
-                    timeSpan1.StartDate.datetime_to_datestring(), timeSpan1.EndDate.datetime_to_datestring());
+                query = string.Format(" RtnTime >= '{0}' and RtnTime<'{1}' ",
+                    timeSpan1.StartDate.datetime_to_datestring(), timeSpan1.EndDate.AddDays(1).datetime_to_datestring());
 
                 if (!string.IsNullOrEmpty(txtInvoiceNo.Text.Trim()))
                 {
@@ -234,14 +234,14 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 frmRtnOutMain frmMain = new frmRtnOutMain();
                 frmMain.Flag = 1;
                 frmMain.Model = model;
-                frmMain.ShowDialog();
+                DialogResult result = frmMain.ShowDialog();
 
                 dgvRtnMain.SelectionChanged -= new EventHandler(dgvRtnMain_SelectionChanged);
                 dgvRtnMain.UpdateRow<JXC_Trd_RtnOutMain>(dgvRtnMain.CurrentRow.Index, frmMain.Model);
                 dgvRtnMain.SelectionChanged += new EventHandler(dgvRtnMain_SelectionChanged);
 
                 //审核成功后，判断是否实时生成监管码上报文件
-                if (Global.GetInstance().IsRealTimeGenerateFile && Global.GetInstance().IsUseMonCode)
+                if (result == DialogResult.OK && Global.GetInstance().IsRealTimeGenerateFile && Global.GetInstance().IsUseMonCode)
                 {
                     trdService.BuildMonCodeFile(model.RtnNo); 
                 }

@@ -170,7 +170,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 // current. This also runs on each Enter press and each date change.
                 LoadServerOrderState();
                 query = "";
-                query = string.Format(" RtnTime >= '{0}' and RtnTime<='{1}' ", timeSpan1.StartDate.datetime_to_datestring(), timeSpan1.EndDate.datetime_to_datestring());
+                query = string.Format(" RtnTime >= '{0}' and RtnTime<'{1}' ", timeSpan1.StartDate.datetime_to_datestring(), timeSpan1.EndDate.AddDays(1).datetime_to_datestring());
                 if (!string.IsNullOrEmpty(txtOBuyNo.Text.Trim()))
                 {
                     // The text goes through InputText before it is placed inside the LIKE pattern.
@@ -353,8 +353,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 firstEnter = false;
                 DateTime now = commonService.GetNow();
                 // The default range runs from one month back to one day ahead. For example, now 10
-                // March gives 10 February to 11 March, so records dated today are included. Unlike
-                // the search button, this query uses a strict < on the end date.
+                // March gives 10 February to 11 March, so records dated today are included.
                 timeSpan1.dtpEndDate.Value = now.AddDays(1);
                 timeSpan1.dtpStartDate.Value = now.AddMonths(-1);
                 query = string.Format(" RtnTime >= '{0}' and RtnTime<'{1}' ", timeSpan1.StartDate.datetime_to_datestring(), timeSpan1.EndDate.datetime_to_datestring());
