@@ -238,7 +238,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 // The string from the query control replaces the current filter as a whole,
                 // including the date range.
                 query = str;
-                page.RecordCount = rtnService.GetRtnOutMainCount(query);
+                page.RecordCount = rtnService.GetRtnOutWaiteMainCount(query);
                 page.PageIndex = 1;
                 dgvRtnMain_BindingDataSourceChanged(null, null);
             }
@@ -357,7 +357,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 timeSpan1.dtpEndDate.Value = now.AddDays(1);
                 timeSpan1.dtpStartDate.Value = now.AddMonths(-1);
                 query = string.Format(" RtnTime >= '{0}' and RtnTime<'{1}' ", timeSpan1.StartDate.datetime_to_datestring(), timeSpan1.EndDate.datetime_to_datestring());
-                page.RecordCount = rtnService.GetRtnOutMainCount(query);
+                page.RecordCount = rtnService.GetRtnOutWaiteMainCount(query);
                 page.PageIndex = 1;
                 // The newest return numbers come first. The sort array is passed to the service as
                 // "column direction".
