@@ -173,6 +173,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 if (CommonUtil.ShowQuestion("将删除商品" + listModel.GoodName + oGoodCount + listModel.Unit + ",是否继续?"))
                 {
                     listModel = GetListModelFromFrm();
+                    listModel.Quantity = oGoodCount;
                     // Removes the stored line amount, whatever the form now shows. For example,
                     // stored 10 × 2.50 takes 25.00 off DueAmt.
                     mainModel.DueAmt = this.mainModel.DueAmt - oGoodCount * oPrice;
@@ -624,6 +625,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             {
                 this.dateUseMonth.Value = model.UsefulDate.Value;
             }
+            this.SetDateTimeStyle();
             //判断是否为13种限价管理药品
             if (this.lbGoodType.Text == "5")
             {
@@ -643,7 +645,6 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             this.lbMinUnitCount.Text = model.MinUnitCount.ToString();
             this.lbConvertRate.Text = model.ConvertRate.ToString();
             this.lbRetailRate.Text = model.RetailRate.ToString();
-            this.SetDateTimeStyle();
         }
 
         /// <summary>
