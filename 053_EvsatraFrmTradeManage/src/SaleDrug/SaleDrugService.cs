@@ -902,7 +902,7 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
             {
                 strSql.Append(" AdjSubmitTime = '" + DataTypeConvert.datetime_to_string(model.AdjSubmitTime) + "', ");
             }
-            strSql.Append(" Client= '"+SqlText(model.Client.ToString())+"', ");
+            strSql.Append(" Client= '"+SqlText(model.Client)+"', ");
             strSql.Append(" Factory = '" + SqlText(model.Factory) + "', ");
             strSql.Append(" GoodCode = '" + SqlText(model.GoodCode) + "', ");
             strSql.Append(" GoodStdCode = '" + SqlText(model.GoodStdCode) + "', ");
