@@ -759,8 +759,8 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                         this.ucMonCode1.strTrdNo = mainModel.RcpNo;
                         this.ucMonCode1.BindMonCode();
                     }
-                    // Settlement is disabled once no lines remain. Adding lines through this
-                    // screen does not turn it back on.
+                    // Settlement is disabled once no lines remain. Saving a new line through this
+                    // screen turns it back on in ResetFrm.
                     if (this.dgvRcpList.RowCount == 0)
                     {
                         this.btnCash.Enabled = false;
