@@ -693,7 +693,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
 
             this.cbUnit.Text  = model.Unit;
             string error = "";
-            if (this.cbUnit.Items.Contains(model.Unit))
+            if (this.cbUnit.FindStringExact(model.Unit) < 0)
             {
                 error += string.Format("当前商品单位({0})不存在;\r\n", model.Unit);
             }

@@ -570,11 +570,11 @@ namespace Evsatra.Frm.TradeManage.DisDrug
             cbBatchNo.Text = model.BatchNo;
 
             string strErr = "";
-            if (cbUnit.Items.Contains(model.Unit))
+            if (cbUnit.FindStringExact(model.Unit) < 0)
             {
                 strErr += string.Format("当前商品单位({0})不存在;\r\n", model.Unit);
             }
-            if (cbBatchNo.Items.Contains(model.BatchNo))
+            if (cbBatchNo.FindStringExact(model.BatchNo) < 0)
             {
                 strErr += string.Format("当前商品批次({0})无效或不存在;\r\n", model.BatchNo);
             }

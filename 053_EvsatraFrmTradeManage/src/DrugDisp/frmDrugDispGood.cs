@@ -705,11 +705,11 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
 
             string errorMsg = "";
             // Problems found while binding are collected and shown together in one warning.
-            if (cbUnit.Items.Contains(model.Unit))
+            if (cbUnit.FindStringExact(model.Unit) < 0)
             {
                 errorMsg += string.Format("当前商品单位({0})不存在;\r\n", model.Unit);
             }
-            if (cbBatchNo.Items.Contains(model.BatchNo))
+            if (cbBatchNo.FindStringExact(model.BatchNo) < 0)
             {
                 errorMsg += string.Format("当前商品批次({0})无效或不存在;\r\n", model.BatchNo);
             }

@@ -646,7 +646,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             txtQuantity.Value = model.Quantity;
             cbUnit.Text = model.Unit;
             string tip="";
-            if(cbUnit.Items.Contains(model.Unit))
+            if(cbUnit.FindStringExact(model.Unit) < 0)
             {
                 tip+=String.Format("当前商品单位({0})不存在;\r\n",model.Unit);
             }

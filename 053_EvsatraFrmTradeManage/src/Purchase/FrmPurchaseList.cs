@@ -544,7 +544,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             cbUnit.Text = model.Unit;
 
             string errOut = "";
-            if (cbUnit.Items.Contains(model.Unit))
+            if (cbUnit.FindStringExact(model.Unit) < 0)
                 errOut += string.Format("当前商品单位({0})不存在;\r\n", model.Unit);
             if (!string.IsNullOrEmpty(errOut))
             {

@@ -710,7 +710,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             cbUnit.Text = model.Unit;
 
             String retStr = "";
-            if (cbUnit.Items.Contains(model.Unit))
+            if (cbUnit.FindStringExact(model.Unit) < 0)
             {
                 retStr += string.Format("当前商品单位({0})不存在;\r\n", model.Unit);
             }

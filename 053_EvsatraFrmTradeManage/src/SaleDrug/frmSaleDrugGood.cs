@@ -82,6 +82,9 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
 
         private void btnSaveGood_Click(object sender, EventArgs e)
         {
+            decimal c = 0;
+            decimal ci = 0;
+            bool applied = false;
             try
             {
                 if (ValidateList())
@@ -91,11 +94,13 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                     // 10.00 before and 3 × 10.00 now gives c = 30.00 - 20.00 = 10.00. It must be
                     // worked out before listModel is rebuilt below, because oGoodCount and oPrice
                     // hold the loaded quantity and price.
-                    decimal c = (this.txtQuantity.Value * this.txtPrice.Value) - oGoodCount * oPrice;
-                    mainModel.TotalAmt = mainModel.TotalAmt + c;
+                    c = (this.txtQuantity.Value * this.txtPrice.Value) - oGoodCount * oPrice;
                     // Points move by the same change times the good's grade rate, e.g. 10.00 × 0.5
                     // = 5.00. lbGradeRate must hold a number, and BindGoodInfo is what fills it.
-                    mainModel.Integral = mainModel.Integral + c * Convert.ToDecimal(lbGradeRate.Text);
+                    ci = c * Convert.ToDecimal(lbGradeRate.Text);
+                    mainModel.TotalAmt = mainModel.TotalAmt + c;
+                    mainModel.Integral = mainModel.Integral + ci;
+                    applied = true;
 
                     this.listModel = GetListModelFromFrm();
 
@@ -126,6 +131,11 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
             }
             catch (Exception ex)
             {
+                if (applied)
+                {
+                    mainModel.TotalAmt = mainModel.TotalAmt - c;
+                    mainModel.Integral = mainModel.Integral - ci;
+                }
                 ErrorHandler.LogError("JXC.Frm.TradeManage", "单据商品保存失败!", ex);
             }
         }
@@ -141,9 +151,9 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                     //对主档金额进行累计处理
                     mainModel.TotalAmt = mainModel.TotalAmt - oGoodCount * oPrice;
                     // The order total drops by the amount as loaded (oGoodCount × oPrice), not by
-                    // what the form shows, e.g. 2 × 15.00 takes off 30.00. listModel.Integral was
-                    // just recomputed from the form total by GetListModelFromFrm.
-                    mainModel.Integral = mainModel.Integral - listModel.Integral;
+                    // what the form shows, e.g. 2 × 15.00 takes off 30.00. Points drop by that
+                    // same loaded amount times the grade rate.
+                    mainModel.Integral = mainModel.Integral - oGoodCount * oPrice * Convert.ToDecimal(lbGradeRate.Text);
 
                     goodFlag = 2;
 
@@ -648,11 +658,11 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
             cbBatchNo.Text = model.BatchNo;
 
             string errorInfo = "";
-            if (this.cbUnit.Items.Contains(model.Unit))
+            if (this.cbUnit.FindStringExact(model.Unit) < 0)
             {
                 errorInfo += string.Format("当前商品单位({0})不存在;\r\n", model.Unit);
             }
-            if (this.cbBatchNo.Items.Contains(model.BatchNo))
+            if (this.cbBatchNo.FindStringExact(model.BatchNo) < 0)
             {
                 errorInfo += string.Format("当前商品批次({0})无效或不存在;\r\n", model.BatchNo);
             }
