@@ -1065,6 +1065,25 @@ namespace Trade.Tests
             Assert.Equal(6, service.GetPaylistMainModelPage("", today, today, supplier, 1, 20)[0].WaitPayQuantity);
         }
 
+        // 开方售药 结账 (frnInclInSale): with 30.00 of a 100.00 bill paid by insurance, lowering the payment received to
+        // 90.00 leaves 60.00 to pay in cash, so insurance and self-pay saved still add up to the payment
+        [Fact]
+        public void SettlingKeepsTheInsuranceShareWhenThePaymentIsLowered()
+        {
+            using (frnInclInSale settle = new frnInclInSale { Model = new JXC_Trd_RcpMain { TotalAmt = 100m } })
+            {
+                Func<string, NumericUpDown> box = name => (NumericUpDown)typeof(frnInclInSale).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(settle);
+                settle.BindMainModelToForm();
+                box("txtSBPayAmt").Value = 30m;
+                box("txtPayment").Value = 90m;
+                typeof(frnInclInSale).GetMethod("btnSure_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(settle, new object[] { null, EventArgs.Empty });
+                Assert.Equal(90m, settle.Model.Payment);
+                Assert.Equal(30m, settle.Model.SBPayAmt);
+                Assert.Equal(60m, settle.Model.PerPayAmt);
+                Assert.Equal(60m, settle.Model.CashPayAmt);
+            }
+        }
+
         // 供应商查询 (frmQuerySeller, the purchase screens' supplier box): typed pinyin initials (getPY) find the
         // approved supplier
         [Fact]

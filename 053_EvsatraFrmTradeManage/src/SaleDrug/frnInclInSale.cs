@@ -175,12 +175,13 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                 // Insurance reimbursement may not exceed the amount actually received.
                 txtSBPayAmt.Maximum = txtPayment.Value;
                 txtFavorableAmt.Value = txtTotalAmt.Value - txtPayment.Value;
-                txtPerPayAmt.Value = txtPayment.Value;
+                txtPerPayAmt.Value = txtPayment.Value - txtSBPayAmt.Value;
                 // The cash maximum is set before the value so the value always fits. The cash
                 // change then recomputes card as self-pay minus cash, which is zero here. Example:
                 // total 100, payment 90 gives discount 10, self-pay 90, cash 90, card 0.
-                txtCashPayAmt.Maximum = txtPayment.Value;
-                txtCashPayAmt.Value = txtPayment.Value;
+                txtCashPayAmt.Maximum = txtPerPayAmt.Value;
+                txtCashPayAmt.Value = txtPerPayAmt.Value;
+                txtCardPayAmt.Value = txtPerPayAmt.Value - txtCashPayAmt.Value;
             }
             catch (Exception ex)
             {
@@ -203,6 +204,7 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                 txtPerPayAmt.Value = txtPayment.Value - txtSBPayAmt.Value;
                 txtCashPayAmt.Maximum = txtPerPayAmt.Value;
                 txtCashPayAmt.Value = txtPerPayAmt.Value;
+                txtCardPayAmt.Value = txtPerPayAmt.Value - txtCashPayAmt.Value;
             }
             catch (Exception ex)
             {
