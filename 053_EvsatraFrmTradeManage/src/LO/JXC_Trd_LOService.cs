@@ -868,8 +868,8 @@ namespace Evsatra.Frm.TradeManage.LO
 			StringBuilder strSql = new StringBuilder();
 			strSql.Append("update JXC_Trd_LOMain set ");
 			strSql.Append(" AuditorName = '" + EscapeSql(model.AuditorName) + "', ");
-			strSql.Append(" MakeTime = '" + model.MakeTime + "', ");
-			strSql.Append(" EnterTime = '" + model.EnterTime + "'  , ");
+			strSql.Append(" MakeTime = '" + Evsatra.Base.Utility.DataTypeConvert.datetime_to_string(model.MakeTime) + "', ");
+			strSql.Append(" EnterTime = '" + Evsatra.Base.Utility.DataTypeConvert.datetime_to_string(model.EnterTime) + "'  , ");
 			strSql.Append(" Result = '" + EscapeSql(model.Result) + "', ");
 			strSql.Append(" Remark = '" + EscapeSql(model.Remark) + "', ");
 			strSql.Append(" TotalAmt = " + string.Format("(SELECT sum(TotalAmt) from JXC_Trd_LOList where LoNo='{0}')", EscapeSql(model.LoNo)) + ", ");

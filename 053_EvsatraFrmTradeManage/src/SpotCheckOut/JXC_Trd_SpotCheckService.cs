@@ -791,8 +791,8 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
 
              strSql.Append("update JXC_Trd_LOMain set ");
             strSql.Append(" AuditorName = '" + SqlText(model.AuditorName) + "', ");
-            strSql.Append(" MakeTime = '" + model.MakeTime + "', ");
-            strSql.Append(" EnterTime = '" + model.EnterTime + "'  , ");
+            strSql.Append(" MakeTime = '" + DataTypeConvert.datetime_to_string(model.MakeTime) + "', ");
+            strSql.Append(" EnterTime = '" + DataTypeConvert.datetime_to_string(model.EnterTime) + "'  , ");
             strSql.Append(" Result = '" + SqlText(model.Result) + "', ");
             strSql.Append(" Remark = '" + SqlText(model.Remark) + "', ");
             strSql.Append(" TotalAmt = " + string.Format("(SELECT sum(TotalAmt) from JXC_Trd_LOList where LoNo='{0}')", SqlText(model.LoNo)) + ", ");
