@@ -616,11 +616,11 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
             this.cbUnit.Text = model.Unit;
             this.cbBatchNo.Text = model.BatchNo;
             string warning = "";
-            if (this.cbUnit.Items.Contains(model.Unit))
+            if (this.cbUnit.FindStringExact(model.Unit) < 0)
             {
                 warning += string.Format("当前商品单位({0})不存在;\r\n", model.Unit);
             }
-            if (this.cbBatchNo.Items.Contains(model.BatchNo))
+            if (this.cbBatchNo.FindStringExact(model.BatchNo) < 0)
             {
                 warning += string.Format("当前商品批次({0})无效或不存在;\r\n", model.BatchNo);
             }
