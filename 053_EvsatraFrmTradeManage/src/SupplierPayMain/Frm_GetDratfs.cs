@@ -165,9 +165,9 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain {
         /// <param name="e"></param>
         private void gridViewmain_RowCellClick(object sender, RowCellClickEventArgs e) {
             try {
-                // The data-source index is used so that GetPtypelist reads the focused row even
-                // after the view reorders rows.
-                int index_ = gridViewmain.GetFocusedDataSourceRowIndex();
+                // The focused row handle is used so that GetPtypelist reads the focused row even
+                // after the view filters or reorders rows.
+                int index_ = gridViewmain.FocusedRowHandle;
                 var ctlModel = gridViewmain.GetFocusedRow() as JXC_Trd_SupplierPayMain;
                 if (ctlModel != null) {
                     GetPtypelist(index_);
