@@ -95,7 +95,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
             {
                 strSql.Append(" and m.SpmNo in     ");
                 strSql.Append(
-                    "(select m.SpmNo from jxc_trd_SupplierPayList  ");
+                    "(select jxc_trd_SupplierPayList.SpmNo from jxc_trd_SupplierPayList  ");
                 strSql.Append(
                     "   where jxc_trd_SupplierPayList.GoodName in ( select GoodName from jxc_good_baseinfo ");
                 strSql.Append(
@@ -248,7 +248,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
         public List<JXC_Trd_BuyList> GetPaylistMainModel(string SpmNo, string begindate, string enddate, string supplierid)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select *,case when PayQuantity='' then Quantity else (Quantity-PayQuantity) end as WaitPayQuantity from jxc_trd_buylist  ");
+            strSql.Append("select *,case when PayQuantity is null then Quantity else (Quantity-PayQuantity) end as WaitPayQuantity from jxc_trd_buylist  ");
             strSql.Append("   where 1=1 and date_format(CreateTime, '%Y-%m-%d') >=?begindate  and date_format(CreateTime, '%Y-%m-%d') <=?enddate   ");
             if (SpmNo != "")
             {
@@ -545,8 +545,8 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
             #endregion
             if (zt == "10")
             {
-                strSql.Append("update jxc_trd_buylist set PayAmt=PayAmt+" + listModel.PayTotalAmt.ToString() +
-                              ",PayQuantity =PayQuantity+" + listModel.PayQuantity.ToString() + " where ID='" +
+                strSql.Append("update jxc_trd_buylist set PayAmt=IFNULL(PayAmt,0)+" + listModel.PayTotalAmt.ToString() +
+                              ",PayQuantity =IFNULL(PayQuantity,0)+" + listModel.PayQuantity.ToString() + " where ID='" +
                               EscapeSqlValue(listModel.BuyId) + "' ");
             }
 
