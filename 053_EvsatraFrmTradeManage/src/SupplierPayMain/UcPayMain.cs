@@ -370,7 +370,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
                         // to the old supplier.
                         if (txtSupplier.Tag.ToString() != frm.Model.ID)
                         {
-                            listServerOrders = null;
+                            listServerOrders = new List<JXC_Trd_SupplierPayList>();
                             gridControlData.DataSource = listServerOrders;
                             gridViewData.RefreshData();
                         }
@@ -600,7 +600,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
             if (SupplierPayMainModel != null) model = SupplierPayMainModel;
 
             model.SpmNo = txtPurNo.Text.Trim();
-            model.CreateTime = datePurTime.Value;
+            model.PayTime = datePurTime.Value;
             if (!(SupplierPayMainModel?.CreateorId > 0))
                 model.CreateorId = Convert.ToInt32(Global.GetInstance().UserInfo.ID);
             if (!(SupplierPayMainModel?.PayID > 0))
@@ -848,7 +848,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
         {
             try
             {
-                int index = gridViewData.GetFocusedDataSourceRowIndex();
+                int index = gridViewData.FocusedRowHandle;
 
                 JXC_Trd_SupplierPayList model = (JXC_Trd_SupplierPayList)gridViewData.GetFocusedRow();
                 //若无数据直接进行返回
@@ -873,8 +873,8 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
                 string paytotal = gridViewData.GetRowCellValue(index, gridViewData.Columns["PayTotalAmt"]).ToString();
 
                 // sumtotal is a running sum changed by each click, not a fresh total. Taking it
-                // below zero clamps it to 0. The select-all box resets it, and so does audit, but
-                // only when unticked lines are left.
+                // below zero clamps it to 0. The select-all box and a submit reset it, and so does
+                // audit, but only when unticked lines are left.
                 if (updateischeck)
                 {
                     // decimal.Parse throws on a blank PayTotalAmt. The catch then returns quietly,
@@ -1074,8 +1074,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
                                 return;
                             }
                             // This path stores the ticked lines' own summed pay total with the
-                            // flag "10". Saving a draft instead passes the text of txtPriceSum and
-                            // an empty flag.
+                            // flag "10". Saving a draft instead passes an empty flag.
                             bool bl = SupplierPayService.PayOrderInfoInsert(sourceList, txtPurNo.Text, (sourceList.Sum(a => a.PayTotalAmt)).ToString(), "10");
 
                             if (bl == true)
@@ -1187,9 +1186,8 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
                 {
 
                     bUnique = false;
-                    // An empty cell makes Convert.ToDecimal("") throw here, because the not-blank
-                    // test only guards the branch above.
-                    if (Convert.ToDecimal(Quantity) > StkQty)
+                    // An empty cell is skipped here, as in the branch above.
+                    if (!string.IsNullOrWhiteSpace(Quantity) && Convert.ToDecimal(Quantity) > StkQty)
                     {
                         bUnique = true;
                         MessageBox.Show("支付数量不能大于总数量");
@@ -1270,7 +1268,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
         {
             try
             {
-                int rowIndex = gridViewData.GetFocusedDataSourceRowIndex();
+                int rowIndex = gridViewData.FocusedRowHandle;
                 GridColumn col = gridViewData.FocusedColumn;
                 object editingValue = gridViewData.EditingValue;
                 if (col.FieldName == "PayQuantity" && !string.IsNullOrWhiteSpace((editingValue ?? "").ToString()))
@@ -1348,9 +1346,9 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
             }
 
 
-            // Unlike SaveMain, this path skips ValidateMain, so the header is added or updated
-            // even when the supplier is empty.
+            // As in SaveMain, the header is checked by ValidateMain before it is added or updated.
             SupplierPayMainModel = GetMainModelFromFrm();
+            if (!ValidateMain()) return;
 
 
             bool b;
@@ -1391,14 +1389,14 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
                     gridViewData.SelectRow(obj.Key);
                     return;
                 }
-                    // The total sent is whatever txtPriceSum shows, which may be the click-driven
-                    // running sum rather than a fresh sum of the ticked lines.
-                    bool bl = SupplierPayService.PayOrderInfoInsert(sourceList, txtPurNo.Text, txtPriceSum.Text,"");
+                    // The total sent is a fresh sum of the ticked lines' pay totals.
+                    bool bl = SupplierPayService.PayOrderInfoInsert(sourceList, txtPurNo.Text, (sourceList.Sum(a => a.PayTotalAmt)).ToString(),"");
                 if (bl == true)
                 {
                     MessageBox.Show("新增付款单成功！");
 
                     txtPriceSum.Text = "0";
+                    sumtotal = 0;
 
 
                     var ls = listServerOrders.Where(x => x.ischeck == false).ToList();
