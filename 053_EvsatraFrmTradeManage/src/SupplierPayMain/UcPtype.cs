@@ -130,9 +130,8 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
                     d.GoodStdCode = purlist[i].GoodStdCode;//国际编码
                     d.GoodType = purlist[i].GoodType;//剂型
                     d.GoodName = purlist[i].GoodName;//商品名称
-                    // Throws if DrugName is null. The exception is not caught here, so one such
-                    // row stops the whole query.
-                    d.DrugName = purlist[i].DrugName.ToString();//中文医学名
+                    // A missing DrugName is stored as an empty string, as with the supplier ID.
+                    d.DrugName = purlist[i].DrugName == null ? "" : purlist[i].DrugName.ToString();//中文医学名
                     d.Factory = purlist[i].FactoryAddr;//厂家
                     d.BatchNo = purlist[i].BatchNo;//批号
                     d.ApvNo = purlist[i].ApvNo;//批准文号
@@ -216,10 +215,9 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
              try
              {
                  #region
-                 // GetFocusedDataSourceRowIndex returns a data-source index, which SetRowCellValue
-                 // and GetRowCellValue below treat as a row handle. They agree only while the view
-                 // is unsorted and unfiltered; sorting is turned off in the designer settings.
-                 int rowHandle = gridViewDataa.GetFocusedDataSourceRowIndex();
+                 // FocusedRowHandle is the row handle that SetRowCellValue and GetRowCellValue
+                 // below expect, so it matches the clicked row even when the view is filtered.
+                 int rowHandle = gridViewDataa.FocusedRowHandle;
                  JXC_Trd_SupplierPayList detail = gridViewDataa.GetFocusedRow() as JXC_Trd_SupplierPayList;
                  if (detail != null)
                  {
