@@ -187,7 +187,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
         {
             try
             {
-                int index = gridViewData.GetFocusedDataSourceRowIndex();
+                int index = gridViewData.FocusedRowHandle;
                 JXC_Trd_SupplierPayList SelectModel = gridViewData.GetFocusedRow() as JXC_Trd_SupplierPayList;
                 if (SelectModel != null)
                 {
