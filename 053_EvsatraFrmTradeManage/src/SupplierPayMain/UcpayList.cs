@@ -138,7 +138,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
         {
             try
             {
-                int index = gridViewmain.GetFocusedDataSourceRowIndex();
+                int index = gridViewmain.FocusedRowHandle;
                 JXC_Trd_SupplierPayMain SelectModel = (JXC_Trd_SupplierPayMain)gridViewmain.GetFocusedRow();
                 if (SelectModel != null)
                 {
@@ -213,6 +213,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
                         if (result == true)
                         {
                             MessageBox.Show("删除成功!");
+                            checklist.Clear();
                             // After a successful delete the page is reloaded and the lower grid is
                             // emptied, since the lines shown may belong to a voucher that no
                             // longer exists.
