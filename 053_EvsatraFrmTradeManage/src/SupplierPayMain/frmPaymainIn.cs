@@ -159,7 +159,11 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
                                 }
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            e.Cancel = true;
+                        }
                     }
                 }
             }
