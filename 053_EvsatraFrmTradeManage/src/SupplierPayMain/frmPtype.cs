@@ -183,7 +183,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
         {
             try
             {
-                int index = gridViewDataa.GetFocusedDataSourceRowIndex();
+                int index = gridViewDataa.FocusedRowHandle;
                 JXC_Trd_SupplierPayList SelectModel = (JXC_Trd_SupplierPayList)this.gridViewDataa.GetFocusedRow();
                 if (SelectModel != null)
                 {
@@ -222,7 +222,7 @@ namespace Evsatra.Frm.TradeManage.SupplierPayMain
                     }
                     else
                     {
-                        var r = all_remotePayList.FindIndex(x => x.SpmNo == SelectModel.SpmNo);
+                        var r = all_remotePayList.FindIndex(x => x.BuyId == SelectModel.BuyId);
                         if (r >= 0)
                         {
                             all_remotePayList.RemoveAt(r);
