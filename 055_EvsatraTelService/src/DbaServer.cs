@@ -1,21 +1,40 @@
 using System;
 using System.Data;
+using System.ServiceModel;
 
 namespace Evsatra.TelService
 {
     public class DbaServer
     {
         /// <summary>
-        /// One static client is shared by every DbaServer instance, and the field is readonly. If
-        /// its channel faults, every later call through it fails until the process restarts.
+        /// One static client is shared by every DbaServer instance. If its channel faults, it is
+        /// aborted and replaced on the next call.
         /// </summary>
-        private static readonly Evsatra.TelService.Dba.BestServiceClient server =
+        private static Evsatra.TelService.Dba.BestServiceClient server =
             new Dba.BestServiceClient();
+
+        private static readonly object serverLock = new object();
+
+        private static Evsatra.TelService.Dba.BestServiceClient Server
+        {
+            get
+            {
+                lock (serverLock)
+                {
+                    if (server.State == CommunicationState.Faulted)
+                    {
+                        server.Abort();
+                        server = new Dba.BestServiceClient();
+                    }
+                    return server;
+                }
+            }
+        }
 
         //获取订单
         public DataTable GetOrderDataSet(string regCode, string startDate, string supplierName = "")
         {
-            DataSet ds = server.DraneNix_PfCkmxOrderByDYJL_GetOrder(regCode, startDate, supplierName);
+            DataSet ds = Server.DraneNix_PfCkmxOrderByDYJL_GetOrder(regCode, startDate, supplierName);
             // A null reply or one with no tables becomes an empty DataTable, so callers can read
             // Rows without a null check. Only the first table is used and any others are ignored.
             if (ds == null || ds.Tables.Count <= 0)
@@ -28,7 +47,7 @@ namespace Evsatra.TelService
         //获取供应商档案
         public DataTable GetSupplierDataTable(string keyWord)
         {
-            DataSet ds = server.DraneNix_Supplier_GetList(keyWord);
+            DataSet ds = Server.DraneNix_Supplier_GetList(keyWord);
             if (ds == null || ds.Tables.Count <= 0)
             {
                 return new DataTable();
@@ -39,7 +58,7 @@ namespace Evsatra.TelService
         //根据供应商获单位档案
         public DataTable GetCustomBySupplierID(string supplierID, string keyWord)
         {
-            DataSet ds = server.DraneNix_MchkDataByDYJL_GetList(supplierID, keyWord);
+            DataSet ds = Server.DraneNix_MchkDataByDYJL_GetList(supplierID, keyWord);
             if (ds == null || ds.Tables.Count <= 0)
             {
                 return new DataTable();
@@ -50,7 +69,7 @@ namespace Evsatra.TelService
         //查询对码的单位
         public DataTable GetSupplierExists(string regCode)
         {
-            DataSet ds = server.DraneNix_Supplier_MapList(regCode);
+            DataSet ds = Server.DraneNix_Supplier_MapList(regCode);
             if (ds == null || ds.Tables.Count <= 0)
             {
                 return new DataTable();
@@ -63,7 +82,7 @@ namespace Evsatra.TelService
         {
             // Only the exact reply "0" counts as success. Any other string, including null, gives
             // false.
-            return server.DraneNix_MchkDataByDYJL_SetBack(regCode, supplierID, dwbh, dwmch, zjm) == "0";
+            return Server.DraneNix_MchkDataByDYJL_SetBack(regCode, supplierID, dwbh, dwmch, zjm) == "0";
         }
 
         #region 药品与数据中心对接操作
@@ -72,14 +91,14 @@ namespace Evsatra.TelService
         {
             // The action key is always "Merge". Any failure from the service reaches the caller as
             // an exception.
-            return server.DraneNix_DataCenter_Smerge("Merge", goods);
+            return Server.DraneNix_DataCenter_Smerge("Merge", goods);
         }
 
         public string ConcelSyncGood(string regCode, DataTable goods)
         {
             // The action key is always "Clear". The reply string is returned to the caller
             // unchecked.
-            return server.DraneNix_DataCenter_Sclear("Clear", regCode, goods);
+            return Server.DraneNix_DataCenter_Sclear("Clear", regCode, goods);
         }
 
         #endregion
@@ -92,7 +111,7 @@ namespace Evsatra.TelService
         /// <returns></returns>
         public bool UploadOrderToServer(string regCode, string orderNo, string supplierName)
         {
-            return server.DraneNix_PfCkmxOrderByDYJL_SetBack(regCode, orderNo, supplierName) == "0";
+            return Server.DraneNix_PfCkmxOrderByDYJL_SetBack(regCode, orderNo, supplierName) == "0";
         }
 
         /// <summary>
@@ -103,7 +122,7 @@ namespace Evsatra.TelService
         /// <returns></returns>
         public DataTable GetOrderByServer(string regCode, string orderNo, string supplierName)
         {
-            DataSet ds = server.DraneNix_PfCkmxOrderByDYJL_GetData(regCode, orderNo, supplierName);
+            DataSet ds = Server.DraneNix_PfCkmxOrderByDYJL_GetData(regCode, orderNo, supplierName);
             if (ds != null && ds.Tables.Count > 0)
             {
                 return ds.Tables[0];
