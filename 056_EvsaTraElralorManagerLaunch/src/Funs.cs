@@ -674,6 +674,8 @@ namespace EvsaTra.Elralor.Manager.Launch
             catch (Exception ex)
             {
                 blnReturn = false;
+                ErrorHandler.LogError(MethodInfo.GetCurrentMethod().Name, "Lanuch", ex);
+                throw;
             }
             return blnReturn;
         }
@@ -926,7 +928,7 @@ namespace EvsaTra.Elralor.Manager.Launch
                         action?.Invoke("正在修复文件【" + item + "】，请稍后...", count++);
                         string fullUrl = $@"{url}/{finfo.PackageName}";
                         if (!IsWithinFolder(Directory.GetCurrentDirectory(), finfo.PackageName)
-                            || !IsWithinFolder(Application.StartupPath, System.IO.Path.Combine(Application.StartupPath, finfo.PackageName)))
+                            || !IsWithinFolder(Application.StartupPath, System.IO.Path.GetDirectoryName(System.IO.Path.Combine(Application.StartupPath, finfo.FilePath))))
                         {
                             continue;
                         }
@@ -934,7 +936,7 @@ namespace EvsaTra.Elralor.Manager.Launch
                         {
                             wc.DownloadFile(fullUrl, finfo.PackageName);
                             System.Threading.Thread.Sleep(200);
-                            ZipHelper.UnZip(finfo.PackageName, System.IO.Path.Combine(Application.StartupPath, finfo.PackageName), "", true);
+                            ZipHelper.UnZip(finfo.PackageName, System.IO.Path.GetDirectoryName(System.IO.Path.Combine(Application.StartupPath, finfo.FilePath)), "", true);
                             if (File.Exists(finfo.PackageName))
                             {
                                 File.Delete(finfo.PackageName);
@@ -942,6 +944,9 @@ namespace EvsaTra.Elralor.Manager.Launch
                         }
                         catch (Exception ex)
                         {
+                            ErrorHandler.LogError(MethodInfo.GetCurrentMethod().Name, "Lanuch", ex);
+                            action?.Invoke("修复文件【" + item + "】失败，请联系客服！", count++);
+                            return false;
                         }
                     }
                     else
@@ -989,6 +994,9 @@ namespace EvsaTra.Elralor.Manager.Launch
                     }
                     catch (Exception ex)
                     {
+                        ErrorHandler.LogError(MethodInfo.GetCurrentMethod().Name, "Lanuch", ex);
+                        action?.Invoke("修复文件【" + finfo.FilePath + "】失败，请联系客服！", count++);
+                        return false;
                     }
                 }
                 return true;
