@@ -173,11 +173,10 @@ namespace EvsaTra.Elralor.YiBao.Bjyb.Frm.BeiJing
                     }
                     feeitem feeitem = new feeitem();
                     feeitem.itemno = $"{id.ToString().PadLeft(6, '0')}{index++}";
-                    // Each walk-in item advances index twice, once here and once on the itemno
-                    // line. With id 42, the first item gets itemno "0000421" and recipeno "423",
-                    // and the second gets "0000423" and "425". Any change to index here shifts
-                    // both numbers.
-                    feeitem.recipeno = $"{id.ToString().PadLeft(2, '0')}{index=index+1}";
+                    // Each walk-in item advances index once, on the itemno line, and takes the
+                    // recipe number of the recipe above. With id 42, the first item gets itemno
+                    // "0000421" and recipeno "000042", and the second gets "0000422" and "000042".
+                    feeitem.recipeno = recipe.recipeno;
                     feeitem.hiscode = fycode;
                     feeitem.itemname = good.ProductName;
                     feeitem.itemtype = fytype;
