@@ -626,7 +626,7 @@ namespace EvsaTra.Elralor.YiBao.Bjyb
             int erro = Keyboard_Open(out retno, "AuTo");
             if (erro == 0)
             {
-                StringBuilder dataBuf = new StringBuilder();
+                StringBuilder dataBuf = new StringBuilder(1024);
                 /**
                  *    获取密码
                  *		devId  [in] 密码键盘设备号
