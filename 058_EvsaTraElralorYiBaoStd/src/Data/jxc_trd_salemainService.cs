@@ -34,7 +34,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Data
             // This counts groups (one per GoodName, DoesType, Style, Unit), not sale lines, so the
             // total matches the grouped rows paged below.
             var obj_count = Db.ExecuteScalar(" SELECT COUNT(*) FROM"
-                           + $"(select  a.GoodName,a.DoesType,a.Style,a.Unit,a.Quantity,a.Payment from jxc_trd_salelist as a left JOIN jxc_yb_setlinfo as b on a.SaleNo=b.SaleNo {sqlCount} GROUP BY  a.GoodName,a.DoesType,a.Style,a.Unit) t");
+                           + $"(select  a.GoodName,a.DoesType,a.Style,a.Unit,a.Quantity,a.Payment from jxc_trd_salelist as a JOIN jxc_yb_setlinfo as b on a.SaleNo=b.SaleNo {sqlCount} GROUP BY  a.GoodName,a.DoesType,a.Style,a.Unit) t");
             string str_count = (obj_count != null) ? obj_count.ToString() : null;
             // A null count becomes "0", and an unparsable one leaves count_d at 0.
             str_count ??= "0";
