@@ -199,5 +199,15 @@ namespace YiBaoStd.Tests
             DBHelper.ExecuteNonQuery("drop database " + dbName);
             Thread.CurrentThread.CurrentCulture = culture;
         }
+
+        [Fact]
+        public void DeptSearch_FindsADepartmentByPartOfItsName()
+        {
+            DBHelper.ExecuteNonQuery("create table jxc_yb_deptinfo(dept_codg varchar(30), dept_name varchar(50), caty varchar(20), upload_state int) default charset=utf8mb4");
+            DBHelper.ExecuteNonQuery("insert into jxc_yb_deptinfo values('D801','内科门诊','A03',10),('D802','外科门诊','A04',10)");
+
+            var found = new EvsaTra.Elralor.YiBao.Std.Data.Jxc_yb_DeptinfoService().GetDeptInfo("内科");
+            Assert.Equal(new[] { "D801" }, found.ConvertAll(d => d.dept_codg).ToArray());
+        }
     }
 }

@@ -104,9 +104,9 @@ namespace EvsaTra.Elralor.YiBao.Std.Data
             DbParameter[] parameters = null;
             if (!string.IsNullOrWhiteSpace(keyword))
             {
-                // The keyword must appear in the code, the name and caty all at once, since the
-                // conditions are joined with and.
-                sql += " and dept_codg like ?keyword and dept_name like ?keyword and caty like ?keyword ";
+                // The keyword may appear in the code, the name or caty, since the
+                // conditions are joined with or.
+                sql += " and (dept_codg like ?keyword or dept_name like ?keyword or caty like ?keyword) ";
                 parameters = new DbParameter[] { Db.GetParameter("keyword", "%" + keyword + "%") };
             }
             return Db.ReaderToList<Entity.jxc_yb_deptinfo>(sql, System.Data.CommandType.Text, parameters);
