@@ -49,8 +49,8 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest {
         public string setl_id { get; set; }
     }
     /// <summary>
-    /// One consumables line of the 4101 upload. All amounts are whole-number int fields, so a
-    /// fractional value cannot be held here and must be scaled or rounded before it is set.
+    /// One consumables line of the 4101 upload. All amounts are decimals, so values with fractional
+    /// parts are kept.
     /// </summary>
     public class ItemInfo4101 {
         /// <summary>
@@ -60,23 +60,23 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest {
         /// <summary>
         /// 金额
         /// </summary>
-        public int amt { get; set; }
+        public decimal amt { get; set; }
         /// <summary>
         /// 总费用
         /// </summary>
-        public int claa_sumfee { get; set; }
+        public decimal claa_sumfee { get; set; }
         /// <summary>
         /// 自付金额
         /// </summary>
-        public int clab_amt { get; set; }
+        public decimal clab_amt { get; set; }
         /// <summary>
         /// 全自费数量
         /// </summary>
-        public int fulamt_ownpay_amt { get; set; }
+        public decimal fulamt_ownpay_amt { get; set; }
         /// <summary>
         /// 其他支付金额
         /// </summary>
-        public int oth_amt { get; set; }
+        public decimal oth_amt { get; set; }
     }
     /// <summary>
     /// One ICU stay in the 4101 upload. Times and total duration are int here rather than DateTime,

@@ -24,14 +24,14 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiRequest
     public class ItemInfo4101
     {
         /// <summary>
-        /// All amounts are integers, so values with fractional parts cannot be represented.
+        /// All amounts are decimals, so values with fractional parts are kept.
         /// </summary>
         public int med_chrgitm { get; set; }
-        public int amt { get; set; }
-        public int claa_sumfee { get; set; }
-        public int clab_amt { get; set; }
-        public int fulamt_ownpay_amt { get; set; }
-        public int oth_amt { get; set; }
+        public decimal amt { get; set; }
+        public decimal claa_sumfee { get; set; }
+        public decimal clab_amt { get; set; }
+        public decimal fulamt_ownpay_amt { get; set; }
+        public decimal oth_amt { get; set; }
     }
 
     public class IcuInfo4101
