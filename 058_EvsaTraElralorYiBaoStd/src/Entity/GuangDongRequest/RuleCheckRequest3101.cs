@@ -33,14 +33,14 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest
     }
 
     /// <summary>
-    /// Codes, names and the main flag are ints and the date is a non-nullable DateTime, so unset
-    /// fields go out as 0 and DateTime.MinValue.
+    /// Codes and the main flag are ints and the date is a non-nullable DateTime, so unset fields
+    /// go out as 0 and DateTime.MinValue. The operation name is text.
     /// </summary>
     public class fsi_operation_dtos
     {
         public long setl_list_oprn_id { get; set; }
         public int oprn_code { get; set; }
-        public int oprn_name { get; set; }
+        public string oprn_name { get; set; }
         public int main_oprn_flag { get; set; }
         public DateTime oprn_date { get; set; }
         public string anst_way { get; set; }

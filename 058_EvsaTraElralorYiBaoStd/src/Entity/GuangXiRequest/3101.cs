@@ -53,7 +53,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiRequest
     /// <summary>
     /// Operation record. Every member except the strings is a value type, so each one always holds
     /// a value: zero for the numbers and DateTime.MinValue for oprn_date when nothing is set. The
-    /// code and name fields use int, so any value must be numeric.
+    /// code fields use int, so any code must be numeric. The operation name is text.
     /// </summary>
     public class fsi_operation_dtos
     {
@@ -70,7 +70,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangXiRequest
         /// <summary>
         /// 手术名称
         /// </summary>        
-        public int oprn_name { get; set; }
+        public string oprn_name { get; set; }
 
         /// <summary>
         /// 主手术标志

@@ -38,8 +38,8 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.YunNanRequest
     }
 
     /// <summary>
-    /// Operation record. The id is a long, while the codes and names are ints, so any value that is
-    /// not numeric cannot be stored in them.
+    /// Operation record. The id is a long, while the codes are ints, so any code that is
+    /// not numeric cannot be stored in them. The operation name is text.
     /// </summary>
     public class fsi_operation_dtos
     {
@@ -47,7 +47,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.YunNanRequest
 
         public int oprn_code { get; set; }
 
-        public int oprn_name { get; set; }
+        public String oprn_name { get; set; }
 
         public int main_oprn_flag { get; set; }
 
