@@ -413,7 +413,9 @@ namespace EvsaTra.Elralor.YiBao.Std.Frm {
                         }
                     }
                     if (errorMsgs.Count > 0) {
-                        new FrmErrorInfo(string.Join("\n", errorMsgs.Select(x => string.Format("[{0}]:{1}", x.Key, x.Value)))) { Text = "上传完成,但有失败" }.Show(this);
+                        this.Invoke(new Action(() => {
+                            new FrmErrorInfo(string.Join("\n", errorMsgs.Select(x => string.Format("[{0}]:{1}", x.Key, x.Value)))) { Text = "上传完成,但有失败" }.Show(this);
+                        }));
                     } else {
                         MessageBox.Show("上传完成");
                     }
@@ -478,7 +480,8 @@ namespace EvsaTra.Elralor.YiBao.Std.Frm {
             pnlYbDetail.Visible = chkDisplayMapDetail.Checked;
             if (chkDisplayMapDetail.Checked) {
                 var info = GetCurrentBaseInfo();
-                SetYbDetail(info);
+                if (info != null)
+                    SetYbDetail(info);
             }
         }
 
@@ -521,7 +524,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Frm {
                             // 同步到医保
                             var isSuccess = yb.SubmitGoodsInfo(new List<jxc_yb_goodsinfo> { ybBaseInfo }, out string errorInfo);
                             if (isSuccess) {
-                                Service.YbMapUploadFlag(new string[] { baseInfo.GoodCode }, 20);
+                                Service.YbMapUploadFlag(new string[] { ybBaseInfo.Local.GoodCode }, 20);
                                 MessageBox.Show("匹配完成");
                             } else {
                                 MessageBox.Show("医保上传失败,请后续上传");
@@ -579,6 +582,10 @@ namespace EvsaTra.Elralor.YiBao.Std.Frm {
                             // 判断是否需要操作完成就上传医保
                             if (chkIsMappedToSync.Checked) {
                                 var isSuccess = yb.SubmitGoodsInfo(new List<jxc_yb_goodsinfo> { ybInfo }, out string errorInfo);
+                                if (isSuccess) {
+                                    Service.YbMapUploadFlag(new string[] { info.GoodCode }, 20);
+                                    info.YbUploadFlag = 20;
+                                }
                             }
                         } else {
                             // YbMap failed, so the in-memory row returns to the auto-matched state
@@ -666,7 +673,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Frm {
                 // Chinese characters. For example, "阿莫西林(胶囊)" gives "阿莫西林" and "维生素C 片" gives
                 // "维生素C". A name that starts with a bracket or a space gives an empty name.
                 Regex regex = new Regex(@"(\w*)(\()*");
-                var match = regex.Match(item.ProductName);
+                var match = regex.Match(item.ProductName ?? string.Empty);
                 var goodsName = match.Groups[1].Value;
 
                 string sbno = "";
