@@ -195,7 +195,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Frm
                     }
                     // These fields are static, so they outlive this form instance. The print
                     // summary shows the latest result from any instance, or null if no
-                    // reconciliation has succeeded.
+                    // reconciliation has succeeded since the last search.
                     _setl_optins = result.output.stmtinfo.setl_optins;
                     _stmt_rslt = result.output.stmtinfo.stmt_rslt;
                     _stmt_rslt_dscr = result.output.stmtinfo.stmt_rslt_dscr;
@@ -226,6 +226,9 @@ namespace EvsaTra.Elralor.YiBao.Std.Frm
             // Clears the previous reconciliation output, because it no longer matches the rows
             // being loaded.
             txtShowMsg.Text = "";
+            _setl_optins = null;
+            _stmt_rslt = null;
+            _stmt_rslt_dscr = null;
             Bindata();
         }
         /// <summary>
