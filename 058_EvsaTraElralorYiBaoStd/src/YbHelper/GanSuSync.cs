@@ -75,7 +75,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
 
 			// The window's upper bound is read before the data query, so rows written after this
 			// point wait for the next run.
-			var sql = $"select max(ChkTime) from jxc_trd_chklist";
+			var sql = $"select max(AdjSubmitTime) from jxc_trd_chklist";
 			var maxValue = Db.ExecuteScalar(sql);
 			// With no value there is nothing to bound the window, so the job returns without
 			// uploading and without moving the cut-off.
@@ -178,6 +178,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
 			// inv_chg_time is a formatted string, so the window compares it as text against the
 			// parameters.
 			sb.Append(" and inv_chg_time between ?start and ?end ");
+			YbT1 = Convert.ToDateTime(YbT1).ToString("yyyy-MM-dd HH:mm:ss");
 			// Ordering by change time makes the platform receive changes in the order they
 			// happened.
 			sb.Append(" order by inv_chg_time;");

@@ -23,9 +23,8 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper {
         }
 
         /// <summary>
-        /// Uploads rows of jxc_trd_chklist to I3501. The window is on AdjSubmitTime, but the upper
-        /// bound comes from max(ChkTime), so rows submitted after the latest ChkTime are left for a
-        /// later run.
+        /// Uploads rows of jxc_trd_chklist to I3501. The window and its upper bound are both on
+        /// AdjSubmitTime.
         /// </summary>
         public void SyncSalesRecords() {
             string defaultTime = "2000-01-01";
@@ -33,7 +32,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper {
             // covers everything.
             string key1 = new jxc_s_KeyValueService().GetValue("I3501", "YbSync", defaultTime);
 
-            string strStartEnd = "select max(ChkTime) from jxc_trd_chklist";
+            string strStartEnd = "select max(AdjSubmitTime) from jxc_trd_chklist";
             var datTermin = Db.ExecuteScalar(strStartEnd, System.Data.CommandType.Text);
             // An empty table still gives one row holding NULL. Whether that comes back as null or
             // as DBNull depends on ExecuteScalar, and only null leads to this return.

@@ -50,7 +50,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
 
             // The upper bound is read before the rows are queried, so rows written during the
             // upload fall after it and are picked up on the next run.
-            var endObj = Db.ExecuteScalar("select max(ChkTime) from jxc_trd_chklist");
+            var endObj = Db.ExecuteScalar("select max(AdjSubmitTime) from jxc_trd_chklist");
             // A null result ends the run with the stored resume point left unchanged.
             if (endObj == null)
             {
