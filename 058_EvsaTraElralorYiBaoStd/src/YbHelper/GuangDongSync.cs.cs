@@ -66,10 +66,9 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper {
                 // after it wait for the next run.
                 Tuple<bool, string> res = GuangDongHelper.I3501(item);
                 if (res.Item1 != true) {
-                    // The watermark stored on failure is the failing row's invdate, which is a
-                    // date only, such as "2024-03-05". The next run therefore starts at midnight
-                    // of that day and resends the rows of that day that already went through.
-                    new jxc_s_KeyValueService().SetValue("I3501", item.invinfo["invdate"]?.ToString(), "YbSync", defaultTime);
+                    // On failure the watermark stays at the start of this run, so the next run
+                    // resends the rows of this run that already went through.
+                    new jxc_s_KeyValueService().SetValue("I3501", key1, "YbSync", defaultTime);
                     return;
                 }
             }
@@ -176,6 +175,7 @@ b.OperName as purc_retn_opter_name,'0'  as prod_geay_flag,
             sb.Append(" ) t ");
             sb.Append(" JOIN jxc_good_baseinfo as c ON t.fixmedins_hilist_id=c.goodcode  ");
             sb.Append(" where LENGTH(IFNULL(c.SBNo,''))>0 AND c.YbMapStatus=20 ");
+            sb.Append(" order by purc_retn_stoin_time ");
             string sql = sb.ToString();
             DbParameter[] parameters ={
                           Db.GetParameter("start",key1),
@@ -183,8 +183,8 @@ b.OperName as purc_retn_opter_name,'0'  as prod_geay_flag,
                           };
             System.Data.DataTable table = Db.GetDataTable(sql, System.Data.CommandType.Text, parameters);
             foreach (System.Data.DataRow row in table.Rows) {
-                // The rows arrive in no set order, so on failure the stored time may lie past rows
-                // that were never sent, and those rows are skipped.
+                // The rows arrive sorted by time, so on failure every row before the stored time
+                // has already been sent.
                 var item = new PurcInfoHolder<Dictionary<string, object>>(GetRowData(row));
                 Tuple<bool, string> res = GuangDongHelper.I3503(item);
                 if (res.Item1 != true) {
@@ -231,6 +231,7 @@ b.OperName as purc_retn_opter_name,'' as memo,b.OBuyNo as medins_prod_purc_no
             sb.Append(" )t ");
             sb.Append(" JOIN jxc_good_baseinfo as c ON t.fixmedins_hilist_id=c.goodcode ");
             sb.Append(" where LENGTH(IFNULL(c.SBNo,''))>0 AND c.YbMapStatus=20  ");
+            sb.Append(" order by purc_retn_stoin_time ");
             string sql = sb.ToString();
             DbParameter[] parameters ={
                           Db.GetParameter("start",key1),
@@ -304,6 +305,7 @@ list.SaleRemark as memo  ");
             sb.Append(" )t ");
             sb.Append(" JOIN jxc_good_baseinfo as b ON t.fixmedins_hilist_id=b.goodcode ");
             sb.Append(" where LENGTH(IFNULL(SBNo,''))>0 AND b.YbMapStatus=20 ");
+            sb.Append(" order by sel_retn_time ");
             string sql = sb.ToString();
             DbParameter[] parameters ={
                           Db.GetParameter("start",key1),
@@ -359,6 +361,7 @@ main.OperName as sel_retn_opter_name,
             sb.Append(" )t ");
             sb.Append(" JOIN jxc_good_baseinfo as b ON t.fixmedins_hilist_id=b.goodcode ");
             sb.Append(" where LENGTH(IFNULL(SBNo,''))>0 AND b.YbMapStatus=20 ");
+            sb.Append(" order by sel_retn_time ");
             string sql = sb.ToString();
             DbParameter[] parameters ={
                           Db.GetParameter("start",key1),
