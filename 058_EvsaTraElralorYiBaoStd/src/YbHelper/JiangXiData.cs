@@ -135,9 +135,8 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             // error is an empty string.
             error = string.Join(";", lst);
             LogHelper.Info(new { messageId = 3301, is_Success = result, errtext = error });
-            // The return value is true in every case, so callers learn of per-item failures only
-            // through error or the log entry above.
-            return true;
+            // The return value is false when any item failed; the messages are in error and the log entry above.
+            return result;
         }
 
         /// <summary>
@@ -168,10 +167,10 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                     lst.Add(tuple.Item2);
                 }
             }
-            // As with upload, error gathers the failure messages and true is returned whether or
-            // not any revocation failed.
+            // As with upload, error gathers the failure messages and false is returned when any
+            // revocation failed.
             error = string.Join(";", lst);
-            return true;
+            return result;
         }
     }
 }
