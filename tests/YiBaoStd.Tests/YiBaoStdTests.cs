@@ -209,5 +209,24 @@ namespace YiBaoStd.Tests
             var found = new EvsaTra.Elralor.YiBao.Std.Data.Jxc_yb_DeptinfoService().GetDeptInfo("内科");
             Assert.Equal(new[] { "D801" }, found.ConvertAll(d => d.dept_codg).ToArray());
         }
+
+        [Fact]
+        public void ShaanXi3501_SendsChecksSubmittedInTheWindow_AndKeepsTheCutOffWhenOneIsRejected()
+        {
+            GlobalConfig.Instance.Org.Flag = YbAccessType.陕西诊所医保;
+            DBHelper.ExecuteNonQuery("create table jxc_trd_chklist(GoodCode varchar(20), GoodName varchar(50), BatchNo varchar(20), ChkTime datetime, ActualQty decimal(10,2), MftDate datetime, UsefulDate datetime, FirstChkTime datetime, AdjSubmitTime datetime)");
+            DBHelper.ExecuteNonQuery("insert into jxc_trd_chklist values('G01','阿莫西林','B1','2026-01-01 10:00:00',8,'2025-01-01','2027-01-01','2026-01-01 09:00:00','2026-01-02 09:00:00')");
+            centre.InfCode = -1;
+            YbFactory.CreateSync().SyncSalesRecords();
+
+            Assert.Equal("B1", (string)Assert.Single(centre.Requests)["input"]["invinfo"]["fixmedinsBchno"]);
+            Assert.Equal("2000-01-01", Convert.ToString(DBHelper.ExecuteScalar("select V from jxc_s_keyvalue where K='I3501' and T='YbSync'")));
+
+            centre.Requests.Clear();
+            centre.InfCode = 0;
+            YbFactory.CreateSync().SyncSalesRecords();
+            Assert.Single(centre.Requests);
+            Assert.Equal(new DateTime(2026, 1, 2, 9, 0, 0), DateTime.Parse(Convert.ToString(DBHelper.ExecuteScalar("select V from jxc_s_keyvalue where K='I3501' and T='YbSync'"))));
+        }
     }
 }

@@ -89,13 +89,13 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                     var extInfo = new InvInfoHolder<Dictionary<string, object>>(GetRowData(row));
 
                     var rst = GuangXiHelper.I3501(extInfo);
-                    // The run stops at the first row the platform rejects. That row's value is
-                    // stored as the resume point, and later rows in this batch are not sent.
-                    // BETWEEN includes its lower bound, so the rejected row is sent again next
-                    // time.
+                    // The run stops at the first row the platform rejects. The resume point
+                    // stays at the start of this window, and later rows in this batch are not
+                    // sent. BETWEEN includes its lower bound, so the rejected row is sent again
+                    // next time.
                     if (!rst.Item1)
                     {
-                        object obj = extInfo.invinfo["ChkTime"];
+                        object obj = strMax;
                         kv.SetValue(sKey, obj == null ? null : obj.ToString(), channel, start);
                         return;
                     }
@@ -202,7 +202,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                     var rst = GuangXiHelper.I3502(extInfo);
                     if (!rst.Item1)
                     {
-                        object obj = extInfo.invinfo["SyncTimestamp"];
+                        object obj = strMax;
                         kv.SetValue(sKey, obj == null ? null : obj.ToString(), channel, start);
                         return;
                     }
@@ -251,6 +251,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                 strSql.Append(" ) t ");
                 strSql.Append(" JOIN jxc_good_baseinfo as c ON t.fixmedins_hilist_id=c.goodcode  ");
                 strSql.Append(" where LENGTH(IFNULL(c.SBNo,''))>0 AND c.YbMapStatus=20 ");
+                strSql.Append(" order by t.purc_retn_stoin_time ");
 
 
                 var strSqlToString = strSql.ToString();
@@ -320,6 +321,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                 strSql.Append(" )t ");
                 strSql.Append(" JOIN jxc_good_baseinfo as c ON t.fixmedins_hilist_id=c.goodcode ");
                 strSql.Append(" where LENGTH(IFNULL(c.SBNo,''))>0 AND c.YbMapStatus=20 ");
+                strSql.Append(" order by t.purc_retn_stoin_time ");
 
 
                 var strSqlToString = strSql.ToString();
@@ -387,6 +389,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                 strSql.Append(" )t ");
                 strSql.Append(" JOIN jxc_good_baseinfo as b ON t.fixmedins_hilist_id=b.goodcode ");
                 strSql.Append(" where LENGTH(IFNULL(SBNo,''))>0 AND b.YbMapStatus=20 ");
+                strSql.Append(" order by t.sel_retn_time ");
                 
 
 
@@ -457,6 +460,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                 strSql.Append(" )t ");
                 strSql.Append(" JOIN jxc_good_baseinfo as b ON t.fixmedins_hilist_id=b.goodcode ");
                 strSql.Append(" where LENGTH(IFNULL(SBNo,''))>0 AND b.YbMapStatus=20 ");
+                strSql.Append(" order by t.sel_retn_time ");
                 
 
 

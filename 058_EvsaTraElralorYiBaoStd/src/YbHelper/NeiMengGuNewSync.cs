@@ -67,11 +67,11 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             {
                 var input = new { invinfo = GetRowData(row) };
                 var result = Helper.NeiMengGuNewHelper.I3501(input);
-                // On failure the checkpoint is set from the failed row, not advanced to the window
-                // end, so that row is retried next time.
+                // On failure the checkpoint stays at the start of this window, not advanced to the
+                // window end, so the failed row is retried next time.
                 if (result.Item1 == false)
                 {
-                    var lastvalue = input.invinfo["ChkTime"];
+                    var lastvalue = defaultStart;
                     new Data.jxc_s_KeyValueService().SetValue("I3501", lastvalue == null ? null : lastvalue.ToString(), YiBao.Std.Entity.AreaEnum.YbSync.ToString(), startInit, null);
                     return;
                 }
@@ -144,7 +144,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                 var result = Helper.NeiMengGuNewHelper.I3502(input);
                 if (result.Item1 == false)
                 {
-                    var lastvalue = input.invinfo["SyncTimestamp"];
+                    var lastvalue = defaultStart;
                     new Data.jxc_s_KeyValueService().SetValue("I3502", lastvalue == null ? null : lastvalue.ToString(), YiBao.Std.Entity.AreaEnum.YbSync.ToString(), startInit, null);
                     return;
                 }
@@ -179,6 +179,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             sb.Append(@" ) t ");
             sb.Append(@" JOIN jxc_good_baseinfo as c ON t.fixmedins_hilist_id=c.goodcode  ");
             sb.Append(@" where LENGTH(IFNULL(c.SBNo,''))>0 AND c.YbMapStatus=20 ");
+            sb.Append(@" order by t.purc_retn_stoin_time ");
             var sqlData = sb.ToString();
             var pars = new System.Data.Common.DbParameter[] 
                 {   Db.GetParameter("start",defaultStart),
@@ -228,6 +229,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             sb.Append(@" JOIN jxc_good_baseinfo as c ON t.fixmedins_hilist_id=c.goodcode ");
 
             sb.Append(@" where LENGTH(IFNULL(c.SBNo,''))>0 AND c.YbMapStatus=20 ");
+            sb.Append(@" order by t.purc_retn_stoin_time ");
             var sqlData = sb.ToString();
             var pars = new System.Data.Common.DbParameter[] 
                 {   Db.GetParameter("start",defaultStart),
@@ -283,6 +285,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             // SBNo is taken from the goods table because the derived table has no column of that
             // name.
             sb.Append(" where LENGTH(IFNULL(SBNo,''))>0 AND b.YbMapStatus=20 ");
+            sb.Append(" order by t.sel_retn_time ");
             var sqlData = sb.ToString();
             var pars = new System.Data.Common.DbParameter[] 
                 {   Db.GetParameter("start",defaultStart),
@@ -334,6 +337,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             sb.Append(" )t ");
             sb.Append(" JOIN jxc_good_baseinfo as b ON t.fixmedins_hilist_id=b.goodcode ");
             sb.Append(" where LENGTH(IFNULL(SBNo,''))>0 AND b.YbMapStatus=20 ");
+            sb.Append(" order by t.selretntime ");
             var sqlData = sb.ToString();
             var pars = new System.Data.Common.DbParameter[] 
                 {   Db.GetParameter("start",defaultStart),
@@ -346,7 +350,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                 var result = Helper.NeiMengGuNewHelper.I3506(input);
                 if (result.Item1 == false)
                 {
-                    var lastvalue = input.selinfo["sel_retn_time"];
+                    var lastvalue = input.selinfo["selretntime"];
                     new Data.jxc_s_KeyValueService().SetValue("I3506", lastvalue == null ? null : lastvalue.ToString(), YiBao.Std.Entity.AreaEnum.YbSync.ToString(), startInit, null);
                     return;
                 }

@@ -51,7 +51,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             string lastTime = new jxc_s_KeyValueService().GetValue("I3501", "YbSync", dfTime);
             // The upper bound is taken once, before the rows are read. The saved resume point is
             // then exactly what this run covered, even if new rows arrive during the upload.
-            string querySql = "select max(FirstChkTime) from jxc_trd_chklist";
+            string querySql = "select max(AdjSubmitTime) from jxc_trd_chklist";
             object endTimeObj = Db.ExecuteScalar(querySql, CommandType.Text);
             // With no rows in the table the maximum is still a value, DBNull rather than null.
             // Only a null scalar stops the run here.
@@ -86,7 +86,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                 var result = ShaanXiHelper.I3501(d);
                 if(!result.Item1)
                 {
-                    var time = d.invinfo["ChkTime"];
+                    var time = lastTime;
                     new jxc_s_KeyValueService().SetValue("I3501", time?.ToString(), "YbSync", dfTime);
                     return;
                 }
@@ -119,6 +119,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             // Every row is marked with change type '108'. When a date is missing, a fixed creation
             // time or '-' is put in its place, so no field is sent as null.
             sb.Append("SELECT '108' AS inv_chg_type,goodcode AS fixmedinsHilistId,BatchNo AS fixmedins_bchno,StkQty AS cnt,case when LENGTH(IFNULL(DATE_FORMAT(FirstCreateTime,'%Y-%m-%d %H:%i:%s'),''))<=0 then '2021-8-14  00:00:00' else DATE_FORMAT(FirstCreateTime,'%Y-%m-%d %H:%i:%s') end  AS inv_chg_time,'' AS inv_chg_opter_name,'' AS memo,case when LENGTH(IFNULL(DATE_FORMAT(MftDate,'%Y-%m-%d '),''))<=0 then '-' else DATE_FORMAT(MftDate,'%Y-%m-%d ') end  AS manu_date,case  when LENGTH(IFNULL(DATE_FORMAT(UsefulDate,'%Y-%m-%d'),''))<=0 then '-' else DATE_FORMAT(UsefulDate,'%Y-%m-%d') end  AS expy_end,''as manu_lotnum FROM jxc_good_batch  ");
+            sb.Append(" where SyncTimestamp between ?start and ?end ");
             sb.Append(" ) r ");
             sb.Append(" join jxc_good_baseinfo c on r.fixmedinsHilistId=c.GoodCode ");
             sb.Append(" where c.SBNo is not null and LENGTH(c.SBNo)>0 AND YbMapStatus=20 ");//  与基层保持一致，这个时间的取值加去重复数据必须调整
@@ -141,7 +142,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
                 var result = ShaanXiHelper.I3502(d);
                 if(!result.Item1)
                 {
-                    var time = d.invinfo["SyncTimestamp"];
+                    var time = lastTime;
                     new jxc_s_KeyValueService().SetValue("I3502", time?.ToString(), "YbSync", dfTime);
                     return;
                 }
@@ -176,6 +177,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             sb.Append(" ) t ");
             sb.Append(" JOIN jxc_good_baseinfo as c ON t.fixmedins_hilist_id=c.goodcode  ");
             sb.Append(" where LENGTH(IFNULL(c.SBNo,''))>0 AND c.YbMapStatus=20 ");
+            sb.Append(" order by t.purc_retn_stoin_time ");
             string sql = sb.ToString();
             var tmppara = new[] { Db.GetParameter("start", lastTime),
                 Db.GetParameter("end", endTimeObj)};
@@ -227,6 +229,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             sb.Append(" )t ");
             sb.Append(" JOIN jxc_good_baseinfo as c ON t.fixmedinshilistid=c.goodcode ");
             sb.Append(" where LENGTH(IFNULL(c.SBNo,''))>0 AND c.YbMapStatus=20 ");
+            sb.Append(" order by t.purcRetnStoinTime ");
             string sql = sb.ToString();
             var tmppara = new[] { Db.GetParameter("start", lastTime),
                 Db.GetParameter("end", endTimeObj)};
@@ -280,6 +283,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             sb.Append(" )t ");
             sb.Append(" JOIN jxc_good_baseinfo as b ON t.fixmedinsHilistId=b.goodcode ");
             sb.Append(" where LENGTH(IFNULL(SBNo,''))>0 AND b.YbMapStatus=20 ");
+            sb.Append(" order by t.selRetnTime ");
             #endregion
             string sql = sb.ToString();
             var tmppara = new[] { Db.GetParameter("start", lastTime),
@@ -333,6 +337,7 @@ namespace EvsaTra.Elralor.YiBao.Std.YbHelper
             sb.Append(" )t ");
             sb.Append(" JOIN jxc_good_baseinfo as b ON t.fixmedinsHilistId=b.goodcode ");
             sb.Append(" where LENGTH(IFNULL(SBNo,''))>0 AND b.YbMapStatus=20 ");
+            sb.Append(" order by t.selretntime ");
             string sql = sb.ToString();
             var tmppara = new[] { Db.GetParameter("start", lastTime),
                 Db.GetParameter("end", endTimeObj)};
