@@ -414,6 +414,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             if (e.KeyCode == Keys.Return)
             {
+                txtGoodCode_Leave(txtGoodCode, null);
                 btnSearch_list_Click(this.btnSearch_list, null);
             }
         }

@@ -155,7 +155,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
         {
             try
             {
-                query = string.Format(" PurTime BETWEEN '{0}' and '{1}'", DataTypeConvert.datetime_to_datestring(tsTime.StartDate), DataTypeConvert.datetime_to_datestring(tsTime.EndDate));
+                query = string.Format(" PurTime >= '{0}' and PurTime < '{1}'", DataTypeConvert.datetime_to_datestring(tsTime.StartDate), DataTypeConvert.datetime_to_datestring(tsTime.EndDate.AddDays(1)));
                 if (!string.IsNullOrEmpty(this.txtSupplier.Text))
                 {
                     query += string.Format(@" and SupplierName like '%{0}%'"
