@@ -396,9 +396,6 @@ namespace Evsatra.Frm.TradeManage.Rcp
             lbMinUnit.Text = model.MinUnit;
             lbMinUnitCount.Text = model.MinUnitCount.ToString();
             lbConvertRate.Text = model.ConvertRate.ToString();
-            // This reads the label before writing it back. Its text must parse as an int, or
-            // Convert.ToInt32 throws.
-            model.RetailRate = Convert.ToInt32(lbRetailRate.Text);
             // With the grade rate at "0", the Integral computed in GetListModelFromFrm is 0 ×
             // TotalAmt = 0.
             lbGradeRate.Text = "0";
