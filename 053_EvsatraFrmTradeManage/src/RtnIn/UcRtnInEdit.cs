@@ -234,9 +234,9 @@ namespace Evsatra.Frm.TradeManage.RtnIn
 
                        if (Model.MemberID > 0)
                        { 
-                            // The points total is summed from the grid. The grid only gains the
-                            // new line further down, at the Add call.
-                            Model.TotalIntegral = GetTotalIntegral();
+                            // The points total is summed from the grid plus the new line, which the
+                            // grid only gains further down, at the Add call.
+                            Model.TotalIntegral = GetTotalIntegral() + listModel.Integral;
                             lbTotalIntegral.Text = Model.TotalIntegral.ToString();
                         }
                         rtnService.AdjAddRtnInModel(Model, listModel, batchModel, adjModel, monModel);
@@ -246,7 +246,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                        
                         if (Model.MemberID > 0)
                         { 
-                            Model.TotalIntegral = GetTotalIntegral();
+                            Model.TotalIntegral = GetTotalIntegral() + listModel.Integral;
                             lbTotalIntegral.Text = Model.TotalIntegral.ToString();
                         }
                         rtnService.AddRtnInModel(Model, listModel, monModel);
@@ -316,7 +316,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
                             // Each line becomes a batch record with code 3 for the audit.
                             lstBatch.Add(GetBatchModel(rtnInList, 3));
                         }
-                        rtnService.Audit(Model, lstBatch);
+                        rtnService.Audit(buyModel, lstBatch);
 
                         // The report file is built at audit time only when both real-time
                         // generation and tracking codes are switched on.
