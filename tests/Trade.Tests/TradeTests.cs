@@ -161,6 +161,45 @@ namespace Trade.Tests
             Assert.Single(new PurchaseService().GetPurListList(no));
         }
 
+        // Excel 订单导入 (frmImportBillListNew): the column match that 匹配完成 saved for a supplier preselects, when the
+        // form opens again with a sheet, the system field beside its sheet column
+        [Fact]
+        public void SavedColumnMatchIsPreselectedForItsSheetColumn()
+        {
+            string supplier = NewCode("S");
+            try
+            {
+                Assert.True(new JXC_Trd_PurchaseService().UpdateMatchNewPurExcel(new Dictionary<string, string> { { "商品编码", "货号" } }, supplier));
+                using (frmImportBillListNew form = new frmImportBillListNew { SupplierName = supplier })
+                {
+                    Func<string, MethodInfo> method = name => typeof(frmImportBillListNew).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                    method("frmImportBillListNew_Load").Invoke(form, new object[] { null, EventArgs.Empty });
+                    DataTable sheet = new DataTable();
+                    sheet.Columns.Add("货号");
+                    sheet.Rows.Add("A001");
+                    method("CreateDataTable").Invoke(form, new object[] { sheet, new List<string> { "货号" } });
+                    DataGridView grid = (DataGridView)typeof(frmImportBillListNew).GetField("dataGridViewMatch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.Equal("商品编码", ((DataTable)grid.DataSource).Rows[0]["SystemColumn"]);
+                }
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from jxc_trd_akeytreasury where SupplierName=?n", CommandType.Text, new[] { DBFactory.CreateParameter("?n", DbType.String, supplier) });
+            }
+        }
+
+        // 采购入库 → 选择采购单 (frmSelectPurList): a line whose order came without dates (empty text) is taken on
+        // confirming, with no dates
+        [Fact]
+        public void ConfirmedLineWithoutDatesIsTaken()
+        {
+            using (Evsatra.Frm.TradeManage.Purchase.frmSelectPurList form = new Evsatra.Frm.TradeManage.Purchase.frmSelectPurList())
+            {
+                form.SetValueToListModelList(new List<JXC_Trd_BuyList> { new JXC_Trd_BuyList { GoodCode = NewGood(), Unit = "盒", Quantity = 2, MftDateEx = "", UsefulDateEx = "" } });
+                Assert.Equal(DateTime.MinValue, form.ListModelList[0].UsefulDate);
+            }
+        }
+
         // 损溢管理 → 商品编辑 on an audited bill (frmLOGood, flag 2): the quantity box changed, then 删除 answered yes:
         // the batch gets back the stored loss of 4, not the 6 typed in
         [Fact]
@@ -259,6 +298,47 @@ namespace Trade.Tests
             Assert.Equal(codes.Select(c => "SP" + c + " " + c).OrderBy(c => c), service.GetPurchaseList(no).Select(l => l.GoodCodePick + " " + l.GoodCode).OrderBy(c => c));
         }
 
+        // 采购计划 (PurhcasePlan.UcGoodItem) in inventory purchase: a goods card whose middle pack (中包装) starts with no
+        // number loads, ordering the single-unit default of 10.
+        [Fact]
+        public void GoodsCardWithoutPackCountLoads()
+        {
+            EvsaTra.Base.Busi.Api.PurchasePlan.EPlaceOrderType placeType = EvsaTra.Base.Busi.Api.PurchasePlan.PlaceOrderServer.PlaceType;
+            EvsaTra.Base.Busi.Api.PurchasePlan.PlaceOrderServer.PlaceType = EvsaTra.Base.Busi.Api.PurchasePlan.EPlaceOrderType.InventoryPurchase;
+            try
+            {
+                var card = new Evsatra.Frm.TradeManage.PurhcasePlan.UcGoodItem { GoodInfo = new EvsaTra.Base.Busi.Api.Order.GoodsCartInfo { Special = 1, zbz = "盒", kcshl = 100 } };
+                typeof(Evsatra.Frm.TradeManage.PurhcasePlan.UcGoodItem).GetMethod("LoadInitial", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, null);
+                Assert.Equal(10m, card.Count);
+            }
+            finally
+            {
+                EvsaTra.Base.Busi.Api.PurchasePlan.PlaceOrderServer.PlaceType = placeType;
+            }
+        }
+
+        // 采购计划 (PurhcasePlan.UcPurchasePlanEdit) 选择商品: 45 sold today and 300 a month ago give a daily sale of 3,
+        // the last 15 days' quantity over 15.
+        [Fact]
+        public void PlanLineShowsDailySaleOfTheLastFifteenDays()
+        {
+            string good = NewGood();
+            try
+            {
+                Exec("insert into jxc_trd_salelist(ID,GoodCode,Quantity,TrdTime) values(concat(?c,'a'),?c,?q,now())", good, 45);
+                Exec("insert into jxc_trd_salelist(ID,GoodCode,Quantity,TrdTime) values(concat(?c,'b'),?c,?q,date_sub(now(),interval 30 day))", good, 300);
+                var screen = new Evsatra.Frm.TradeManage.PurhcasePlan.UcPurchasePlanEdit();
+                typeof(Evsatra.Frm.TradeManage.PurhcasePlan.UcPurchasePlanEdit).GetMethod("BindGoodInfo", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(JXC_Good_BaseInfo) }, null)
+                    .Invoke(screen, new object[] { new JXC_Good_BaseInfo { GoodCode = good, GoodName = "测试药品" } });
+                var dailySale = (NumericUpDown)typeof(Evsatra.Frm.TradeManage.PurhcasePlan.UcPurchasePlanEdit).GetField("nudQuantityOneDaySale", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                Assert.Equal(3m, dailySale.Value);
+            }
+            finally
+            {
+                Exec("delete from jxc_trd_salelist where GoodCode=?c", good);
+            }
+        }
+
         // 收货验收 (UcBuyInEdit): the receipt saved, a line added (AddBuyInModel), then audited with the batch the
         // screen builds for it: the new batch and the goods' stock rise by the qualified quantity.
         [Fact]
@@ -350,6 +430,72 @@ namespace Trade.Tests
             Assert.Equal(3m, Scalar("select AllStcAdjQty from jxc_trd_stkadjust where GoodCode=?c and BatchNo=?b and Trdype='GJ'", good, batchNo));
         }
 
+        // 销售退回 (UcRtnInEdit.btnSaveGood): a line saved with its tracking code (AddRtnInModel) stores the goods code
+        // beside the code, not the quantity
+        [Fact]
+        public void ReturnLinesTrackingCodeKeepsItsGoodsCode()
+        {
+            var service = new Evsatra.Frm.TradeManage.RtnIn.JXC_Trd_RtnInService();
+            string good = NewGood();
+            string no = NewCode("TR");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnInMain main = new JXC_Trd_RtnInMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", TotalAmt = 6m };
+            JXC_Trd_RtnInList line = new JXC_Trd_RtnInList { ID = NewCode("L"), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = NewCode("B"), Quantity = 3, Unit = "盒", Price = 2m, TotalAmt = 6m, MonCode = true };
+            JXC_Trd_MonCode code = new JXC_Trd_MonCode { ID = NewCode("M"), TrdNo = no, TrdID = line.ID, MonCode = NewCode("8"), Quantity = 3, GoodCode = good };
+            try
+            {
+                Assert.True(service.AddRtnInMain(main));
+                Assert.True(service.AddRtnInModel(main, line, code));
+                Assert.Equal(1m, Scalar("select count(*) from jxc_trd_moncode where TrdNo=?c and GoodCode=?b", no, good));
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_RtnInMain where RtnNo=?c", no);
+                Exec("delete from JXC_Trd_RtnInList where RtnNo=?c", no);
+                Exec("delete from jxc_trd_moncode where TrdNo=?c", no);
+            }
+        }
+
+        // 销售退回 → 商品编辑 on an audited return (frmRtnInGood): the quantity box changed, then 删除 answered yes: the
+        // batch gives up the stored return of 4, not the 6 typed in
+        [Fact]
+        public void DeletingAnEditedLineOfAnAuditedReturnTakesOutItsStoredQuantity()
+        {
+            var service = new Evsatra.Frm.TradeManage.RtnIn.JXC_Trd_RtnInService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 10);
+            string no = NewCode("TR");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnInMain main = new JXC_Trd_RtnInMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", TotalAmt = 8m, ChkState = true };
+            JXC_Trd_RtnInList line = new JXC_Trd_RtnInList { ID = NewCode("L"), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo,
+                MftDate = new DateTime(2025, 1, 1), UsefulDate = new DateTime(2028, 1, 1), Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, ChkState = true };
+            Assert.True(service.AddRtnInMain(main));
+            Assert.True(service.AddRtnInModel(main, line, new JXC_Trd_MonCode()));
+            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                .ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            try
+            {
+                using (var editor = new Evsatra.Frm.TradeManage.RtnIn.frmRtnInGood { flag = 2, mainModel = main, listModel = line })
+                {
+                    editor.Show();
+                    ((NumericUpDown)editor.GetType().GetField("txtQuantity", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).Value = 6;
+                    yes.Start();
+                    editor.GetType().GetMethod("btnDelGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(0m, Scalar("select count(*) from JXC_Trd_RtnInList where RtnNo=?c", no));
+                Assert.Equal(6m, BatchStock(good, batchNo));
+            }
+            finally
+            {
+                yes.Dispose();
+                Exec("delete from JXC_Trd_RtnInMain where RtnNo=?c", no);
+                Exec("delete from JXC_Trd_RtnInList where RtnNo=?c", no);
+                Exec("delete from jxc_trd_moncode where TrdNo=?c", no);
+                Exec("delete from jxc_trd_stkadjust where GoodCode=?c", good);
+            }
+        }
+
         // 购进退出 (UcRtnOutEdit): the return saved, a line added, the stock check passed, then audited: the
         // batch and the goods' stock fall by the returned quantity.
         [Fact]
@@ -412,6 +558,58 @@ namespace Trade.Tests
             Assert.DoesNotContain("拆零", single);
         }
 
+        // 购进退出 审核 (UcRtnOutEdit) of two lines of one goods: each line's cost starts from what the one before
+        // left, so stock 20 at 2 with 10 and 5 returned at 1 leaves 5 at (40 − 15) / 5 = 5.
+        [Fact]
+        public void AuditOfTwoLinesOfOneGoodsTakesBothOffTheCost()
+        {
+            JXC_Trd_RtnOutService service = new JXC_Trd_RtnOutService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 20);
+            string no = NewCode("TC");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnOutMain main = new JXC_Trd_RtnOutMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Global.GetInstance().CanNgtvStk = false;
+            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                }
+            };
+            try
+            {
+                Assert.True(service.AddRtnOutMain(main));
+                foreach (int quantity in new[] { 10, 5 })
+                {
+                    JXC_Trd_RtnOutList line = new JXC_Trd_RtnOutList { ID = CommonUtil.CreateGUID(), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = quantity, Unit = "盒", Price = 1m, TotalAmt = quantity };
+                    Assert.True(service.AddRtnOutModel(main, line, new JXC_Trd_MonCode()));
+                }
+                using (Form host = new Form())
+                {
+                    UcRtnOutEdit edit = new UcRtnOutEdit { Model = service.GetRtnOutMainModel(no), Flag = 1 };
+                    host.Controls.Add(edit);
+                    host.Show();
+                    Dialogs.Answering(edit.LoadEdit);
+                    yes.Start();
+                    typeof(UcRtnOutEdit).GetMethod("btnAudit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty });
+                }
+                Assert.True(service.GetRtnOutMainModel(no).ChkState);
+                Assert.Equal(5m, Scalar("select Cost from jxc_good_baseinfo where GoodCode=?c", good));
+            }
+            finally
+            {
+                yes.Dispose();
+                Exec("delete from JXC_Trd_RtnOutList where RtnNo=?c", no);
+                Exec("delete from JXC_Trd_RtnOutMain where RtnNo=?c", no);
+            }
+        }
+
         // 损溢管理: 保存主信息 on a new bill opens its goods group (designed disabled), so lines can be added
         [Fact]
         public void SavingALossBillsHeaderOpensItsGoodsGroup()
@@ -462,6 +660,92 @@ namespace Trade.Tests
             finally
             {
                 Exec("delete from JXC_Trd_RcpMain where RcpNo=?c", no);
+            }
+        }
+
+        // 处方登记: a line whose goods name holds an apostrophe is saved with its prescription
+        [Fact]
+        public void APrescriptionLineWithAnApostropheInItsNameIsSaved()
+        {
+            string no = NewCode("CF");
+            Exec("insert into JXC_Trd_RcpMain(RcpNo,Times,IsSale,ChkState,MakeTime) values(?c,1,0,0,now())", no);
+            Evsatra.Frm.TradeManage.Rcp.JXC_Trd_RcpService service = new Evsatra.Frm.TradeManage.Rcp.JXC_Trd_RcpService();
+            try
+            {
+                JXC_Trd_RcpList line = new JXC_Trd_RcpList { ID = NewCode("L"), RcpNo = no, GoodCode = NewGood(), GoodName = "Children's Cough Syrup", Unit = "瓶", Quantity = 1, Price = 5, TotalAmt = 5, MakeRcpTime = DateTime.Now };
+                Assert.True(service.AddRcpModel(service.GetRcpMainModel(no), line, new JXC_Trd_MonCode()));
+                Assert.Equal("Children's Cough Syrup", service.GetRcpListModel(line.ID).GoodName);
+                Assert.Equal(5m, service.GetRcpMainModel(no).TotalAmt);
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_RcpList where RcpNo=?c", no);
+                Exec("delete from JXC_Trd_RcpMain where RcpNo=?c", no);
+            }
+        }
+
+        // 处方计入销售: the insurance share entered first stays off the own share when the paid amount is changed after it
+        [Fact]
+        public void InsuranceStaysOffTheOwnShareWhenThePaymentChanges()
+        {
+            new StyleSet();
+            using (Evsatra.Frm.TradeManage.Rcp.frmIncludedInSale form = new Evsatra.Frm.TradeManage.Rcp.frmIncludedInSale { Model = new JXC_Trd_RcpMain { TotalAmt = 100 } })
+            {
+                Assert.Null(Dialogs.Answering(form.Show));
+                Func<string, NumericUpDown> box = name => (NumericUpDown)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                box("txtSBPayAmt").Value = 30;
+                box("txtPayment").Value = 90;
+                form.GetMainModelFromFrm();
+                Assert.Equal(60m, form.Model.PerPayAmt);
+                Assert.Equal(60m, form.Model.CashPayAmt);
+            }
+        }
+
+        // 处方登记 → 修改商品 → 删除: deleting an audited, sold line after its quantity was edited gives back what it sold
+        [Fact]
+        public void DeletingAnEditedSoldLineGivesBackItsSoldQuantity()
+        {
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 10);
+            string no = NewCode("CF");
+            string sale = NewCode("XS");
+            Exec("insert into JXC_Trd_RcpMain(RcpNo,Times,IsSale,ChkState,MakeTime,TotalAmt) values(?c,1,1,1,now(),10)", no);
+            Exec("insert into JXC_Trd_SaleMain(SaleNo,RcpNo,DealType,TrdTime) values(?c,?b,2,now())", sale, 0, no);
+            Evsatra.Frm.TradeManage.Rcp.JXC_Trd_RcpService service = new Evsatra.Frm.TradeManage.Rcp.JXC_Trd_RcpService();
+            JXC_Trd_RcpList line = new JXC_Trd_RcpList { ID = NewCode("L"), RcpNo = no, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Unit = "盒", Quantity = 5, Price = 2, TotalAmt = 10, GoodType = 0, ChkState = true, MakeRcpTime = DateTime.Now };
+            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                }
+            };
+            try
+            {
+                Assert.True(service.AddRcpModel(service.GetRcpMainModel(no), line, new JXC_Trd_MonCode()));
+                using (Evsatra.Frm.TradeManage.Rcp.frmRcpGood form = new Evsatra.Frm.TradeManage.Rcp.frmRcpGood { flag = 2, listModel = line, mainModel = service.GetRcpMainModel(no) })
+                {
+                    Assert.Null(Dialogs.Answering(form.Show));
+                    ((NumericUpDown)form.GetType().GetField("txtQuantity", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Value = 8;
+                    yes.Start();
+                    form.GetType().GetMethod("btnDelGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Null(service.GetRcpListModel(line.ID));
+                Assert.Equal(15m, BatchStock(good, batchNo));
+            }
+            finally
+            {
+                yes.Dispose();
+                Exec("delete from JXC_Trd_RcpList where RcpNo=?c", no);
+                Exec("delete from JXC_Trd_RcpMain where RcpNo=?c", no);
+                Exec("delete from JXC_Trd_SaleMain where SaleNo=?c", sale);
+                Exec("delete from JXC_Trd_SalePay where SaleNo=?c", sale);
+                Exec("delete from JXC_Trd_StkAdjust where TrdMainID=?c", sale);
             }
         }
 
@@ -781,6 +1065,25 @@ namespace Trade.Tests
             Assert.Equal(6, service.GetPaylistMainModelPage("", today, today, supplier, 1, 20)[0].WaitPayQuantity);
         }
 
+        // 开方售药 结账 (frnInclInSale): with 30.00 of a 100.00 bill paid by insurance, lowering the payment received to
+        // 90.00 leaves 60.00 to pay in cash, so insurance and self-pay saved still add up to the payment
+        [Fact]
+        public void SettlingKeepsTheInsuranceShareWhenThePaymentIsLowered()
+        {
+            using (frnInclInSale settle = new frnInclInSale { Model = new JXC_Trd_RcpMain { TotalAmt = 100m } })
+            {
+                Func<string, NumericUpDown> box = name => (NumericUpDown)typeof(frnInclInSale).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(settle);
+                settle.BindMainModelToForm();
+                box("txtSBPayAmt").Value = 30m;
+                box("txtPayment").Value = 90m;
+                typeof(frnInclInSale).GetMethod("btnSure_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(settle, new object[] { null, EventArgs.Empty });
+                Assert.Equal(90m, settle.Model.Payment);
+                Assert.Equal(30m, settle.Model.SBPayAmt);
+                Assert.Equal(60m, settle.Model.PerPayAmt);
+                Assert.Equal(60m, settle.Model.CashPayAmt);
+            }
+        }
+
         // 供应商查询 (frmQuerySeller, the purchase screens' supplier box): typed pinyin initials (getPY) find the
         // approved supplier
         [Fact]
@@ -879,6 +1182,51 @@ namespace Trade.Tests
                 File.Delete(dataFile);
                 WindowsFormsSynchronizationContext.AutoInstall = true;
                 SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        // 采购计划 (连锁): a plan line opened by 修改 and saved again (添加明细) keeps its head-office quantity, picture, remark and batch
+        [Fact]
+        public void AnEditedPlanLineSavedAgainKeepsItsValues()
+        {
+            string no = NewCode("JH");
+            string code = NewCode("G");
+            Exec("insert into jxc_trd_purchaseplanmain(PurPlanNum,PurPlanStatus,SupplierName,SubmitTime) values(?c,0,'测试供应商',now())", no);
+            Exec("insert into jxc_trd_purchaseplanlist(PurPlanNum,GoodCode,GoodName,QuantityZb,Quantity,ImgUrl,RemarkList,BatchNo) values(?c,?b,'测试药品',30,12,'http://127.0.0.1/g.png','新品上市','P2601')", no, 0, code);
+            new StyleSet(); // the main window sets the styles up before any screen opens
+            try
+            {
+                using (Form host = new Form())
+                {
+                    var edit = new Evsatra.Frm.TradeManage.PurhcasePlanChain.UcPurchasePlanEdit { EditType = Evsatra.Frm.TradeManage.PurhcasePlanChain.EPlanEditType.Update, PurPlanNum = no };
+                    host.Controls.Add(edit);
+                    Dialogs.Answering(host.Show);
+                    Func<string, object> field = name => edit.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(edit);
+                    Func<string, string> click = name => Dialogs.Answering(() => edit.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty }));
+                    ((DataGridView)field("dgvData")).Rows[0].Selected = true;
+                    Assert.Null(click("btnEdit_Click"));
+                    Assert.Equal("添加成功！", click("btnSavePurList_Click"));
+                    DataRow saved = DBHelper.GetDataTable("select QuantityZb,ImgUrl,RemarkList from jxc_trd_purchaseplanlist where PurPlanNum=?c", CommandType.Text,
+                        new[] { DBFactory.CreateParameter("?c", DbType.String, no) }).Rows.Cast<DataRow>().Single();
+                    Assert.Equal("30 http://127.0.0.1/g.png 新品上市", $"{Convert.ToDecimal(saved[0]):0} {saved[1]} {saved[2]}");
+                    Assert.Equal("P2601", ((List<jxc_trd_PurchasePlanList>)field("planLists")).Single().BatchNo); // the batch the audit orders
+                }
+            }
+            finally
+            {
+                Exec("delete from jxc_trd_purchaseplanlist where PurPlanNum=?c", no);
+                Exec("delete from jxc_trd_purchaseplanmain where PurPlanNum=?c", no);
+            }
+        }
+
+        // 购物车 (连锁采购): a line sold by its retail unit whose middle pack reads 1盒 takes the count the cart sets
+        [Fact]
+        public void ACartLineWhosePackIsNoNumberTakesItsCount()
+        {
+            using (var line = new Evsatra.Frm.TradeManage.PurhcasePlanChain.UcCartInfo { IsUseSaler = true, IsRetail = true, Zbz = "1盒" })
+            {
+                line.Count = 3;
+                Assert.Equal(3m, line.Count);
             }
         }
 

@@ -140,7 +140,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             try
             {
                 query = "";
-                query = string.Format(" RtnTime >= '{0}' and RtnTime<='{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                query = string.Format(" RtnTime >= '{0}' and RtnTime<'{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
 
                 if (!string.IsNullOrEmpty(txtRtnNo.Text.Trim()))
                 {
@@ -162,6 +162,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 {
                     query += string.Format("  and BatchNo like '%{0}%' ", CommonUtil.InputText(txtBatchNo.Text.Trim()));
                 }
+                txtGoodCode_Leave(null, null);
                 if (!string.IsNullOrEmpty(txtGoodCode.Text.Trim()) || goodCodes.Count > 0)
                 {
                     if (goodCodes.Count > 0)

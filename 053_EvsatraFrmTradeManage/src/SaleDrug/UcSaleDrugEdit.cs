@@ -712,8 +712,12 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                 {
                     // The header totals are lowered by this line's own amount before the delete is
                     // persisted, so the stored header matches the remaining lines.
+                    var oldTotalAmt = mainModel.TotalAmt;
+                    var oldIntegral = mainModel.Integral;
                     mainModel.TotalAmt = mainModel.TotalAmt - model.TotalAmt;
                     mainModel.Integral = mainModel.Integral - model.Integral;
+                    try
+                    {
                     // When the prescription is settled, the matching sale record is passed to the
                     // delete so it is updated together with the prescription.
                     if (mainModel.IsSale)
@@ -732,6 +736,13 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                     {
                         rcpService.DelRcpModel(mainModel, model);
                     }
+                    }
+                    catch
+                    {
+                        mainModel.TotalAmt = oldTotalAmt;
+                        mainModel.Integral = oldIntegral;
+                        throw;
+                    }
 
                     this.txtTotalAmt.Text = mainModel.TotalAmt.ToString();
                     this.dgvRcpList.RemoveRow<JXC_Trd_RcpList>(this.dgvRcpList.CurrentRow.Index);
@@ -748,8 +759,8 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
                         this.ucMonCode1.strTrdNo = mainModel.RcpNo;
                         this.ucMonCode1.BindMonCode();
                     }
-                    // Settlement is disabled once no lines remain. Adding lines through this
-                    // screen does not turn it back on.
+                    // Settlement is disabled once no lines remain. Saving a new line through this
+                    // screen turns it back on in ResetFrm.
                     if (this.dgvRcpList.RowCount == 0)
                     {
                         this.btnCash.Enabled = false;
