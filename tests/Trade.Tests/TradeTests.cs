@@ -215,9 +215,7 @@ namespace Trade.Tests
                 LoType = 0, Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, ChkState = true };
             Assert.True(service.AddLOMain(main));
             Assert.True(service.AddLOList(line));
-            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
-            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
-                .ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
             try
             {
                 using (frmLOGood editor = new frmLOGood { flag = 2, mainModel = main, listModel = line })
@@ -471,9 +469,7 @@ namespace Trade.Tests
                 MftDate = new DateTime(2025, 1, 1), UsefulDate = new DateTime(2028, 1, 1), Quantity = 4, Unit = "盒", Price = 2m, TotalAmt = 8m, ChkState = true };
             Assert.True(service.AddRtnInMain(main));
             Assert.True(service.AddRtnInModel(main, line, new JXC_Trd_MonCode()));
-            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
-            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
-                .ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
             try
             {
                 using (var editor = new Evsatra.Frm.TradeManage.RtnIn.frmRtnInGood { flag = 2, mainModel = main, listModel = line })
@@ -570,18 +566,7 @@ namespace Trade.Tests
             DateTime now = DateTime.Now;
             JXC_Trd_RtnOutMain main = new JXC_Trd_RtnOutMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
             Global.GetInstance().CanNgtvStk = false;
-            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
-            yes.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
-                    {
-                        f.DialogResult = DialogResult.Yes;
-                        return;
-                    }
-                }
-            };
+            System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
             try
             {
                 Assert.True(service.AddRtnOutMain(main));
@@ -713,18 +698,7 @@ namespace Trade.Tests
             Exec("insert into JXC_Trd_SaleMain(SaleNo,RcpNo,DealType,TrdTime) values(?c,?b,2,now())", sale, 0, no);
             Evsatra.Frm.TradeManage.Rcp.JXC_Trd_RcpService service = new Evsatra.Frm.TradeManage.Rcp.JXC_Trd_RcpService();
             JXC_Trd_RcpList line = new JXC_Trd_RcpList { ID = NewCode("L"), RcpNo = no, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Unit = "盒", Quantity = 5, Price = 2, TotalAmt = 10, GoodType = 0, ChkState = true, MakeRcpTime = DateTime.Now };
-            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
-            yes.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
-                    {
-                        f.DialogResult = DialogResult.Yes;
-                        return;
-                    }
-                }
-            };
+            System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
             try
             {
                 Assert.True(service.AddRcpModel(service.GetRcpMainModel(no), line, new JXC_Trd_MonCode()));
@@ -1015,18 +989,7 @@ namespace Trade.Tests
                 form.Show();
                 ((NumericUpDown)typeof(frmDisDrugGood).GetField("txtQuantity", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Value = 6;
                 // the question 将删除商品…是否继续? answered 是
-                System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
-                yes.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
-                        {
-                            f.DialogResult = DialogResult.Yes;
-                            return;
-                        }
-                    }
-                };
+                System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
                 yes.Start();
                 typeof(frmDisDrugGood).GetMethod("btnDelGood_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
                 yes.Dispose();
@@ -1332,6 +1295,15 @@ namespace Trade.Tests
                 timer.Dispose();
             }
             return shown;
+        }
+
+        /// <summary>A timer that, once started, answers 是 to the message box the code under test asks.</summary>
+        public static System.Windows.Forms.Timer AnsweringYes()
+        {
+            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)
+                .ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            return yes;
         }
     }
 }
