@@ -11,7 +11,7 @@ using Evsatra.Frm.SysManage.RolePermission;
 using Evsatra.Frm.SysManage.User;
 using Xunit;
 
-namespace Screens10.Tests
+namespace SysManageMonCode.Tests
 {
     /// <summary>
     /// Users, roles and permissions (052) against the database db/load.sh loads.

@@ -6,7 +6,7 @@ using EvsaTra.Elralor.YiBao.Bjyb.Entity.General;
 using BjybHelper = EvsaTra.Elralor.YiBao.Bjyb.YbHelper;
 using Xunit;
 
-namespace Services2.Tests
+namespace BusiApiBjyb.Tests
 {
     /// <summary>057's settlement row, as CommitSaleStates stores it and RetTradeSaleOdedrInfo marks it refunded.</summary>
     public class BjybSettlementTests

@@ -14,7 +14,7 @@ using Evsatra.Frm.GSPManage.ForbiddenAndEnable;
 using Evsatra.Frm.GSPManage.MainTain;
 using Xunit;
 
-namespace Screens9.Tests
+namespace GspCollaborative.Tests
 {
     /// <summary>
     /// GSP registers: drug maintenance (养护), the storeroom temperature/humidity log and stopping a batch's sale

@@ -22,15 +22,15 @@ using Evsatra.Frm.GSPManage.EnterpriseApv;
 using Evsatra.Frm.GSPManage.ForbiddenAndEnable;
 using Xunit;
 
-namespace Screens9.Tests
+namespace GspCollaborative.Tests
 {
     /// <summary>
     /// The GSP and collaborative-commerce services against the database db/load.sh loads, connecting as
     /// the programs do (connStr into DbConst). Each test removes or restores what it wrote.
     /// </summary>
-    public class Screens9Tests
+    public class GspCollaborativeTests
     {
-        public Screens9Tests()
+        public GspCollaborativeTests()
         {
             DbConst.GetInstance().InitDbConst(ConfigurationManager.ConnectionStrings["connStr"].ConnectionString);
             DbConst.GetInstance().Port = Environment.GetEnvironmentVariable("JXC_TEST_PORT") ?? DbConst.GetInstance().Port;

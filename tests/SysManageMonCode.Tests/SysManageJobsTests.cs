@@ -11,7 +11,7 @@ using Evsatra.Frm.SysManage.DrgBatchInitial;
 using Evsatra.Frm.SysManage.User;
 using Xunit;
 
-namespace Screens10.Tests
+namespace SysManageMonCode.Tests
 {
     /// <summary>The tests that point DbConst at a scratch database run alone.</summary>
     [CollectionDefinition("scratch database", DisableParallelization = true)]

@@ -7,7 +7,7 @@ using EvsaTra.Base.Busi.Api.Order;
 using EvsaTra.Base.Busi.Api.PurchasePlan;
 using Xunit;
 
-namespace Services2.Tests
+namespace BusiApiBjyb.Tests
 {
     /// <summary>
     /// 027's chain transfer-out calls as 053's TransOut screens make them, and the supplier-shop price

@@ -13,7 +13,7 @@ using Evsatra.Common.SysCommon;
 using Evsatra.Frm.MonCodeManage.MonCodeReport;
 using Xunit;
 
-namespace Screens10.Tests
+namespace SysManageMonCode.Tests
 {
     /// <summary>
     /// 监管码上报 (049 frmMonCodeReportInfo over MonCodeReportService) on a sale bill of its own. The service

@@ -7,7 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Xml.Linq;
 
-namespace Services2.Tests
+namespace BusiApiBjyb.Tests
 {
     /// <summary>
     /// Stands for a cloud server on this machine: a local HTTP host on a free port that answers each

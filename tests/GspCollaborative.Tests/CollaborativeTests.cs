@@ -11,7 +11,7 @@ using Evsatra.Busi.Entity;
 using Evsatra.Frm.CCSystem.CollaborativeCommerceSystem;
 using Xunit;
 
-namespace Screens9.Tests
+namespace GspCollaborative.Tests
 {
     /// <summary>
     /// 046 collaborative commerce: the stock orders offered for download, and (frmUploadEarlyWarning) the shortage
