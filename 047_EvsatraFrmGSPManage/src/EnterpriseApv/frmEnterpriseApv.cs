@@ -102,7 +102,7 @@ namespace Evsatra.Frm.GSPManage.EnterpriseApv
         #endregion
 
         #region 查询
-        private void btnBSearch_Click(object sender, EventArgs e)//bug13664 企业首营审批表-查询
+        private void btnBSearch_Click(object sender, EventArgs e)// 企业首营审批表-查询
         {
             try
             {
@@ -136,7 +136,7 @@ namespace Evsatra.Frm.GSPManage.EnterpriseApv
         #endregion
 
         #region 高级查询
-        private void btnBBSearch_Click(object sender, EventArgs e)//bug13664 企业首营审批表-高级查询
+        private void btnBBSearch_Click(object sender, EventArgs e)// 企业首营审批表-高级查询
         {
             ucQueryT.CloseQueryTemplate();
         }

@@ -334,7 +334,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
             this.txtStyle.Text = model.Style;
 
 
-            #region  bug:3125
+            #region
             // Unit gets value "0" and RetailUnit value "1"; either entry is skipped when that unit
             // is null, so the list can hold zero, one or two entries.
             List<ComboBoxItem> source = new List<ComboBoxItem>();

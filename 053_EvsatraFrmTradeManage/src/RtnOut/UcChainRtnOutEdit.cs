@@ -228,7 +228,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                         var goodList = new List<JXC_Good_BaseInfo>();
                         var loglist = new List<JXC_S_LogHidden>();
                         List<jxc_trd_rtnoutwaitelist> rtnlist = new List<jxc_trd_rtnoutwaitelist>();
-                        #region 2016-10-27 修改 基于修复BUG: 032384 批发退货修改功能问题!!!
+                        #region 2016-10-27 修改 批发退货修改功能问题!!!
 
                         var Sql = new StringBuilder();
                         //更新主表状态为提交待审核
