@@ -665,7 +665,7 @@ namespace Evsatra.Common.DTransfer
 
                 buildFileReturnValue.JXC_Trs_UploadRecord.RptFileName = strFileName;
                 buildFileReturnValue.JXC_Trs_UploadRecord.DataType = 9;
-                buildFileReturnValue.JXC_Trs_UploadRecord.TreamentStatus = 0;
+                buildFileReturnValue.JXC_Trs_UploadRecord.TreamentStatus = (int)OPTStatus.未处理;
             }
 
             #endregion

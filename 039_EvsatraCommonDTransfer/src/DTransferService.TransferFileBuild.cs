@@ -454,7 +454,7 @@ namespace Evsatra.Common.DTransfer
                         // them.
                         returnValue.JXC_Trs_UploadRecord.RptFileName = strName;
                         returnValue.JXC_Trs_UploadRecord.DataType = 9;
-                        returnValue.JXC_Trs_UploadRecord.TreamentStatus = 0;
+                        returnValue.JXC_Trs_UploadRecord.TreamentStatus = (int)OPTStatus.未处理;
                     }
                     returnValue.strReturnInfo += "读取要写入文件的信息结束\r\n\r\n";
                     ErrorHandler.LogErrorBy("读取要写入文件的信息结束");

@@ -383,7 +383,7 @@ namespace Evsatra.Common.DTransfer
                     // check above.
                     returnTranValue.JXC_Trs_UploadRecord.RptFileName = strFileName;
                     returnTranValue.JXC_Trs_UploadRecord.DataType = 9;
-                    returnTranValue.JXC_Trs_UploadRecord.TreamentStatus = 0;
+                    returnTranValue.JXC_Trs_UploadRecord.TreamentStatus = (int)OPTStatus.未处理;
                 }
 
                 // 第三步，数量（盘点单）

@@ -367,7 +367,7 @@ namespace Evsatra.Common.DTransfer
                     // DataType marks the kind of upload record: 0 is stock-in, 2 is stock-out and
                     // 5 is goods batch, as set in the three builders.
                     buildReturem.JXC_Trs_UploadRecord.DataType = 0;
-                    buildReturem.JXC_Trs_UploadRecord.TreamentStatus = 0;
+                    buildReturem.JXC_Trs_UploadRecord.TreamentStatus = (int)OPTStatus.未处理;
 
                     #endregion
                 }
@@ -584,7 +584,7 @@ namespace Evsatra.Common.DTransfer
                     }
                     buildReturem.JXC_Trs_UploadRecord.RptFileName = strFileName;
                     buildReturem.JXC_Trs_UploadRecord.DataType = 2;
-                    buildReturem.JXC_Trs_UploadRecord.TreamentStatus = 0;
+                    buildReturem.JXC_Trs_UploadRecord.TreamentStatus = (int)OPTStatus.未处理;
                     #endregion
                 }
 
@@ -712,7 +712,7 @@ namespace Evsatra.Common.DTransfer
 
                     buildReturem.JXC_Trs_UploadRecord.RptFileName = strFileName;
                     buildReturem.JXC_Trs_UploadRecord.DataType = 5;
-                    buildReturem.JXC_Trs_UploadRecord.TreamentStatus = 0;
+                    buildReturem.JXC_Trs_UploadRecord.TreamentStatus = (int)OPTStatus.未处理;
                 }
 
                 #endregion

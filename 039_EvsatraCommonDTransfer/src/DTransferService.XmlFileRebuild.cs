@@ -159,7 +159,7 @@ namespace Evsatra.Common.DTransfer
                     // DataType tells the kinds of file apart: 0 for purchase here, 2 for sales, 5
                     // for goods batches. TreamentStatus 0 leaves the file waiting for processing.
                     result.JXC_Trs_UploadRecord.DataType = 0;
-                    result.JXC_Trs_UploadRecord.TreamentStatus = 0;
+                    result.JXC_Trs_UploadRecord.TreamentStatus = (int)OPTStatus.未处理;
                 }
                 // This point is reached both after a full adjust read and when the status is not
                 // adjust. The same closing messages are logged either way.
@@ -314,7 +314,7 @@ namespace Evsatra.Common.DTransfer
                     // 2 marks the record as a sales file. Status 0 leaves it waiting for
                     // processing.
                     result.JXC_Trs_UploadRecord.DataType = 2;
-                    result.JXC_Trs_UploadRecord.TreamentStatus = 0;
+                    result.JXC_Trs_UploadRecord.TreamentStatus = (int)OPTStatus.未处理;
 
 
 
@@ -448,7 +448,7 @@ namespace Evsatra.Common.DTransfer
                         // 5 marks the record as a goods batch file. Status 0 leaves it waiting for
                         // processing.
                         result.JXC_Trs_UploadRecord.DataType = 5;
-                        result.JXC_Trs_UploadRecord.TreamentStatus = 0;
+                        result.JXC_Trs_UploadRecord.TreamentStatus = (int)OPTStatus.未处理;
 
 
 
