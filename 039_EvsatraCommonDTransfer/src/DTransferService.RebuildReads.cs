@@ -25,14 +25,14 @@ namespace Evsatra.Common.DTransfer
         /// InFile takes RptStatus 1 and OutFileBack takes RptStatus 4. With any other readType or
         /// status, the list stays empty and BuildLoListInfo still runs on it.
         /// </summary>
-        private static ReadFileReturnValue readDataForLOList(string strCorpCode, ReadType readType, LOStatus zenleVelStatus, XmlDocument doc, XmlElement Root)
+        private static ReadFileReturnValue readDataForLOList(string strCorpCode, ReadType readType, LOStatus sunYiStatus, XmlDocument doc, XmlElement Root)
         {
             ReadFileReturnValue retReadFileReturnValue = new ReadFileReturnValue();
             List<JXC_Trd_LOListByIO> lstJXC_Trd_LOListByIO = new List<JXC_Trd_LOListByIO>();
             string strCurrDate = CommonMethod.GetCurrDate();
             // Each status and read type combination uses its own literal filter. Adding a new
             // LOStatus value needs a branch here, or it silently returns no rows.
-            if (zenleVelStatus == LOStatus.Loading) //装车
+            if (sunYiStatus == LOStatus.Loading) //装车
             {
                 if (readType == ReadType.InFile) //读进
                 {
@@ -53,7 +53,7 @@ namespace Evsatra.Common.DTransfer
                     }
                 }
             }
-            else if (zenleVelStatus == LOStatus.UnLoading) //卸货
+            else if (sunYiStatus == LOStatus.UnLoading) //卸货
             {
                 if (readType == ReadType.InFile)
                 {
@@ -76,7 +76,7 @@ namespace Evsatra.Common.DTransfer
             }
             // The same list is passed both on its own and through LstFileObject, so the builder
             // can use the typed rows while the caller gets the generic objects.
-            return BuildLoListInfo(lstJXC_Trd_LOListByIO, retReadFileReturnValue, readType, zenleVelStatus, doc, Root);
+            return BuildLoListInfo(lstJXC_Trd_LOListByIO, retReadFileReturnValue, readType, sunYiStatus, doc, Root);
         }
 
         #endregion 装卸货单
