@@ -489,7 +489,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                     }
 
                     //优惠券号为循环的情况，末段需补充
-                    string sullsCouCode = model.CodePrefix + sullsMaxNum.ToString().PadLeft((int)model.CodeCouLen, model.LeftChar) + model.CodeSuffix;
+                    string sullsCouCode = model.CodePrefix + sullsMaxNum.ToString().PadLeft(model.CodeCouLen, model.LeftChar) + model.CodeSuffix;
 
                     lstSql.Add("INSERT INTO jxc_trd_couponlist(CouponNo, Amount, MinSaleAmount, StartTime, EndTime, PermitPayType, PermitPerson, PermitProductType, PermitProductValue, CreateUserId, CreateUserName, CreateTime,memberName,MemberId,IsUseIntegralExchange,IntegralExchangeValue,IntegralExchangeTime,CouponSender,CouCode) "
                                      + string.Format("VALUES ('{0}',{1},{2},'{3}',", EscapeSqlText(model.CouponNo), model.Amount, model.MinSaleAmount, EscapeSqlText(model.StartTime))

@@ -150,7 +150,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                     var jfarr = (GlobalSale.GetInstance().IntegralCycle ?? "").Split(',');
                     if (jfarr.Contains(jfrq) || jfarr.Contains($"{DateTime.Now.Day}"))
                         jfbs = GlobalSale.GetInstance().IntegralRate;
-                    decimal jfbl = (decimal)main.SaleList[i].info.GradeRate;
+                    decimal jfbl = main.SaleList[i].info.GradeRate;
                     int jfbs_2 = jfbs;
                     var IsMultiplyIntegral = main.SaleList[i].info.IsMultiplyIntegral;
                     if (!IsMultiplyIntegral)

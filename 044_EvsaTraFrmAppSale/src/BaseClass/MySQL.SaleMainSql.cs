@@ -43,7 +43,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 {
                     for (int i = 0; i < main.SaleList.Count; i++)
                     {
-                        var joinRateStr = (decimal)main.SaleList[i].info.GradeRate;//可参与积分的比例 
+                        var joinRateStr = main.SaleList[i].info.GradeRate;//可参与积分的比例 
                         var retailRateStr = (decimal)main.SaleList[i].info.RetailRate;//积分倍数 
                         var currRateStr = numRate;
                         // Items not flagged IsMultiplyIntegral ignore the bonus-day multiplier.
@@ -78,7 +78,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                         // Points by amount use the paid amount, not the quantity. For example,
                         // FPayment 58.50 with GradeRate 0.5 and no multiplier gives 29.25. Points
                         // are kept as decimal and never rounded here.
-                        integralNum += main.SaleList[i].FPayment * (decimal)main.SaleList[i].info.GradeRate * tmpNumRate;
+                        integralNum += main.SaleList[i].FPayment * main.SaleList[i].info.GradeRate * tmpNumRate;
                     }
                 }
             }
