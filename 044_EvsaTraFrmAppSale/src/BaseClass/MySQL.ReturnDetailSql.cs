@@ -475,17 +475,17 @@ DBFactory.CreateParameter("?MftDate", DbType.DateTime, DateTime.TryParse(RtnInLi
             builder.Append(" from JXC_Trd_ShiftDuty   ");
             // ShiftDutyType 10 filters by till, 20 by operator, and 0 by both. Any other value
             // adds no filter, leaves param null, and returns the newest record of all.
-            if (GlobalSale.GetInstance().ShiftDutyType == 10)
+            if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器统一交班)
             {
                 builder.Append(" where CashID=?CashID  ");
                 param = new DbParameter[]{ DBFactory.CreateParameter("?CashID",DbType.Int16,MachineNo)};
             }
-            else if (GlobalSale.GetInstance().ShiftDutyType == 20)
+            else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按人员统一交班)
             {
                 builder.Append(" where OperID=?OperID  ");
                 param = new DbParameter[] { DBFactory.CreateParameter("?OperID",DbType.Int16,OperID) };
             }
-            else if (GlobalSale.GetInstance().ShiftDutyType == 0)
+            else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器人员统一交班)
             {
                 builder.Append(" where CashID=?CashID and OperID=?OperID  ");
                 param = new DbParameter[] { DBFactory.CreateParameter("?CashID", DbType.Int16, MachineNo),

@@ -101,7 +101,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             // ShiftDutyType picks the filter: 10 filters by register, 20 by operator, 0 by both,
             // and any other value by neither. The parameter array must hold exactly the
             // placeholders used in that branch's SQL.
-            if (GlobalSale.GetInstance().ShiftDutyType == 10)
+            if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器统一交班)
             {
                 sbSql.Append(" where CashID=?CashID  ");
                 parameters = new DbParameter[]{
@@ -111,7 +111,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                                         };
             
             }
-            else if (GlobalSale.GetInstance().ShiftDutyType == 20)
+            else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按人员统一交班)
             {
                 sbSql.Append(" where OperID=?OperID  ");
                 parameters = new DbParameter[]{
@@ -120,7 +120,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?EndTime",DbType.DateTime,EndTime)
                                         };
             }
-            else if (GlobalSale.GetInstance().ShiftDutyType == 0)
+            else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器人员统一交班)
             {
                 sbSql.Append(" where CashID=?CashID and OperID=?OperID  ");
                 parameters = new DbParameter[]{
@@ -208,7 +208,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             // The time bound comes first here, so the filters below each start with "and" and the
             // no-filter case needs no "1=1".
             sbSql.Append(" from jxc_trd_salepay where  PayTime BETWEEN ?BeginTime and ?EndTime ");
-            if (GlobalSale.GetInstance().ShiftDutyType == 10)
+            if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器统一交班)
             {
                 sbSql.Append(" and CashID=?CashID  ");
                 parameters = new DbParameter[]{
@@ -217,7 +217,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?EndTime",DbType.DateTime,EndTime)
                                         };
             }
-            else if (GlobalSale.GetInstance().ShiftDutyType == 20)
+            else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按人员统一交班)
             {
                 sbSql.Append(" and OperID=?OperID  ");
                 parameters = new DbParameter[]{
@@ -226,7 +226,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?EndTime",DbType.DateTime,EndTime)
                                         };
             }
-            else if (GlobalSale.GetInstance().ShiftDutyType == 0)
+            else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器人员统一交班)
             {
                 sbSql.Append(" and CashID=?CashID and OperID=?OperID  ");
                 parameters = new DbParameter[]{
@@ -272,7 +272,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 sbSql.Append(" SELECT SUM(PayAmt) ");
                 sbSql.Append(" from jxc_trd_salepay ");
-                if (GlobalSale.GetInstance().ShiftDutyType == 10)
+                if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器统一交班)
                 {
                     // Every branch counts only rows whose SaleNo contains XS.
                     sbSql.Append(" where SaleNo like '%XS%' and CashID=?CashID  ");
@@ -282,7 +282,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?EndTime",DbType.DateTime,EndTime)
                                         };
                 }
-                else if (GlobalSale.GetInstance().ShiftDutyType == 20)
+                else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按人员统一交班)
                 {
                     sbSql.Append(" where SaleNo like '%XS%' and OperID=?OperID  ");
                     parameters = new DbParameter[]{
@@ -291,7 +291,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?EndTime",DbType.DateTime,EndTime)
                                         };
                 }
-                else if (GlobalSale.GetInstance().ShiftDutyType == 0)
+                else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器人员统一交班)
                 {
                     sbSql.Append(" where SaleNo like '%XS%' and CashID=?CashID and OperID=?OperID  ");
                     parameters = new DbParameter[]{
@@ -316,7 +316,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 sbSql.Append(" SELECT SUM(PayAmt) ");
                 sbSql.Append(" from jxc_trd_salepay ");
-                if (GlobalSale.GetInstance().ShiftDutyType == 10)
+                if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器统一交班)
                 {
                     sbSql.Append(" where SaleNo like '%XS%' and CashID=?CashID  ");
                     parameters = new DbParameter[]{
@@ -326,7 +326,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?PayCode",DbType.String,PayCode)
                                         };
                 }
-                else if (GlobalSale.GetInstance().ShiftDutyType == 20)
+                else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按人员统一交班)
                 {
                     sbSql.Append(" where SaleNo like '%XS%' and OperID=?OperID  ");
                     parameters = new DbParameter[]{
@@ -336,7 +336,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?PayCode",DbType.String,PayCode)
                                         };
                 }
-                else if (GlobalSale.GetInstance().ShiftDutyType == 0)
+                else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器人员统一交班)
                 {
                     sbSql.Append(" where SaleNo like '%XS%' and CashID=?CashID and OperID=?OperID  ");
                     parameters = new DbParameter[]{
@@ -401,7 +401,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 sbSql.Append(" SELECT sum(Payment) ");
                 sbSql.Append(" from jxc_trd_salelist ");
-                if (GlobalSale.GetInstance().ShiftDutyType == 10)
+                if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器统一交班)
                 {
                     // The register is matched by characters 4 and 5 of SaleNo (MySQL SUBSTR is
                     // 1-based), not by a CashID column, so MachineNo is sent as a two-character
@@ -416,7 +416,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
 
 
                 }
-                else if (GlobalSale.GetInstance().ShiftDutyType == 20)
+                else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按人员统一交班)
                 {
                     // In operator mode the operator is matched by OperID. The register modes, 10
                     // and 0, use the SaleNo substring instead.
@@ -427,7 +427,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?EndTime",DbType.DateTime,EndTime)
                                         };
                 }
-                else if (GlobalSale.GetInstance().ShiftDutyType == 0)
+                else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器人员统一交班)
                 {
                     sbSql.Append(" where SUBSTR(SaleNo,4,2)=?CashID and OperID=?OperID  ");
                     parameters = new DbParameter[]{
@@ -454,7 +454,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 sbSql.Append(" SELECT sum(Payment) ");
                 sbSql.Append(" from jxc_trd_salelist ");
-                if (GlobalSale.GetInstance().ShiftDutyType == 10)
+                if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器统一交班)
                 {
                     sbSql.Append(" where SUBSTR(SaleNo,4,2)=?CashID  ");
                     parameters = new DbParameter[]{
@@ -464,7 +464,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?GoodType",DbType.Int16,goodType)
                                         };
                 }
-                else if (GlobalSale.GetInstance().ShiftDutyType == 20)
+                else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按人员统一交班)
                 {
                     sbSql.Append(" where OperID=?OperID  ");
                     parameters = new DbParameter[]{
@@ -474,7 +474,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?GoodType",DbType.Int16,goodType)
                                         };
                 }
-                else if (GlobalSale.GetInstance().ShiftDutyType == 0)
+                else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器人员统一交班)
                 {
                     sbSql.Append(" where SUBSTR(SaleNo,4,2)=?CashID and OperID=?OperID  ");
                     parameters = new DbParameter[]{
@@ -533,7 +533,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
             
                 sbSql.Append(" SELECT SUM(PayAmt) ");
                 sbSql.Append(" from jxc_trd_salepay ");
-                if (GlobalSale.GetInstance().ShiftDutyType == 10)
+                if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器统一交班)
                 {
                     sbSql.Append(" where CashID=?CashID  ");
                     parameters = new DbParameter[]{
@@ -542,7 +542,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?EndTime",DbType.DateTime,EndTime)
                                         };
                 }
-                else if (GlobalSale.GetInstance().ShiftDutyType == 20)
+                else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按人员统一交班)
                 {
                     sbSql.Append(" where OperID=?OperID  ");
                     parameters = new DbParameter[]{
@@ -551,7 +551,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                        DBFactory.CreateParameter("?EndTime",DbType.DateTime,EndTime)
                                         };
                 }
-                else if (GlobalSale.GetInstance().ShiftDutyType == 0)
+                else if (GlobalSale.GetInstance().ShiftDutyType == (int)ShiftDutyTypeStatus.按机器人员统一交班)
                 {
                     sbSql.Append(" where CashID=?CashID and OperID=?OperID  ");
                     parameters = new DbParameter[]{
