@@ -464,7 +464,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
             try
             {
                 // OperType 2 leaves the quick code unchanged on double-click.
-                if (OperType != 2)
+                if (OperType != OperationType.ViewForm)
                 {
                     txtBDoCode.Text = Base.Utility.ConvertToPy.GetSpellStringLower(txtBGoodName.Text, true);
                 }
@@ -531,7 +531,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
             {
                 // The marker for the raw herbal drug type is set only for GoodType 0 and when
                 // OperType is not 2.
-                if (OperType != 2 && GoodType == 0)
+                if (OperType != OperationType.ViewForm && GoodType == 0)
                 {
                     if (strT.Text.ToString() == "中药材")
                     {

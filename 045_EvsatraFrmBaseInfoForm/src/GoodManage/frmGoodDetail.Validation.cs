@@ -224,7 +224,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
                 // RetailEdit reads chkBRetailSale and the stored entity, so it runs after the
                 // fields above are set.
                 RetailEdit();
-                if (OperType == 2)//只有商品基本资料页面有此操作
+                if (OperType == OperationType.ViewForm)//只有商品基本资料页面有此操作
                 {
                     lblBRetailUnitFlag.Visible = false;
                 }

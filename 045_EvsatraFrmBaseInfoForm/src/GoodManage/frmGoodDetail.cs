@@ -426,7 +426,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
             this.Price.DefaultCellStyle.Format = ("N" + Evsatra.Common.SysCommon.Global.GetInstance().PrcDcPlaceDigit);
             // For OperType 2 no count data is loaded or created; only the control state is
             // refreshed.
-            if (this.OperType != 2)
+            if (this.OperType != OperationType.ViewForm)
             {
                 // The count number stored on the product decides whether an existing count is
                 // loaded.
