@@ -302,7 +302,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
                     Entity.ValidPeriodAccuracy = 0;
                     Entity.MftDateAccuracy = 0;
                     Entity.StmType = false;
-                    Entity.GoodCode = BLLGoodInfo.GetMaxGoodCode(0);
+                    Entity.GoodCode = BLLGoodInfo.GetMaxGoodCode(GoodInfoType.GoodInfoAdd);
                     if (!string.IsNullOrEmpty(Entity.BType))
                     {
                         SetB_MI_SUBType(Entity);
