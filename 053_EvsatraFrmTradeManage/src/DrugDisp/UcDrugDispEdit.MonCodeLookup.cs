@@ -24,7 +24,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
     {
         #region 事件
 
-        #region 商品的增删改查清(禅道编号:c4b5ff79fff04fe2abb769fd37cad4df)
+        #region 商品的增删改查清
 
         /// <summary>
         /// 设定列
