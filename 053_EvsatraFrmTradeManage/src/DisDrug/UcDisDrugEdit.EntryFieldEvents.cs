@@ -428,7 +428,7 @@ namespace Evsatra.Frm.TradeManage.DisDrug
             JXC_Trd_DisDrugList list = dgvDisDrugList.GetModelByRow<JXC_Trd_DisDrugList>(dgvDisDrugList.CurrentRow);
             JXC_Good_BaseInfo goodmodel = trdService.GetBaseInfoModel(list.GoodCode);
             frmGoodDetail frm = new frmGoodDetail();
-            frm.OperType = 1;
+            frm.OperType = (int)DataStatus.DTS_Update;
             frm.IsCanContinue = false;
             frm.EntityGoodInfo = goodmodel;
             DialogResult result = frm.ShowDialog();
