@@ -507,7 +507,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
                     entityGoodInfo = baseInfo;
                 })
                 {
-                    OperType = 0,
+                    OperType = (int)DataStatus.DTS_New,
                     IsCanContinue = false,
                     EntityGoodInfo = entityGoodInfo
                 }.ShowDialog();

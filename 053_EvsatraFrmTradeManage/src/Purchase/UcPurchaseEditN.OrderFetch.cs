@@ -131,7 +131,7 @@ namespace Evsatra.Frm.TradeManage.Purchase
 			JXC_Good_BaseInfo jXC_Good_BaseInfo = trdService.GetBaseInfoModel(jXC_Trd_PurchaseList.GoodCode);
 			DialogResult dialogResult = new frmGoodDetail()
 			{
-				OperType = 1,
+				OperType = (int)DataStatus.DTS_Update,
 				IsCanContinue = false,
 				EntityGoodInfo = jXC_Good_BaseInfo
 			}.ShowDialog();
