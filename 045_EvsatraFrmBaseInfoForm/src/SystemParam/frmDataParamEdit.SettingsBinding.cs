@@ -20,7 +20,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
         /// Copies the current Global and GlobalSale settings into the controls, binding the combo
         /// boxes before their selected values are set.
         /// </summary>
-        public void GetModelFromFrm()
+        public void GetFrmFromModel()
         {
             this.cbCanNgtvStk.Checked = Global.GetInstance().CanNgtvStk;
             this.txtDrgKeyCTime.Text = Convert.ToString(Global.GetInstance().DrgKeyCTime);
@@ -207,7 +207,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
         /// <summary>
         /// 保存时从界面获取当前编辑的信息
         /// </summary>
-        public bool GetFrmFromModel()
+        public bool GetModelFromFrm()
         {
             // Each entry is a bulk UPDATE over the goods table. They run together in one
             // transaction after the settings are saved.

@@ -65,7 +65,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
                 this.tabCParamSet.TabPages.Remove(this.tbCCSystem);//协同商品信息系统
             }
             CommonBox();
-            GetModelFromFrm();
+            GetFrmFromModel();
             ControlEnable();
             // Called directly with null arguments to apply the loaded checkbox state at start-up.
             // The handler must not rely on sender or e.
@@ -178,7 +178,7 @@ namespace Evsatra.Frm.BaseInfoForm.SystemParam
             if (!ValiIDTypeControl()) return;
             if (!ValiPhone()) return;
             // A false result from saving is reported as a failure below.
-            bool blRs = this.GetFrmFromModel();
+            bool blRs = this.GetModelFromFrm();
             if (blRs)
             {
                 // Setting DialogResult on a modal form closes it once this handler returns, after
