@@ -453,12 +453,12 @@ DBFactory.CreateParameter("?MftDate", DbType.DateTime, DateTime.TryParse(RtnInLi
         {
             // IFNULL returns missing codes and batch numbers as empty strings for the comparison
             // with return rows.
-            string updateSql = " SELECT RetailId,IFNULL(GoodCode,'') as GoodCode,IFNULL(BatchNo,'') as BatchNo,TrdTime from jxc_trd_retailhistorysalelist where SaleNo=?SaleNo";
+            string selectSql = " SELECT RetailId,IFNULL(GoodCode,'') as GoodCode,IFNULL(BatchNo,'') as BatchNo,TrdTime from jxc_trd_retailhistorysalelist where SaleNo=?SaleNo";
             DbParameter[] param =
             {
                 DBFactory.CreateParameter("?SaleNo",DbType.String,SaleNo)
             };
-            return DBHelper.GetDataTable(updateSql, System.Data.CommandType.Text, param);
+            return DBHelper.GetDataTable(selectSql, System.Data.CommandType.Text, param);
         }
 
         /// <summary>

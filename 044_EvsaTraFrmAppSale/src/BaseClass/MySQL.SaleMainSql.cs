@@ -43,17 +43,17 @@ namespace Evsatra.Frm.AppSale.BaseClass
                 {
                     for (int i = 0; i < main.SaleList.Count; i++)
                     {
-                        var joinRateStr = main.SaleList[i].info.GradeRate;//可参与积分的比例 
-                        var retailRateStr = (decimal)main.SaleList[i].info.RetailRate;//积分倍数 
-                        var currRateStr = numRate;
+                        var joinRate = main.SaleList[i].info.GradeRate;//可参与积分的比例 
+                        var retailRate = (decimal)main.SaleList[i].info.RetailRate;//积分倍数 
+                        var currRate = numRate;
                         // Items not flagged IsMultiplyIntegral ignore the bonus-day multiplier.
                         if (!main.SaleList[i].info.IsMultiplyIntegral)
                         {
-                            currRateStr = 1;
+                            currRate = 1;
                         }
                         if (!main.SaleList[i].IsCanRetail)
                         {                                                   
-                            integralNum += main.SaleList[i].SaleNum * joinRateStr * currRateStr;//积分的产生等于 (数量 * 参与积分比例) * 规则倍数
+                            integralNum += main.SaleList[i].SaleNum * joinRate * currRate;//积分的产生等于 (数量 * 参与积分比例) * 规则倍数
                         }
                         else
                         {
@@ -61,7 +61,7 @@ namespace Evsatra.Frm.AppSale.BaseClass
                             // rate counts as 1, which avoids a DivideByZeroException. For example,
                             // SaleNum 10, GradeRate 1, multiplier 2 and RetailRate 5 give 10*1*2/5
                             // = 4 points.
-                            integralNum += main.SaleList[i].SaleNum * joinRateStr * currRateStr / (retailRateStr == 0 ? 1 : retailRateStr);
+                            integralNum += main.SaleList[i].SaleNum * joinRate * currRate / (retailRate == 0 ? 1 : retailRate);
                         }
                     }                    
                 }
