@@ -367,7 +367,7 @@ namespace Evsatra.Frm.AppSale
                                                             else
                                                             {
                                                                 list[k].SaleNum = list[k].SaleNum - catchNum;
-                                                                list[k].Allprice = list[k].Allprice - (decimal)list[k].SalePrice * (decimal)catchNum;
+                                                                list[k].Allprice = list[k].Allprice - list[k].SalePrice * (decimal)catchNum;
                                                             }
                                                             break;
                                                         }
@@ -565,7 +565,7 @@ namespace Evsatra.Frm.AppSale
                             }
 
                             int fnum = num / present.BuyQty * present.PresentQty;
-                            int lnum = (num - (int)monCode.Quantity) / present.BuyQty * present.PresentQty;
+                            int lnum = (num - monCode.Quantity) / present.BuyQty * present.PresentQty;
 
 
                             if (fnum != lnum)
@@ -592,7 +592,7 @@ namespace Evsatra.Frm.AppSale
                                     {
                                         // The row loses the code's Quantity, and Allprice drops by
                                         // that quantity times SalePrice.
-                                        saleList[i].SaleNum = saleList[i].SaleNum - (int)monCode.Quantity;
+                                        saleList[i].SaleNum = saleList[i].SaleNum - monCode.Quantity;
                                         saleList[i].Allprice = saleList[i].Allprice - (decimal)monCode.Quantity * saleList[i].SalePrice;
                                     }
                                 }
@@ -624,7 +624,7 @@ namespace Evsatra.Frm.AppSale
                                         && monCode.MonCode.Equals(goodsValue)
                                         && monCode.TrdID.Equals(sale.ID))
                                     {
-                                        saleList[i].SaleNum = saleList[i].SaleNum - (int)monCode.Quantity;
+                                        saleList[i].SaleNum = saleList[i].SaleNum - monCode.Quantity;
                                         saleList[i].Allprice = saleList[i].Allprice - (decimal)monCode.Quantity * saleList[i].SalePrice;
                                         break;
                                     }
@@ -647,7 +647,7 @@ namespace Evsatra.Frm.AppSale
                                         && monCode.MonCode.Equals(goodsValue)
                                         && monCode.TrdID.Equals(sale.ID))
                                 {
-                                    saleList[i].SaleNum = saleList[i].SaleNum - (int)monCode.Quantity;
+                                    saleList[i].SaleNum = saleList[i].SaleNum - monCode.Quantity;
                                     saleList[i].Allprice = saleList[i].Allprice - (decimal)monCode.Quantity * saleList[i].SalePrice;
                                     break;
                                 }
@@ -668,7 +668,7 @@ namespace Evsatra.Frm.AppSale
                                        && monCode.MonCode.Equals(goodsValue)
                                        && monCode.TrdID.Equals(sale.ID))
                             {
-                                saleList[i].SaleNum = saleList[i].SaleNum - (int)monCode.Quantity;
+                                saleList[i].SaleNum = saleList[i].SaleNum - monCode.Quantity;
                                 saleList[i].Allprice = saleList[i].Allprice - (decimal)monCode.Quantity * saleList[i].SalePrice;
                             }
                         }
