@@ -261,12 +261,12 @@ namespace Evsatra.Common.UserDataCrl.DrugApv
             EntityFirstApv.Remark = txtBRemark.Text;
             // OperType 0 stamps the creation time. OperType 1 stamps the edit time and, when a
             // user is logged in, the editor. Other values leave both unchanged.
-            if (OperType == 0)
+            if (OperType == (int)OperTypeEnum.新增)
             {
                 EntityFirstApv.CreateTime = CommonService.GetInstance().GetNow();
 
             }
-            else if (OperType == 1)
+            else if (OperType == (int)OperTypeEnum.编辑)
             {
                 EntityFirstApv.EditTime = CommonService.GetInstance().GetNow();
                 if ((Global.GetInstance().UserInfo != null))
@@ -479,7 +479,7 @@ namespace Evsatra.Common.UserDataCrl.DrugApv
 
             // OperType 2 is view-only. Controls on a newly shown tab are disabled again after
             // reloading.
-            if (OperType == 2)
+            if (OperType == (int)OperTypeEnum.查看)
             {
                 StyleSet.ControlEnabled(false, tabFst);
             }

@@ -328,7 +328,7 @@ namespace Evsatra.Common.UserDataCrl.DrugApv
                 {
                     lblBApvNo.Text = "注册证号";
                 }
-                if (OperType == 2)//查看
+                if (OperType == (int)OperTypeEnum.查看)//查看
                 {
                     // Add, edit and view all bind the same way. View then disables every control
                     // after binding and hides save and audit. The agreement radio panel is
@@ -343,13 +343,13 @@ namespace Evsatra.Common.UserDataCrl.DrugApv
                     this.Text += "详细信息";
                     this.lbTitle.Text = "首营药品资格审批详细信息";
                 }
-                else if (OperType == 0)//是新增时
+                else if (OperType == (int)OperTypeEnum.新增)//是新增时
                 {
                     SetPicExists();
                     BindFrm();
                     this.Text += "新增";
                 }
-                else if (OperType == 1)//已有首营药品资格审批
+                else if (OperType == (int)OperTypeEnum.编辑)//已有首营药品资格审批
                 {
                     SetPicExists();
                     BindFrm();
@@ -420,8 +420,8 @@ namespace Evsatra.Common.UserDataCrl.DrugApv
         }
 
         /// <summary>
-        /// Sets up quality-record mode. It compares OperType with OperTypeEnum rather than the
-        /// literal 0, 1 and 2 used for the approval form. Edit and view require EntityQF to be set,
+        /// Sets up quality-record mode. It compares OperType with OperTypeEnum.Add, Edit and View
+        /// rather than the 新增, 编辑 and 查看 (0, 1 and 2) used for the approval form. Edit and view require EntityQF to be set,
         /// because its GoodCode and RegisterDate are read here.
         /// </summary>
         private void qualityControl(int intOperType)
