@@ -30,7 +30,7 @@ namespace Evsatra.Frm.AppSale
     using System.Windows.Forms;
 
     /// <summary>
-    /// Handlers and helpers the designer (frmSaleMain.12.cs) and the other pieces call that no piece held.
+    /// Handlers and helpers the designer (frmSaleMain.Designer.cs) and the other pieces call that no piece held.
     /// </summary>
     public partial class frmSaleMain
     {

@@ -387,7 +387,7 @@ namespace Trade.Tests
             Assert.Equal("O'Neil 送货", service.GetBuyMainModel(no).Remark);
         }
 
-        // A receipt made from a downloaded order (UcBuyInEdit.6: AddBuyInMainAndBuyInList) with no invoice or transport
+        // A receipt made from a downloaded order (UcBuyInEdit.OrderDownload: AddBuyInMainAndBuyInList) with no invoice or transport
         // start time keeps both empty.
         [Fact]
         public void ReceiptWithoutInvoiceTimeKeepsItEmpty()
