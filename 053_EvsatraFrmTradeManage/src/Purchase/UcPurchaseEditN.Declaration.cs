@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace Evsatra.Frm.TradeManage.Purchase
-{
-    public partial class UcPurchaseEditN : UserControl
-    {
-    }
-}
