@@ -465,7 +465,7 @@ namespace Evsatra.Frm.AppSale
                             UpdataStkQty.SurplusRetailStkQty += Num;
                         }
                        
-                        list[index].GradeRate = UpdataStkQty == null ? 0 : UpdataStkQty.Info == null ? 0 : (decimal)UpdataStkQty.Info.GradeRate;
+                        list[index].GradeRate = UpdataStkQty == null ? 0 : UpdataStkQty.Info == null ? 0 : UpdataStkQty.Info.GradeRate;
                         list[index].RetailRate = UpdataStkQty == null ? 1 : UpdataStkQty.Info == null ? 1 : (decimal)UpdataStkQty.Info.RetailRate;
                      
                     }
@@ -473,7 +473,7 @@ namespace Evsatra.Frm.AppSale
                     {
                         UpdataStkQty.SaleSStkQty -= Num;
                         UpdataStkQty.SurplusStkQty += Num;
-                        list[index].GradeRate = UpdataStkQty == null ? 0 : UpdataStkQty.Info == null ? 0 : (decimal)UpdataStkQty.Info.GradeRate;
+                        list[index].GradeRate = UpdataStkQty == null ? 0 : UpdataStkQty.Info == null ? 0 : UpdataStkQty.Info.GradeRate;
                         list[index].RetailRate = UpdataStkQty == null ? 1 : UpdataStkQty.Info == null ? 1 : (decimal)UpdataStkQty.Info.RetailRate;
 
                     }

@@ -241,8 +241,8 @@ namespace Evsatra.Frm.AppSale
                                         goodSale.Remark = (listSalePriceNum[i].Remark == null ? "" : listSalePriceNum[i].Remark);
                                         goodSale.IsCanRetail = false;
                                         goodSale.zkdj = listSalePriceNum[i].SalePrice;
-                                        goodSale.GradeRate = (decimal)(saleStkQty == null ? 0 : (saleStkQty.Info == null ? 0 : saleStkQty.Info.GradeRate));
-                                        goodSale.RetailRate = (Int32)(saleStkQty == null ? 1 : (saleStkQty.Info == null ? 1 : saleStkQty.Info.RetailRate));
+                                        goodSale.GradeRate = saleStkQty == null ? 0 : (saleStkQty.Info == null ? 0 : saleStkQty.Info.GradeRate);
+                                        goodSale.RetailRate = saleStkQty == null ? 1 : (saleStkQty.Info == null ? 1 : saleStkQty.Info.RetailRate);
                                         goodSale.zk = 100;
                                         // saleStkQty.Info was set to info above, so both refer to
                                         // the same object here.
@@ -281,8 +281,8 @@ namespace Evsatra.Frm.AppSale
                                             saleStkQty.SplitRetailStkQty = MaxSaleQty;
                                             saleStkQty.SurplusRetailStkQty = (saleStkQty.SurplusRetailStkQty + (MaxSaleQty * retailRate)) - listSalePriceNum[i].SaleNum;
                                         }
-                                        goodSale.GradeRate = (decimal)(saleStkQty == null ? 0 : (saleStkQty.Info == null ? 0 : saleStkQty.Info.GradeRate));
-                                        goodSale.RetailRate = (Int32)(saleStkQty == null ? 1 : (saleStkQty.Info == null ? 1 : saleStkQty.Info.RetailRate));
+                                        goodSale.GradeRate = saleStkQty == null ? 0 : (saleStkQty.Info == null ? 0 : saleStkQty.Info.GradeRate);
+                                        goodSale.RetailRate = saleStkQty == null ? 1 : (saleStkQty.Info == null ? 1 : saleStkQty.Info.RetailRate);
                                     }
                                     // Subtotal is the discounted unit price times the quantity,
                                     // e.g. 12.5 * 3 = 37.5.
@@ -520,8 +520,8 @@ namespace Evsatra.Frm.AppSale
                                     // The gift's unit price comes from the caller. With the
                                     // default giftPrice of 0 the line subtotal is 0.
                                     goodSale.zkdj = giftPrice;
-                                    goodSale.GradeRate = (decimal)(saleStkQty == null ? 0 : (saleStkQty.Info == null ? 0 : saleStkQty.Info.GradeRate));
-                                    goodSale.RetailRate = (Int32)(saleStkQty == null ? 1 : (saleStkQty.Info == null ? 1 : saleStkQty.Info.RetailRate));
+                                    goodSale.GradeRate = saleStkQty == null ? 0 : (saleStkQty.Info == null ? 0 : saleStkQty.Info.GradeRate);
+                                    goodSale.RetailRate = saleStkQty == null ? 1 : (saleStkQty.Info == null ? 1 : saleStkQty.Info.RetailRate);
                                     goodSale.zk = 100;
                                     goodSale.Unit = info.Unit == null ? "" : info.Unit;
                                 }
@@ -552,8 +552,8 @@ namespace Evsatra.Frm.AppSale
                                         saleStkQty.SplitRetailStkQty = MaxSaleQty;
                                         saleStkQty.SurplusRetailStkQty = (saleStkQty.SurplusRetailStkQty + (MaxSaleQty * retailRate)) - Num;
                                     }
-                                    goodSale.GradeRate = (decimal)(saleStkQty == null ? 0 : (saleStkQty.Info == null ? 0 : saleStkQty.Info.GradeRate));
-                                    goodSale.RetailRate = (Int32)(saleStkQty == null ? 1 : (saleStkQty.Info == null ? 1 : saleStkQty.Info.RetailRate));
+                                    goodSale.GradeRate = saleStkQty == null ? 0 : (saleStkQty.Info == null ? 0 : saleStkQty.Info.GradeRate);
+                                    goodSale.RetailRate = saleStkQty == null ? 1 : (saleStkQty.Info == null ? 1 : saleStkQty.Info.RetailRate);
                                 }
                                 goodSale.xj = goodSale.zkdj * goodSale.SaleNum;
                                 goodSale.IsGift = "是";

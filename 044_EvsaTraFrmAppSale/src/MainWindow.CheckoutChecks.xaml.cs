@@ -245,8 +245,8 @@ namespace Evsatra.Frm.AppSale
                     {
                         if (item.NoSaleRetailQty > 0)
                         {
-                            item.StkQty = item.StkQty - (decimal)item.NoSaleQty;
-                            item.RetailStkQty = item.RetailStkQty - (decimal)item.NoSaleRetailQty;
+                            item.StkQty = item.StkQty - item.NoSaleQty;
+                            item.RetailStkQty = item.RetailStkQty - item.NoSaleRetailQty;
                             // Whole packs to open, rounded up. For example, SaleRetailStkQty 25,
                             // RetailStkQty 10 and RetailRate 10 give ceil(15 / 10) = 2. A
                             // RetailRate of 0 throws, and the exception is only logged.

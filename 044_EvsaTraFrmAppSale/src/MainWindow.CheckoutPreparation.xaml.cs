@@ -92,7 +92,7 @@ namespace Evsatra.Frm.AppSale
                         {
                             // Age is whole days divided by 365; for example, 7300 days gives 20. A
                             // missing birthday throws and gives "0".
-                            main.MemberAge = Math.Floor((Convert.ToDecimal((int)((TimeSpan)(DateTime.Now - member.Birthday)).Days / 0x16d))).ToString();
+                            main.MemberAge = Math.Floor((Convert.ToDecimal((DateTime.Now - member.Birthday).Days / 0x16d))).ToString();
                         }
                         catch
                         {

@@ -173,7 +173,7 @@ namespace Evsatra.Frm.AppSale
                     // Items are laid out three per row, 140 px apart and 25 px high. For example,
                     // item 4 is in column 1, row 1, at x 190 (45 + 140 + 5).
                     w = i % 3;
-                    h = (int)(i / 3);
+                    h = i / 3;
                     rt = new Rectangle(x + w * 140 + 5, y + (h * 25), 120, 25);
                     e.Graphics.DrawString(goodlist[i], f14, black, rt);
                 }

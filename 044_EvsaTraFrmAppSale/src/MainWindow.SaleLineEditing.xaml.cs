@@ -505,7 +505,7 @@ namespace Evsatra.Frm.AppSale
                     DateTime Now2 = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd 0:00:00"));
                     if (Now >= d1 && Now2 <= d2)
                     {
-                        num = (int)model.DaySpcLmtQty;
+                        num = model.DaySpcLmtQty;
                     }
                 }
             }
@@ -547,7 +547,7 @@ namespace Evsatra.Frm.AppSale
                     DateTime Now2 = DateTime.Parse(DateTime.Now.ToString("HH:mm:ss"));
                     if (Now >= d1 && Now2 <= d2)
                     {
-                        num = (int)model.TimeSpcLmtQty;
+                        num = model.TimeSpcLmtQty;
                     }
                 }
             }

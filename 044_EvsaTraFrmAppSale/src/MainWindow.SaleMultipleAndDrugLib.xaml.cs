@@ -177,7 +177,7 @@ namespace Evsatra.Frm.AppSale
                                         {
                                             salegoodlist[i].SaleNum = salegoodlist[i].SaleNum + decGoodIncrease;//现有购买数 + 
                                             salegoodlist[i].xj = Math.Round(salegoodlist[i].zkdj, GlobalSale.GetInstance().PrcDcPlaceDigit) * decGoodIncrease + Math.Round(salegoodlist[i].xj, GlobalSale.GetInstance().PrcDcPlaceDigit);
-                                            salegoodlist[i].GradeRate = (decimal)(found == null ? 0 : (found.Info == null ? 0 : found.Info.GradeRate));
+                                            salegoodlist[i].GradeRate = found == null ? 0 : (found.Info == null ? 0 : found.Info.GradeRate);
                                             salegoodlist[i].RetailRate = (decimal)(found == null ? 1 : (found.Info == null ? 1 : found.Info.RetailRate));
                                         }
                                         else
@@ -192,7 +192,7 @@ namespace Evsatra.Frm.AppSale
                                         {
                                             salegoodlist[i].SaleNum = salegoodlist[i].SaleNum + decGoodIncrease;
                                             salegoodlist[i].xj = Math.Round(salegoodlist[i].zkdj, GlobalSale.GetInstance().PrcDcPlaceDigit) * decGoodIncrease + Math.Round(salegoodlist[i].xj, GlobalSale.GetInstance().PrcDcPlaceDigit);
-                                            salegoodlist[i].GradeRate = (decimal)(found == null ? 0 : (found.Info == null ? 0 : found.Info.GradeRate));
+                                            salegoodlist[i].GradeRate = found == null ? 0 : (found.Info == null ? 0 : found.Info.GradeRate);
                                             salegoodlist[i].RetailRate = (decimal)(found == null ? 1 : (found.Info == null ? 1 : found.Info.RetailRate));
                                         }
                                         else

@@ -571,7 +571,7 @@ namespace Evsatra.Frm.AppSale
                             #region 统一
 
                             js.zkdj = listPrice[j].SalePrice;
-                            js.GradeRate = (decimal)(ss == null ? 0m : ss.Info == null ? 0m : ss.Info.GradeRate);
+                            js.GradeRate = ss == null ? 0m : ss.Info == null ? 0m : ss.Info.GradeRate;
                             js.RetailRate = (decimal)(ss == null ? 1 : ss.Info == null ? 1 : ss.Info.RetailRate);
 
                             // The discount is reset to 100 on every rebuilt row, so only the tier
@@ -704,7 +704,7 @@ namespace Evsatra.Frm.AppSale
                                 #region 统一
 
                                 js.zkdj = listPrice[j].SalePrice;
-                                js.GradeRate = (decimal)(ss == null ? 0m : ss.Info == null ? 0m : ss.Info.GradeRate);
+                                js.GradeRate = ss == null ? 0m : ss.Info == null ? 0m : ss.Info.GradeRate;
                                 js.RetailRate = (decimal)(ss == null ? 1 : ss.Info == null ? 1 : ss.Info.RetailRate);
 
                                 js.zk = 100;

@@ -889,7 +889,7 @@ namespace Evsatra.Frm.AppSale
                 string skinPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "skin.xml";
                 doc.Load(skinPath);
                 XmlNode xn = doc.SelectSingleNode("bd");
-                XmlElement xe = (XmlElement)xn["skin"];
+                XmlElement xe = xn["skin"];
                 skinbrush.Background = System.Windows.Application.Current.FindResource(xe.GetAttribute("name")) as Brush;
             }
             catch (Exception ex)

@@ -65,7 +65,7 @@ namespace Evsatra.Frm.AppSale
                     return true;
                 if (IsRetail)//零售
                 {
-                    if ((CurrStkQty.SurplusRetailStkQty - (decimal)CurrStkQty.Info.NoSaleRetailQty) >= Num)//零售（散盒）库存校验
+                    if ((CurrStkQty.SurplusRetailStkQty - CurrStkQty.Info.NoSaleRetailQty) >= Num)//零售（散盒）库存校验
                         IsSuffice = true;
                     else//零售库存不足时，拆整购买零售数量
                     {
@@ -74,7 +74,7 @@ namespace Evsatra.Frm.AppSale
                         int rate = CurrStkQty.Info.RetailRate == 0 ? 1 : CurrStkQty.Info.RetailRate;
                         // Whole units can be broken up for a retail sale. Example: 2 free boxes at
                         // rate 10 plus 3 loose gives 23.
-                        if (((CurrStkQty.SurplusStkQty - (decimal)CurrStkQty.NoSaleQty) * rate + (CurrStkQty.SurplusRetailStkQty - (decimal)CurrStkQty.Info.NoSaleRetailQty)) >= Num)
+                        if (((CurrStkQty.SurplusStkQty - CurrStkQty.NoSaleQty) * rate + (CurrStkQty.SurplusRetailStkQty - CurrStkQty.Info.NoSaleRetailQty)) >= Num)
                             IsSuffice = true;
                     }
                 }
@@ -82,7 +82,7 @@ namespace Evsatra.Frm.AppSale
                 {
                     if (CurrStkQty != null)
                     {
-                        if ((CurrStkQty.SurplusStkQty - (decimal)CurrStkQty.Info.NoSaleQty) >= Num)//整件库存校验
+                        if ((CurrStkQty.SurplusStkQty - CurrStkQty.Info.NoSaleQty) >= Num)//整件库存校验
                             IsSuffice = true;
                     }
                 }

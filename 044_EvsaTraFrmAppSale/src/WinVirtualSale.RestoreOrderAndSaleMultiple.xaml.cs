@@ -481,7 +481,7 @@ namespace Evsatra.Frm.AppSale
                                         // the added quantity, plus the rounded old total. For
                                         // example, zkdj 9.5, 4 added and an old xj of 19 give 57.
                                         salegoodlist[i].xj = Math.Round(salegoodlist[i].zkdj, GlobalSale.GetInstance().PrcDcPlaceDigit) * salenum + Math.Round(salegoodlist[i].xj, GlobalSale.GetInstance().PrcDcPlaceDigit);
-                                        salegoodlist[i].GradeRate = (decimal)(sss == null ? 0m : sss.Info == null ? 0m : sss.Info.GradeRate);
+                                        salegoodlist[i].GradeRate = sss == null ? 0m : sss.Info == null ? 0m : sss.Info.GradeRate;
                                         salegoodlist[i].RetailRate = sss == null ? 1 : sss.Info == null ? 1 : sss.Info.RetailRate;
                                     }
                                     else
@@ -499,7 +499,7 @@ namespace Evsatra.Frm.AppSale
                                     {
                                         salegoodlist[i].SaleNum += salenum;
                                         salegoodlist[i].xj = Math.Round(salegoodlist[i].zkdj, GlobalSale.GetInstance().PrcDcPlaceDigit) * salenum + Math.Round(salegoodlist[i].xj, GlobalSale.GetInstance().PrcDcPlaceDigit);
-                                        salegoodlist[i].GradeRate = (decimal)(sss == null ? 0m : sss.Info == null ? 0m : sss.Info.GradeRate);
+                                        salegoodlist[i].GradeRate = sss == null ? 0m : sss.Info == null ? 0m : sss.Info.GradeRate;
                                         salegoodlist[i].RetailRate = sss == null ? 1 : sss.Info == null ? 1 : sss.Info.RetailRate;
                                     }
                                     else

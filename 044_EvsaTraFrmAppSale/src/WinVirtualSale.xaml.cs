@@ -73,14 +73,14 @@ namespace Evsatra.Frm.AppSale
                             stkQty.SaleRetailStkQty -= Num;
                             stkQty.SurplusRetailStkQty += Num;
                         }
-                        sale[index].GradeRate = (decimal)(stkQty == null ? 0 : stkQty.Info == null ? 0 : stkQty.Info.GradeRate);
+                        sale[index].GradeRate = stkQty == null ? 0 : stkQty.Info == null ? 0 : stkQty.Info.GradeRate;
                         sale[index].RetailRate = stkQty == null ? 1 : stkQty.Info == null ? 1 : stkQty.Info.RetailRate;
                     }
                     else
                     {
                         stkQty.SaleSStkQty -= Num;
                         stkQty.SurplusStkQty += Num;
-                        sale[index].GradeRate = (decimal)(stkQty == null ? 0 : stkQty.Info == null ? 0 : stkQty.Info.GradeRate);
+                        sale[index].GradeRate = stkQty == null ? 0 : stkQty.Info == null ? 0 : stkQty.Info.GradeRate;
                         sale[index].RetailRate = stkQty == null ? 1 : stkQty.Info == null ? 1 : stkQty.Info.RetailRate;
                     }
                     // An entry is dropped once nothing of it is on sale in either unit, so
