@@ -45,7 +45,7 @@ namespace Evsatra.Frm.AppSale
                         return;
 
                     // 销售不允许选择过期批次，此判断用于避免过期批次用遍历的方式被上述过程查出来
-                    if (GlobalSale.GetInstance().IsSltBatchNoSale && SelectGood.GoodType != 7)
+                    if (GlobalSale.GetInstance().IsSltBatchNoSale && SelectGood.GoodType != JXC_Enum_GoodsType.服务项目)
                     {
                         // If parsing fails, usefulDate stays DateTime.MinValue. An empty or
                         // unparsable expiry date is therefore treated as expired, and the sale is

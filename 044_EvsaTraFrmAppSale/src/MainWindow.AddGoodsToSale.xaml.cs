@@ -47,12 +47,12 @@ namespace Evsatra.Frm.AppSale
 
                         // Resubmitted sales and GoodType 1 and 7 skip both expiry checks. Expired
                         // stock returns null rather than an error line.
-                        if (!isResubmit && info.GoodType != 1 && info.GoodType != 7 && dtUsefulDate < DateTime.Now)
+                        if (!isResubmit && info.GoodType != 1 && info.GoodType != JXC_Enum_GoodsType.服务项目 && dtUsefulDate < DateTime.Now)
                         {
                             ShowError("该商品已经过有效期!!", false);
                             return null;
                         }
-                        else if (!isResubmit && info.GoodType != 1 && info.GoodType != 7 && dtUsefulDate < nearExpiryTime)
+                        else if (!isResubmit && info.GoodType != 1 && info.GoodType != JXC_Enum_GoodsType.服务项目 && dtUsefulDate < nearExpiryTime)
                         {
                             ShowError("请注意，该商品已经到近效期!!", false);
                         }

@@ -141,7 +141,7 @@ namespace Evsatra.Frm.AppSale
                             if (item.IsCanRetail)
                             {
                                 // Goods of type 7 skip the stock check.
-                                if (item.GoodType != 7 && my.GetBatchRetailQty(item.GoodCode) < item.RetailQty)
+                                if (item.GoodType != JXC_Enum_GoodsType.服务项目 && my.GetBatchRetailQty(item.GoodCode) < item.RetailQty)
                                 {
                                     ShowError($"商品" + item.GoodCode + " " + item.GoodName + "库存不足");
                                     return;
@@ -149,7 +149,7 @@ namespace Evsatra.Frm.AppSale
                             }
                             else
                             {
-                                if (item.GoodType != 7 && my.GetBatchQty(item.GoodCode) < item.Qty)
+                                if (item.GoodType != JXC_Enum_GoodsType.服务项目 && my.GetBatchQty(item.GoodCode) < item.Qty)
                                 {
                                     ShowError($"商品" + item.GoodCode + " " + item.GoodName + "库存不足");
                                     return;
