@@ -299,7 +299,7 @@ namespace Evsatra.Frm.AppSale
                         return;
                     }
                     jxc_trd_rcpforsale ordercontent = new jxc_trd_rcpforsale();
-                    ordercontent.Flag = 1;
+                    ordercontent.Flag = (int)Enum_Flag.新增;
                     ordercontent.IDType = 1;//1.身份证2.医保卡3.军官证4.学生证5.驾驶证 
                     ordercontent.HospitalName = GlobalSale.GetInstance().CorpInfo.CorpName;
                     ordercontent.RcpTitle = this.txtRcpTitle.Text;
