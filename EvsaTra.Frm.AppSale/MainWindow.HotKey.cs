@@ -13,7 +13,7 @@ namespace Evsatra.Frm.AppSale
     /// <summary>
     /// The hot-key loading and captions of the sale screen, which MainWindow calls (LoadRegHotKey,
     /// ShowHotKey) and its XAML wires (HotKey_MouseMove) but no MainWindow half holds; they stand,
-    /// for the same labels, in WinVirtualSale.8, the trimmed copy of this screen.
+    /// for the same labels, in WinVirtualSale.HotKeys, the trimmed copy of this screen.
     /// </summary>
     public partial class MainWindow
     {

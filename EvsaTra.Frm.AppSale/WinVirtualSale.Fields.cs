@@ -7,7 +7,7 @@ using WMControl;
 namespace Evsatra.Frm.AppSale
 {
     /// <summary>
-    /// The controls that WinVirtualSale's hand-written InitializeComponent (WinVirtualSale.9) creates and
+    /// The controls that WinVirtualSale's hand-written InitializeComponent (WinVirtualSale.Layout) creates and
     /// the other halves use; the window has no XAML, so they are declared here.
     /// </summary>
     public partial class WinVirtualSale
