@@ -140,7 +140,7 @@ namespace Evsatra.Frm.AppSale
         private sealed partial class RcpUploadContext
         {
             /// <summary>The prescription upload window, whose pictures come back through SetRcpUpLoadInfo.</summary>
-            private void axf()
+            private void ShowRcpUpload()
             {
                 new RcpUpload.RcpUpload(SetRcpUpLoadInfo, owner.list.SM.SaleNo) { Owner = owner.mw }.ShowDialog();
             }

@@ -8,7 +8,7 @@ namespace Evsatra.Frm.AppSale
         /// </summary>
         private sealed partial class PayRestoreContext
         {
-            public PageCheckOut awa;
+            public PageCheckOut page;
             public bool more_ischked;
         }
     }

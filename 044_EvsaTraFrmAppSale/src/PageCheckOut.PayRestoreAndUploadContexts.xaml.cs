@@ -16,18 +16,18 @@ namespace Evsatra.Frm.AppSale
             {
                 // Clears the previous state first; otherwise inputs and list entries from earlier
                 // selections would pile up.
-                awa.listChkedPays.Clear();
-                awa.listNoChkedPays.Clear();
-                awa.pnlPayTypes.Children.Clear();
+                page.listChkedPays.Clear();
+                page.listNoChkedPays.Clear();
+                page.pnlPayTypes.Children.Clear();
                 // With zero or one pay the checkbox keeps its current state rather than being
                 // cleared.
                 if (chkPays.Count > 1)
                 {
-                    awa.cb_ManyPay.IsChecked = true;
+                    page.cb_ManyPay.IsChecked = true;
                 }
                 // Walks cambistAll rather than chkPays, so restored pays follow cambistAll order
                 // and pays whose code is absent from cambistAll are dropped.
-                using (List<JXC_B_Cambist>.Enumerator enumerator = awa.cambistAll.GetEnumerator())
+                using (List<JXC_B_Cambist>.Enumerator enumerator = page.cambistAll.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
@@ -38,12 +38,12 @@ namespace Evsatra.Frm.AppSale
 
                         if (chkpay != null)
                         {
-                            awa.listChkedPays.Add(chkpay);
-                            awa.AddPayInput(chkpay);
-                            awa.SetPayButtonCheckState(item, isChecked: true);
+                            page.listChkedPays.Add(chkpay);
+                            page.AddPayInput(chkpay);
+                            page.SetPayButtonCheckState(item, isChecked: true);
                             // Sets more_ischked only when this restored pay is among the first
                             // eight entries of cambistAll; it is never set back to false here.
-                            JXC_B_Cambist topPay = awa.cambistAll.Take(8).FirstOrDefault((JXC_B_Cambist a) => a.Code == chkpay.Cambist.Code);
+                            JXC_B_Cambist topPay = page.cambistAll.Take(8).FirstOrDefault((JXC_B_Cambist a) => a.Code == chkpay.Cambist.Code);
 
                             if (topPay != null)
                             {
@@ -52,15 +52,15 @@ namespace Evsatra.Frm.AppSale
 
                             continue;
                         }
-                        awa.listNoChkedPays.Add(item);
-                        awa.SetPayButtonCheckState(item, isChecked: false);
+                        page.listNoChkedPays.Add(item);
+                        page.SetPayButtonCheckState(item, isChecked: false);
                     }
                 }
                 // A null or empty coupon list leaves the existing favourableInfoCollection
                 // unchanged.
                 if (coupon != null && coupon.Count > 0)
                 {
-                    awa.favourableInfoCollection = coupon;
+                    page.favourableInfoCollection = coupon;
                 }
             }
         }
@@ -106,10 +106,10 @@ namespace Evsatra.Frm.AppSale
             {
                 if (cachedGridAction == null)
                 {
-                    cachedGridAction = new Action(axf);
+                    cachedGridAction = new Action(ShowRcpUpload);
                 }
 
-                // Invoke is synchronous, so the caller waits until axf has run on the grid's UI
+                // Invoke is synchronous, so the caller waits until ShowRcpUpload has run on the grid's UI
                 // thread.
                 owner.gridMain.Dispatcher.Invoke(cachedGridAction, new object[0]);
             }
