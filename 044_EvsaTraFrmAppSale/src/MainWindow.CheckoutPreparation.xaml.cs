@@ -55,8 +55,8 @@ namespace Evsatra.Frm.AppSale
                     main.SaleNo = this.my.MaxSaleNO("XS0");
                 }
                 // A label that does not parse throws here, and the outer catch ends the sale.
-                main.DueAmt = Convert.ToDecimal(this.labPayAmt.Content.ToString().TrimEnd(Array.Empty<char>()));
-                main.Payment = Convert.ToDecimal(this.butSumPayAmt.Content.ToString().TrimEnd(Array.Empty<char>()));
+                main.DueAmt = Convert.ToDecimal(this.labPayAmt.Content.ToString().TrimEnd());
+                main.Payment = Convert.ToDecimal(this.butSumPayAmt.Content.ToString().TrimEnd());
                 main.ZYNum = SaleMultiple;
                 decimal ht;
                 jxc_b_datalib info;
@@ -92,7 +92,7 @@ namespace Evsatra.Frm.AppSale
                         {
                             // Age is whole days divided by 365; for example, 7300 days gives 20. A
                             // missing birthday throws and gives "0".
-                            main.MemberAge = Math.Floor((Convert.ToDecimal((DateTime.Now - member.Birthday).Days / 0x16d))).ToString();
+                            main.MemberAge = Math.Floor((Convert.ToDecimal((DateTime.Now - member.Birthday).Days / 365))).ToString();
                         }
                         catch
                         {
@@ -144,7 +144,7 @@ namespace Evsatra.Frm.AppSale
                     }
                     else
                     {
-                        if (oneSale == (decimal)(-99) && list3.Count < 1)
+                        if (oneSale == -99m && list3.Count < 1)
                         {
                             ShowError("商品:" + SaleList[i].GoodCode + "-" + SaleList[i].GoodName + "无批次；", false);
                         }
@@ -164,7 +164,7 @@ namespace Evsatra.Frm.AppSale
                 if (!Convert.ToBoolean(this.Cb_ZK.IsChecked))
                 {
                      ht=decimal.Zero;
-                    decimal.TryParse(this.txt_zk.Text.TrimEnd(Array.Empty<char>()),out ht);
+                    decimal.TryParse(this.txt_zk.Text.TrimEnd(),out ht);
 
                     main.OrderFavorableAmt = ht;
                     main.FavorableAmt2 = ht;
@@ -222,7 +222,7 @@ namespace Evsatra.Frm.AppSale
                 else
                 {
                     decimal lv = 100;
-                    if (decimal.TryParse(this.txt_zk.Text.TrimEnd(Array.Empty<char>()), out lv))
+                    if (decimal.TryParse(this.txt_zk.Text.TrimEnd(), out lv))
                     {
                         main.Discount = lv;
                         // 95 on a total of 200 gives a discount of 10.
