@@ -2241,7 +2241,7 @@ namespace Evsatra.Common.SysCommon
             bool.TryParse(getKeyValue("EnableAddDrug", "0", "商品详细信息界面是否能添加药品", this.EnableAddDrug.GetTypeCode().ToString()), out _EnableAddDrug);
             bool.TryParse(getKeyValue("IsSaleSendSms", "0", "前台销售是否发送短信", this.IsSaleSendSms.GetTypeCode().ToString()), out isSaleSendSms);
             smsSigner = getKeyValue("SmsSigner", "", "短信签名", "string");
-            getKeyValue("CxSysConfigInfoId", "", "促销平台ID", "string");
+            cxSysConfigInfoId = getKeyValue("CxSysConfigInfoId", "", "促销平台ID", "string");
             int.TryParse(getKeyValue("GoodCodeLength", "6", "商品编码长度", this.GoodCodeLength.GetTypeCode().ToString()), out _GoodCodeLength);
             // Reversed sense: true means batches are not used.
             bool.TryParse(getKeyValue("IsShowGoodBatch", "1", "是否停用批次（默认true）；true不使用，false使用", this.IsShowGoodBatch.GetTypeCode().ToString()), out _IsShowGoodBatch);

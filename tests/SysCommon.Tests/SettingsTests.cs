@@ -21,7 +21,7 @@ namespace SysCommon.Tests
             DBHelper.ExecuteNonQuery("create database " + db);
             DbConst.GetInstance().DbName = db;
             DBHelper.ExecuteNonQuery("create table JXC_S_DataParam(ID int auto_increment primary key, Comment varchar(64), ColumnName varchar(32), ColumnValue varchar(128), ColumnType varchar(16))");
-            DBHelper.ExecuteNonQuery("insert into JXC_S_DataParam(ColumnName,ColumnValue,ColumnType) values ('IsUseMonCode','1','Boolean'),('PrcDcPlaceDigit','3','Int32'),('IsQuickSave','true','Boolean')");
+            DBHelper.ExecuteNonQuery("insert into JXC_S_DataParam(ColumnName,ColumnValue,ColumnType) values ('IsUseMonCode','1','Boolean'),('PrcDcPlaceDigit','3','Int32'),('IsQuickSave','true','Boolean'),('CxSysConfigInfoId','P7','String')");
         }
 
         public void Dispose()
@@ -51,6 +51,7 @@ namespace SysCommon.Tests
             Assert.Equal("1", Stored("CanNgtvStk"));
             Assert.Equal("4", Stored("PrcDcPlaceDigit"));
             Assert.Equal(1, Convert.ToInt32(DBHelper.ExecuteScalar("select count(1) from JXC_S_DataParam where ColumnName='PrcDcPlaceDigit'")));
+            Assert.Equal("P7", Stored("CxSysConfigInfoId")); // a string setting read, and saved back unchanged
 
             GlobalSale sale = GlobalSale.GetInstance();
             Assert.Equal(1, sale.IsPrtNum);
