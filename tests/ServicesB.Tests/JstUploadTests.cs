@@ -60,7 +60,7 @@ namespace ServicesB.Tests
         static string OrdersModifiedIn(string body)
         {
             var window = Newtonsoft.Json.Linq.JObject.Parse(body);
-            var orders = new[] { 2400101, 2400102 }.Select((id, i) => new { o_id = id, modified = DateTime.Now.AddHours(i == 0 ? -24 : -1).ToString("yyyy-MM-dd HH:mm:ss") })
+            var orders = new[] { 2400101, 2400102 }.Select((id, i) => new { o_id = id, type = "普通订单", pay_date = "2026-12-14 10:20:00", modified = DateTime.Now.AddHours(i == 0 ? -24 : -1).ToString("yyyy-MM-dd HH:mm:ss") })
                 .Where(o => string.CompareOrdinal(o.modified, (string)window["modified_begin"]) >= 0 && string.CompareOrdinal(o.modified, (string)window["modified_end"]) <= 0);
             return Newtonsoft.Json.JsonConvert.SerializeObject(new { code = 0, issuccess = true, msg = "", has_next = false, orders });
         }
@@ -137,6 +137,15 @@ namespace ServicesB.Tests
             Assert.Contains("\"wms_co_id\":24001", post);
             Assert.Contains("{\"sku_id\":\"JST24A\",\"qty\":30}", post);
             Assert.Contains("{\"sku_id\":\"JST24B\",\"qty\":45}", post);
+        }
+
+        /// <summary>A downloaded order is stored with its payment time as OutPayDate, and no currency when it carries none.</summary>
+        [Fact]
+        public void OrderDownloadStoresPayDate()
+        {
+            new JstDataUtil(Job("orders.single.query")).OrderSingleQuery();
+            Assert.Equal("2026-12-14 10:20:00", DBHelper.ExecuteScalar("select cast(OutPayDate as char) from jxc_trd_outordermain where OutOrderNo=2400101").ToString());
+            Assert.Equal(DBNull.Value, DBHelper.ExecuteScalar("select OutPayCurrency from jxc_trd_outordermain where OutOrderNo=2400101"));
         }
 
         /// <summary>

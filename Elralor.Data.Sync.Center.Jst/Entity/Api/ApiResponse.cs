@@ -62,6 +62,7 @@ namespace Elralor.Data.Sync.Center.Jst.Entity.Api
         public string referrer_name { get; set; }
         public string outer_pay_id { get; set; }
         public string pay_date { get; set; }
+        public string currency { get; set; }
         public string buyer_message { get; set; }
         public string receiver_country { get; set; }
         public string receiver_state { get; set; }
