@@ -124,6 +124,28 @@ namespace PartsC.Tests
         }
 
         [Fact]
+        public void TheMappingScreensTotalCountsOnlyTheGoodsOfTheFilingStateListed()
+        {
+            Exec("insert into " + dbName + ".jxc_good_baseinfo(GoodCode,GoodName,YBDrgType) values('SZ004','阿司匹林肠溶片',99),('SZ005','阿司匹林片',null),('SZ006','阿司匹林泡腾片',1)");
+            using (var form = new FrmGoodsManualMapping())
+            {
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                T Field<T>(string name) => (T)typeof(FrmGoodsManualMapping).GetField(name, flags).GetValue(form);
+                Field<TextBox>("txtInput").Text = "阿司匹林";
+                Func<int, uint[]> query = filed =>
+                {
+                    Field<ComboBox>("cmbBAType").SelectedIndex = filed;
+                    typeof(FrmGoodsManualMapping).GetMethod("btnQuery_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    return new[] { (uint)((System.Collections.IList)Field<DataGridView>("dgvData").DataSource).Count,
+                        Field<EvsaTra.Elralor.Modul.YiBao.Ctrl.PageSize>("pageSize1").TotalCount };
+                };
+
+                Assert.Equal(new uint[] { 2, 2 }, query(0)); // listed, total
+                Assert.Equal(new uint[] { 1, 1 }, query(1));
+            }
+        }
+
+        [Fact]
         public void AGoodIsMappedToTheCatalogueItemPicked()
         {
             Exec("insert into " + dbName + ".jxc_good_baseinfo(GoodCode,GoodName) values('SZ003','布洛芬缓释胶囊')");

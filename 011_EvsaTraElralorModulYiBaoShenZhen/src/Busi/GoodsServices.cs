@@ -127,10 +127,11 @@ namespace EvsaTra.Elralor.Modul.YiBao.ShenZhen.Busi
 
 
         /// <summary>
-        /// There is no "1=1" here, so each later filter must choose between "where" and "and"
-        /// depending on whether the search filter was added.
+        /// There is no "1=1" here, so the mapping filter must choose between "where" and "and"
+        /// depending on whether the search filter was added. The filing-type filter after it always
+        /// starts with "and".
         /// </summary>
-        public uint QueryBaseinfoCount(string input, bool isMapping)
+        public uint QueryBaseinfoCount(string input, bool isMapping, bool isBA)
         {
 
             StringBuilder sb = new StringBuilder();
@@ -162,6 +163,14 @@ namespace EvsaTra.Elralor.Modul.YiBao.ShenZhen.Busi
                 {
                     sb.Append(" and(SBNo is null or length(SBNo)=0) ");
                 }
+            }
+            if (isBA)
+            {
+                sb.Append(" and YBDrgType=99 ");
+            }
+            else
+            {
+                sb.Append(" and (YBDrgType is null or YBDrgType!=99) ");
             }
 
             object o = server.ExecuteScalar(sb.ToString(), CommandType.Text, paramList.ToArray());

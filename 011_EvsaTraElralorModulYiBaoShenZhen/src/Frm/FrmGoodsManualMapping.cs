@@ -97,7 +97,7 @@ namespace EvsaTra.Elralor.Modul.YiBao.ShenZhen.Frm
                 // page; other pages keep the count the pager already holds.
                 if (this.pageSize1.CurrentIndex == 1 || this.pageSize1.TotalPageCount == 1)
                 {
-                    this.pageSize1.TotalCount = serv.QueryBaseinfoCount(txtInput.Text, cmbMappingType.SelectedIndex != 0);
+                    this.pageSize1.TotalCount = serv.QueryBaseinfoCount(txtInput.Text, cmbMappingType.SelectedIndex != 0, cmbBAType.SelectedIndex != 0);
                 }
                 // Index 0 of each combo ("未匹配", "未备案") becomes false and index 1 becomes true. The
                 // page number and page size come from the pager.
