@@ -351,6 +351,23 @@ namespace Sale.Tests
             Assert.Equal(30m, line.Allprice);
         }
 
+        /// <summary>修改 (frmChangeSaleInfo) with a total over its maximum: OK warns and the sale line keeps its quantity and total.</summary>
+        [Fact]
+        public void ChangeOverTheMaximumTotalLeavesTheLine()
+        {
+            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+            SaleInfo line = Line("000003", "C20250501", 1);
+            using (Evsatra.Frm.AppSale.ChangeSaleInfo.frmChangeSaleInfo form = new Evsatra.Frm.AppSale.ChangeSaleInfo.frmChangeSaleInfo(line, new List<SaleInfo> { line }) { state = true })
+            {
+                form.Show();
+                ((Evsatra.Base.UserCrl.BaseCrl.NumTextBox)typeof(Evsatra.Frm.AppSale.ChangeSaleInfo.frmChangeSaleInfo).GetField("txtNewPrice", f).GetValue(form)).Text = "999999";
+                ((Evsatra.Base.UserCrl.BaseCrl.NumTextBox)typeof(Evsatra.Frm.AppSale.ChangeSaleInfo.frmChangeSaleInfo).GetField("txtSaleNum", f).GetValue(form)).Text = "150";
+                Assert.Equal("数量或价格过大，请重新录入！", Answering(() => typeof(Evsatra.Frm.AppSale.ChangeSaleInfo.frmChangeSaleInfo).GetMethod("btnOK_Click", f).Invoke(form, new object[] { null, null })));
+            }
+            Assert.Equal(1, line.SaleNum);
+            Assert.Equal(6m, line.Allprice);
+        }
+
         /// <summary>With prescription sales off (CanSaleRcpDrg 0) a good of a type that is no prescription type (西药) still sells.</summary>
         [Fact]
         public void NonPrescriptionGoodSellsWithPrescriptionSalesOff()

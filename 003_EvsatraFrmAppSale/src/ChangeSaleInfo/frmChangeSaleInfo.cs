@@ -152,6 +152,11 @@ namespace Evsatra.Frm.AppSale.ChangeSaleInfo
             }
             else
             {
+                if (txtAllPrice.Value > maxAllPrice)
+                {
+                    CommonUtil.ShowWarning("数量或价格过大，请重新录入！");
+                    return;
+                }
                 JXC_Good_BaseInfo model = bll.GetModel(saleinfo.GoodCode);
 
                 // The points-per-amount ratio must be taken from the old total before Allprice is
@@ -195,11 +200,6 @@ namespace Evsatra.Frm.AppSale.ChangeSaleInfo
                         break;
                 }
                 #endregion
-                if (txtAllPrice.Value > maxAllPrice)
-                {
-                    CommonUtil.ShowWarning("数量或价格过大，请重新录入！");
-                    return;
-                }
                 this.DialogResult = DialogResult.OK;
             }
         }
