@@ -48,6 +48,21 @@ namespace WpfLibs.Tests
         }
 
         [Fact]
+        public void NoBatchStockQueriesRunOnTheGoodsTableAlone()
+        {
+            StockService bll = new StockService();
+            string good = string.Format(" ({0} like '{1}%' or GoodName like '%{1}%')", "JXC_Good_BaseInfo.GoodCode", code);
+            string inStock = good + " and (JXC_Good_BaseInfo.StkQty > 0 or JXC_Good_BaseInfo.RetailStkQty > 0 or JXC_Good_BaseInfo.StkQty < 0 or JXC_Good_BaseInfo.RetailStkQty < 0)";
+
+            Assert.Equal(2m, Convert.ToDecimal(bll.GetStockNoBatch(inStock, "GoodCode asc").Tables[0].Rows[0]["Cost"]));
+            Assert.Equal(2m, Convert.ToDecimal(bll.GetStockNoBatchDS(inStock, "GoodCode asc").Tables[0].Rows[0]["Cost"]));
+            Assert.Equal(6.4m, Convert.ToDecimal(bll.GetStockNoBatchSum(inStock).Tables[0].Rows[0]["sumPayIn"]));
+            Assert.Equal(2, bll.GetStockNoBatchZero(good, "GoodCode asc").Tables[0].Rows.Count);
+            Assert.Equal(2, bll.GetStockNoBatchZeroDS(good, "GoodCode asc").Tables[0].Rows.Count);
+            Assert.Equal(17m, Convert.ToDecimal(bll.GetStockNoBatchZeroSum(good).Tables[0].Rows[0]["sumPayment"]));
+        }
+
+        [Fact]
         public void BatchQueryKeepsToTheBuyInDates()
         {
             StockService bll = new StockService();

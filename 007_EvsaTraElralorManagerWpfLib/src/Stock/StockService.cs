@@ -208,7 +208,7 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select JXC_Good_BaseInfo.GoodCode,JXC_Good_BaseInfo.GoodBarCode,JXC_Good_BaseInfo.GoodName,JXC_Good_BaseInfo.Style,JXC_Good_BaseInfo.GoodType,JXC_Good_BaseInfo.DoCode,JXC_Good_BaseInfo.ApvNo, ");
             strSql.Append("(select date(max(LatelyBuyTime)) from jxc_good_batch where jxc_good_batch.GoodCode = JXC_Good_BaseInfo.GoodCode) as LatelyBuyTime, ");
-            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_batch.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,RetailStkQty,  ");
+            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_baseinfo.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,RetailStkQty,  ");
             strSql.Append("if(RetailCost=0,NewRetailPurcPrice,RetailCost)*RetailStkQty as sumRetail,SalePrice,(jxc_good_baseinfo.Cost*StkQty + RetailStkQty*jxc_good_baseinfo.RetailCost ) as PayIn, ");
             strSql.Append("JXC_Good_BaseInfo.SalePrice*JXC_Good_BaseInfo.StkQty + JXC_Good_BaseInfo.RetailPrice*JXC_Good_BaseInfo.RetailStkQty as Payment, ");
             strSql.Append("(select date(max(LatelySaleTime)) from jxc_good_batch where jxc_good_batch.GoodCode = JXC_Good_BaseInfo.GoodCode) as LatelySaleTime, ");
@@ -235,7 +235,7 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select JXC_Good_BaseInfo.GoodCode,JXC_Good_BaseInfo.GoodBarCode,JXC_Good_BaseInfo.GoodName,JXC_Good_BaseInfo.Style,JXC_Good_BaseInfo.GoodType,JXC_Good_BaseInfo.DoCode,JXC_Good_BaseInfo.ApvNo, ");
-            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_batch.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,RetailStkQty,  ");
+            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_baseinfo.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,RetailStkQty,  ");
             strSql.Append("RetailStkQty*if(RetailCost=0,NewRetailPurcPrice,RetailCost) as sumRetail,SalePrice,(jxc_good_baseinfo.Cost*StkQty + RetailStkQty*jxc_good_baseinfo.RetailCost ) as PayIn, ");
             strSql.Append("JXC_Good_BaseInfo.SalePrice*JXC_Good_BaseInfo.StkQty + JXC_Good_BaseInfo.RetailPrice*JXC_Good_BaseInfo.RetailStkQty as Payment, ");
             strSql.Append("BType, MiType,SubType,JXC_Good_BaseInfo.Factory,JXC_Good_BaseInfo.State  ");
@@ -261,7 +261,7 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select sum(dataTable.PayIn) as sumPayIn, sum(dataTable.Payment) as sumPayment from (");
             strSql.Append("select JXC_Good_BaseInfo.GoodCode,JXC_Good_BaseInfo.GoodBarCode,JXC_Good_BaseInfo.GoodName,JXC_Good_BaseInfo.Style,JXC_Good_BaseInfo.GoodType,JXC_Good_BaseInfo.DoCode,JXC_Good_BaseInfo.ApvNo, ");
-            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_batch.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,RetailStkQty,  ");
+            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_baseinfo.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,RetailStkQty,  ");
             strSql.Append("RetailStkQty*if(JXC_Good_BaseInfo.RetailCost=0,JXC_Good_BaseInfo.NewRetailPurcPrice,JXC_Good_BaseInfo.RetailCost) as sumRetail,SalePrice,(jxc_good_baseinfo.Cost*StkQty + RetailStkQty*jxc_good_baseinfo.RetailCost ) as PayIn, ");
             strSql.Append("JXC_Good_BaseInfo.SalePrice*JXC_Good_BaseInfo.StkQty + JXC_Good_BaseInfo.RetailPrice*JXC_Good_BaseInfo.RetailStkQty as Payment, ");
             strSql.Append("BType, MiType,SubType,JXC_Good_BaseInfo.Factory,JXC_Good_BaseInfo.State  ");
@@ -524,9 +524,9 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select JXC_Good_BaseInfo.GoodCode,JXC_Good_BaseInfo.GoodBarCode,JXC_Good_BaseInfo.GoodName,JXC_Good_BaseInfo.Style,JXC_Good_BaseInfo.GoodType,JXC_Good_BaseInfo.DoCode,JXC_Good_BaseInfo.ApvNo, ");
             strSql.Append("(select date(max(LatelyBuyTime)) from jxc_good_batch where jxc_good_batch.GoodCode = JXC_Good_BaseInfo.GoodCode) as LatelyBuyTime, ");
-            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_batch.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,(case when StkQty < 0 then '是' else '否' end) as StkQtyZero,RetailStkQty,(case when RetailStkQty < 0 then '是' else '否' end) as RetailStkQtyZero, ");
+            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_baseinfo.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,(case when StkQty < 0 then '是' else '否' end) as StkQtyZero,RetailStkQty,(case when RetailStkQty < 0 then '是' else '否' end) as RetailStkQtyZero, ");
             strSql.Append("(case when RetailStkQty < 0 then 0 else RetailStkQty*if(RetailCost=0,NewRetailPurcPrice,RetailCost) end)as sumRetail,SalePrice, ");
-            strSql.Append("(case when StkQty < 0 and RetailStkQty < 0 then 0 when StkQty < 0 then RetailStkQty*NewRetailPurcPrice when RetailStkQty < 0 then jxc_good_batch.NewPurcPrice*StkQty else jxc_good_batch.NewPurcPrice*StkQty + RetailStkQty*jxc_good_batch.NewRetailsPurcPrice end) as PayIn, ");
+            strSql.Append("(case when StkQty < 0 and RetailStkQty < 0 then 0 when StkQty < 0 then RetailStkQty*NewRetailPurcPrice when RetailStkQty < 0 then jxc_good_baseinfo.NewPurcPrice*StkQty else jxc_good_baseinfo.NewPurcPrice*StkQty + RetailStkQty*jxc_good_baseinfo.NewRetailPurcPrice end) as PayIn, ");
             strSql.Append("(case when StkQty < 0 and RetailStkQty < 0 then 0 when StkQty < 0 then RetailStkQty*RetailPrice when RetailStkQty < 0 then SalePrice*StkQty else SalePrice*StkQty + RetailStkQty*RetailPrice end) as Payment, ");
             strSql.Append("(select date(max(LatelySaleTime)) from jxc_good_batch where jxc_good_batch.GoodCode = JXC_Good_BaseInfo.GoodCode) as LatelySaleTime, ");
             strSql.Append("BType,MiType,SubType,JXC_Good_BaseInfo.Factory,JXC_Good_BaseInfo.State  ");
@@ -552,7 +552,7 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select JXC_Good_BaseInfo.GoodCode,JXC_Good_BaseInfo.GoodBarCode,JXC_Good_BaseInfo.GoodName,JXC_Good_BaseInfo.Style,JXC_Good_BaseInfo.GoodType,JXC_Good_BaseInfo.DoCode,JXC_Good_BaseInfo.ApvNo, ");
-            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_batch.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,(case when StkQty < 0 then '是' else '否' end) as StkQtyZero,RetailStkQty,(case when RetailStkQty < 0 then '是' else '否' end) as RetailStkQtyZero, ");
+            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_baseinfo.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,(case when StkQty < 0 then '是' else '否' end) as StkQtyZero,RetailStkQty,(case when RetailStkQty < 0 then '是' else '否' end) as RetailStkQtyZero, ");
             strSql.Append("(case when RetailStkQty < 0 then 0 else RetailStkQty*if(RetailCost=0,NewRetailPurcPrice,RetailCost) end)as sumRetail,SalePrice, ");
             strSql.Append("(case when StkQty < 0 and RetailStkQty < 0 then 0 when StkQty < 0 then RetailStkQty*NewRetailPurcPrice when RetailStkQty < 0 then jxc_good_baseinfo.Cost*StkQty else jxc_good_baseinfo.Cost*StkQty + RetailStkQty*jxc_good_baseinfo.RetailCost end) as PayIn, ");
             strSql.Append("(case when StkQty < 0 and RetailStkQty < 0 then 0 when StkQty < 0 then RetailStkQty*RetailPrice when RetailStkQty < 0 then SalePrice*StkQty else SalePrice*StkQty + RetailStkQty*RetailPrice end) as Payment, ");
@@ -579,7 +579,7 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select sum(dataTable.PayIn) as sumPayIn, sum(dataTable.Payment) as sumPayment from (");
             strSql.Append("select JXC_Good_BaseInfo.GoodCode,JXC_Good_BaseInfo.GoodBarCode,JXC_Good_BaseInfo.GoodName,JXC_Good_BaseInfo.Style,JXC_Good_BaseInfo.GoodType,JXC_Good_BaseInfo.DoCode,JXC_Good_BaseInfo.ApvNo,  ");
-            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_batch.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,(case when StkQty < 0 then '是' else '否' end) as StkQtyZero,RetailStkQty,(case when RetailStkQty < 0 then '是' else '否' end) as RetailStkQtyZero, ");
+            strSql.Append("JXC_Good_BaseInfo.Unit,JXC_Good_BaseInfo.RetailUnit,jxc_good_baseinfo.NewPurcPrice as Cost,NewRetailPurcPrice,StkQty,(case when StkQty < 0 then '是' else '否' end) as StkQtyZero,RetailStkQty,(case when RetailStkQty < 0 then '是' else '否' end) as RetailStkQtyZero, ");
             strSql.Append("(case when RetailStkQty < 0 then 0 else RetailStkQty*if(JXC_Good_BaseInfo.RetailCost=0,JXC_Good_BaseInfo.NewRetailPurcPrice,JXC_Good_BaseInfo.RetailCost) end)as sumRetail,SalePrice, ");
             strSql.Append("(case when StkQty < 0 and RetailStkQty < 0 then 0 when StkQty < 0 then RetailStkQty*NewRetailPurcPrice when RetailStkQty < 0 then jxc_good_baseinfo.Cost*StkQty else jxc_good_baseinfo.Cost*StkQty + RetailStkQty*jxc_good_baseinfo.RetailCost end) as PayIn, ");
             strSql.Append("(case when StkQty < 0 and RetailStkQty < 0 then 0 when StkQty < 0 then RetailStkQty*RetailPrice when RetailStkQty < 0 then SalePrice*StkQty else SalePrice*StkQty + RetailStkQty*RetailPrice end) as Payment, ");
