@@ -174,6 +174,7 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
                     sc.RegMark = txtRegMark.Text;
                     sc.GoodCode = txtGoodInfo.Text;
                     sc.BatchNo = txtBatchNo.Text;
+                    sc.SupplierID = string.IsNullOrEmpty(txtSupplier.Text) ? "" : string.Format("{0}", txtSupplier.Tag);
                     sc.BuyinStartDate = dpStartDate.DisplayDate;
                     sc.BuyinEndDate = dpEndDate.DisplayDate;
 
@@ -202,6 +203,10 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
                         {
                             condition += (string.Format(" {0} like '%{1}%'  and", "JXC_Good_Batch.BatchNo", Common.CommonUtil.InputText(sc.BatchNo)));
                         }
+                        if (!string.IsNullOrEmpty(sc.SupplierID))
+                        {
+                            condition += (string.Format(" {0} in (select BatchNo from jxc_trd_buylist where GoodCode=JXC_Good_Batch.GoodCode and SupplierID='{1}')  and", "JXC_Good_Batch.BatchNo", Common.CommonUtil.InputText(sc.SupplierID)));
+                        }
                         if (cmbIsInvalid.SelectedIndex == 1)
                         {
                             condition += (string.Format(" {0}= {1}  and", "JXC_Good_Batch.Status", 1));
@@ -225,6 +230,10 @@ namespace EvsaTra.Elralor.Manager.WpfLib.Stock
                             condition += (string.Format(" or {0} like '%{1}'", "ApvNo", Common.CommonUtil.InputText(sc.GoodCode)));
                             condition += (string.Format(" or {0} like '{1}%'", "GoodBarCode", Common.CommonUtil.InputText(sc.GoodCode)));
                             condition += (string.Format(" or {0} like '%{1}%')   and", "GoodName", Common.CommonUtil.InputText(sc.GoodCode)));
+                        }
+                        if (!string.IsNullOrEmpty(sc.SupplierID))
+                        {
+                            condition += (string.Format(" {0} in (select GoodCode from jxc_trd_buylist where SupplierID='{1}')  and", "JXC_Good_BaseInfo.GoodCode", Common.CommonUtil.InputText(sc.SupplierID)));
                         }
                         if (chkShowZeroStk.IsChecked != true)
                         {
