@@ -641,7 +641,7 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain
 
         private void bgwLoadLocalStock_DoWork(object sender, DoWorkEventArgs e)
         {
-            LocalStock = (DBHelper.ExecuteScalar("select StkQty from jxc_good_baseinfo where GoodCode=?GoodCode LIMIT 0,1", System.Data.CommandType.Text, new[] { DBFactory.CreateParameter("?GoodCode", GoodCode) })?.ToString()) ?? "0";
+            LocalStock = (DBHelper.ExecuteScalar("select StkQty from jxc_good_baseinfo where GoodCode=?GoodCode LIMIT 0,1", paras: new[] { DBFactory.CreateParameter("?GoodCode", GoodCode) })?.ToString()) ?? "0";
             jxc_trd_purchaseplancart card = DBHelper.ReaderToModel<jxc_trd_purchaseplancart>(string.Concat("select * from jxc_trd_purchaseplancart where GoodCode='" + EscapeSqlValue(GoodCode) + "' and BatchNo='" + EscapeSqlValue(BatchNo) + "'"));
             //是否选择的处理
             Invoke((MethodInvoker)delegate
