@@ -19,6 +19,7 @@ namespace BusiApiBjyb.Tests
         public void TransferOutIsSentWithTheTokenAndItsBranchListKeptAfterTheFirstAnswer()
         {
             using (var host = new LocalHost(path => path.EndsWith("TranOutAdd") ? "{\"ResultCode\":\"500\",\"Msg\":\"单号重复\"}"
+                : path.EndsWith("ChainMain") ? "{\"ResultCode\":\"200\",\"Data\":{\"Code\":\"C01\"}}"
                 : "{\"ResultCode\":\"200\",\"Data\":[{\"CorpCode\":\"B01\"}]}"))
             {
                 string outcome = host.RunWithSettings(() =>
@@ -28,13 +29,17 @@ namespace BusiApiBjyb.Tests
                     ApiTranOutServer.GetChainListByMainCode("M01", out list);
                     BackResult sent;
                     bool ok = ApiTranOutServer.TransOutSendAdd(new TransOut { TranNo = "T&1" }, out sent);
-                    return list.Data.Rows[0]["CorpCode"] + "|" + ok + "|" + sent.ResultCode + "|" + sent.Msg;
+                    BackResult<ChainMain> main;
+                    ApiTranOutServer.GetTranOutChainMain("C01", out main);
+                    return list.Data.Rows[0]["CorpCode"] + "|" + ok + "|" + sent.ResultCode + "|" + sent.Msg + "|" + main.Data.Code;
                 }, "ElralorServer");
                 // the upload is refused by its code (the screen then rolls back), the list is asked for once
-                Assert.Equal("B01|True|500|单号重复", outcome);
+                Assert.Equal("B01|True|500|单号重复|C01", outcome);
                 Assert.Equal("/TranOut/GetChainListByMainCode?token=" + Settings.Token + "&mainCode=M01", host.Requests[0]);
-                Assert.Equal(2, host.Requests.Count);
+                Assert.Equal(3, host.Requests.Count);
                 Assert.Contains("\"TranNo\":\"T&1\"", Uri.UnescapeDataString(host.Requests[1].Replace('+', ' ')));
+                // the head office is asked for by its own call, not the transfer lines'
+                Assert.Equal("/TranOut/GetTranOutChainMain?token=" + Settings.Token + "&chainNum=C01", host.Requests[2]);
             }
         }
 

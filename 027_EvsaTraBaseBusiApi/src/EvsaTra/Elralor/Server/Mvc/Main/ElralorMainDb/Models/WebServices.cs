@@ -953,7 +953,7 @@ namespace EvsaTra.Base.Busi.Api
         public static bool GetTranOutChainMain(string chainNum, out BackResult<ChainMain> backResult)
         {
             backResult = new BackResult<ChainMain>();
-            var url = apiUrl + "/TranOut/GetTransOutList";
+            var url = apiUrl + "/TranOut/GetTranOutChainMain";
             var postData = "token=" + Settings.Token + "&chainNum=" + chainNum;
             string res;
             var ok = WebHelper.Instrance.RequestPostData(url, postData, out res);
