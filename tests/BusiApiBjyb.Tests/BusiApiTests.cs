@@ -63,6 +63,15 @@ namespace BusiApiBjyb.Tests
             }
         }
 
+        [Fact]
+        public void ADownloadedMemberKeepsItsNameAndPhonesInTheLocalRecord()
+        {
+            var ybm = Newtonsoft.Json.JsonConvert.DeserializeObject<Evsatra.Busi.Entity.MemberEntity.jxc_b_Member>(
+                "{\"LocalId\":5,\"Name\":\"张三\",\"MobileNo\":\"13900000001\",\"PhoneNo\":\"010-1\"}");
+            var member = ApiMemberServer.ConverMember(ybm);
+            Assert.Equal("5|张三|13900000001|010-1", member.ID + "|" + member.Name + "|" + member.MobileNo + "|" + member.PhoneNo);
+        }
+
         static string Md5(string text)
         {
             using (var md5 = System.Security.Cryptography.MD5.Create())

@@ -3,14 +3,14 @@ using System;
 namespace Evsatra.Busi.Entity.MemberEntity
 {
     /// <summary>
-    /// Local member record. Members declared in ElralorMember come from that type.
+    /// Local member record. Members declared in ElralorMember come from that type; the ones named again here read and write it.
     /// </summary>
     public class jxc_b_Member : ElralorMember
     {
         public int ID { get; set; }
         //本地编码
-        public string Code { get; set; }
-        public string Name { get; set; }
+        public new string Code { get { return base.Code; } set { base.Code = value; } }
+        public new string Name { get { return base.Name; } set { base.Name = value; } }
         public string DoCode { get; set; }
         /// <summary>
         /// Sex is a bool, so only two values can be stored and an unset value reads as false.
@@ -23,7 +23,7 @@ namespace Evsatra.Busi.Entity.MemberEntity
         public int CertificateType { get; set; }
         public string CertificateNo { get; set; }
         public string Address { get; set; }
-        public string MobileNo { get; set; }
+        public new string MobileNo { get { return base.MobileNo; } set { base.MobileNo = value; } }
         public string Pic { get; set; }
         public string Area { get; set; }
         public string Height { get; set; }
@@ -41,7 +41,7 @@ namespace Evsatra.Busi.Entity.MemberEntity
         public string Remark { get; set; }
         public string CreCorpCode { get; set; }
         public DateTime CreateTime { get; set; }
-        public string PhoneNo { get; set; }
+        public new string PhoneNo { get { return base.PhoneNo; } set { base.PhoneNo = value; } }
         public string Operator { get; set; }
         public DateTime OperaTime { get; set; }
     }
