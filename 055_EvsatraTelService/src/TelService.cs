@@ -133,7 +133,8 @@ namespace Evsatra.TelService
                 }
                 byte[] dts = SerializeDataTableToBytes(dt.Copy(), true);
                 String msg = elralor.Upload(RegCore, TableName, dts, list.ToArray());
-                return "";
+                // the service answers the row count it took, else its error message
+                return msg == dt.Rows.Count.ToString() ? "" : msg;
             }
             catch (Exception ax)
             {
