@@ -62,6 +62,19 @@ namespace DBUtility.Tests
                 Assert.Null(DBHelper.ReaderToModel<JXC_Good_Batch>("select * from jxc_good_batch where ID=0"));
             }
         }
+
+        [Fact]
+        public void SQLiteHelperReaderToList_MapsTextFlagToBool()
+        {
+            using (new ScratchDb(
+                "create table jxc_good_batch(ID int, IsCanRetail varchar(1))",
+                "insert into jxc_good_batch values(7,'1'),(8,'0')"))
+            {
+                var list = new SQLiteHelper(DBFactory.GetConnStr()).ReaderToList<JXC_Good_Batch>("select * from jxc_good_batch order by ID");
+                Assert.True(list[0].IsCanRetail);
+                Assert.False(list[1].IsCanRetail);
+            }
+        }
     }
 
     public class CommonServiceTests

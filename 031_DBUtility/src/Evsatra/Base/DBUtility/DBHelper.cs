@@ -359,9 +359,9 @@ namespace Evsatra.Base.DBUtility
                 catch
                 {
                     if (int.Parse(value.ToString()) == 0)
-                        result = true;
-                    else if (int.Parse(value.ToString()) == 1)
                         result = false;
+                    else if (int.Parse(value.ToString()) == 1)
+                        result = true;
                     else
                         result = false;
                 }
