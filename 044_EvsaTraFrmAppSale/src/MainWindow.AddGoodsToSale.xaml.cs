@@ -15,7 +15,7 @@ namespace Evsatra.Frm.AppSale
         /// <summary>
         /// 添加销售药品
         /// </summary>
-        private List<JXC_Good_Sale> AddGoodSale(JXC_Good_BaseInfo info, int Num = 0, JXC_B_Member men = null, bool isResubmit = false, bool isRetail = false, decimal currentSalelistNum = -1)
+        private List<JXC_Good_Sale> AddGoodSale(JXC_Good_BaseInfo info, decimal Num = 0, JXC_B_Member men = null, bool isResubmit = false, bool isRetail = false, decimal currentSalelistNum = -1)
         {
             // Return contract: null when the batch is expired or arrives in the future. An empty
             // list when the cashier declines a prompt or an exception is logged. A single entry

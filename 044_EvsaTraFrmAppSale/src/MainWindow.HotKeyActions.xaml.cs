@@ -302,9 +302,7 @@ namespace Evsatra.Frm.AppSale
                     flag =  gs.IsCanRetail;
                     ObservableCollection<JXC_Good_BaseInfo> photo = new ObservableCollection<JXC_Good_BaseInfo>();
                     photo = my.GetModelGood(gs.GoodCode, GlobalSale.GetInstance().IsSltBatchNoSale, flag, (Login.Post ?? "").TrimEnd().Equals("收银员"));
-                    // Convert.ToInt32 rounds to the nearest even whole number, so a fractional
-                    // quantity changes here: 2.5 becomes 2 and 3.5 becomes 4.
-                    int num = Convert.ToInt32(gs.SaleNum);
+                    decimal num = gs.SaleNum;
                     if (photo != null && photo.Count > 0){
                         // The batch is matched with a null BatchNo treated as empty. If no batch
                         // matches, null is passed to AddGoodSale.
