@@ -256,12 +256,11 @@ namespace Evsatra.Frm.AppSale
                                     if (temp < CurrStkQty.Info.TimeSpcLmtQty || CurrStkQty.Info.TimeSpcLmtQty == 0)
                                     {
                                         var currSPNo = new SalePriceNum();
-                                        // This compares the requested quantity with the whole
-                                        // TimeSpcLmtQty. When the request exceeds it, the tier
-                                        // takes only the limit minus what is already in the cart.
-                                        // Example: limit 5, cart 2, request 7 gives 3 at
-                                        // TimePrice, and 4 carry on.
-                                        if (currSPN.SaleNum <= CurrStkQty.Info.TimeSpcLmtQty || CurrStkQty.Info.TimeSpcLmtQty == 0)
+                                        // This compares the requested quantity with the limit
+                                        // minus what is already in the cart, and the tier takes
+                                        // no more than that. Example: limit 5, cart 2, request 7
+                                        // gives 3 at TimePrice, and 4 carry on.
+                                        if (currSPN.SaleNum <= CurrStkQty.Info.TimeSpcLmtQty - temp || CurrStkQty.Info.TimeSpcLmtQty == 0)
                                         {
                                             currSPNo.SalePrice = CurrStkQty.Info.TimePrice;
                                             currSPNo.SaleNum = currSPN.SaleNum;
@@ -321,7 +320,7 @@ namespace Evsatra.Frm.AppSale
                                                     // count toward TimeSpcLmtQty. Example: limit 5, dib
                                                     // 2, cart 0, request 4. Since 6 is over 5, the tier
                                                     // takes 5 - 2 = 3 units and 1 carries on.
-                                                    if ((currSPN.SaleNum + dib) <= CurrStkQty.Info.TimeSpcLmtQty || CurrStkQty.Info.TimeSpcLmtQty == 0)
+                                                    if (currSPN.SaleNum <= CurrStkQty.Info.TimeSpcLmtQty - temp || CurrStkQty.Info.TimeSpcLmtQty == 0)
                                                     {
                                                         currSPNo.SalePrice = CurrStkQty.Info.TimePrice;
                                                         currSPNo.SaleNum = currSPN.SaleNum;
