@@ -74,7 +74,7 @@ namespace Evsatra.Frm.AppSale
                     bjtimeitemlist.Add(bjTimeitem);
                 }
                 var fff = bjtimeitemlist.ToJson();
-                this.list._bjybJson = JObject.Parse(fff);
+                this.list._bjybJson = JArray.Parse(fff);
             }
             
 
