@@ -211,7 +211,7 @@ namespace Evsatra.Frm.AppSale
         {
             string sql = @"insert into Jxc_S_SyncUpload(MethodName,Parmas1,Params2,Params3,Params4,ParamsType)values(?MethodName,?Parmas1,?Params2,?Params3,?Params4,?ParamsType);Select @@IDENTITY;";
             // 类型
-            string paramsType = new string[] { ParameterType.List_String.ToString() }.Aggregate((a, b) => a + "," + b);
+            string paramsType = new string[] { ParameterType.String.ToString(), ParameterType.List_DbParameters.ToString() }.Aggregate((a, b) => a + "," + b);
             // Only the outer array is materialized here. Each parameter's value is read when the
             // JSON is written below.
             IEnumerable<ParameterInfos>[] dbPara = list != null ? list.Select(l => l == null ? null : l.Select(a => new ParameterInfos
