@@ -184,6 +184,7 @@ namespace Evsatra.Frm.AppSale
                 if (!string.IsNullOrEmpty(strHtml))
                 {                    
                     GoodDetail_Panel.Visibility = Visibility.Visible;
+                    _htmlPanel.Text = strHtml;
                 }
 
             }
@@ -222,6 +223,7 @@ namespace Evsatra.Frm.AppSale
                 if (!string.IsNullOrEmpty(strHtml))
                 {
                     GoodDetail_Panel.Visibility = Visibility.Visible;                                       
+                    _htmlPanel.Text = strHtml;
                 }
         }
 
