@@ -334,10 +334,9 @@ namespace Evsatra.Base.DBUtility
                 +
                 "values(?MethodName,?Parmas1,?Params2,?Params3,?Params4,?ParamsType);Select @@IDENTITY;";
 
-            // This overload is tagged with the List_String kind even though Parmas1 holds one SQL
-            // text and Params2 holds parameter sets.
+            // Parmas1 holds one SQL text and Params2 holds parameter sets.
             string paraType = string.Join(",",
-                ParameterType.List_String.ToString()
+                ParameterType.String.ToString(), ParameterType.List_DbParameters.ToString()
                 );
 
             #region 参数有待封装
