@@ -77,6 +77,26 @@ namespace DBUtility.Tests
         }
     }
 
+    public class SyncReplayTests
+    {
+        [Fact]
+        public void ABatchOfStatementsRecordedForSyncIsReplayedWithItsParameters()
+        {
+            using (new ScratchDb("create table t(ID int)"))
+            {
+                var list = new System.Collections.Generic.List<SqlPara> {
+                    new SqlPara { sql = "insert into t values(?ID)", paras = new[] { DBFactory.CreateParameter("?ID", DbType.Int32, 1) } },
+                    new SqlPara { sql = "insert into t values(2)" } };
+                var record = SyncAppData.GetJsonByExecSql("ExecuteNonQueryTran", list).model;
+                var down = new JxcSSyncDown { MethodName = record.MethodName, Parmas1 = record.Parmas1, Params2 = record.Params2, ParamsType = record.ParamsType };
+                Type client = typeof(SyncAppData).Assembly.GetType("Evsatra.Base.DBUtility.SyncDataToServer.DataSyncClient");
+                client.GetMethod("DNH_ExecuteNonQueryTran", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(System.Runtime.Serialization.FormatterServices.GetUninitializedObject(client), new object[] { down });
+                Assert.Equal("3", DBHelper.ExecuteScalar("select sum(ID) from t").ToString());
+            }
+        }
+    }
+
     public class CommonServiceTests
     {
         [Fact]

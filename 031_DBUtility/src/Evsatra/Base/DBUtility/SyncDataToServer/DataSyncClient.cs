@@ -435,7 +435,10 @@ namespace Evsatra.Base.DBUtility.SyncDataToServer
                 }
                 if (types[0] == ParameterType.List_SqlPara.ToString())
                 {
-                    List<SqlPara> ls = Newtonsoft.Json.JsonConvert.DeserializeObject<List<SqlPara>>(item.Parmas1);
+                    // Parmas1 holds the statements and Params2 their parameter sets, at the same positions
+                    List<string> strs = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(item.Parmas1);
+                    List<ParameterInfos[]> infos = string.IsNullOrEmpty(item.Params2) || item.Params2 == "null" ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<List<ParameterInfos[]>>(item.Params2);
+                    List<SqlPara> ls = strs.Select((sql, i) => new SqlPara { sql = sql, paras = infos?[i]?.Select(b => DBFactory.CreateParameter(b.Key, b.DbType, b.Value)).ToArray() }).ToList();
                     DBHelper.ExecuteNonQueryTran(ls);
                     return;
                 }
