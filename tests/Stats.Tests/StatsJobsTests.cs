@@ -11,6 +11,7 @@ using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
 using Evsatra.Common.SysCommon;
 using Evsatra.Frm.StatisticQuery.Balance;
+using Evsatra.Frm.StatisticQuery.BuyInRecord;
 using Evsatra.Frm.StatisticQuery.BuyInStatistics;
 using Evsatra.Frm.StatisticQuery.Cashier;
 using Evsatra.Frm.StatisticQuery.InAndOut;
@@ -188,6 +189,23 @@ namespace Stats.Tests
 
             DataTable suppliers = new BuyInStatisticsService().GetSupList(query, time.Date, time.Date.AddDays(1), 1, 15, "StdSum desc").Tables[0];
             Assert.Equal(40m, Convert.ToDecimal(suppliers.Rows[0]["StdSum"]));
+        }
+
+        [Fact]
+        public void BuyInRecordPagesNumberTheLinesInTheirArrivalOrder()
+        {
+            // three lines, received on the 3rd, the 1st and the 2nd
+            Exec("insert into jxc_trd_buylist (ID,InStkNo,GoodCode,GoodArrTime) values (concat(?code,'a'),?code,?code,?p0),(concat(?code,'b'),?code,?code,?p1),(concat(?code,'c'),?code,?code,?p2)",
+                new DateTime(2020, 3, 3), new DateTime(2020, 3, 1), new DateTime(2020, 3, 2));
+            // ucBuyInRecordXY's order, two lines a page
+            BuyInHistoryService service = new BuyInHistoryService();
+            string query = " JXC_Trd_BuyList.InStkNo='" + code + "' ";
+            foreach (int page in new[] { 1, 2 })
+            {
+                DataTable list = service.GetList(query, page, 2, "JXC_Trd_BuyList.GoodArrTime").Tables[0];
+                Assert.Equal((page == 1 ? new[] { "b", "c" } : new[] { "a" }).Select(s => code + s), list.Rows.Cast<DataRow>().Select(r => r["ID"].ToString()));
+                Assert.Equal(page == 1 ? new[] { 1, 2 } : new[] { 3 }, list.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["IDNumber"])));
+            }
         }
     }
 }

@@ -46,12 +46,11 @@ namespace Evsatra.Frm.StatisticQuery.BuyInRecord
         public DataSet GetList(string query, int pageIndex, int pageSize, string order)
         {
             StringBuilder stb = new StringBuilder();
-            stb.Append("select @rank:=@rank + 1 as IDNumber, JXC_Trd_BuyList.BusiPrice,JXC_Trd_BuyList.ID,date(JXC_Trd_BuyList.GoodArrTime) as GoodArrTime,JXC_Trd_BuyList.GoodCode,case when JXC_Trd_BuyList.BatchNo like '%@%' THEN  left(JXC_Trd_BuyList.BatchNo,POSITION('@' IN JXC_Trd_BuyList.BatchNo)-1) else JXC_Trd_BuyList.BatchNo END as BatchNo,JXC_Trd_BuyList.GoodName, ");
+            stb.Append("select @rank:=@rank + 1 as IDNumber, aa.* from (select JXC_Trd_BuyList.BusiPrice,JXC_Trd_BuyList.ID,date(JXC_Trd_BuyList.GoodArrTime) as GoodArrTime,JXC_Trd_BuyList.GoodCode,case when JXC_Trd_BuyList.BatchNo like '%@%' THEN  left(JXC_Trd_BuyList.BatchNo,POSITION('@' IN JXC_Trd_BuyList.BatchNo)-1) else JXC_Trd_BuyList.BatchNo END as BatchNo,JXC_Trd_BuyList.GoodName, ");
             stb.Append("JXC_Trd_BuyList.DrugName,JXC_Good_BaseInfo.Style,JXC_Good_BaseInfo.DoesType,JXC_Good_BaseInfo.OnMarketHolder,JXC_Good_BaseInfo.SBNo,JXC_Good_BaseInfo.ProvinceSBNo,Quantity,QlfQty,UnqlfQty,JXC_Trd_BuyList.FirstChkTime,JXC_Trd_BuyList.Unit,IsRetailUnit,Price, ");
             stb.Append("JXC_Trd_BuyList.TotalAmt,JXC_Good_BaseInfo.ApvNo,RegMarks,JXC_Trd_BuyList.Factory,JXC_Trd_BuyList.SupplierName,MftDate,UsefulDate,MftDateEx,UsefulDateEx,OperName, ");
-            stb.Append("RePsnName,InspectorName,IsImport,RxType,DrugType,JXC_Trd_BuyList.GoodType,JXC_Good_BaseInfo.FactoryAddr,JXC_Trd_BuyList.AdjSubmitTime,JXC_Good_BaseInfo.OnMarketHolder ");
+            stb.Append("RePsnName,InspectorName,IsImport,RxType,DrugType,JXC_Trd_BuyList.GoodType,JXC_Good_BaseInfo.FactoryAddr,JXC_Trd_BuyList.AdjSubmitTime ");
             stb.Append("from (JXC_Trd_BuyList left join JXC_Good_BaseInfo on JXC_Trd_BuyList.GoodCode = JXC_Good_BaseInfo.GoodCode) left join JXC_Trd_BuyMain on JXC_Trd_BuyList.InStkNo = JXC_Trd_BuyMain.InStkNo ");
-            stb.Append(" ,(SELECT @rank:=0) r ");
             if (query != null && !string.IsNullOrEmpty(query.Trim()))
             {
                 stb.Append(" where " + query);
@@ -61,6 +60,7 @@ namespace Evsatra.Frm.StatisticQuery.BuyInRecord
                 stb.Append(" order by " + order);
             }
             stb.Append(Evsatra.Common.SysCommon.ExcuteDataSql.DataPage(pageIndex, pageSize));
+            stb.Append(") as aa ,(SELECT @rank:=" + (pageIndex - 1) * pageSize + ") r ");
             return DBHelper.GetDataSet(stb.ToString().Trim(), CommandType.Text, null);
         }
 

@@ -411,7 +411,7 @@ namespace Evsatra.Frm.StatisticQuery.MtRecord
         {
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(" SELECT @rank:=@rank + 1 as MtNumber,JXC_Gsp_MTList.ID,JXC_Gsp_MTList.DoseType,JXC_Gsp_MTList.Factory,JXC_Gsp_MTList.MftDate,JXC_Gsp_MTList.UsefulDate,JXC_Gsp_MTList.MTStkQty,JXC_Gsp_MTList.Unit,JXC_Gsp_MTList.MTRetailStkQty,JXC_Gsp_MTList.RetailUnit,JXC_Gsp_MTList.Quality,JXC_Gsp_MTList.Solution,JXC_Gsp_MTList.MTNo,JXC_Gsp_MTList.Result,JXC_Gsp_MTList.Remark,JXC_Gsp_MTList.GoodCode,JXC_Gsp_MTList.GoodName,JXC_Gsp_MTList.BatchNo,JXC_Gsp_MTList.MTDate,JXC_Gsp_MTList.MTStyle,JXC_Gsp_MTList.MTUseful,JXC_Gsp_MTList.Style,JXC_Gsp_MTList.LastMTDate,JXC_Gsp_MTList.ApvNo,Measure ");
+            strSql.Append(" SELECT @rank:=@rank + 1 as MtNumber,aa.* from (select JXC_Gsp_MTList.ID,JXC_Gsp_MTList.DoseType,JXC_Gsp_MTList.Factory,JXC_Gsp_MTList.MftDate,JXC_Gsp_MTList.UsefulDate,JXC_Gsp_MTList.MTStkQty,JXC_Gsp_MTList.Unit,JXC_Gsp_MTList.MTRetailStkQty,JXC_Gsp_MTList.RetailUnit,JXC_Gsp_MTList.Quality,JXC_Gsp_MTList.Solution,JXC_Gsp_MTList.MTNo,JXC_Gsp_MTList.Result,JXC_Gsp_MTList.Remark,JXC_Gsp_MTList.GoodCode,JXC_Gsp_MTList.GoodName,JXC_Gsp_MTList.BatchNo,JXC_Gsp_MTList.MTDate,JXC_Gsp_MTList.MTStyle,JXC_Gsp_MTList.MTUseful,JXC_Gsp_MTList.Style,JXC_Gsp_MTList.LastMTDate,JXC_Gsp_MTList.ApvNo,Measure ");
             strSql.Append(" ,main.AuditorID,main.AuditorName,main.AuditTime,main.MakerID,main.MakerName,main.MakeTime ");
             strSql.Append(" ,good.OnMarketHolder,good.FactoryAddr ");
             strSql.Append(" ,good.SBNo ");
@@ -419,7 +419,6 @@ namespace Evsatra.Frm.StatisticQuery.MtRecord
             strSql.Append("  from JXC_Gsp_MTList ");
             strSql.Append(" left join jxc_good_baseinfo as good on JXC_Gsp_MTList.GoodCode = good.GoodCode ");
             strSql.Append(" left join jxc_gsp_mtmain as main on main.MTNo=JXC_Gsp_MTList.MTNo ");
-            strSql.Append(" ,(SELECT @rank:=0) r ");
             if (query != null && !string.IsNullOrEmpty(query.Trim()))
             {
                 strSql.Append(" where " + query);
@@ -429,6 +428,7 @@ namespace Evsatra.Frm.StatisticQuery.MtRecord
                 strSql.Append(" order by " + order);
             }
             strSql.Append(Evsatra.Common.SysCommon.ExcuteDataSql.DataPage(pageIndex, pageSize));
+            strSql.Append(") as aa ,(SELECT @rank:=" + (pageIndex - 1) * pageSize + ") r ");
             return DBHelper.ReaderToList<Evsatra.Busi.Entity.JXC_Gsp_MTList>(strSql.ToString().Trim(), CommandType.Text);
         }
 
