@@ -13,6 +13,7 @@ using Evsatra.Frm.StatisticQuery;
 using Evsatra.Frm.StatisticQuery.Log;
 using Evsatra.Frm.StatisticQuery.Profits;
 using Evsatra.Frm.StatisticQuery.RcpForSale;
+using Evsatra.Frm.StatisticQuery.SaleDetail;
 using Evsatra.Frm.StatisticQuery.Stock;
 using Evsatra.Frm.StatisticQuery.UserDefined;
 using Xunit;
@@ -86,6 +87,24 @@ namespace Stats.Tests
             DataRow sum = new ProfitsService().GetSum("GoodCode='" + code + "'", now.AddMinutes(-1), now.AddMinutes(1)).Tables[0].Rows[0];
             Assert.Equal(5m, Convert.ToDecimal(sum["Payment"]));
             Assert.Equal(3m, Convert.ToDecimal(sum["BuyInSum"]));
+        }
+
+        // 销售明细查询: the footer amount is that of the listed lines, where a return counts negative
+        [Fact]
+        public void SaleDetailTotalTakesOffTheReturns()
+        {
+            AddGoodWithBatch();
+            DateTime now = DateTime.Now;
+            DBHelper.ExecuteNonQuery("insert into jxc_trd_salelist (ID,SaleNo,GoodCode,GoodName,BatchNo,Quantity,Price,Payment,Cost,IsRetail,TrdTime,SellerID) values (?no,?no,?code,'统计测试药','B1',2,5,10,3,0,?t,1)",
+                CommandType.Text, new[] { DBFactory.CreateParameter("?no", "S" + code), DBFactory.CreateParameter("?code", code), DBFactory.CreateParameter("?t", now) });
+            DBHelper.ExecuteNonQuery("insert into jxc_trd_rtninlist (ID,RtnNo,GoodCode,GoodName,BatchNo,Quantity,Price,TotalAmt,Cost,IsRetailUnit,RtnTime,SellerID,ChkState) values (?no,?no,?code,'统计测试药','B1',1,5,5,3,0,?t,1,1)",
+                CommandType.Text, new[] { DBFactory.CreateParameter("?no", "R" + code), DBFactory.CreateParameter("?code", code), DBFactory.CreateParameter("?t", now) });
+            // frmSale's conditions, narrowed to the good
+            string query = " JXC_Trd_SaleList.GoodCode='" + code + "' ", queryTR = " jxc_trd_rtninlist.GoodCode='" + code + "' ";
+            SaleService service = new SaleService();
+
+            Assert.Equal(5m, Convert.ToDecimal(service.GetList(query, queryTR, 1, 15, "TrdTime desc").Tables[0].Compute("sum(Payment)", "")));
+            Assert.Equal(5m, Convert.ToDecimal(service.GetSum(query, queryTR).Tables[0].Rows[0]["Payment"]));
         }
 
         // 销售利润查询 with 利润率 ticked: the footer totals are those of the sales within the rate
