@@ -2,6 +2,8 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
 using Evsatra.Base.Utility;
 using Evsatra.Busi.Entity;
@@ -152,6 +154,36 @@ namespace SysManageMonCode.Tests
             Assert.True(new JXC_Good_BaseInfoService().InitalBatch());
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(1) from jxc_good_batch where GoodCode=?code", code)));
             Assert.Equal(5m, Convert.ToDecimal(Scalar("select StkQty from jxc_good_batch where GoodCode=?code", code)));
+        }
+
+        [Fact]
+        public void DrugMatchDownloadThatCannotReachTheServiceGivesTheButtonsBack()
+        {
+            // frmDrgInitialEditT's 重新获取 through the web service (wjstate 1), which answers its address failure
+            string wjstate = GlobalConst.GetInstance().wjstate;
+            GlobalConst.GetInstance().wjstate = "1";
+            try
+            {
+                using (frmDrgInitialEditT form = new frmDrgInitialEditT())
+                {
+                    // as btnBAgainGet_Click leaves them while the download runs
+                    foreach (string name in new[] { "btnBMatch", "btnBNextRecord", "btnBAgainGet" })
+                    {
+                        form.Controls.Find(name, true)[0].Enabled = false;
+                    }
+                    PictureBox busy = (PictureBox)form.Controls.Find("pcB", true)[0];
+                    busy.Image = busy.InitialImage;
+                    typeof(frmDrgInitialEditT).GetField("strResult", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "-99999");
+                    typeof(frmDrgInitialEditT).GetMethod("worker_RunWorkerCompleted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+
+                    Assert.True(form.Controls.Find("btnBNextRecord", true)[0].Enabled);
+                    Assert.Null(busy.Image);
+                }
+            }
+            finally
+            {
+                GlobalConst.GetInstance().wjstate = wjstate;
+            }
         }
     }
 }

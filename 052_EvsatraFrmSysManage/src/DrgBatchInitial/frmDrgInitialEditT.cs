@@ -1315,6 +1315,9 @@ namespace Evsatra.Frm.SysManage.DrgBatchInitial
                     if (this.strResult == "-99999")
                     {
                         ErrorHandler.LogError("JXC.Frm.SysManage.DrgBatchInitial", "流通服务器地址出现异常，下载初始化药品失败！", null, !this.PopTip());
+                        this.SetOperBtnEnable();
+                        pcB.Visible = false;
+                        pcB.Image = null;
                         return;
                     }
 
