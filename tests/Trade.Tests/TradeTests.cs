@@ -492,6 +492,44 @@ namespace Trade.Tests
             }
         }
 
+        // 销售退回 → 审核 (frmRtnInMain) of a return whose goods was deleted since (no base info record): the return
+        // is audited, the batch taking the 4 back at the line's price as its cost
+        [Fact]
+        public void AuditOfAReturnOfADeletedGoodsTakesTheLineBack()
+        {
+            var service = new Evsatra.Frm.TradeManage.RtnIn.JXC_Trd_RtnInService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 10);
+            string no = NewCode("TR");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnInMain main = new JXC_Trd_RtnInMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", TotalAmt = 12m };
+            JXC_Trd_RtnInList line = new JXC_Trd_RtnInList { ID = NewCode("L"), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo,
+                MftDate = new DateTime(2025, 1, 1), UsefulDate = new DateTime(2028, 1, 1), Quantity = 4, Unit = "盒", Price = 3m, TotalAmt = 12m };
+            Assert.True(service.AddRtnInMain(main));
+            Assert.True(service.AddRtnInModel(main, line, new JXC_Trd_MonCode()));
+            Exec("update jxc_good_baseinfo set State=-1 where GoodCode=?c", good);
+            System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
+            try
+            {
+                using (var screen = new Evsatra.Frm.TradeManage.RtnIn.frmRtnInMain { Model = main, Flag = 1 })
+                {
+                    screen.Show();
+                    yes.Start();
+                    screen.GetType().GetMethod("btnAudit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(1m, Scalar("select ChkState from JXC_Trd_RtnInMain where RtnNo=?c", no));
+                Assert.Equal(14m, BatchStock(good, batchNo));
+                Assert.Equal(3m, Scalar("select Cost from jxc_good_batch where GoodCode=?c and BatchNo=?b", good, batchNo));
+            }
+            finally
+            {
+                yes.Dispose();
+                Exec("delete from JXC_Trd_RtnInMain where RtnNo=?c", no);
+                Exec("delete from JXC_Trd_RtnInList where RtnNo=?c", no);
+                Exec("delete from jxc_trd_moncode where TrdNo=?c", no);
+            }
+        }
+
         // 购进退出 (UcRtnOutEdit): the return saved, a line added, the stock check passed, then audited: the
         // batch and the goods' stock fall by the returned quantity.
         [Fact]

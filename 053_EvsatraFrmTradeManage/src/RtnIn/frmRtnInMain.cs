@@ -592,18 +592,19 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             }
             // Retail-unit rows fill the retail quantity, price and cost fields, and other rows
             // fill the whole-unit fields. The cost falls back to the latest purchase price when
-            // the stored cost is 0; for example, Cost 0 with NewPurcPrice 12.5 gives 12.5.
+            // the stored cost is 0; for example, Cost 0 with NewPurcPrice 12.5 gives 12.5. A good with
+            // no base info record takes the line's price.
             if (model.IsRetailUnit)
             {
                 first.RetailsStkQty = model.Quantity;
                 first.NewRetailsPurcPrice = model.Price;
-                first.RetailCost = (baseinfomodel.RetailCost == 0) ? baseinfomodel.NewRetailPurcPrice : baseinfomodel.RetailCost;
+                first.RetailCost = baseinfomodel == null ? model.Price : (baseinfomodel.RetailCost == 0) ? baseinfomodel.NewRetailPurcPrice : baseinfomodel.RetailCost;
             }
             else
             {
                 first.StkQty = model.Quantity;
                 first.NewPurcPrice = model.Price;
-                first.Cost = (baseinfomodel.Cost == 0) ? baseinfomodel.NewPurcPrice : baseinfomodel.Cost;
+                first.Cost = baseinfomodel == null ? model.Price : (baseinfomodel.Cost == 0) ? baseinfomodel.NewPurcPrice : baseinfomodel.Cost;
             }
             first.IsRetailUnit = model.IsRetailUnit;
             // One GetNow call is used for both timestamps, so a new batch has equal create and
