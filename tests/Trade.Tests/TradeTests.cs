@@ -556,6 +556,33 @@ namespace Trade.Tests
             Assert.True(service.GetRtnOutMainModel(no).ChkState);
         }
 
+        // 购进退出 (UcRtnOutEdit): a line deleted from the return is queued for upload as a removal (3), as the one
+        // added was as an insert (1)
+        [Fact]
+        public void ADeletedReturnLineIsUploadedAsARemoval()
+        {
+            JXC_Trd_RtnOutService service = new JXC_Trd_RtnOutService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 20);
+            string no = NewCode("TC");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnOutMain main = new JXC_Trd_RtnOutMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            JXC_Trd_RtnOutList line = new JXC_Trd_RtnOutList { ID = NewCode("L"), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 6, Unit = "盒", Price = 2m, TotalAmt = 12m };
+            try
+            {
+                Assert.True(service.AddRtnOutMain(main));
+                Assert.True(service.AddRtnOutModel(main, line, new JXC_Trd_MonCode()));
+                Assert.True(service.DelRtnOutModel(main, line));
+                Assert.Equal(3m, Scalar("select OperaType from operadatawcf where ApvNo=?c order by ID desc limit 1", line.ID));
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_RtnOutList where RtnNo=?c", no);
+                Exec("delete from JXC_Trd_RtnOutMain where RtnNo=?c", no);
+                Exec("delete from operadatawcf where ApvNo=?c", line.ID);
+            }
+        }
+
         // 连锁退货 (UcChainRtnOutEdit): a waiting line's quantity, which its DECIMAL(18,4) column gives as 3.0000,
         // becomes the batch's stock in whole units.
         [Fact]

@@ -1194,7 +1194,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
 
                 loadModel.MftDate = model.MftDate == null ? "" : Convert.ToDateTime(model.MftDate).ToString("yyyy-MM-dd HH:mm:ss");
                 loadModel.OperaTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                loadModel.OperaType = 1;
+                loadModel.OperaType = 3;
 
                 loadModel.OrderNo = model.RtnNo;
                 loadModel.OrderTime = model.RtnTime.ToString("yyyy-MM-dd HH:mm:ss");
