@@ -428,6 +428,35 @@ namespace Trade.Tests
             Assert.Equal(3m, Scalar("select AllStcAdjQty from jxc_trd_stkadjust where GoodCode=?c and BatchNo=?b and Trdype='GJ'", good, batchNo));
         }
 
+        // 收货验收 (UcBuyInEdit): a line deleted from an audited receipt (AdjDelBuyInModel) is queued for upload as a
+        // removal (3), not as a change (2)
+        [Fact]
+        public void ALineDeletedFromAnAuditedReceiptIsUploadedAsARemoval()
+        {
+            JXC_Trd_BuyInService service = new JXC_Trd_BuyInService();
+            string good = NewGood(NewCode("B"), 5);
+            string no = NewCode("GJ");
+            DateTime now = DateTime.Now;
+            try
+            {
+                Assert.True(service.AddBuyMain(new JXC_Trd_BuyMain { InStkNo = no, GoodArrTime = now, MakeTime = now, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" }));
+                Assert.True(service.Audit(service.GetBuyMainModel(no), new List<JXC_Good_Batch>(), new List<JXC_Good_BaseInfo>()));
+                JXC_Trd_BuyMain audited = service.GetBuyMainModel(no);
+                JXC_Trd_BuyList line = new JXC_Trd_BuyList { ID = CommonUtil.CreateGUID(), InStkNo = no, GoodCode = good, GoodName = "测试药品", BatchNo = NewCode("B"), MftDate = new DateTime(2025, 1, 1), UsefulDate = new DateTime(2028, 1, 1), Quantity = 3, QlfQty = 3, Unit = "盒", Price = 3m, TotalAmt = 9m, GoodArrTime = now };
+                UcBuyInEdit screen = new UcBuyInEdit();
+                Assert.True(service.AdjAddBuyInModel(audited, line, screen.GetBatchModel(line, (int)BatchOper.InStock), screen.GetAdjustModel(line, (int)AdjustType.InStock), new JXC_Trd_MonCode(), 5m));
+                Assert.True(service.AdjDelBuyInModel(audited, line, screen.GetBatchModel(line, 6), screen.GetAdjustModel(line, 6)));
+                Assert.Equal(3m, Scalar("select OperaType from operadatawcf where OrderNo=?c order by ID desc limit 1", no));
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_BuyList where InStkNo=?c", no);
+                Exec("delete from JXC_Trd_BuyMain where InStkNo=?c", no);
+                Exec("delete from jxc_trd_stkadjust where GoodCode=?c", good);
+                Exec("delete from operadatawcf where OrderNo=?c", no);
+            }
+        }
+
         // 销售退回 (UcRtnInEdit.btnSaveGood): a line saved with its tracking code (AddRtnInModel) stores the goods code
         // beside the code, not the quantity
         [Fact]

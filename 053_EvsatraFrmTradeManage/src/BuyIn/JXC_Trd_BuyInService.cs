@@ -1289,7 +1289,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             try
             {
                 Evsatra_UpLoad upLoadModel = new Evsatra_UpLoad();
-                upLoadModel.OperaType = 2;
+                upLoadModel.OperaType = 3;
                 upLoadModel.OperaTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 upLoadModel.OrderNo = mainModel.InStkNo;
                 try
