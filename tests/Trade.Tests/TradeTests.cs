@@ -623,6 +623,27 @@ namespace Trade.Tests
             Assert.Equal(3, new UcChainRtnOutEdit().GetBatchModel(line, 3).StkQty);
         }
 
+        // 连锁退货 → 未退订单 (FrmChainNoRtnOrders): another order focused whose lines the head office does not give
+        // (no chain server here) leaves no lines of the order focused before in the goods list
+        [Fact]
+        public void AnOrderWhoseLinesDoNotComeShowsNoLinesOfTheOneBefore()
+        {
+            using (var screen = new FrmChainNoRtnOrders("", (row, lines, buy) => { }))
+            {
+                screen.Show();
+                Func<string, object> field = name => typeof(FrmChainNoRtnOrders).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                DataTable orders = new DataTable();
+                orders.Columns.Add("djbh");
+                orders.Rows.Add("TH0002");
+                typeof(FrmChainNoRtnOrders).GetField("chainMainData", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, orders);
+                ((DevExpress.XtraGrid.GridControl)field("gridControlData")).DataSource = orders.DefaultView;
+                ((DevExpress.XtraGrid.GridControl)field("gridControlOrderList")).DataSource = new List<jxc_trd_rtnoutwaitelist> { new jxc_trd_rtnoutwaitelist { djbh = "TH0001", spbh = "T1", State = 0 } };
+                typeof(FrmChainNoRtnOrders).GetMethod("gridViewData_FocusedRowChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(screen, new object[] { null, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(-1, 0) });
+                Assert.Equal(0, ((DevExpress.XtraGrid.Views.Grid.GridView)field("gridViewOrderList")).RowCount);
+            }
+        }
+
         // The return's stock check (UcRtnOutEdit.ValidateGoodQuanty over TradeService's): two lines of one batch
         // are summed, and more than the batch holds stops the audit with the message box naming it where
         // negative stock is barred; loose stock and a missing batch are named too.

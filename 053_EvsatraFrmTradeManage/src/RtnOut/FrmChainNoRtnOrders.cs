@@ -92,6 +92,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
             BackResult<DataTable> result = new BackResult<DataTable>();
 
             var succ = EvsaTra.Base.Busi.Api.ElralorServer.ApiElralorServer.GetChainRtnList(orderNo,  out result);
+            gridControlOrderList.DataSource = null;
 
             if (succ && result != null && result.Data != null && result.Data.Rows.Count > 0)
             {
@@ -109,7 +110,6 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                     model.bcshl = new decimal();
                     listData.Add(model);
                 }
-                gridControlOrderList.DataSource = null;
                 gridControlOrderList.DataSource = listData;
             }
         }
