@@ -63,10 +63,6 @@ namespace Evsatra.Frm.MemberManage.MemberInfo
             {
                 query += string.Format(" AND {0}", this.SolidQuery);
             }
-            else
-            {
-                query = string.Empty;
-            }
         }
 
         //绑定设置的列
@@ -129,10 +125,6 @@ namespace Evsatra.Frm.MemberManage.MemberInfo
                     {
                         this.query = string.Format("{0}",this.SolidQuery);
                     }
-                }
-                else
-                {
-                    query = string.Empty;
                 }
                 //设置翻页总数
                 this.pageMain.RecordCount = serviceMember.GetCountSaleList(query);
