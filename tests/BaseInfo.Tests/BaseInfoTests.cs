@@ -75,6 +75,26 @@ namespace BaseInfo.Tests
             }
         }
 
+        // 供应商管理 opened with its default state filter (使用中): the pager counts the suppliers the list shows, not a new one.
+        [Fact]
+        public void TheSupplierListCountsOnlyTheSuppliersOfTheChosenState()
+        {
+            string id = "T45" + key;
+            Client.Run("insert into jxc_b_seller(ID,SupplierName,State,CreateTime) values (?p0,?p1,0,now())", id, "新供商" + key);
+            try
+            {
+                using (frmSupplierInfo form = new frmSupplierInfo())
+                {
+                    Dialogs.Answering(() => form.Show());
+                    Assert.Equal(Convert.ToInt32(Client.Scalar("select count(1) from jxc_b_seller where State=1")), Client.Field<WinFormPager>(form, "pageMain").RecordCount);
+                }
+            }
+            finally
+            {
+                Client.Run("delete from jxc_b_seller where ID=?p0", id);
+            }
+        }
+
         /// <summary>A sheet for a goods item at 10 (member 9): one line to sale price 12.5, one to member price 8.8.</summary>
         private void OnPriceSheet(Action<UCAdjPrc> step)
         {

@@ -243,7 +243,7 @@ namespace Evsatra.Frm.BaseInfoForm.Customer
             {
                 CommonUtil.ShowInformation(string.Format("{0}{1}添加成功！", sellerName, frm.SID));
                 pageMain.PageIndex = 1;
-                pageMain.RecordCount = BLLSeller.GetCount(null);
+                pageMain.RecordCount = BLLSeller.GetCount(query);
                 dgvExSupplierInfo_DataSourceChanged(null, null);
             }
             else if (diag == DialogResult.Retry)
@@ -260,7 +260,7 @@ namespace Evsatra.Frm.BaseInfoForm.Customer
             DialogResult diag = frm.ShowDialog();
             if (diag == DialogResult.OK)
             {
-                pageMain.RecordCount = BLLSeller.GetCount(null);
+                pageMain.RecordCount = BLLSeller.GetCount(query);
                 dgvExSupplierInfo_DataSourceChanged(null, null);
                 if (dgvExSupplierInfo.Rows.Count > 0)
                 {
@@ -279,7 +279,7 @@ namespace Evsatra.Frm.BaseInfoForm.Customer
                 DialogResult diag = frm.ShowDialog();
                 if (diag == DialogResult.OK)
                 {
-                    pageMain.RecordCount = BLLSeller.GetCount(null);
+                    pageMain.RecordCount = BLLSeller.GetCount(query);
                     dgvExSupplierInfo_DataSourceChanged(null, null);
                     if (dgvExSupplierInfo.Rows.Count > 0)
                     {

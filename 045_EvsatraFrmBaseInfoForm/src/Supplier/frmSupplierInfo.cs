@@ -74,7 +74,7 @@ namespace Evsatra.Frm.BaseInfoForm.Supplier
                     int id = Convert.ToInt32(cmbState.SelectedValue);
                     query = " state = " + id + " ";
                 }
-                this.pageMain.RecordCount = BLLSeller.GetCount(null);
+                this.pageMain.RecordCount = BLLSeller.GetCount(query);
                 dgvExSupplierInfo_DataSourceChanged(null, null);
 
                 this.ucQuery.Width = 0;
@@ -212,7 +212,7 @@ namespace Evsatra.Frm.BaseInfoForm.Supplier
             {
                 CommonUtil.ShowInformation(string.Format("供应商{0}添加成功！", dlgEdit.SID));
                 this.pageMain.PageIndex = 1;
-                this.pageMain.RecordCount = BLLSeller.GetCount(null);
+                this.pageMain.RecordCount = BLLSeller.GetCount(query);
                 dgvExSupplierInfo_DataSourceChanged(null, null);
             }
             else if (dlgR == DialogResult.Retry)
@@ -226,7 +226,7 @@ namespace Evsatra.Frm.BaseInfoForm.Supplier
             DialogResult dlgR = new frmMonSupplierImport { Text = "监管码供应商-新增导入" }.ShowDialog();
             if (dlgR == DialogResult.OK)
             {
-                pageMain.RecordCount = BLLSeller.GetCount(null);
+                pageMain.RecordCount = BLLSeller.GetCount(query);
                 dgvExSupplierInfo_DataSourceChanged(null, null);
 
                 if (dgvExSupplierInfo.Rows.Count > 0)
@@ -246,7 +246,7 @@ namespace Evsatra.Frm.BaseInfoForm.Supplier
                 DialogResult dlgR = new frmSupplierImport { Text = "供应商-导入" }.ShowDialog();
                 if (dlgR == DialogResult.OK)
                 {
-                    pageMain.RecordCount = BLLSeller.GetCount(null);
+                    pageMain.RecordCount = BLLSeller.GetCount(query);
                     dgvExSupplierInfo_DataSourceChanged(null, null);
 
                     if (dgvExSupplierInfo.Rows.Count > 0)
