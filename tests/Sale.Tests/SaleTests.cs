@@ -368,6 +368,32 @@ namespace Sale.Tests
             Assert.Equal(6m, line.Allprice);
         }
 
+        /// <summary>修改 without batch sales: a whole-unit line is checked against the whole-unit stock only, not less the good's split-off (retail) lines.</summary>
+        [Fact]
+        public void ChangeWithoutBatchesLeavesTheRetailLinesOutOfTheWholeUnitStock()
+        {
+            BindingFlags f = BindingFlags.NonPublic | BindingFlags.Instance;
+            SaleInfo line = Line("000001", "", 1);
+            SaleInfo retail = Line("000001", "", 10);
+            retail.SaleRetail = true;
+            bool sltBatch = GlobalSale.GetInstance().IsSltBatchNoSale;
+            GlobalSale.GetInstance().IsSltBatchNoSale = false;
+            try
+            {
+                using (Evsatra.Frm.AppSale.ChangeSaleInfo.frmChangeSaleInfo form = new Evsatra.Frm.AppSale.ChangeSaleInfo.frmChangeSaleInfo(line, new List<SaleInfo> { line, retail }) { state = true })
+                {
+                    form.Show();
+                    int stock = new CheckOutService().GetModelGood("000001").StkQty;
+                    ((Evsatra.Base.UserCrl.BaseCrl.NumTextBox)typeof(Evsatra.Frm.AppSale.ChangeSaleInfo.frmChangeSaleInfo).GetField("txtSaleNum", f).GetValue(form)).Text = stock.ToString();
+                    Assert.True((bool)typeof(Evsatra.Frm.AppSale.ChangeSaleInfo.frmChangeSaleInfo).GetMethod("CheckCount", f).Invoke(form, null));
+                }
+            }
+            finally
+            {
+                GlobalSale.GetInstance().IsSltBatchNoSale = sltBatch;
+            }
+        }
+
         /// <summary>With prescription sales off (CanSaleRcpDrg 0) a good of a type that is no prescription type (西药) still sells.</summary>
         [Fact]
         public void NonPrescriptionGoodSellsWithPrescriptionSalesOff()

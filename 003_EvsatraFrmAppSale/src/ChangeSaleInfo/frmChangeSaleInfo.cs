@@ -258,9 +258,9 @@ namespace Evsatra.Frm.AppSale.ChangeSaleInfo
                 JXC_Good_BaseInfo gmodel = bll.GetModel(saleinfo.GoodCode);
                 foreach (SaleInfo s in this.saleList)
                 {
-                    // Without batch sales, every line of the good counts, whatever its retail
-                    // flag.
-                    if (s.GoodCode.Equals(saleinfo.GoodCode))
+                    // Without batch sales, a line matches on the same good and the same retail
+                    // flag, as each flag draws on its own stock.
+                    if (s.GoodCode.Equals(saleinfo.GoodCode) && s.SaleRetail == saleinfo.SaleRetail)
                     {
                         SaleNum = SaleNum + s.SaleNum;
                     }
