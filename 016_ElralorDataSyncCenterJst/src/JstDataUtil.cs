@@ -1069,10 +1069,9 @@ namespace Elralor.Data.Sync.Center.Jst
                             {
                                 tran.Rollback();
                                 LogHelper.Error($"{methodInfo.DeclaringType.FullName}.{methodInfo.Name}添加订单到本地失败!\n{ex.Message}");
-                                // A failed save leaves the loop and falls through to the reset
-                                // below, which moves StartTime past this window; later pages are
-                                // not fetched on the next run.
-                                break;
+                                // A failed save ends the run without saving this page's index or
+                                // advancing StartTime, so the next run fetches this page again.
+                                return;
                             }
 
                         }
@@ -1083,6 +1082,7 @@ namespace Elralor.Data.Sync.Center.Jst
                 {
 
                     LogHelper.Error($"{methodInfo.DeclaringType.FullName}.{methodInfo.Name}连接数据库失败\n{ex.Message}");
+                    return;
                 }
                 try
                 {

@@ -24,6 +24,7 @@ namespace ServicesB.Tests
     public class JstUploadTests : IDisposable
     {
         static readonly List<string> Posts = new List<string>();
+        static bool NoItems;
         static readonly int Port = StartApi();
 
         static int StartApi()
@@ -60,7 +61,7 @@ namespace ServicesB.Tests
         static string OrdersModifiedIn(string body)
         {
             var window = Newtonsoft.Json.Linq.JObject.Parse(body);
-            var orders = new[] { 2400101, 2400102 }.Select((id, i) => new { o_id = id, type = "普通订单", pay_date = "2026-12-14 10:20:00", modified = DateTime.Now.AddHours(i == 0 ? -24 : -1).ToString("yyyy-MM-dd HH:mm:ss") })
+            var orders = new[] { 2400101, 2400102 }.Select((id, i) => new { o_id = id, items = NoItems ? null : new object[0], type = "普通订单", pay_date = "2026-12-14 10:20:00", modified = DateTime.Now.AddHours(i == 0 ? -24 : -1).ToString("yyyy-MM-dd HH:mm:ss") })
                 .Where(o => string.CompareOrdinal(o.modified, (string)window["modified_begin"]) >= 0 && string.CompareOrdinal(o.modified, (string)window["modified_end"]) <= 0);
             return Newtonsoft.Json.JsonConvert.SerializeObject(new { code = 0, issuccess = true, msg = "", has_next = false, orders });
         }
@@ -146,6 +147,18 @@ namespace ServicesB.Tests
             new JstDataUtil(Job("orders.single.query")).OrderSingleQuery();
             Assert.Equal("2026-12-14 10:20:00", DBHelper.ExecuteScalar("select cast(OutPayDate as char) from jxc_trd_outordermain where OutOrderNo=2400101").ToString());
             Assert.Equal(DBNull.Value, DBHelper.ExecuteScalar("select OutPayCurrency from jxc_trd_outordermain where OutOrderNo=2400101"));
+        }
+
+        /// <summary>A page whose orders can't be stored is asked for again at the next run, not passed over.</summary>
+        [Fact]
+        public void OrdersThatFailToStoreAreFetchedAgain()
+        {
+            NoItems = true;
+            try { new JstDataUtil(Job("orders.single.query")).OrderSingleQuery(); }
+            finally { NoItems = false; }
+            Assert.Equal("0", DBHelper.ExecuteScalar("select count(*) from jxc_trd_outordermain where OutOrderNo in (2400101,2400102)").ToString());
+            new JstDataUtil(Job("orders.single.query")).OrderSingleQuery();
+            Assert.Equal("2", DBHelper.ExecuteScalar("select count(*) from jxc_trd_outordermain where OutOrderNo in (2400101,2400102)").ToString());
         }
 
         /// <summary>
