@@ -192,6 +192,24 @@ namespace YiBaoStd.Tests
             Assert.Equal(new DateTime(2026, 1, 2, 9, 0, 0), DateTime.Parse(CutOff()));
         }
 
+        /// <summary>The input node the centre received for one call sent as the helpers send it.</summary>
+        JObject Sent(string infno, object input)
+        {
+            StdYbClient.Post(infno, new EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest.RequestData<object> { infno = infno, input = input });
+            var body = Assert.Single(centre.Requests);
+            centre.Requests.Clear();
+            return (JObject)body["input"];
+        }
+
+        [Fact]
+        public void Settlement2208_SendsVisitAndPersonUnderTheirKeys()
+        {
+            var data = Sent("2208", new EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest.RequestData2208
+            { data = new EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest.SettlementRequestData { setl_id = "S1", mdtrt_id = "M1", psn_no = "P1" } })["data"];
+            Assert.Equal("M1", (string)data["mdtrt_id"]);
+            Assert.Equal("P1", (string)data["psn_no"]);
+        }
+
         public void Dispose()
         {
             centre.Dispose();

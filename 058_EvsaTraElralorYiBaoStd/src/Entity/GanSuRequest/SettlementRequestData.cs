@@ -16,10 +16,10 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest
 		/// <summary>
 		/// 就诊ID	Yes	String（30）	医保系统唯一就诊登记号(标识一次就诊事件，仅针对药店药品 实体店铺只有一次就诊事件)
 		/// </summary>
-		public string MedicalTreatmentId { get; set; }
+		public string mdtrt_id { get; set; }
 		/// <summary>
 		/// 人员编号	Yes	String（30）	同一医保机构范围内唯一
 		/// </summary>
-		public string PersonNo { get; set; }
+		public string psn_no { get; set; }
 	}
 }
