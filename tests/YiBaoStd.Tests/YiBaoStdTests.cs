@@ -210,6 +210,15 @@ namespace YiBaoStd.Tests
             Assert.Equal("P1", (string)data["psn_no"]);
         }
 
+        [Fact]
+        public void Invoice3507_SendsTheBatchNumberAsText()
+        {
+            Assert.Equal("B20260101", (string)Sent("3507", new EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest.InvoiceDataRequest3507
+            { data = new EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest.Data3507 { fixmedins_bchno = "B20260101", inv_data_type = "1" } })["data"]["fixmedins_bchno"]);
+            Assert.Equal("B20260101", (string)Sent("3507", new EvsaTra.Elralor.YiBao.Std.Entity.GuangXiRequest.Data3507 { fixmedins_bchno = "B20260101", inv_data_type = "1" })["fixmedins_bchno"]);
+            Assert.Equal("B20260101", (string)Sent("3507", new EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest.Data3507 { fixmedins_bchno = "B20260101", inv_data_type = "1" })["fixmedins_bchno"]);
+        }
+
         public void Dispose()
         {
             centre.Dispose();

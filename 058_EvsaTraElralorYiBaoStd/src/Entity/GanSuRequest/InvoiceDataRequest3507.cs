@@ -9,7 +9,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest
     }
     public class Data3507
     {
-        public byte[] fixmedins_bchno { get; set; }
+        public string fixmedins_bchno { get; set; }
         public string inv_data_type { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest
 {
     /// <summary>
-    /// Request data for transaction 3507; the bytes are carried as they stand, with no conversion
+    /// Request data for transaction 3507; the batch number is carried as text, with no conversion
     /// on this type.
     /// </summary>
     public class Data3507
@@ -9,7 +9,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest
         /// <summary>
         /// 二维码码串
         /// </summary>
-        public byte[] fixmedins_bchno { get; set; }
+        public string fixmedins_bchno { get; set; }
         /// <summary>
         /// 数据类型
         /// </summary>
