@@ -219,6 +219,14 @@ namespace YiBaoStd.Tests
             Assert.Equal("B20260101", (string)Sent("3507", new EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest.Data3507 { fixmedins_bchno = "B20260101", inv_data_type = "1" })["fixmedins_bchno"]);
         }
 
+        [Fact]
+        public void ClaimEvent3204_SendsTheEventIdUnderData()
+        {
+            var input = Sent("3204", new EvsaTra.Elralor.YiBao.Std.Entity.JiangXiRequest.ClaimEventRequest
+            { data = new EvsaTra.Elralor.YiBao.Std.Entity.JiangXiRequest.ClaimEventData { clr_appy_evt_id = "E1" } });
+            Assert.Equal("E1", (string)input["data"]?["clr_appy_evt_id"]);
+        }
+
         public void Dispose()
         {
             centre.Dispose();

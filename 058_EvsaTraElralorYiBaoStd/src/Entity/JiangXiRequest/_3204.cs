@@ -1,11 +1,11 @@
 namespace EvsaTra.Elralor.YiBao.Std.Entity.JiangXiRequest
 {
     /// <summary>
-    /// Request body for a claim event; the platform reads the event id from Data.
+    /// Request body for a claim event; the platform reads the event id from data.
     /// </summary>
     public class ClaimEventRequest
     {
-        public ClaimEventData Data { get; set; }
+        public ClaimEventData data { get; set; }
     }
 
     public class ClaimEventData
