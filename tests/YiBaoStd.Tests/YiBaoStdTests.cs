@@ -227,6 +227,14 @@ namespace YiBaoStd.Tests
             Assert.Equal("E1", (string)input["data"]?["clr_appy_evt_id"]);
         }
 
+        [Fact]
+        public void VisitQuery2202_SendsThePersonNumberAsPsnNo()
+        {
+            var data = Sent("2202", new EvsaTra.Elralor.YiBao.Std.Entity.SiChuanRequest.MdtrtQueryRequest
+            { data = new EvsaTra.Elralor.YiBao.Std.Entity.SiChuanRequest.MdtrtQueryData { psn_no = "P1" } })["data"];
+            Assert.Equal("P1", (string)data["psn_no"]);
+        }
+
         public void Dispose()
         {
             centre.Dispose();

@@ -10,7 +10,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.SiChuanRequest
     /// </summary>
     public class MdtrtQueryData
     {
-        public string PersonNo { get; set; }
+        public string psn_no { get; set; }
         public string mdtrt_id { get; set; }
         public string ipt_otp_no { get; set; }
     }
