@@ -5,7 +5,7 @@ namespace EvsaTra.Elralor.YiBao.Std.Entity.SiChuanResponse
     /// </summary>
     public class _S2102Response
     {
-        public resultS2102 reult { get; set; }
+        public resultS2102 result { get; set; }
 
         /// <summary>
         /// A single object here, whereas the 3601 reply carries a list of details.
