@@ -168,5 +168,13 @@ namespace Wpf.Tests
                 Exec("delete from jxc_trd_rtninlist where RtnNo=?p0", "TR" + code);
             }
         }
+
+        [Fact]
+        public void PayHelperGivesNoPayOnEveryCallWhilePaySettingIsMissing()
+        {
+            // db/seed.sql holds no jxc_s_paysetting row.
+            Assert.Null(PayHelper.Instance);
+            Assert.Null(PayHelper.Instance);
+        }
     }
 }

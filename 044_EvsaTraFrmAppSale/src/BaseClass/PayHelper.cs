@@ -12,10 +12,10 @@ namespace Evsatra.Frm.AppSale.BaseClass
             {
                 if (pay == null)
                 {
-                    pay = new Evsatra.Frm.Pay.Pay();
                     MySQL db=new MySQL();
                   Evsatra.Frm.Pay.SetModel model=  db.GetPaySetting(0);
                   if (model == null) return null;
+                    pay = new Evsatra.Frm.Pay.Pay();
                   pay.Init(model);
                 }
                 return pay;
