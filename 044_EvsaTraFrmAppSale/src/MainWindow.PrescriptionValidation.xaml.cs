@@ -462,6 +462,11 @@ namespace Evsatra.Frm.AppSale
                     var QtyNumChange = p.SaleNum;
                     goodInfo.BatchNo = p.BatchNo;
                 }
+                //药品集合重新编号
+                for (int i = 0; i < gsl.Count; i++)
+                {
+                    gsl[i].RowNum = i + 1;
+                }
             }
             list.SaleList.Clear();
         }
