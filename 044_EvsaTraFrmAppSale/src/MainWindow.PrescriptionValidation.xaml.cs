@@ -461,6 +461,11 @@ namespace Evsatra.Frm.AppSale
                     var p = list.SaleList.First(a => a.GoodCode == goodInfo.GoodCode);
                     var QtyNumChange = p.SaleNum;
                     goodInfo.BatchNo = p.BatchNo;
+                    foreach (var sale in AddGoodSale(goodInfo, QtyNumChange) ?? new List<BaseClass.JXC_Good_Sale>())
+                    {
+                        if (string.IsNullOrEmpty(sale.Error)) gsl.Add(sale);
+                        else ShowError(sale.Error, false);
+                    }
                 }
                 //药品集合重新编号
                 for (int i = 0; i < gsl.Count; i++)
