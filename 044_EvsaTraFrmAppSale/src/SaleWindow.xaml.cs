@@ -302,14 +302,18 @@ namespace Evsatra.Frm.AppSale
                                             // Returns the line's current quantity to the stock
                                             // counters before the new quantity is priced and taken
                                             // again.
-                                            stkQtyQuery.SaleSStkQty = stkQtyQuery.SaleSStkQty - element.SaleNum;
-                                            stkQtyQuery.SurplusStkQty = stkQtyQuery.SurplusStkQty + element.SaleNum;
+                                            if (null != stkQtyQuery)
+                                            {
+                                                stkQtyQuery.SaleSStkQty = stkQtyQuery.SaleSStkQty - element.SaleNum;
+                                                stkQtyQuery.SurplusStkQty = stkQtyQuery.SurplusStkQty + element.SaleNum;
+                                            }
                                             // With the price untouched, CalPrice may split the
                                             // quantity into several price entries. The first entry
                                             // rewrites the current row, and each later entry is
                                             // merged into an existing row or appended as a new
-                                            // one.
-                                            if (MSzkdj == element.zkdj)
+                                            // one. A line with no stock record to price from takes
+                                            // the new quantity at its price below.
+                                            if (MSzkdj == element.zkdj && null != stkQtyQuery)
                                             {
                                                 List<SalePriceNum> TmpPrice = CalPrice(stkQtyQuery, CanMaxQty + element.SaleNum, element.IsCanRetail, element);
                                                 for (int i = 0; i < TmpPrice.Count; i++)
@@ -379,8 +383,11 @@ namespace Evsatra.Frm.AppSale
                                             }
                                             else
                                             {
-                                                stkQtyQuery.SaleSStkQty = stkQtyQuery.SaleSStkQty + CanMaxQty + element.SaleNum;
-                                                stkQtyQuery.SurplusStkQty = stkQtyQuery.SurplusStkQty - CanMaxQty - element.SaleNum;
+                                                if (null != stkQtyQuery)
+                                                {
+                                                    stkQtyQuery.SaleSStkQty = stkQtyQuery.SaleSStkQty + CanMaxQty + element.SaleNum;
+                                                    stkQtyQuery.SurplusStkQty = stkQtyQuery.SurplusStkQty - CanMaxQty - element.SaleNum;
+                                                }
                                                 selected_items[index].SaleNum = CanMaxQty + element.SaleNum;
                                                 selected_items[index].zkdj = MSzkdj;
                                                 selected_items[index].xj = selected_items[0].SaleNum * selected_items[0].SalePrice;
@@ -403,9 +410,10 @@ namespace Evsatra.Frm.AppSale
                                         List<JXC_Good_Sale> lstSale = selected_items.ToList();
                                         // Gifts are recalculated on a copy of the lines. When
                                         // AddGift returns nothing, every gift row linked through
-                                        // glGift to this good is removed.
-                                        List<JXC_Good_Sale> lstGift = AddGift(stkQtyQuery.Info, lstSale);
-                                        if (lstGift == null || lstGift.Count == 0)
+                                        // glGift to this good is removed; a line with no stock
+                                        // record keeps its gift rows as they are.
+                                        List<JXC_Good_Sale> lstGift = AddGift(stkQtyQuery?.Info, lstSale);
+                                        if (null != stkQtyQuery && (lstGift == null || lstGift.Count == 0))
                                         {
                                             lstSale.RemoveAll(item => (item.glGift ?? "").Equals(element.GoodCode ?? "") && (item.IsGift ?? "").Equals("是"));
                                         }
@@ -483,7 +491,7 @@ namespace Evsatra.Frm.AppSale
                                     //如果是零售--增减处理
                                     GoodRetailOperate(selected_items[index], stkQtyQuery);
                                 }
-                                else
+                                else if (null != stkQtyQuery)
                                 {
                                     stkQtyQuery.SaleSStkQty = stkQtyQuery.SaleSStkQty - element.SaleNum;
                                     stkQtyQuery.SurplusStkQty = stkQtyQuery.SurplusStkQty + element.SaleNum;
@@ -590,7 +598,7 @@ namespace Evsatra.Frm.AppSale
             catch (Exception ex)
             {
                 string str = "JXC_Good_Sale:" + goodSale.GoodCode + " " + goodSale.BatchNo;
-                str += "SaleStkQty:" + stkQty.GoodCode + " " + stkQty.BatchNo;
+                str += "SaleStkQty:" + stkQty?.GoodCode + " " + stkQty?.BatchNo;
                 ErrorHandler.LogError(MethodBase.GetCurrentMethod().Name, str, ex, false);
             }
         }
