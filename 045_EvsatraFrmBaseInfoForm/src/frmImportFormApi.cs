@@ -146,6 +146,7 @@ namespace Evsatra.Frm.BaseInfoForm
                 CommonUtil.ShowWarning("请输入查询条件！");
                 return;
             }
+            if (sender == btnBSearch) page_main.PageIndex = 1;
             this.btnBSearch.Enabled = false;
             BackgroundWorker worker = new BackgroundWorker();
             worker.WorkerSupportsCancellation = true;

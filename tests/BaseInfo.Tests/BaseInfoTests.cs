@@ -95,6 +95,34 @@ namespace BaseInfo.Tests
             }
         }
 
+        // 供应商管理 on page 2, then 查询 for a name: the search's list starts on its first page.
+        [Fact]
+        public void ASupplierSearchFromALaterPageShowsItsFirstPage()
+        {
+            for (int i = 10; i < 26; i++)
+            {
+                Client.Run("insert into jxc_b_seller(ID,SupplierName,State,CreateTime) values (?p0,?p1,1,now())", "T45" + key + i, "查询供商" + key + i);
+            }
+            try
+            {
+                using (frmSupplierInfo form = new frmSupplierInfo())
+                {
+                    Dialogs.Answering(() => form.Show());
+                    WinFormPager pager = Client.Field<WinFormPager>(form, "pageMain");
+                    pager.PageIndex = 2;
+                    Client.Call(form, "pageMain_PageIndexChanged", null, EventArgs.Empty);
+                    Client.Field<Control>(form, "txtBName").Text = key;
+                    Client.Call(form, "btnBSearch_Click", null, EventArgs.Empty);
+                    Assert.Equal(1, pager.PageIndex);
+                    Assert.Equal(15, Client.Field<DataGridView>(form, "dgvExSupplierInfo").Rows.Count);
+                }
+            }
+            finally
+            {
+                Client.Run("delete from jxc_b_seller where ID like ?p0", "T45" + key + "%");
+            }
+        }
+
         /// <summary>A sheet for a goods item at 10 (member 9): one line to sale price 12.5, one to member price 8.8.</summary>
         private void OnPriceSheet(Action<UCAdjPrc> step)
         {

@@ -179,6 +179,7 @@ namespace Evsatra.Frm.BaseInfoForm.Customer
                 }
 
                 pageMain.RecordCount = BLLSeller.GetCount(query);
+                pageMain.PageIndex = 1;
                 dgvExSupplierInfo_DataSourceChanged(null, null);
             }
             catch (Exception ex)

@@ -189,6 +189,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         /// </param>
         private void btnSelect_Click(object sender, EventArgs e)
         {
+            this.pageMain.PageIndex = 1;
             this.LoadListData();
         }
 
@@ -673,6 +674,7 @@ namespace Evsatra.Frm.BaseInfoForm.GoodManage
         /// </summary>
         private void rdoNoSync_CheckedChanged(object sender, EventArgs e)
         {
+            this.pageMain.PageIndex = 1;
             this.LoadListData();
         }
 

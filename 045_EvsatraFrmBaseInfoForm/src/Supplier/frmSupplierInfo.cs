@@ -154,6 +154,7 @@ namespace Evsatra.Frm.BaseInfoForm.Supplier
                 }
 
                 this.pageMain.RecordCount = BLLSeller.GetCount(query);
+                this.pageMain.PageIndex = 1;
                 dgvExSupplierInfo_DataSourceChanged(null, null);
             }
             catch (Exception ex)

@@ -113,6 +113,7 @@ namespace Evsatra.Frm.MemberManage.MemberInfo
                 this.GetSimpleSql();
 
                 this.pageMain.RecordCount = this.serviceMember.GetCountIntegralList(query);
+                this.pageMain.PageIndex = 1;
 
                 this.dgvEXIntegRecord_BindingDataSourceChanged(null, null);
             }
