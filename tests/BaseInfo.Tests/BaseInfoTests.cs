@@ -445,6 +445,34 @@ namespace BaseInfo.Tests
             }
         }
 
+        // 满赠指定商品 list: the 商品类型 column names each row's goods type (器械, 药品), as the goods list does.
+        [Fact]
+        public void TheGiftGoodsListNamesEachGoodsType()
+        {
+            string id = "T45" + key;
+            Client.Run("insert into jxc_s_giftmain(ID,GiftName,GiftState,GiftStartTime,CreateTime) values (?p0,'满赠',1,now(),now())", id);
+            Client.Run("insert into jxc_s_giftlist(GiftMainID,ID,Goodcode,GoodType) values (?p0,?p1,'000001',1),(?p0,?p2,'000002',0)", id, id + "L1", id + "L2");
+            try
+            {
+                using (Form host = new Form())
+                {
+                    UcGiftInfoList uc = new UcGiftInfoList();
+                    host.Controls.Add(uc);
+                    Dialogs.Answering(() => host.Show());
+                    Client.Field<Control>(uc, "txtGiftIDName").Text = id;
+                    Client.Call(uc, "btnBSelect_Click", null, EventArgs.Empty);
+                    DataGridView grid = Client.Field<DataGridView>(uc, "dgvExGiftListInfo");
+                    Assert.Equal(new[] { "000001 器械", "000002 药品" }, grid.Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["Goodcode"].Value + " " + r.Cells["GoodType"].FormattedValue).OrderBy(t => t));
+                }
+            }
+            finally
+            {
+                Client.Run("delete from jxc_s_giftlist where GiftMainID=?p0", id);
+                Client.Run("delete from jxc_s_giftmain where ID=?p0", id);
+            }
+        }
+
         // 商品管理: the list builds its columns from the seeded layout (RefreshCoulums "frmGoodInfo_dgvExGoodInfo") and lists
         // the goods of its tab under them, so a row can be taken for editing.
         [Fact]

@@ -199,40 +199,7 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                         var goodsTypeValue = dgvExGiftGoodList.Rows[e.RowIndex].Cells["GoodType"].Value;
                         if (goodsTypeValue != null)
                         {
-                            if (Convert.ToInt32(goodsTypeValue) == 1)
-                            {
-                                string regvalue = e.Value.ToString().Trim();
-                                if (regvalue.Equals("1"))
-                                {
-                                    e.Value = "I类器械";
-                                }
-                                else if (regvalue.Equals("2"))
-                                {
-                                    e.Value = "II类器械";
-                                }
-                                else if (regvalue.Equals("3"))
-                                {
-                                    e.Value = "III类器械";
-                                }
-                                else
-                                {
-                                    e.Value = string.Empty;
-                                }
-                            }
-                            else
-                            {
-                                // Other goods types are looked up by id, and an unknown id shows
-                                // blank rather than the raw number.
-                                JXC_B_GoodsType gt = CommonHandle.GetGoodsType(Convert.ToInt32(e.Value));
-                                if (gt != null)
-                                {
-                                    e.Value = gt.Name;
-                                }
-                                else
-                                {
-                                    e.Value = "";
-                                }
-                            }
+                            e.Value = Global.GetGoodTypeName(Convert.ToInt32(goodsTypeValue));
                         }
                     }
                     if (columnsName == "IsCanRetail")

@@ -224,32 +224,7 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                         object _goodType = this.dgvExGiftListInfo.Rows[e.RowIndex].Cells["GoodType"].Value;
                         if (_goodType != null)
                         {
-                            // When GoodType is 1, the value is shown as device class I, II or III.
-                            // Any other value in this case is blanked.
-                            if (Convert.ToInt32(_goodType) == 1)//医疗器械的特殊处理
-                            {
-                                string str = e.Value.ToString().Trim();
-                                if (str.Equals("1"))
-                                    e.Value = "I类器械";
-                                else if (str.Equals("2"))
-                                    e.Value = "II类器械";
-                                else if (str.Equals("3"))
-                                    e.Value = "III类器械";
-                                else
-                                    e.Value = string.Empty;
-                            }
-                            else
-                            {
-                                // For other types the numeric id is looked up, and an unknown id
-                                // is shown as empty.
-                                JXC_B_GoodsType curGoodType = CommonHandle.GetGoodsType(Convert.ToInt32(e.Value));
-                                if (curGoodType != null)
-                                {
-                                    e.Value = curGoodType.Name;
-                                }
-                                else
-                                    e.Value = "";
-                            }
+                            e.Value = Global.GetGoodTypeName(Convert.ToInt32(_goodType));
                         }
                     }
                     else if (col == "IsCanRetail")

@@ -241,25 +241,7 @@ namespace Evsatra.Frm.BaseInfoForm.GiftSet
                         var goodTypeVal = dgvExGiftRecordList.Rows[e.RowIndex].Cells["GoodType"].Value;
                         if (goodTypeVal != null)
                         {
-                            //I II III类械字典名称
-                            if (Convert.ToInt32(goodTypeVal) == 1)
-                            {
-                                switch (e.Value.ToString().Trim())
-                                {
-                                    case "1": e.Value = "I类器械"; break;
-                                    case "2": e.Value = "II类器械"; break;
-                                    case "3": e.Value = "III类器械"; break;
-                                    default: e.Value = string.Empty; break;
-                                }
-                            }
-                            else//其他类型
-                            {
-                                // Other types hold a goods type ID, shown by its name. An unknown
-                                // ID shows blank.
-                                JXC_B_GoodsType goodsType = CommonHandle.GetGoodsType(Convert.ToInt32(e.Value));
-                                if (goodsType != null) e.Value = goodsType.Name;
-                                else e.Value = "";
-                            }
+                            e.Value = Global.GetGoodTypeName(Convert.ToInt32(goodTypeVal));
                         }
                     }
 
