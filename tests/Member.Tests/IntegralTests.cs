@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Evsatra.Base.DBUtility;
@@ -142,6 +143,43 @@ namespace Member.Tests
             finally
             {
                 DBHelper.ExecuteNonQuery("delete from JXC_B_IntegralSet where ContentDesp=?c", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, prize.ContentDesp) });
+                RemoveMember(m);
+            }
+        }
+
+        [Fact]
+        public void AnOtherRewardPickedAfterAGoodsPrizeCarriesNoGoodsCode()
+        {
+            // UcIntegralPrize: a member's number + Enter, the goods prize's row, then the other reward's row; what 开始兑换 saves
+            new StyleSet();
+            Global.GetInstance().UserInfo = new JXC_S_User { ID = 1, UserName = "admin" };
+            JXC_B_Member m = AddMember(100, 0);
+            string code = "P" + random.Next(1000000, 9999999);
+            JXC_B_IntegralSetService setService = new JXC_B_IntegralSetService();
+            DateTime now = DateTime.Now;
+            Assert.True(setService.Add(new JXC_B_IntegralSet { GoodCode = code, GoodName = "奖品" + code, PrizeMode = 1, IntegralQty = 50, Quantity = 1, PrizeStartTime = now.AddDays(-1), PrizeEndTime = now.AddDays(1), CreateTime = now, EditTime = now, EditUserID = 1 }));
+            Assert.True(setService.Add(new JXC_B_IntegralSet { GoodCode = "", ContentDesp = "奖励" + code, PrizeMode = 2, IntegralQty = 30, Quantity = 1, PrizeStartTime = now.AddDays(-1), PrizeEndTime = now.AddDays(1), CreateTime = now, EditTime = now, EditUserID = 1 }));
+            try
+            {
+                using (frmIntegral form = new frmIntegral())
+                {
+                    form.Show();
+                    UcIntegralPrize uc = (UcIntegralPrize)form.Controls.Find("ucIntegralPrize1", true)[0];
+                    uc.Controls.Find("txtMember", true)[0].Text = m.ID.ToString();
+                    typeof(UcIntegralPrize).GetMethod("txtMember_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { null, new KeyEventArgs(Keys.Return) });
+                    DataGridView grid = (DataGridView)uc.Controls.Find("dgvPrizeGood", true)[0];
+                    foreach (string name in new[] { "奖品" + code, "奖励" + code })
+                    {
+                        DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => name.Equals(((JXC_B_IntegralSet)r.DataBoundItem).GoodName));
+                        grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    }
+                    JXC_B_IntegralList saved = uc.GetModelFromFrm();
+                    Assert.Equal(new object[] { 2, "奖励" + code, null }, new object[] { saved.PrizeMode, saved.PrizeGoodName, saved.PrizeGoodCode });
+                }
+            }
+            finally
+            {
+                DBHelper.ExecuteNonQuery("delete from JXC_B_IntegralSet where GoodName=?c or ContentDesp=?d", CommandType.Text, new[] { DBFactory.CreateParameter("?c", DbType.String, "奖品" + code), DBFactory.CreateParameter("?d", DbType.String, "奖励" + code) });
                 RemoveMember(m);
             }
         }

@@ -505,6 +505,7 @@ namespace Evsatra.Frm.MemberManage.Integral
             else if (setModel.PrizeMode == 2)
             {
                 txtPrizeMode.Text = "其它奖励";
+                txtPrizeGood.Tag = null;
                 txtPrizeGood.Text = setModel.ContentDesp;
             }
             else
