@@ -281,6 +281,10 @@ namespace Evsatra.Frm.SysManage.DaNode
                         {
 
                             bool booaCopy = DataBaseControl.Backup(aBackUp, DbConst.GetInstance().HostName, dbName, dbName);
+                            if (!booaCopy)
+                            {
+                                return false;
+                            }
                             // This runs only after the year backup has been taken, so the main
                             // database loses the year's rows only once a copy of them exists.
                             ClearInfoDefault(dtStart, dtEnd, dbNameDefault);

@@ -239,7 +239,8 @@ namespace Evsatra.Frm.SysManage.DaNode
                         else
                         {
                             //备份新账户的数据
-                            DataBaseControl.Backup(backupACodePath, DbConst.GetInstance().HostName, accCode, accCode);
+                            if (!DataBaseControl.Backup(backupACodePath, DbConst.GetInstance().HostName, accCode, accCode))
+                                return;
                             // DbName must be put back before ClearInfoDefault runs, because that
                             // call is meant to act on the live database.
                             DbConst.GetInstance().DbName = DbName; //恢复为原数据库
