@@ -1045,6 +1045,35 @@ namespace Trade.Tests
             Assert.Equal(4m, GoodStock(good));
             Assert.True(new JXC_Trd_DestroyService().GetLOMainModel(no).ChkState);
         }
+
+        // 调拨出库 详细 and the 抽检/销毁 审批 dialogs: a bill or approved line of an earlier day opens at its own times
+        // (which the 审批 save writes back), not at the time the picker starts with
+        [Fact]
+        public void ABillOfAnEarlierDayOpensAtItsOwnTime()
+        {
+            DateTime made = DateTime.Today.AddDays(-20).AddHours(9).AddMinutes(30);
+            Func<Form, string, DateTime> picker = (f, name) => ((DateTimePicker)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Value;
+            new StyleSet();
+            using (frmDisDrugMain main = new frmDisDrugMain { Flag = 0, Model = new JXC_Trd_DisDrugMain { DisDrugNo = NewCode("DB"), DisDrugTime = made } })
+            {
+                Assert.Null(Dialogs.Answering(main.Show));
+                Assert.Equal(made, picker(main, "dateDisDrugTime"));
+            }
+            JXC_Trd_LOList line = new JXC_Trd_LOList { ChkState = true, FirstChkTime = made, AdjSubmitTime = made.AddHours(1) };
+            using (frmSpotCheckAppro appro = new frmSpotCheckAppro { loListModel = line })
+            {
+                Assert.Null(Dialogs.Answering(appro.Show));
+                JXC_Trd_LOList saved = appro.GetListModelFromFrm();
+                Assert.Equal(made, saved.FirstChkTime);
+                Assert.Equal(made.AddHours(1), saved.AdjSubmitTime);
+            }
+            using (frmDestroyAppro appro = new frmDestroyAppro { loListModel = line })
+            {
+                Assert.Null(Dialogs.Answering(appro.Show));
+                Assert.Equal(made, picker(appro, "dateFirstChkTime"));
+                Assert.Equal(made.AddHours(1), picker(appro, "dateAdjSubmitTime"));
+            }
+        }
         // 调拨出库 (UcDisDrugEdit): a line added to an audited bill is booked as a sale line under the bill's sale.
         [Fact]
         public void ALineAddedToAnAuditedTransferIsBookedUnderItsSale()

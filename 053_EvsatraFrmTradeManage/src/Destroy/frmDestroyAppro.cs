@@ -143,13 +143,13 @@ namespace Evsatra.Frm.TradeManage.Destroy
             this.txtLoNo.Text = loListModel.LoNo;
             if (loListModel.ChkState)
             {
-                // The picker only moves forward: a stored time earlier than or equal to the
-                // picker's current value leaves it unchanged.
-                if (loListModel.FirstChkTime > this.dateFirstChkTime.Value)
+                // A stored time within the picker's range replaces the picker; an unset one
+                // leaves it unchanged.
+                if (loListModel.FirstChkTime > this.dateFirstChkTime.MinDate)
                 {
                     this.dateFirstChkTime.Value = loListModel.FirstChkTime;
                 }
-                if (loListModel.AdjSubmitTime > this.dateAdjSubmitTime.Value)
+                if (loListModel.AdjSubmitTime > this.dateAdjSubmitTime.MinDate)
                 {
                     this.dateAdjSubmitTime.Value = loListModel.AdjSubmitTime;
                 }

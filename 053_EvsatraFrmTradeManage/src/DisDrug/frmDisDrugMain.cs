@@ -421,9 +421,9 @@ namespace Evsatra.Frm.TradeManage.DisDrug
             }
 
             this.txtDisDrugNo.Text = model.DisDrugNo;
-            // The picker only takes the bill time when it is later than the picker's current
-            // value. An earlier bill time leaves the picker unchanged.
-            if (model.DisDrugTime > this.dateDisDrugTime.Value)
+            // The picker takes any bill time within its range; an unset one (below MinDate)
+            // leaves the picker unchanged.
+            if (model.DisDrugTime > this.dateDisDrugTime.MinDate)
             {
                 this.dateDisDrugTime.Value = Convert.ToDateTime(model.DisDrugTime);
             }

@@ -149,15 +149,15 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
             if (loListModel.ChkState == true)
             {
                 DateTime first = loListModel.FirstChkTime;
-                // A stored time replaces the picker only when it is later than the value the
-                // picker already shows. Otherwise the picker keeps its own value, and
-                // GetListModelFromFrm writes that value back to the model.
-                if (loListModel.FirstChkTime > this.dateFirstChkTime.Value)
+                // A stored time within the picker's range replaces the picker. An unset one
+                // leaves the picker's own value, which GetListModelFromFrm writes back to the
+                // model.
+                if (loListModel.FirstChkTime > this.dateFirstChkTime.MinDate)
                 {
                     this.dateFirstChkTime.Value = loListModel.FirstChkTime;
                 }
                 DateTime adj = loListModel.AdjSubmitTime;
-                if (loListModel.AdjSubmitTime > this.dateAdjSubmitTime.Value)
+                if (loListModel.AdjSubmitTime > this.dateAdjSubmitTime.MinDate)
                 {
                     this.dateAdjSubmitTime.Value = loListModel.AdjSubmitTime;
 
