@@ -107,6 +107,44 @@ namespace Trade.Tests
             return Scalar("select StkQty from jxc_good_baseinfo where GoodCode=?c", code);
         }
 
+        // 购进退出 调整 of a paid bill: the deletion of its payments confirmed, the edit closed with nothing saved
+        // leaves the payments and the bill's paid amount as they were
+        [Fact]
+        public void AnAdjustOfAPaidReturnClosedUnsavedKeepsItsPayments()
+        {
+            string no = NewCode("TC");
+            Exec("insert into JXC_Trd_RtnOutMain(RtnNo,RtnTime,FirstChkTime,SupplierID,SupplierName,DueAmt,WaitPayAmt,Payment,ChkState) values(?c,now(),now(),'S1','测试供应商',100,60,40,1)", no);
+            Exec("insert into jxc_trd_paymain(PayNo,SourceNo,PaymentAmount,PayTime) values(?c,?c,40,now())", no);
+            System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
+            System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 300 };
+            close.Tick += (s, e) => Application.OpenForms.OfType<frmRtnOutEdit>().ToList().ForEach(f => f.Close());
+            new StyleSet();
+            try
+            {
+                using (Form host = new Form())
+                {
+                    UcRtnOutMain screen = new UcRtnOutMain();
+                    host.Controls.Add(screen);
+                    host.Show();
+                    screen.LoadMain();
+                    ((TextBox)typeof(UcRtnOutMain).GetField("txtRtnNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).Text = no;
+                    typeof(UcRtnOutMain).GetMethod("btnSearch_main_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                    yes.Start();
+                    close.Start();
+                    typeof(UcRtnOutMain).GetMethod("btnOPMain_AdjustClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(1m, Scalar("select count(1) from jxc_trd_paymain where SourceNo=?c", no));
+                Assert.Equal(40m, Scalar("select Payment from JXC_Trd_RtnOutMain where RtnNo=?c", no));
+            }
+            finally
+            {
+                yes.Dispose();
+                close.Dispose();
+                Exec("delete from jxc_trd_paymain where SourceNo=?c", no);
+                Exec("delete from JXC_Trd_RtnOutMain where RtnNo=?c", no);
+            }
+        }
+
         // 报损报溢: a loss bill is saved unaudited and read back by its number.
         [Fact]
         public void LossBillIsSavedAndReadBack()

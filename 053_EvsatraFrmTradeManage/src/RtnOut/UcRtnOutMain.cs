@@ -365,6 +365,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 //如果该单据已付款 
                 // 修改单据，修改该单据对应的收款记录保存时会删除掉(供应商付款记录采购退货)
 
+                bool delPayInfo = false;
                 if (model.RtnNo != null && model.DueAmt != model.WaitPayAmt)
                 {
                     Evsatra.Common.UserDataCrl.Paymentrecords.frmPaymentrecords pf = new Common.UserDataCrl.Paymentrecords.frmPaymentrecords();
@@ -379,9 +380,7 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                     }
                     else
                     {
-                        trdService.DelPayInfoBySourceNo(model.RtnNo,2);
-                        model.WaitPayAmt = model.DueAmt;
-                        model.Payment = 0;
+                        delPayInfo = true;
 
                         pf.Close();
                     }
@@ -391,6 +390,14 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                 frmEdit.Model = model;
                 frmEdit.Flag = 3;
                 frmEdit.ShowDialog();
+
+                // The edit saves each change as it is made and closes without OK; every save sets
+                // WaitPayAmt to DueAmt. Closed with nothing saved, the payments are kept.
+                if (delPayInfo && model.WaitPayAmt == model.DueAmt)
+                {
+                    trdService.DelPayInfoBySourceNo(model.RtnNo,2);
+                    model.Payment = 0;
+                }
 
                 dgvRtnMain.SelectionChanged -= new EventHandler(dgvRtnMain_SelectionChanged);
                 dgvRtnMain.UpdateRow<JXC_Trd_RtnOutMain>(dgvRtnMain.CurrentRow.Index, frmEdit.Model);
