@@ -201,36 +201,23 @@ namespace YiBaoStd.Tests
             return (JObject)body["input"];
         }
 
+        /// <summary>The request wrappers send each field under the platform's key: 2208's visit and person, 3507's batch
+        /// number as text (GanSu, GuangXi, GuangDong), 3204's event under data, SiChuan 2202's person number.</summary>
         [Fact]
-        public void Settlement2208_SendsVisitAndPersonUnderTheirKeys()
+        public void RequestsSendTheirFieldsUnderThePlatformsKeys()
         {
             var data = Sent("2208", new EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest.RequestData2208
             { data = new EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest.SettlementRequestData { setl_id = "S1", mdtrt_id = "M1", psn_no = "P1" } })["data"];
             Assert.Equal("M1", (string)data["mdtrt_id"]);
             Assert.Equal("P1", (string)data["psn_no"]);
-        }
-
-        [Fact]
-        public void Invoice3507_SendsTheBatchNumberAsText()
-        {
             Assert.Equal("B20260101", (string)Sent("3507", new EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest.InvoiceDataRequest3507
             { data = new EvsaTra.Elralor.YiBao.Std.Entity.GanSuRequest.Data3507 { fixmedins_bchno = "B20260101", inv_data_type = "1" } })["data"]["fixmedins_bchno"]);
             Assert.Equal("B20260101", (string)Sent("3507", new EvsaTra.Elralor.YiBao.Std.Entity.GuangXiRequest.Data3507 { fixmedins_bchno = "B20260101", inv_data_type = "1" })["fixmedins_bchno"]);
             Assert.Equal("B20260101", (string)Sent("3507", new EvsaTra.Elralor.YiBao.Std.Entity.GuangDongRequest.Data3507 { fixmedins_bchno = "B20260101", inv_data_type = "1" })["fixmedins_bchno"]);
-        }
-
-        [Fact]
-        public void ClaimEvent3204_SendsTheEventIdUnderData()
-        {
             var input = Sent("3204", new EvsaTra.Elralor.YiBao.Std.Entity.JiangXiRequest.ClaimEventRequest
             { data = new EvsaTra.Elralor.YiBao.Std.Entity.JiangXiRequest.ClaimEventData { clr_appy_evt_id = "E1" } });
             Assert.Equal("E1", (string)input["data"]?["clr_appy_evt_id"]);
-        }
-
-        [Fact]
-        public void VisitQuery2202_SendsThePersonNumberAsPsnNo()
-        {
-            var data = Sent("2202", new EvsaTra.Elralor.YiBao.Std.Entity.SiChuanRequest.MdtrtQueryRequest
+            data = Sent("2202", new EvsaTra.Elralor.YiBao.Std.Entity.SiChuanRequest.MdtrtQueryRequest
             { data = new EvsaTra.Elralor.YiBao.Std.Entity.SiChuanRequest.MdtrtQueryData { psn_no = "P1" } })["data"];
             Assert.Equal("P1", (string)data["psn_no"]);
         }
