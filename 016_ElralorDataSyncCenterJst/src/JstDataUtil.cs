@@ -1086,9 +1086,9 @@ namespace Elralor.Data.Sync.Center.Jst
                 }
                 try
                 {
-                    // The page just stored is saved before index++. After a crash, the next run
-                    // fetches this page again, and its orders are inserted again.
-                    Sqlite.SetKeyValue("PageIndex", index, "Jst", "上次获取索引");
+                    // The page after the one just stored is saved, so a run that stops later
+                    // resumes there and stores no order twice.
+                    Sqlite.SetKeyValue("PageIndex", index + 1, "Jst", "上次获取索引");
                     Sqlite.SetKeyValue("EndTime", endTime, "Jst", "上次查询的最大值");
                 }
                 catch (Exception ex)

@@ -25,6 +25,7 @@ namespace ServicesB.Tests
     {
         static readonly List<string> Posts = new List<string>();
         static bool NoItems;
+        static bool Paged, SecondPageFails;
         static readonly int Port = StartApi();
 
         static int StartApi()
@@ -45,6 +46,7 @@ namespace ServicesB.Tests
                     lock (Posts) Posts.Add(c.Request.QueryString["method"] + " " + body);
                     byte[] reply = Encoding.UTF8.GetBytes(c.Request.QueryString["method"] == "orders.single.query" ? OrdersModifiedIn(body)
                         : "{\"code\":0,\"issuccess\":true,\"msg\":\"\"}");
+                    if (SecondPageFails && body.Contains("\"page_index\":2")) c.Response.StatusCode = 500;
                     c.Response.ContentType = "application/json; charset=utf-8";
                     c.Response.OutputStream.Write(reply, 0, reply.Length);
                     c.Response.Close();
@@ -63,7 +65,9 @@ namespace ServicesB.Tests
             var window = Newtonsoft.Json.Linq.JObject.Parse(body);
             var orders = new[] { 2400101, 2400102 }.Select((id, i) => new { o_id = id, items = NoItems ? null : new object[0], type = "普通订单", pay_date = "2026-12-14 10:20:00", modified = DateTime.Now.AddHours(i == 0 ? -24 : -1).ToString("yyyy-MM-dd HH:mm:ss") })
                 .Where(o => string.CompareOrdinal(o.modified, (string)window["modified_begin"]) >= 0 && string.CompareOrdinal(o.modified, (string)window["modified_end"]) <= 0);
-            return Newtonsoft.Json.JsonConvert.SerializeObject(new { code = 0, issuccess = true, msg = "", has_next = false, orders });
+            // Paged: the orders come on page 1 of 2, and page 2 is empty.
+            bool first = !Paged || (int)window["page_index"] == 1;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new { code = 0, issuccess = true, msg = "", has_next = Paged && first, orders = first ? orders : orders.Take(0) });
         }
 
         static SqlConfig Job(string key) => ConfigHelper.SyncConfig.Configs.Single(x => x.Key == key);
@@ -158,6 +162,21 @@ namespace ServicesB.Tests
             finally { NoItems = false; }
             Assert.Equal("0", DBHelper.ExecuteScalar("select count(*) from jxc_trd_outordermain where OutOrderNo in (2400101,2400102)").ToString());
             new JstDataUtil(Job("orders.single.query")).OrderSingleQuery();
+            Assert.Equal("2", DBHelper.ExecuteScalar("select count(*) from jxc_trd_outordermain where OutOrderNo in (2400101,2400102)").ToString());
+        }
+
+        /// <summary>A run that stops on a failed later page resumes after the pages it stored, not on them again.</summary>
+        [Fact]
+        public void ARunStoppedOnALaterPageStoresNoOrderTwice()
+        {
+            Paged = SecondPageFails = true;
+            try
+            {
+                new JstDataUtil(Job("orders.single.query")).OrderSingleQuery();
+                SecondPageFails = false;
+                new JstDataUtil(Job("orders.single.query")).OrderSingleQuery();
+            }
+            finally { Paged = SecondPageFails = false; }
             Assert.Equal("2", DBHelper.ExecuteScalar("select count(*) from jxc_trd_outordermain where OutOrderNo in (2400101,2400102)").ToString());
         }
 
