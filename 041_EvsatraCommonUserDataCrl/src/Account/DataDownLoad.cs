@@ -409,7 +409,7 @@ namespace Evsatra.Common.UserDataCrl.Account
             #region 接下来获取列表的数据
             string strCondition = "ID,MTNo,GoodCode,GoodName,BatchNo,MTDate,MTStyle,MTUseful,Style,DoseType,Factory,MftDate,UsefulDate,MTStkQty,Unit,MTRetailStkQty,RetailUnit,Quality,Solution,Result,Remark,LastMTDate,ApvNo";
 
-            DataSet ds = SqlLiteDownload("jxc_gsp_mtlist", CorpCode, " core='" + CorpCode + "''"); //用于该会员字段一模一样的表的下载
+            DataSet ds = SqlLiteDownload("jxc_gsp_mtlist", CorpCode, " core='" + CorpCode + "'"); //用于该会员字段一模一样的表的下载
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 string[] strArr = strCondition.Split(',');
@@ -489,7 +489,7 @@ namespace Evsatra.Common.UserDataCrl.Account
             #region 销售明细表
             string strCondition = "ID,SaleNo,TrdTime,GoodCode,GoodStdCode,GBCode,GoodType,GoodBarCode,GoodName,ProductName,Factory,DoCode,DoesType,Style,BatchNo,MftDate,UsefulDate,IsImport,FactoryAddr,DrgType,ApvNo,IsRetail,Unit,Quantity,Price,Payment,CommAmt,Integral,RcpDrgType,SBNo,YBDrgType,RxType,SellerID,MemberID,DealType,SaleType,GiftGoodCode,OperID,OperTime,RptStatus,RptFileName,RcpID,RptBeforeStatus,MonCode,MinUnit,MinUnitCount,ConvertRate,MftDateEx,UsefulDateEx,MonType,RxSaleName,IdentityCard,RetailRate,Cost,IsYBDrug,DiscountIntegralState";
 
-            DataSet ds = SqlLiteDownload("jxc_trd_salelist", CorpCode, " core='" + CorpCode + "''"); //用于该会员字段一模一样的表的下载
+            DataSet ds = SqlLiteDownload("jxc_trd_salelist", CorpCode, " core='" + CorpCode + "'"); //用于该会员字段一模一样的表的下载
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 string[] strArr = strCondition.Split(',');
@@ -612,11 +612,11 @@ namespace Evsatra.Common.UserDataCrl.Account
         private DataSet SqlLiteDownload(string tablename, string RegCore, string query)
         {
             // The source is an SQLite file under the application's startup folder, read through
-            // System.Data.SQLite. Every call reads the whole named table; the RegCore and query
-            // arguments do not narrow the rows.
+            // System.Data.SQLite. Every call reads the named table's rows that the query condition
+            // (the company's core) picks.
             string dbPath = Application.StartupPath + "\\database\\bin\\mysql_V.dll";
             DataSet ds = new DataSet();
-            string queryStr = "select * from " + tablename;
+            string queryStr = "select * from " + tablename + " where " + query;
             SQLiteConnection cnn = new SQLiteConnection("DataSource=" + dbPath);
             SQLiteCommand comandn = cnn.CreateCommand();
             comandn.CommandText = queryStr;
