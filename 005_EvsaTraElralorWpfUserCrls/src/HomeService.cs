@@ -223,9 +223,9 @@ namespace EvsaTra.Elralor.Wpf.UserCrls
         /// </summary>
         public List<JXC_Good_BaseInfo> GetUnsalableGoods()
         {
-            // DrgCloseUsefulTime is used here directly as days, with no months conversion. A value
-            // below 1 becomes 30.
-            int days = Global.Instance.DrgCloseUsefulTime;
+            // DrgCloseUsefulTime is read as months, as everywhere else, and turned into days at 30
+            // per month. A value below 1 gives 30 days.
+            int days = Global.Instance.DrgCloseUsefulTime * 30;
             if (days < 1) days = 30;
           
 

@@ -40,11 +40,11 @@ namespace WpfLibs.Tests
         public void AiListsPickLowStockHotGoodsSlowSellersAndNearExpiryBatches()
         {
             SysGlobal.Instance.LongTimeQ = 1;            // hot: sold in the last 30 days
-            SysGlobal.Instance.DrgCloseUsefulTime = 2;   // slow: no sale for 2 days; near expiry: within 60 days
+            SysGlobal.Instance.DrgCloseUsefulTime = 2;   // slow: no sale for 2 months (60 days); near expiry: within 60 days
             SysGlobal.Instance.UsefulDateLockDay = 10;   // ... but more than 10 days away
             Db.Exec("insert into jxc_good_baseinfo (GoodCode,GoodName,StkQty,MinStcQty,LatelySaleTime) values " +
-                "(?p0,'缺货',1,5,now()),(?p1,'够货',10,5,now()),(?p2,'滞销',10,0,now() - interval 3 day),(?p3,'近效期',10,0,now()),(?p4,'锁定期',10,0,now())",
-                code + "low", code + "enough", code + "slow", code + "near", code + "locked");
+                "(?p0,'缺货',1,5,now()),(?p1,'够货',10,5,now()),(?p2,'滞销',10,0,now() - interval 70 day),(?p3,'近效期',10,0,now()),(?p4,'锁定期',10,0,now()),(?p5,'近日售出',10,0,now() - interval 3 day)",
+                code + "low", code + "enough", code + "slow", code + "near", code + "locked", code + "recent");
             Db.Exec("insert into jxc_trd_salelist (ID,SaleNo,TrdTime,GoodCode,Quantity) values (?p0,?p0,now() - interval 20 day,?p1,1),(?p2,?p2,now(),?p3,1)",
                 code + "s1", code + "low", code + "s2", code + "enough");
             Db.Exec("insert into jxc_good_batch (GoodCode,BatchNo,StkQty,RetailsStkQty,Status,UsefulDate) values " +
