@@ -29,7 +29,7 @@ namespace Evsatra.Frm.AppSale
                 if (rbMemIntegral.IsChecked == true)
                 {
                     // The limit is checked before parsing. Text that Convert.ToDecimal cannot read
-                    // throws to the outer catch, which only logs it.
+                    // throws to the outer catch, which logs and shows it.
                     if (txt_GiveMoney.Text.ToSafeDecimal() > labCurrIntegral.Content.ToSafeDecimal())
                     {
                         ShowError("输入积分不能超过剩余积分!");
@@ -301,7 +301,7 @@ namespace Evsatra.Frm.AppSale
                         {
                             retono = my.AddMonBalance(member, trade_no, AddMoney, GiveMoney, IntegralMoney, remark);
                         }
-                        // When posting returns false, nothing is shown and the panel stays open
+                        // When posting returns false, the cashier is told and the panel stays open
                         // with its entries.
                         if (retono)
                         {
@@ -437,7 +437,7 @@ namespace Evsatra.Frm.AppSale
                             }
 
 
-                            // A null result here throws to the outer catch, which only logs it, so
+                            // A null result here throws to the outer catch, which logs and shows it, so
                             // the member fields keep their old values.
                             txtMemNo.Text = newMem.CardNo;
 
@@ -458,13 +458,18 @@ namespace Evsatra.Frm.AppSale
                             }
                             txtMemNo.Focus();
                         }
+                        else
+                        {
+                            new ErrorMsgBox("充值失败!!").ShowDialog();
+                        }
                     }
                 }               
             }
             catch (Exception ex)
             {
-                // Exceptions reach the cashier only as a log entry, with no message on screen.
+                // Exceptions are logged and shown to the cashier.
                 ErrorHandler.LogError(System.Reflection.MethodBase.GetCurrentMethod().Name, "", ex);
+                new ErrorMsgBox(ex.Message).ShowDialog();
             }
         }
 
