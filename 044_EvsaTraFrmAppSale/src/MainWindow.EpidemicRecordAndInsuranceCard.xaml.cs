@@ -87,9 +87,8 @@ namespace Evsatra.Frm.AppSale
                     rcp.IDNum = txt_emIDCard.Text.TrimEnd();
                     rcp.ClientName = txt_emName.Text.TrimEnd();
                     rcp.Contact = txt_emContact.Text;
-                    // Sex is stored as the negation of the toggle; an unset toggle counts as false
-                    // and is stored as true.
-                    rcp.Sex = !tgl_emSex.IsChecked.GetValueOrDefault();
+                    // Sex takes the toggle state, as in the doctor-sale branch below.
+                    rcp.Sex = tgl_emSex.IsChecked.GetValueOrDefault();
                     rcp.Nation = txt_emNation.Text;
                     rcp.Address = txt_emAddr.Text;
                     rcp.Community = txt_emCommunity.Text;
