@@ -28,7 +28,7 @@ namespace Evsatra.Frm.CCSystem.CollaborativeCommerceSystem
         {
             StringBuilder sbSql = new StringBuilder();
             sbSql.Append("select GoodType,GoodCode,GoodStdCode,GoodName,ProductName,Factory,Style,DoesType,ApvNo,FactoryAddr,'' as  MonCode,MaxStcQty - MinStcQty as Quantity,NewPurcPrice as Price,");
-            sbSql.Append(" Unit,0 as IsRetailUnit,MaxStcQty * NewPurcPrice as TotalAmt,-1 as SupplierID,'' as SupplierName");
+            sbSql.Append(" Unit,0 as IsRetailUnit,(MaxStcQty - MinStcQty) * NewPurcPrice as TotalAmt,-1 as SupplierID,'' as SupplierName");
             sbSql.Append("  from JXC_Good_BaseInfo where state!=-1 and GoodType = '0' and IsOnlineTrading = 1 "); 
             if (!((query == null) || (string.IsNullOrEmpty(query.Trim()))))
             {

@@ -48,7 +48,7 @@ namespace GspCollaborative.Tests
                 // SetValueToForm's filter: active goods below their minimum stock, on the platform
                 DataRow row = service.GetLackStockList(" state=1 and (MinStcQty is not null and MinStcQty!=0 and MinStcQty>StkQty) and GoodCode='" + code + "'", "GoodCode").Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal(30m, Convert.ToDecimal(row["Quantity"]));
-                Assert.Equal(100m, Convert.ToDecimal(row["TotalAmt"]));
+                Assert.Equal(60m, Convert.ToDecimal(row["TotalAmt"]));
 
                 DataTable ticked = new DataTable();
                 ticked.Columns.Add("PRODUCT_ID");
