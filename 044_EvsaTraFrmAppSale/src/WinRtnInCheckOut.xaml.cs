@@ -353,7 +353,7 @@ namespace Evsatra.Frm.AppSale
             }
             if (checkBoxes.Count == 0)
             {
-                var c = PayTypeBtns.Children[0] as System.Windows.Controls.CheckBox;
+                var c = PayTypeBtns.Children.OfType<System.Windows.Controls.CheckBox>().FirstOrDefault();
                 if (c != null)
                 {
                     c.IsChecked = true;
@@ -361,7 +361,7 @@ namespace Evsatra.Frm.AppSale
                     c.InvalidateVisual();
                 }
             }
-            lblFirst.Text = this.checkBoxes.ToArray()[0].Content + "";
+            lblFirst.Text = this.checkBoxes.FirstOrDefault()?.Content + "";
             if (checkBoxes.Count == 1)
             {
                 bodSecond.Visibility = System.Windows.Visibility.Collapsed;
