@@ -58,6 +58,17 @@ namespace UserCrl.Tests
         }
 
         [Fact]
+        public void ScopeBoxesLockedByControlEnabledAreFreedAgain()
+        {
+            using (UCRX rx = new UCRX())
+            {
+                rx.ControlEnabled(false);
+                rx.ControlEnabled(true);
+                Assert.True(rx.Controls.Find("chkBD1", true)[0].Enabled);
+            }
+        }
+
+        [Fact]
         public void HostedScreenClosesWithItsWindowAndRunsItsClosedAction()
         {
             BaseFormNew screen = new BaseFormNew { Text = "采购计划" };

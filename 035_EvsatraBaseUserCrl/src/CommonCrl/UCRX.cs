@@ -163,12 +163,9 @@ namespace Evsatra.Base.UserCrl.CommonCrl
                     // Child names need at least 3 characters or Substring throws. Prefixes are
                     // compared in lower case.
                     string cname = ctl.Name.Substring(0, 3).ToLower();
-                    // Only children that are currently enabled are changed, so a child disabled
-                    // earlier stays disabled when this is called with true.
                     if ((cname != "pnl")
                         && (cname != "lab")
-                        && (cname != "btn")
-                        && ctl.Enabled)
+                        && (cname != "btn"))
                     {
                         ctl.Enabled = EnableFlag;
                     }
