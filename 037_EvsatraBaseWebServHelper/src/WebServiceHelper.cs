@@ -218,11 +218,11 @@ namespace Evsatra.Base.WebServHelper
 
             for (int i = 0; i < args.Length; i++)
             {
-                // Types must match exactly by full name, so a derived type, a boxed int for a long
-                // parameter, or a null argument (GetType throws) will not match; the exception is
-                // caught by the caller's catch block.
-                if (args[i].GetType().ToString() != paramAry[i].ParameterType.ToString())
-                    return string.Format("参数类型不一致,传递参数类型{0},实际参数类型{1}", args[i].GetType().ToString(), paramAry[i].ParameterType.ToString());
+                // A value must be assignable to the parameter type (a derived type is; a boxed int for
+                // a long parameter is not), and null only to a type that can hold it.
+                if (args[i] == null ? paramAry[i].ParameterType.IsValueType && Nullable.GetUnderlyingType(paramAry[i].ParameterType) == null
+                    : !paramAry[i].ParameterType.IsInstanceOfType(args[i]))
+                    return string.Format("参数类型不一致,传递参数类型{0},实际参数类型{1}", args[i] == null ? "null" : args[i].GetType().ToString(), paramAry[i].ParameterType.ToString());
             }
             return "";
         }

@@ -27,6 +27,8 @@ namespace PartsC.Tests
         {
             Assert.Equal("C01:2", WebServiceHelper.InvokeAllWebService("downLoadEntS", new object[] { "C01", 2 }));
             Assert.True(WebServiceHelper.ValidInvoke);
+            Assert.Equal(":2", WebServiceHelper.InvokeAllWebService("downLoadEntS", new object[] { null, 2 }));
+            Assert.True(WebServiceHelper.ValidInvoke);
         }
 
         [Fact]
