@@ -75,6 +75,7 @@ namespace EvsaTra.BDM
                 
                 if (result != null)
                     result.Dispose();
+                throw;
             }
             finally
             {
