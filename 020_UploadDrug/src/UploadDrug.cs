@@ -18,9 +18,9 @@ namespace UploadDrug
             pageNum = (drugcount + 99) / 100 ;
 
 
-            // pageNum is read again on every pass, so a SUCCESS reply that resets it to 0 stops
-            // any pages not yet posted.
-            for (int i = 0; i < pageNum; i++)
+            // The page count is read once: a SUCCESS reply resets pageNum from the callback thread
+            // while pages are still being posted.
+            for (int i = 0, pages = pageNum; i < pages; i++)
             {
                 // A new WebClient is used for each page because one instance cannot run two async
                 // uploads at once.
