@@ -176,6 +176,7 @@ namespace EvsaTra.Frm.Chain.Manage.Update
 
                     };
                 }
+                var failed = false;
                 for (var index = 0; index < dtUpdate.Rows.Count; index++)
                 {
                     var sql = "";
@@ -279,22 +280,23 @@ namespace EvsaTra.Frm.Chain.Manage.Update
                         // The product update runs first, then the insert guarded by NOT EXISTS,
                         // then the sync point is set to this row's yq_sync, all in one command. An
                         // existing GoodCode is therefore updated and a missing one inserted. The
-                        // stored sync point moves forward row by row, so its final value is the
-                        // yq_sync of the last row that ran.
+                        // stored sync point moves forward row by row until a row fails, so the next
+                        // fetch brings the failed row again.
                         sql = updatesql + updateSql + saveSql;
-                        sql += "update jxc_s_keyvalue set V=?SyncTimestamp where K='RemoteTimestamp' and T='RemoteData';";
+                        if (!failed)
+                            sql += "update jxc_s_keyvalue set V=?SyncTimestamp where K='RemoteTimestamp' and T='RemoteData';";
                         paramList.Add(DBFactory.CreateParameter("?SyncTimestamp", DbType.String, 50, time));
                         DBHelper.ExecuteNonQuery(sql, CommandType.Text, paramList.ToArray());
                     }
                     catch (Exception ex)
                     {
                         // A failing row is logged together with its SQL, and the loop continues
-                        // with the next row. The completion message appears whatever the failures
-                        // were.
+                        // with the next row.
+                        failed = true;
                         ErrorHandler.LogError(MethodBase.GetCurrentMethod().Name, "更新数据出错" + sql, ex, false);
                     }
                 }
-                MessageBox.Show("更新完成");
+                MessageBox.Show(failed ? "部分商品更新出错，请重新获取后审核" : "更新完成");
             }
         }
 
