@@ -145,6 +145,44 @@ namespace Trade.Tests
             }
         }
 
+        // 收货验收 调整 of a paid receipt: the deletion of its payments confirmed, the edit closed with nothing saved
+        // leaves the payments and the receipt's paid amount as they were
+        [Fact]
+        public void AnAdjustOfAPaidReceiptClosedUnsavedKeepsItsPayments()
+        {
+            string no = NewCode("TG");
+            Exec("insert into JXC_Trd_BuyMain(InStkNo,GoodArrTime,FirstChkTime,SupplierID,SupplierName,TotalAmt,WaitPayAmt,Payment,ChkState) values(?c,now(),now(),'S1','测试供应商',100,60,40,1)", no);
+            Exec("insert into jxc_trd_paymain(PayNo,SourceNo,PaymentAmount,PayTime) values(?c,?c,40,now())", no);
+            System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
+            System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 300 };
+            close.Tick += (s, e) => Application.OpenForms.OfType<frmBuyInEdit>().ToList().ForEach(f => f.Close());
+            new StyleSet();
+            try
+            {
+                using (Form host = new Form())
+                {
+                    UcBuyInMain screen = new UcBuyInMain();
+                    host.Controls.Add(screen);
+                    host.Show();
+                    screen.LoadMain();
+                    ((TextBox)typeof(UcBuyInMain).GetField("txtInStkNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).Text = no;
+                    typeof(UcBuyInMain).GetMethod("btnSearch_main_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                    yes.Start();
+                    close.Start();
+                    typeof(UcBuyInMain).GetMethod("btnOPMain_AdjustClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(1m, Scalar("select count(1) from jxc_trd_paymain where SourceNo=?c", no));
+                Assert.Equal(40m, Scalar("select Payment from JXC_Trd_BuyMain where InStkNo=?c", no));
+            }
+            finally
+            {
+                yes.Dispose();
+                close.Dispose();
+                Exec("delete from jxc_trd_paymain where SourceNo=?c", no);
+                Exec("delete from JXC_Trd_BuyMain where InStkNo=?c", no);
+            }
+        }
+
         // 报损报溢: a loss bill is saved unaudited and read back by its number.
         [Fact]
         public void LossBillIsSavedAndReadBack()

@@ -390,6 +390,7 @@ namespace Evsatra.Frm.TradeManage.BuyIn
             try
             {
                 JXC_Trd_BuyMain m = dgvBuyMain.GetModelByRow<JXC_Trd_BuyMain>(dgvBuyMain.CurrentRow);
+                bool delPayInfo = false;
                 // A difference between total and amount still owed means payments exist. For
                 // example, total 1000 and owed 600 means 400 has been paid, so the prompt appears.
                 if (m.InStkNo != null && m.TotalAmt != m.WaitPayAmt)//存在付款信息
@@ -401,13 +402,11 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                     // while answering. It is closed on either answer.
                     payMentForm.Show();
 
-                    // Once the user agrees, payment records are deleted and the amounts reset in
-                    // memory before the adjust form opens. Closing that form afterwards does not
-                    // restore them.
+                    // Once the user agrees, the amounts are reset in memory before the adjust form
+                    // opens, and the payment records are deleted after it closes.
                     if (CommonUtil.ShowQuestion("该单据已经存在付款信息，调整将删除该单据的付款信息，是否继续？"))
                     {
-                        //删除付款记录信息
-                        trdService.DelPayInfoBySourceNo(m.InStkNo, 0);
+                        delPayInfo = true;
                         //采购单的待付款金额转为采购单总金额、实付为零
                         m.WaitPayAmt = m.TotalAmt;
                         m.Payment = 0;
@@ -424,6 +423,22 @@ namespace Evsatra.Frm.TradeManage.BuyIn
                     frm.Model = m;
                     frm.Flag = 3;
                     frm.ShowDialog();
+                    // Every save in the edit writes the header with the paid amount it holds (0 here).
+                    // A stored paid amount left means nothing was saved, so the payments are kept.
+                    if (delPayInfo)
+                    {
+                        JXC_Trd_BuyMain stored = buyInService.GetBuyMainModel(m.InStkNo);
+                        if (stored.Payment == 0)
+                        {
+                            //删除付款记录信息
+                            trdService.DelPayInfoBySourceNo(m.InStkNo, 0);
+                        }
+                        else
+                        {
+                            m.WaitPayAmt = stored.WaitPayAmt;
+                            m.Payment = stored.Payment;
+                        }
+                    }
                     dgvBuyMain.SelectionChanged -= dgvBuyMain_SelectionChanged;
                     dgvBuyMain.UpdateRow<JXC_Trd_BuyMain>(dgvBuyMain.CurrentRow.Index, frm.Model);
                     dgvBuyMain.SelectionChanged += dgvBuyMain_SelectionChanged;
