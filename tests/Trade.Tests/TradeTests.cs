@@ -839,6 +839,36 @@ namespace Trade.Tests
             }
         }
 
+        // 门诊发药's bill list searched up to today finds a bill made today after midnight
+        [Fact]
+        public void ABillListSearchedUpToTodayFindsTodaysBill()
+        {
+            string no = NewCode("FY");
+            Exec("insert into JXC_Trd_DrugDispMain(DrugDispNo,DrugDispTime,Times,MakeTime) values(?c,now(),1,now())", no);
+            new StyleSet();
+            try
+            {
+                foreach (UserControl screen in new UserControl[] { new Evsatra.Frm.TradeManage.DrugDisp.UcDrugDispMain() })
+                {
+                    using (Form host = new Form())
+                    {
+                        Func<string, object> field = name => screen.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                        host.Controls.Add(screen);
+                        host.Show();
+                        screen.GetType().GetMethod("LoadMain").Invoke(screen, null);
+                        ((Evsatra.Base.UserCrl.BaseCrl.TimeSpan)field("timeSpan1")).EndDate = DateTime.Today;
+                        ((TextBox)field("txtRcpNo")).Text = no;
+                        screen.GetType().GetMethod("btnSearch_main_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                        Assert.Equal(1, ((Evsatra.Base.UserCrl.BaseCrl.WinFormPager)field("page")).RecordCount);
+                    }
+                }
+            }
+            finally
+            {
+                Exec("delete from JXC_Trd_DrugDispMain where DrugDispNo=?c", no);
+            }
+        }
+
         // 处方登记: a line whose goods name holds an apostrophe is saved with its prescription
         [Fact]
         public void APrescriptionLineWithAnApostropheInItsNameIsSaved()

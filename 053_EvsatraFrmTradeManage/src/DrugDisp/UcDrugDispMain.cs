@@ -174,7 +174,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             try
             {
                 query = "";
-                query = string.Format(" DrugDispTime >= '{0}' and DrugDispTime <= '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                query = string.Format(" DrugDispTime >= '{0}' and DrugDispTime < '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
                 if (cbRcpType.SelectedIndex > 0)
                 {
                     query += string.Format(" and IsInnerRcp = {0} ", cbRcpType.SelectedIndex == 1);
