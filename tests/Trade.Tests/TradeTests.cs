@@ -839,16 +839,17 @@ namespace Trade.Tests
             }
         }
 
-        // 门诊发药's bill list searched up to today finds a bill made today after midnight
+        // 门诊发药's and 开方售药's bill lists searched up to today find a bill made today after midnight
         [Fact]
         public void ABillListSearchedUpToTodayFindsTodaysBill()
         {
             string no = NewCode("FY");
             Exec("insert into JXC_Trd_DrugDispMain(DrugDispNo,DrugDispTime,Times,MakeTime) values(?c,now(),1,now())", no);
+            Exec("insert into JXC_Trd_RcpMain(RcpNo,MakeRcpTime,Times,MakeTime) values(?c,now(),1,now())", no);
             new StyleSet();
             try
             {
-                foreach (UserControl screen in new UserControl[] { new Evsatra.Frm.TradeManage.DrugDisp.UcDrugDispMain() })
+                foreach (UserControl screen in new UserControl[] { new Evsatra.Frm.TradeManage.DrugDisp.UcDrugDispMain(), new UcSaleDrugMain() })
                 {
                     using (Form host = new Form())
                     {
@@ -866,6 +867,7 @@ namespace Trade.Tests
             finally
             {
                 Exec("delete from JXC_Trd_DrugDispMain where DrugDispNo=?c", no);
+                Exec("delete from JXC_Trd_RcpMain where RcpNo=?c", no);
             }
         }
 

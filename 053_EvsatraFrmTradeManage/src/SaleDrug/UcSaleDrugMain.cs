@@ -183,9 +183,9 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
             try
             {
                 query = "";
-                query = string.Format(" MakeRcpTime >= '{0}' and MakeRcpTime<= '{1}' ",
+                query = string.Format(" MakeRcpTime >= '{0}' and MakeRcpTime< '{1}' ",
                     DataTypeConvert.datetime_to_datestring(this.timeSpan1.StartDate),
-                    DataTypeConvert.datetime_to_datestring(this.timeSpan1.EndDate));
+                    DataTypeConvert.datetime_to_datestring(this.timeSpan1.EndDate.AddDays(1)));
 
                 if (cbRcpType.SelectedIndex > 0)
                 {
