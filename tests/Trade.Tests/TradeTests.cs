@@ -786,6 +786,40 @@ namespace Trade.Tests
             }
         }
 
+        // 购进退出 → 审核 (frmRtnOutMain) of a return that moves the goods' cost (20 at 2, 10 returned at 1) logs the change
+        [Fact]
+        public void AuditOfAReturnThatMovesTheCostLogsIt()
+        {
+            JXC_Trd_RtnOutService service = new JXC_Trd_RtnOutService();
+            string batchNo = NewCode("B");
+            string good = NewGood(batchNo, 20);
+            string no = NewCode("TC");
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnOutMain main = new JXC_Trd_RtnOutMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Global.GetInstance().CanNgtvStk = false;
+            System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
+            try
+            {
+                Assert.True(service.AddRtnOutMain(main));
+                Assert.True(service.AddRtnOutModel(main, new JXC_Trd_RtnOutList { ID = CommonUtil.CreateGUID(), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 10, Unit = "盒", Price = 1m, TotalAmt = 10m }, new JXC_Trd_MonCode()));
+                using (var screen = new frmRtnOutMain { Model = service.GetRtnOutMainModel(no), Flag = 1 })
+                {
+                    screen.Show();
+                    yes.Start();
+                    typeof(frmRtnOutMain).GetMethod("btnAudit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                }
+                Assert.True(service.GetRtnOutMainModel(no).ChkState);
+                Assert.Equal(1m, Scalar("select count(1) from jxc_s_loghidden where Remark like concat('%[', ?c, ']%')", good));
+            }
+            finally
+            {
+                yes.Dispose();
+                Exec("delete from jxc_s_loghidden where Remark like concat('%[', ?c, ']%')", good);
+                Exec("delete from JXC_Trd_RtnOutList where RtnNo=?c", no);
+                Exec("delete from JXC_Trd_RtnOutMain where RtnNo=?c", no);
+            }
+        }
+
         // 损溢管理: 保存主信息 on a new bill opens its goods group (designed disabled), so lines can be added
         [Fact]
         public void SavingALossBillsHeaderOpensItsGoodsGroup()

@@ -210,6 +210,10 @@ namespace Evsatra.Frm.TradeManage.RtnOut
                             batchList.Add(GetBatchModel(item));
                         }
                         rtnService.Audit(Model, batchList, goodList);
+                        if (logList.Count > 0)
+                        {
+                            rtnService.AddLogHidden(logList);
+                        }
                         CommonUtil.ShowInformation("审核成功！");
                         DialogResult = System.Windows.Forms.DialogResult.OK;
                     }
