@@ -335,7 +335,11 @@ namespace Evsatra.Frm.TradeManage.PurhcasePlanChain.BusinessActivities
                     using (Stream stream = res.GetResponseStream())
                     {
                         if (stream == null) continue;
-                        Image image = Image.FromStream(stream);
+                        // GDI+ reads an image from its stream for as long as the image lives, so the
+                        // image gets a copy of the download that is not closed with the response.
+                        MemoryStream copy = new MemoryStream();
+                        stream.CopyTo(copy);
+                        Image image = Image.FromStream(copy);
 
                         if (dicImg.Keys.Contains(i))
                         {
