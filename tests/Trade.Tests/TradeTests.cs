@@ -873,7 +873,7 @@ namespace Trade.Tests
             }
         }
 
-        // 门诊发药's and 开方售药's bill lists searched up to today find a bill made today after midnight
+        // 门诊发药's, 开方售药's and 处方登记's bill lists searched up to today find a bill made today after midnight
         [Fact]
         public void ABillListSearchedUpToTodayFindsTodaysBill()
         {
@@ -883,7 +883,7 @@ namespace Trade.Tests
             new StyleSet();
             try
             {
-                foreach (UserControl screen in new UserControl[] { new Evsatra.Frm.TradeManage.DrugDisp.UcDrugDispMain(), new UcSaleDrugMain() })
+                foreach (UserControl screen in new UserControl[] { new Evsatra.Frm.TradeManage.DrugDisp.UcDrugDispMain(), new UcSaleDrugMain(), new Evsatra.Frm.TradeManage.Rcp.UcRcpMain() })
                 {
                     using (Form host = new Form())
                     {

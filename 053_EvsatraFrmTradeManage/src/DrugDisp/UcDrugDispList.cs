@@ -131,7 +131,7 @@ namespace Evsatra.Frm.TradeManage.DrugDisp
             try
             {
                 query = "";
-                query = string.Format(" DrugDispTime >= '{0}' and DrugDispTime<= '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                query = string.Format(" DrugDispTime >= '{0}' and DrugDispTime < '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
                 if (!string.IsNullOrEmpty(this.txtRcpNo.Text.Trim()))
                 {
                     query += string.Format(" and DrugDispNo like '%{0}%' ", CommonUtil.InputText(this.txtRcpNo.Text.Trim()));

@@ -156,7 +156,7 @@ namespace Evsatra.Frm.TradeManage.GoodStore
             try
             {
                 //条件
-                query = string.Format(" MakerTime >= '{0}' and  MakerTime<= '{1}' ", Base.Utility.DataTypeConvert.datetime_to_datestring(tsPurTime.StartDate), Base.Utility.DataTypeConvert.datetime_to_datestring(tsPurTime.EndDate));
+                query = string.Format(" MakerTime >= '{0}' and  MakerTime < '{1}' ", Base.Utility.DataTypeConvert.datetime_to_datestring(tsPurTime.StartDate), Base.Utility.DataTypeConvert.datetime_to_datestring(tsPurTime.EndDate.AddDays(1)));
 
                 if (!string.IsNullOrEmpty(txtGStoreCode.Text.Trim()))
                 {

@@ -133,9 +133,9 @@ namespace Evsatra.Frm.TradeManage.Rcp
             {
                 this.query = "";
 
-                this.query = string.Format(@" l.MakeRcpTime >= '{0}' and l.MakeRcpTime<= '{1}' ",
+                this.query = string.Format(@" l.MakeRcpTime >= '{0}' and l.MakeRcpTime < '{1}' ",
                                                 DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),
-                                                DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                                                DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
 
 
                 //处方单号

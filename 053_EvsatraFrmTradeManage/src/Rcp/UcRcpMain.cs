@@ -185,8 +185,8 @@ namespace Evsatra.Frm.TradeManage.Rcp
                 // Reset first so a condition left by the advanced query is not carried into the
                 // simple search.
                 query = "";
-                query = string.Format(" MakeRcpTime >= '{0}' and MakeRcpTime<= '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),
-                   DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                query = string.Format(" MakeRcpTime >= '{0}' and MakeRcpTime < '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),
+                   DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
                 //处方类型
                 if (cbRcpType.SelectedIndex > 0)
                 {

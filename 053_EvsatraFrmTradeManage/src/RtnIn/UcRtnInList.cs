@@ -177,9 +177,9 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             try
             {
                 query = "";
-                query = string.Format(" RtnTime >= '{0}' and RtnTime<='{1}' ",
+                query = string.Format(" RtnTime >= '{0}' and RtnTime < '{1}' ",
                     DataTypeConvert.datetime_to_datestring(this.timeSpan1.StartDate),
-                    DataTypeConvert.datetime_to_datestring(this.timeSpan1.EndDate));
+                    DataTypeConvert.datetime_to_datestring(this.timeSpan1.EndDate.AddDays(1)));
                 if (!string.IsNullOrEmpty(this.textBoxBase1.Text.Trim()))
                 {
                     query += string.Format(" and RtnNo like '%{0}%' ", CommonUtil.InputText(this.textBoxBase1.Text.Trim()));

@@ -139,7 +139,7 @@ namespace Evsatra.Frm.TradeManage.RtnIn
             try
             {
                 query = "";
-                query = string.Format(" RtnTime >= '{0}' and RtnTime<='{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                query = string.Format(" RtnTime >= '{0}' and RtnTime < '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
                 if (!string.IsNullOrEmpty(this.txtInvoiceNo.Text.Trim()))
                 {
                     query += string.Format(" and InvoiceNo like '%{0}%' ", CommonUtil.InputText(this.txtInvoiceNo.Text.Trim()));

@@ -160,9 +160,9 @@ namespace Evsatra.Frm.TradeManage.SaleDrug
             try
             {
                 query = "";
-                query = string.Format(" MakeRcpTime >= '{0}' and MakeRcpTime<= '{1}' "
+                query = string.Format(" MakeRcpTime >= '{0}' and MakeRcpTime < '{1}' "
                     , DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate)
-                    ,DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                    ,DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
 
                 if (!string.IsNullOrEmpty(txtRcpNo.Text.Trim()))
                 {

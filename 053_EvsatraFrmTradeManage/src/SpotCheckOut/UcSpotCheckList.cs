@@ -159,9 +159,9 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
             try
             {
                 query = " LoNo Like '" + BillType + "%' And ";
-                query += String.Format(" EnterTime >= '{0}' and EnterTime <= '{1}' ",
+                query += String.Format(" EnterTime >= '{0}' and EnterTime < '{1}' ",
                           DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate),
-                          DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                          DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
 
                 if (!String.IsNullOrEmpty(txtLONo.Text.Trim()))
                 {

@@ -118,7 +118,7 @@ namespace Evsatra.Frm.TradeManage.SpotCheckOut
             {
 
                 query = " LoNo Like 'CJ%' And ";
-                query += string.Format(" EnterTime >= '{0}' and EnterTime <= '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate));
+                query += string.Format(" EnterTime >= '{0}' and EnterTime < '{1}' ", DataTypeConvert.datetime_to_datestring(timeSpan1.StartDate), DataTypeConvert.datetime_to_datestring(timeSpan1.EndDate.AddDays(1)));
 
                 if (!string.IsNullOrEmpty(txtLoNo.Text.Trim()))
                 {
