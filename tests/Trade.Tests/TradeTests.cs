@@ -107,79 +107,49 @@ namespace Trade.Tests
             return Scalar("select StkQty from jxc_good_baseinfo where GoodCode=?c", code);
         }
 
-        // 购进退出 调整 of a paid bill: the deletion of its payments confirmed, the edit closed with nothing saved
-        // leaves the payments and the bill's paid amount as they were
+        // 购进退出's and 收货验收's 调整 of a paid bill: the deletion of its payments confirmed, the edit closed with
+        // nothing saved leaves the payments and the bill's paid amount as they were
         [Fact]
-        public void AnAdjustOfAPaidReturnClosedUnsavedKeepsItsPayments()
+        public void AnAdjustOfAPaidBillClosedUnsavedKeepsItsPayments()
         {
-            string no = NewCode("TC");
-            Exec("insert into JXC_Trd_RtnOutMain(RtnNo,RtnTime,FirstChkTime,SupplierID,SupplierName,DueAmt,WaitPayAmt,Payment,ChkState) values(?c,now(),now(),'S1','测试供应商',100,60,40,1)", no);
-            Exec("insert into jxc_trd_paymain(PayNo,SourceNo,PaymentAmount,PayTime) values(?c,?c,40,now())", no);
-            System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
-            System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 300 };
-            close.Tick += (s, e) => Application.OpenForms.OfType<frmRtnOutEdit>().ToList().ForEach(f => f.Close());
+            var bills = new[]
+            {
+                new { Screen = (UserControl)new UcRtnOutMain(), Edit = typeof(frmRtnOutEdit), Field = "txtRtnNo", Table = "JXC_Trd_RtnOutMain", Key = "RtnNo", Time = "RtnTime", Total = "DueAmt" },
+                new { Screen = (UserControl)new UcBuyInMain(), Edit = typeof(frmBuyInEdit), Field = "txtInStkNo", Table = "JXC_Trd_BuyMain", Key = "InStkNo", Time = "GoodArrTime", Total = "TotalAmt" },
+            };
             new StyleSet();
-            try
+            foreach (var bill in bills)
             {
-                using (Form host = new Form())
+                string no = NewCode("TC");
+                Exec($"insert into {bill.Table}({bill.Key},{bill.Time},FirstChkTime,SupplierID,SupplierName,{bill.Total},WaitPayAmt,Payment,ChkState) values(?c,now(),now(),'S1','测试供应商',100,60,40,1)", no);
+                Exec("insert into jxc_trd_paymain(PayNo,SourceNo,PaymentAmount,PayTime) values(?c,?c,40,now())", no);
+                System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
+                System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 300 };
+                close.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(bill.Edit.IsInstanceOfType).ToList().ForEach(f => f.Close());
+                try
                 {
-                    UcRtnOutMain screen = new UcRtnOutMain();
-                    host.Controls.Add(screen);
-                    host.Show();
-                    screen.LoadMain();
-                    ((TextBox)typeof(UcRtnOutMain).GetField("txtRtnNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).Text = no;
-                    typeof(UcRtnOutMain).GetMethod("btnSearch_main_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
-                    yes.Start();
-                    close.Start();
-                    typeof(UcRtnOutMain).GetMethod("btnOPMain_AdjustClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                    using (Form host = new Form())
+                    {
+                        Type type = bill.Screen.GetType();
+                        host.Controls.Add(bill.Screen);
+                        host.Show();
+                        type.GetMethod("LoadMain").Invoke(bill.Screen, null);
+                        ((TextBox)type.GetField(bill.Field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bill.Screen)).Text = no;
+                        type.GetMethod("btnSearch_main_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bill.Screen, new object[] { null, EventArgs.Empty });
+                        yes.Start();
+                        close.Start();
+                        type.GetMethod("btnOPMain_AdjustClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bill.Screen, new object[] { null, EventArgs.Empty });
+                    }
+                    Assert.Equal(1m, Scalar("select count(1) from jxc_trd_paymain where SourceNo=?c", no));
+                    Assert.Equal(40m, Scalar($"select Payment from {bill.Table} where {bill.Key}=?c", no));
                 }
-                Assert.Equal(1m, Scalar("select count(1) from jxc_trd_paymain where SourceNo=?c", no));
-                Assert.Equal(40m, Scalar("select Payment from JXC_Trd_RtnOutMain where RtnNo=?c", no));
-            }
-            finally
-            {
-                yes.Dispose();
-                close.Dispose();
-                Exec("delete from jxc_trd_paymain where SourceNo=?c", no);
-                Exec("delete from JXC_Trd_RtnOutMain where RtnNo=?c", no);
-            }
-        }
-
-        // 收货验收 调整 of a paid receipt: the deletion of its payments confirmed, the edit closed with nothing saved
-        // leaves the payments and the receipt's paid amount as they were
-        [Fact]
-        public void AnAdjustOfAPaidReceiptClosedUnsavedKeepsItsPayments()
-        {
-            string no = NewCode("TG");
-            Exec("insert into JXC_Trd_BuyMain(InStkNo,GoodArrTime,FirstChkTime,SupplierID,SupplierName,TotalAmt,WaitPayAmt,Payment,ChkState) values(?c,now(),now(),'S1','测试供应商',100,60,40,1)", no);
-            Exec("insert into jxc_trd_paymain(PayNo,SourceNo,PaymentAmount,PayTime) values(?c,?c,40,now())", no);
-            System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
-            System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 300 };
-            close.Tick += (s, e) => Application.OpenForms.OfType<frmBuyInEdit>().ToList().ForEach(f => f.Close());
-            new StyleSet();
-            try
-            {
-                using (Form host = new Form())
+                finally
                 {
-                    UcBuyInMain screen = new UcBuyInMain();
-                    host.Controls.Add(screen);
-                    host.Show();
-                    screen.LoadMain();
-                    ((TextBox)typeof(UcBuyInMain).GetField("txtInStkNo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).Text = no;
-                    typeof(UcBuyInMain).GetMethod("btnSearch_main_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
-                    yes.Start();
-                    close.Start();
-                    typeof(UcBuyInMain).GetMethod("btnOPMain_AdjustClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+                    yes.Dispose();
+                    close.Dispose();
+                    Exec("delete from jxc_trd_paymain where SourceNo=?c", no);
+                    Exec($"delete from {bill.Table} where {bill.Key}=?c", no);
                 }
-                Assert.Equal(1m, Scalar("select count(1) from jxc_trd_paymain where SourceNo=?c", no));
-                Assert.Equal(40m, Scalar("select Payment from JXC_Trd_BuyMain where InStkNo=?c", no));
-            }
-            finally
-            {
-                yes.Dispose();
-                close.Dispose();
-                Exec("delete from jxc_trd_paymain where SourceNo=?c", no);
-                Exec("delete from JXC_Trd_BuyMain where InStkNo=?c", no);
             }
         }
 
