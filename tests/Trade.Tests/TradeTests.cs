@@ -715,6 +715,19 @@ namespace Trade.Tests
             Assert.DoesNotContain("拆零", single);
         }
 
+        /// <summary>An unaudited 购进退出 bill with a line of the batch at 1 for each quantity.</summary>
+        private static void AddReturn(JXC_Trd_RtnOutService service, string no, string good, string batchNo, params int[] quantities)
+        {
+            DateTime now = DateTime.Now;
+            JXC_Trd_RtnOutMain main = new JXC_Trd_RtnOutMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
+            Assert.True(service.AddRtnOutMain(main));
+            foreach (int quantity in quantities)
+            {
+                JXC_Trd_RtnOutList line = new JXC_Trd_RtnOutList { ID = CommonUtil.CreateGUID(), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = quantity, Unit = "盒", Price = 1m, TotalAmt = quantity };
+                Assert.True(service.AddRtnOutModel(main, line, new JXC_Trd_MonCode()));
+            }
+        }
+
         // 购进退出 审核 (UcRtnOutEdit) of two lines of one goods: each line's cost starts from what the one before
         // left, so stock 20 at 2 with 10 and 5 returned at 1 leaves 5 at (40 − 15) / 5 = 5.
         [Fact]
@@ -724,18 +737,11 @@ namespace Trade.Tests
             string batchNo = NewCode("B");
             string good = NewGood(batchNo, 20);
             string no = NewCode("TC");
-            DateTime now = DateTime.Now;
-            JXC_Trd_RtnOutMain main = new JXC_Trd_RtnOutMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
             Global.GetInstance().CanNgtvStk = false;
             System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
             try
             {
-                Assert.True(service.AddRtnOutMain(main));
-                foreach (int quantity in new[] { 10, 5 })
-                {
-                    JXC_Trd_RtnOutList line = new JXC_Trd_RtnOutList { ID = CommonUtil.CreateGUID(), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = quantity, Unit = "盒", Price = 1m, TotalAmt = quantity };
-                    Assert.True(service.AddRtnOutModel(main, line, new JXC_Trd_MonCode()));
-                }
+                AddReturn(service, no, good, batchNo, 10, 5);
                 using (Form host = new Form())
                 {
                     UcRtnOutEdit edit = new UcRtnOutEdit { Model = service.GetRtnOutMainModel(no), Flag = 1 };
@@ -764,14 +770,11 @@ namespace Trade.Tests
             string batchNo = NewCode("B");
             string good = NewGood(batchNo, 20);
             string no = NewCode("TC");
-            DateTime now = DateTime.Now;
-            JXC_Trd_RtnOutMain main = new JXC_Trd_RtnOutMain { RtnNo = no, RtnTime = now, MakeTime = now, MakerID = 1, MakerName = "admin", SupplierID = "S1", SupplierName = "测试供应商" };
             Global.GetInstance().CanNgtvStk = false;
             System.Windows.Forms.Timer yes = Dialogs.AnsweringYes();
             try
             {
-                Assert.True(service.AddRtnOutMain(main));
-                Assert.True(service.AddRtnOutModel(main, new JXC_Trd_RtnOutList { ID = CommonUtil.CreateGUID(), RtnNo = no, RtnTime = now, GoodCode = good, GoodName = "测试药品", BatchNo = batchNo, Quantity = 10, Unit = "盒", Price = 1m, TotalAmt = 10m }, new JXC_Trd_MonCode()));
+                AddReturn(service, no, good, batchNo, 10);
                 using (var screen = new frmRtnOutMain { Model = service.GetRtnOutMainModel(no), Flag = 1 })
                 {
                     screen.Show();
